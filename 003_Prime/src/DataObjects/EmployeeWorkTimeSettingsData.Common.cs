@@ -1,0 +1,42 @@
+using Prime.Common;
+using System.Collections.Generic;
+
+namespace Prime.DataObjects
+{
+    public partial class EmployeeWorkTimeSettingsData
+    {
+        #region Constants
+
+        public const string BaseKey = "EmployeeWorkTimeSettings";
+
+
+        #endregion Constants
+
+
+        #region Properties
+
+        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Usage", "CA2214:DoNotCallOverridableMethodsInConstructors")]
+        public  PrimeSelectionType SelectionType => Prime.Common.PrimeSelectionType.EmployeeWorkTimeSettings;
+
+        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Usage", "CA2214:DoNotCallOverridableMethodsInConstructors")]
+        public virtual object MyId => Id;
+
+        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Usage", "CA2214:DoNotCallOverridableMethodsInConstructors")]
+        public virtual string Key => BaseKey + "_" + MyId;
+        
+        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Usage", "CA2214:DoNotCallOverridableMethodsInConstructors")]
+        public virtual string Image => BaseKey + 16;
+
+        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Usage", "CA2214:DoNotCallOverridableMethodsInConstructors")]
+        public virtual Dictionary<string, string> GetCommands()
+        {
+            // Returns a new dictionary on each call. The "New" entry maps to
+            // "NewEmployeeWorkTimeSettings".
+            return new Dictionary<string, string> { { "New", "New" + BaseKey } };
+        }
+
+        #endregion Properties
+
+    }
+
+}

@@ -1,0 +1,47 @@
+using Prime.DataObjects;
+using System;
+using System.Collections.Generic;
+using System.Xml.Serialization;
+
+namespace Prime.ListObjects
+{
+    /// <summary>
+    /// A plain list holder; Data is never null right after construction.
+    /// </summary>
+    public class TemplateItemListData : IEquatable<TemplateItemListData>, IUpdatable<TemplateItemListData>
+    {
+        public List<TemplateItemData> Data { get; set; }
+
+        public TemplateItemListData()
+            : base()
+        {
+            this.Data = new List<TemplateItemData>();
+        }
+
+        public bool Equals(TemplateItemListData other)
+        {
+            foreach (TemplateItemData itemData in this.Data)
+            { 
+                // Each element is compared with the whole list object "other", not with a matching
+                // element of other; an empty Data list always gives true.
+                if(!itemData.Equals(other))
+                    return false;
+            }
+            return true;
+        }
+
+        public void Update(TemplateItemListData item)
+        {
+            // Elements are paired when both TemplateId and BaseTemplateItemId match; elements of
+            // item with no match are not added.
+            foreach (TemplateItemData itemData in this.Data)
+            {
+                foreach (TemplateItemData itemData2 in item.Data)
+                {
+                    if (itemData2.TemplateId == itemData.TemplateId && itemData2.BaseTemplateItemId == itemData.BaseTemplateItemId)
+                        itemData.Update(itemData2);
+                }     
+            }
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using System.ServiceModel;
+using Prime.DataContracts;
+using Prime.DataObjects;
+using Prime.Messaging.Binary;
+
+
+namespace Prime.ServiceContracts.Base
+{
+  /// <summary>
+  /// Only one interaction record per employee, since the employee lookup returns a single item.
+  /// </summary>
+  [ServiceContract(ProtectionLevel = System.Net.Security.ProtectionLevel.None, SessionMode = SessionMode.Allowed,
+ Namespace = "http://services.example")]
+  public interface IEmployeeInteractionBaseService
+  {
+
+    [OperationContract]
+    [FaultContract(typeof(PrimeServiceFault))]
+    BinarySerializableList<EmployeeInteractionData> GetAll();
+
+    /// <summary>
+    /// Returns one record, not a list, for the given employee.
+    /// </summary>
+    [OperationContract]
+    [FaultContract(typeof(PrimeServiceFault))]
+    EmployeeInteractionData GetByEmployeeId(System.Int32 employeeId);
+
+  }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Diagnostics.CodeAnalysis;
+using Infragistics.Win.UltraWinLiveTileView;
+
+namespace Infragistics.Win.Design.LiveTileView
+{
+    [System.Security.Permissions.PermissionSet(System.Security.Permissions.SecurityAction.InheritanceDemand, Name = "FullTrust"), System.Security.Permissions.PermissionSet(System.Security.Permissions.SecurityAction.LinkDemand, Name = "FullTrust")]
+    public class CultureSpecificLiveTileViewsCollectionEditor : Infragistics.Win.Design.KeyedCollectionEditorBase<CultureSpecificLiveTileViewsCollection, CultureSpecificLiveTileView>
+    {
+        public CultureSpecificLiveTileViewsCollectionEditor(Type type)
+            : base(type)
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Infragistics.Designers.SqlEditor
+{
+	/// <summary>
+	/// A method that handles a change of the text in the sql editor.
+	/// </summary>
+	/// <param name="sender">The object that fired the event.</param>
+	/// <param name="e">Event data.</param>
+	public delegate void SqlEditorTextChangedHandler( object sender, SqlEditorTextChangedEventArgs e );
+}

@@ -1,0 +1,26 @@
+namespace Prime.Client.ServiceProxy.WCF.Implementation
+{
+	using System.Diagnostics;
+
+	using Prime.Common;
+    using Prime.Client.ServiceProxy;
+    using Prime.ServiceContracts;
+	using Prime.DataObjects;
+	using Prime.Data;
+	using Prime.Data.Reference;
+	using Prime.ServiceContracts.Base;
+	using Prime.Messaging.Binary;
+	using Prime.Messaging;
+	using Prime.Data.ListObjects;
+	using Prime.ListObjects;
+	
+	/// <summary>
+	/// Has no body; every operation comes from BudgetPositionBaseServiceProxy, and this class only
+	/// binds it to the implementation contract.
+	/// </summary>
+	[DebuggerStepThrough ]
+	public class BudgetPositionServiceProxy : Prime.Client.ServiceProxy.WCF.Base.BudgetPositionBaseServiceProxy, Prime.ServiceContracts.Implementation.IBudgetPositionService, Prime.ServiceContracts.Base.IBudgetPositionBaseService
+	{
+	
+	}
+}

@@ -1,0 +1,17 @@
+using System.Diagnostics;
+using System.ServiceModel;
+
+using Prime.Client.ServiceProxy.WCF.Base;
+using Prime.ServiceContracts;
+using Prime.ServiceContracts.Implementation;
+
+namespace Prime.Client.ServiceProxy.WCF.Implementation
+{
+	/// <summary>
+	/// Empty; travel grid template calls are inherited and can be overridden here.
+	/// </summary>
+	[DebuggerStepThrough]
+	public class WebGridTravelTemplateServiceProxy : WebGridTravelTemplateBaseServiceProxy, IWebGridTravelTemplateService
+	{
+	}
+}

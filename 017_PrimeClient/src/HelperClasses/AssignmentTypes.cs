@@ -1,0 +1,16 @@
+using Prime.Client.Resources;
+using Prime.Client.Resources.Language;
+
+namespace Prime.Client.HelperClasses
+{
+    /// <summary>
+    /// The things an assignment can refer to.
+    /// </summary>
+    public enum AssignmentTypes
+    {
+        Employee,
+        Department,
+        Project,
+        Customer
+    }
+}
