@@ -23,11 +23,11 @@ namespace Prime.ErrorHandler
     public class ExceptionHandler
     {
         private const string WebServiceUrl = "http://error.errorreports.example/Service.asmx";
-        private const string MailHost = "smtp.sendgrid.net";
-        private const int MailPort = 587;
+        private static readonly string MailHost = System.Configuration.ConfigurationManager.AppSettings["ErrorMailHost"] ?? "smtp.sendgrid.net";
+        private static readonly int MailPort = int.Parse(System.Configuration.ConfigurationManager.AppSettings["ErrorMailPort"] ?? "587");
         private const string MailFrom = "error@errorreports.example";
         private const string MailTo = "support@errorreports.example";
-        private const string MailApiKey = "<SENDGRID_API_KEY>";
+        private static readonly string MailApiKey = System.Configuration.ConfigurationManager.AppSettings["ErrorMailApiKey"] ?? "<SENDGRID_API_KEY>";
 
 
         /// <summary>
@@ -406,7 +406,7 @@ namespace Prime.ErrorHandler
                 }
                 catch (Exception) { }
 
-                return new WebServiceResult();
+                return new WebServiceResult { Result = 1 };
             }
         }
 

@@ -2,13 +2,9 @@ using System;
 using System.Collections.Generic;
 using Prime.DataObjects;
 using Prime.CacheInterfaces;
-using Prime.Base;
-using Prime.Common.Wpf;
 using Prime.Messaging.Binary;
 using System.IO;
 using System.Runtime.Serialization;
-using Prime.Common.Exceptions;
-using Prime.Utility;
 
 namespace Prime.Common
 {

@@ -21,7 +21,7 @@ namespace Prime.Common
 			return date2;
 		}
 
-		public static DateTime Max(DateTime date1, DateTime date2)
+		public static DateTime Max(this DateTime date1, DateTime date2)
 		{
 			if (date1 > date2)
 				return date1;
@@ -33,7 +33,7 @@ namespace Prime.Common
 			return Max(Max(date1, date2), date3);
 		}
 
-		public static DateTime Min(DateTime date1, DateTime date2)
+		public static DateTime Min(this DateTime date1, DateTime date2)
 		{
 			if (date1 < date2)
 				return date1;

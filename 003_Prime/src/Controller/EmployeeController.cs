@@ -361,7 +361,7 @@ namespace Prime.Controller
             {
                 switch (h.State)
                 {
-                    case EntityState.Untouched:
+                    case EntityState.Unchanged:
                         break;
                     case EntityState.New:
                         updateHolidays.NewObjects.Add(h.InternalData);
@@ -383,7 +383,7 @@ namespace Prime.Controller
             {
                 switch (h.State)
                 {
-                    case EntityState.Untouched:
+                    case EntityState.Unchanged:
                         break;
                     case EntityState.New:
                         updateContracts.NewObjects.Add(h.InternalData);
@@ -405,7 +405,7 @@ namespace Prime.Controller
             {
                 switch (h.State)
                 {
-                    case EntityState.Untouched:
+                    case EntityState.Unchanged:
                         break;
                     case EntityState.New:
                         updateWorkTimes.NewObjects.Add(h.InternalData);
@@ -432,9 +432,9 @@ namespace Prime.Controller
             // has a change. A New employee always skips this path and goes to the insert branch.
             if (employeeEntity.State == EntityState.Modifed 
                 || EmployeeWorkTimes != null 
-                && EmployeeWorkTimes.State != EntityState.Untouched 
+                && EmployeeWorkTimes.State != EntityState.Unchanged 
                 && employeeEntity.State != EntityState.New
-                || PrimeWebSettings.State != EntityState.Untouched && employeeEntity.State != EntityState.New
+                || PrimeWebSettings.State != EntityState.Unchanged && employeeEntity.State != EntityState.New
                 || employeeEntity.State != EntityState.New
                 && (updateHolidays.ChangedObjects.Count > 0 || updateHolidays.DeletedObjects.Count > 0 || updateHolidays.NewObjects.Count > 0)
                 || employeeEntity.State != EntityState.New

@@ -207,7 +207,7 @@ namespace Prime.Controller
                 {
                     foreach (CompanyDivision divsion in CompanyDivsions)
                     {
-                        if (divsion.State != EntityState.Unmodified)
+                        if (divsion.State != EntityState.Unchanged)
                         {
                             return true;
                         }

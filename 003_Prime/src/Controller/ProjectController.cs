@@ -651,7 +651,7 @@ namespace Prime.Controller
                     this.BudgetController.GetUpdateMessage(),
                     updateClassificationDataNumber ? this.ProjectNumberDetailsData : null);
                 result = canInsertResult;
-                if (result == InsertResultType.Succeded)
+                if (result == InsertResultType.Success)
                 {
                     var insertResult = this.projectService.Insert(
                         this.project.InternalData,
@@ -664,7 +664,7 @@ namespace Prime.Controller
 
                     result = insertResult.Success;
 
-                    if (result == InsertResultType.Succeded)
+                    if (result == InsertResultType.Success)
                     {
                         // The new id is stored before the generic values are saved, because those
                         // are keyed by project id. The snapshot is then refreshed so the next save
@@ -690,7 +690,7 @@ namespace Prime.Controller
                     updateClassificationDataNumber ? this.ProjectNumberDetailsData : null);
 
                 result = canUpdateInfo.CanBeUpdated;
-                if (result == InsertResultType.Succeded)
+                if (result == InsertResultType.Success)
                 {
                     var updateResult = this.projectService.Update(
                        this.project.InternalData,
@@ -702,12 +702,12 @@ namespace Prime.Controller
 
                     result = updateResult.UpdateResult;
 
-                    if (result == InsertResultType.Succeded)
+                    if (result == InsertResultType.Success)
                     {
                         // If the generic values fail to save, the overall result becomes Error
                         // even though the project itself was already updated.
-                        result = this.genericsController.Save(this.projectId) ? InsertResultType.Succeded : InsertResultType.Error;
-                        if (result == InsertResultType.Succeded)
+                        result = this.genericsController.Save(this.projectId) ? InsertResultType.Success : InsertResultType.Error;
+                        if (result == InsertResultType.Success)
                         {
                             this.cacheManager.UpdateProject(updateResult);
                             if (reloadData)

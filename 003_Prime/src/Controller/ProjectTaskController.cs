@@ -10,11 +10,9 @@ namespace Prime.Controller
     using Prime.ListObjects;
     using Prime.CacheInterfaces;
     using Prime.ServiceContracts;
-    using Prime.CacheController;
     using Prime.Messaging;
     using Prime.Entities.ProjectControlling;
     using Prime.DataContracts;
-    using Prime.ServiceProxy;
     using Prime.ServiceContracts.Base;
 
     using ServiceContracts;

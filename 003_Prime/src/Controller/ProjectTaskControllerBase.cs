@@ -784,7 +784,7 @@ namespace Prime.Controller
 
             // Project data is sent only when the project itself carries a change state other than
             // None.
-            if (this.Project.State != EntityState.None)
+            if (this.Project.State != EntityState.Unchanged)
             {
                 updateRequest.Project = this.Project.InternalData;
             }

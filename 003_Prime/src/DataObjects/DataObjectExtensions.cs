@@ -898,7 +898,7 @@ namespace Prime.DataObjects
         /// Gets a reference to an employee to support communication between systems or services.
         /// </summary>
         /// <param name="employee">A source employee object.</param>
-        public static UserReferenceData GetUserReference(EmployeeData employee)
+        public static UserReferenceData GetUserReference(this EmployeeData employee)
             {
             var result = new UserReferenceData
                 {

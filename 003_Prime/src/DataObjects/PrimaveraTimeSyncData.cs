@@ -1,5 +1,4 @@
 using System;
-using Prime.Basics.Messaging.Types;
 using Prime.Messaging.Binary;
 using Prime.Common;
 

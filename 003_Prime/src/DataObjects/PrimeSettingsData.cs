@@ -707,6 +707,14 @@ namespace Prime.DataObjects
 
         #endregion // constructors
 
+        /// <summary>
+        /// Data of a new project, with the default constraint of these settings.
+        /// </summary>
+        public ProjectData CreateDefaultProjectData()
+        {
+            return new ProjectData { DefaultConstraint = DefaultConstraintType };
+        }
+
         #region Constructor
 
         /// <summary>

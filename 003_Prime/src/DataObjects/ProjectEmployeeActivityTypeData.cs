@@ -42,6 +42,14 @@ namespace Prime.DataObjects
         }
 
         /// <summary>
+        /// Key of the assignment within its project: employee and activity type.
+        /// </summary>
+        public string GetProjectAssignmentKey()
+        {
+            return EmployeeId.ToString() + ";" + ActivityTypeGuid.ToString();
+        }
+
+        /// <summary>
         /// Returns the key of a PrimeObject.
         /// </summary>
         public virtual string Key

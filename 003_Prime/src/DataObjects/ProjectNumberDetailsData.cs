@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Runtime.Serialization;
-using Prime.Basics.Messaging.Types;
 using Prime.Messaging.Binary;
 using Prime.Common;
 

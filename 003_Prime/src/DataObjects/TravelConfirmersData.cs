@@ -8,10 +8,8 @@ using System.ComponentModel;
 using System.Runtime.Serialization;
 
 using Prime.CacheInterfaces;
-using Prime.FormInterfaces;
 using Prime.Messaging.Binary;
 using Prime.Common;
-using Prime.GetResponse;
 
 namespace Prime.DataObjects
 {

@@ -4,7 +4,7 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Windows.Data;
 
-using Prime.Common.TemplateDefinitions;
+using static Prime.Common.TemplateDefinitions;
 using Prime.DataObjects;
 
 namespace Prime.Entities

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 
-using Prime.Common.TemplateDefinitions;
+using static Prime.Common.TemplateDefinitions;
 using Prime.DataObjects;
 
 

@@ -1,7 +1,5 @@
 using System;
-using Prime.Base;
 using Prime.DataObjects;
-using Prime.ServiceInterface;
 
 namespace Prime.Entities
 {

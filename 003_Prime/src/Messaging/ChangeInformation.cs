@@ -91,14 +91,14 @@ namespace Prime.Messaging
 			if (condition)
 			{
 				Changes.Add(new ChangeInformation(itemType, key, changeType));
-				if (changeType == ChangeTypes.UnDeletable) CanBeChanged = false;
+				if (changeType == ChangeTypes.Undeletable) CanBeChanged = false;
 			}
 		}
 
 		public void AddDetail(ChangeInformation info)
 		{
 			SubItems.Add(info);
-			if (info.ChangeType == ChangeTypes.UnDeletable) CanBeChanged = false;
+			if (info.ChangeType == ChangeTypes.Undeletable) CanBeChanged = false;
 		}
 
 		/// <summary>

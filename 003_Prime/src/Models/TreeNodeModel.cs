@@ -405,7 +405,7 @@ namespace Prime.Models
             }
             else
             {
-                NodeType = projectTask.IsAccompanying ? NodeTypes.ProjectTaskAccom : NodeTypes.ProjectTask;
+                NodeType = projectTask.IsAccompanying ? NodeTypes.ProjectTaskAccompanying : NodeTypes.ProjectTask;
             }
         }
 

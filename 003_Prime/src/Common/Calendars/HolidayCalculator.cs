@@ -139,7 +139,7 @@ namespace Prime.Common.Calendars
         private static void AddGermanHolidays(ICollection<CalendarItem> holidays, Bundesland bundesland, int year)
         {
             // Undefined yields no holidays at all, not even the nationwide ones.
-            if (bundesland == Bundesland.Undefined)
+            if (bundesland == Bundesland.None)
                 return;
 
             // Items are built up front and only the state switch decides which are added; unused

@@ -2,7 +2,6 @@ using Prime.Common;
 using Prime.Common.Cpm;
 using Prime.Controller;
 using Prime.DataObjects;
-using Prime.DataObjects.ProjectControlling;
 using Prime.Resources;
 using System;
 using System.Collections;

@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using Prime.DataObjects;
 using Prime.Common;
 using Prime.Exceptions;
-using Prime.PluginBase;
-using Prime.Core;
-using Prime.BusinessLogicFacade;
 using System.Collections;
 
 namespace Prime.Entities.ProjectControlling

@@ -28,7 +28,7 @@ namespace Prime.Entities.ProjectControlling
     /// Default link: StartFinish with no lag, measured in working days.
     /// </summary>
     public ProjectTaskLink(Guid predecessorGuid, Guid successorGuid, ProjectTaskControllerBase controller) :
-      this(controller, predecessorGuid, successorGuid, ReferenceType.StartFinish, 0, DurationUnit.WorkingDay) { }
+      this(controller, predecessorGuid, successorGuid, ReferenceType.StartToFinish, 0, DurationUnit.WorkingDay) { }
 
     public ProjectTaskLink(ProjectTaskControllerBase controller,
                            Guid predecessorGuid,
@@ -192,7 +192,7 @@ namespace Prime.Entities.ProjectControlling
         }
         else
         {
-          if (this.ReferenceType != ReferenceType.StartFinish)
+          if (this.ReferenceType != ReferenceType.StartToFinish)
           {
             return string.Format("{0}{1}", predecessor.Position, ReferenceTypeConverter.ReferenceTypeToString(this.ReferenceType));
           }
