@@ -1,7 +1,6 @@
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTree;
-using PlexityHide.Common.GlobalData;
 using System;
 using System.Windows.Forms;
 using Prime.Cc.Base;
