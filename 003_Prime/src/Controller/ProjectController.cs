@@ -754,7 +754,7 @@ namespace Prime.Controller
                 // The project is built on a clone of the cached data, so edits stay out of the
                 // cache until a save.
                 var projectData = this.cacheManager.ProjectCache.TryGetByKey(this.projectId, true, true);
-                this.projectStatusDatesData = this.cacheManager.ProjectStatusDatesCache.Get(this.projectId);
+                this.projectStatusDatesData = this.cacheManager.ProjectStatusDatesCache.Get1(this.projectId);
                 
                 Project _project = null;
                 if (projectData != null)

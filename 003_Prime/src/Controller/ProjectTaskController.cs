@@ -181,7 +181,7 @@ namespace Prime.Controller
                 projectTaskControllerData.TaskEmployeeAssigments, projectTaskControllerData.TaskActivityTypeAssignments,
                 projectTaskControllerData.EmployeeActivityTypeAssignments, projectTaskControllerData.ProjectTaskLinks, settings, pricelist);
 
-            this.ProjectAssignmentsController = new ProjectAssignmentsController(this);
+            this.ProjectAssignmentsController = new ProjectAssignmentsController(this, projectService);
             this.ProjectAssignmentsController.Init(employeeList, projectTaskControllerData, settings, employeeContractList);
 
             // The budget controller and all task event handlers are wired only when a cache
@@ -211,7 +211,7 @@ namespace Prime.Controller
                     taskDict.Add(t.Guid, t);
                 }
 
-                this.BudgetController.InitializeData(taskDict);
+                this.BudgetController.InitializeData(taskDict, false);
 
                 this.TaskCreated += new ProjectTaskControllerBase.ProjectTaskDelegate(this.ProjectTaskControllerTaskCreated);
                 this.TaskRemoved += new ProjectTaskControllerBase.ProjectTaskDelegate(this.ProjectTaskControllerTaskRemoved);
@@ -281,7 +281,7 @@ namespace Prime.Controller
             // on the stored project holding just this one task.
             this.RootNodes.Add(new Prime.Entities.ProjectControlling.ProjectTask(root, this));
 
-            this.AssignmentController = new ProjectAssignmentsController(this);
+            this.AssignmentController = new ProjectAssignmentsController(this, null);
             this.AssignmentController.Init(employeeList, settings.GetInternalData(), employeeContractList);
             this.AssignmentController.Projects.Add(this.Project.Id, this.Project);
 
@@ -411,7 +411,7 @@ namespace Prime.Controller
             {
                 // The budget controller is told about the save only after the service update has
                 // returned.
-                this.BudgetController.Save(false, this.Project.Id);
+                this.BudgetController.Save(false, this.Project.Id, false);
             }
 
             // Change states are reset only after the service accepted the request. Resetting

@@ -1197,7 +1197,7 @@ namespace Prime.Controller
                 List<PriceListItemAssignmentData> assignments = new List<PriceListItemAssignmentData>();
                 foreach (PriceListItemData priceListItemData in items)
                 {
-                    assignments.AddRange(PriceListItemAssignmentBaseService.GetByPriceListItemGuid(priceListItemData.Guid));
+                    assignments.AddRange((List<PriceListItemAssignmentData>)PriceListItemAssignmentBaseService.GetByPriceListItemGuid(priceListItemData.Guid));
                 }
 
                 PriceList list = new PriceList(data, items, assignments);

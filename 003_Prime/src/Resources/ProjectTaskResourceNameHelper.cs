@@ -28,7 +28,7 @@ namespace Prime.Resources
                 default:
                     block = 0;
                     break;
-                case ProjectTaskType.External:
+                case ProjectTaskType.Extern:
                     block = 1;
                     break;
                 case ProjectTaskType.Milestone:

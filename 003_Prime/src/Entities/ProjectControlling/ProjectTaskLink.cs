@@ -1,3 +1,4 @@
+using Prime.Common;
 using Prime.Common.Cpm;
 using Prime.Controller;
 using System;

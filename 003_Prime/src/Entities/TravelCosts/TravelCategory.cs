@@ -1,3 +1,4 @@
+using Prime.Common;
 using Prime.DataObjects;
 using System;
 

@@ -227,7 +227,7 @@ namespace Prime.Messaging.Binary
         {
             // The argument passes through the implicit conversion to List<T>, so a null wrapper
             // adds nothing.
-            data.AddRange(data2);
+            data.AddRange((List<T>)data2);
         }
 
         public IEnumerator<T> GetEnumerator() { return data.GetEnumerator(); }

@@ -1,0 +1,24 @@
+using System.Net.Security;
+using System.ServiceModel;
+using Prime.ServiceContracts.Base;
+
+namespace Prime.ServiceContracts.Implementation
+{
+    // The per-entity service contracts of budget classes, payments and positions.
+    // Each adds no operation of its own: every operation is declared by its base contract, whose
+    // namespace and name make the SOAP action; the namespace here is the base contract's.
+    [ServiceContract(ProtectionLevel = ProtectionLevel.None, SessionMode = SessionMode.Allowed, Namespace = "http://timetracking.example")]
+    public interface IBudgetClassService : IBudgetClassBaseService
+    {
+    }
+
+    [ServiceContract(ProtectionLevel = ProtectionLevel.None, SessionMode = SessionMode.Allowed, Namespace = "http://timetracking.example")]
+    public interface IBudgetPaymentService : IBudgetPaymentBaseService
+    {
+    }
+
+    [ServiceContract(ProtectionLevel = ProtectionLevel.None, SessionMode = SessionMode.Allowed, Namespace = "http://timetracking.example")]
+    public interface IBudgetPositionService : IBudgetPositionBaseService
+    {
+    }
+}

@@ -1,0 +1,29 @@
+using System.Net.Security;
+using System.ServiceModel;
+using Prime.ServiceContracts.Base;
+
+namespace Prime.ServiceContracts.Implementation
+{
+    // The per-entity service contracts of cost accounts, cost centres, cost types and cost units.
+    // Each adds no operation of its own: every operation is declared by its base contract, whose
+    // namespace and name make the SOAP action; the namespace here is the base contract's.
+    [ServiceContract(ProtectionLevel = ProtectionLevel.None, SessionMode = SessionMode.Allowed, Namespace = "http://timetracking.example")]
+    public interface ICostAccountService : ICostAccountBaseService
+    {
+    }
+
+    [ServiceContract(ProtectionLevel = ProtectionLevel.None, SessionMode = SessionMode.Allowed, Namespace = "http://timetracking.example")]
+    public interface ICostCentreService : ICostCentreBaseService
+    {
+    }
+
+    [ServiceContract(ProtectionLevel = ProtectionLevel.None, SessionMode = SessionMode.Allowed, Namespace = "http://timetracking.example")]
+    public interface ICostTypeService : ICostTypeBaseService
+    {
+    }
+
+    [ServiceContract(ProtectionLevel = ProtectionLevel.None, SessionMode = SessionMode.Allowed, Namespace = "http://timetracking.example")]
+    public interface ICostUnitService : ICostUnitBaseService
+    {
+    }
+}
