@@ -1,7 +1,6 @@
 using Infragistics.Windows.Controls;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
-using Infragistics.Windows.OutlookBar;
 using Infragistics.Windows.Reporting;
 using Infragistics.Windows.Ribbon;
 using Prime.Client.Caching;

@@ -14,7 +14,6 @@ using System.ComponentModel;
 using Prime.Common;
 using Prime.Messaging;
 using Infragistics.Windows.Editors;
-using Infragistics.Windows.Events;
 using Infragistics.Windows.DataPresenter.Events;
 
 namespace Prime.Client.Controls

@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using System.Windows.Media;
-using Infragistics.Windows.Themes;
 
 namespace Prime.Client.Converter
 {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Infragistics.Shared;
 using Infragistics.Win;
 using Infragistics.Windows.Editors;
-using Infragistics.Windows.Helpers;
 
 
 namespace Prime.Client.Extensions

@@ -11,7 +11,6 @@ using Infragistics.Controls.Menus;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
 using Infragistics.Windows.Editors;
-using Infragistics.Windows.Editors.Events;
 using Infragistics.Win.UltraWinGrid;
 using Prime.Client.Caching;
 using Prime.Client.WebService;

@@ -9,7 +9,6 @@ using Prime.Client;
 
 using Prime.ErrorHandler;
 
-using Infragistics.Windows.Helpers;
 using System.Windows.Controls;
 
 namespace Prime.Client.Windows

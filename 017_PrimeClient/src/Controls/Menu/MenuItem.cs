@@ -1,4 +1,3 @@
-using Infragistics.Windows.Helpers;
 using Infragistics.Windows.Ribbon;
 using Prime.Client.Resources.ResourceHelper;
 using System;

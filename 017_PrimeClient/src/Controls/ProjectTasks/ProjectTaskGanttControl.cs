@@ -766,7 +766,7 @@ namespace Prime.Client.Controls.ProjectTasks
                 case ReferenceType.StartStart:
                     timeItemLink.TimeItemLinkStyle = TimeItemLinkStyle.LinkStart_Start;
                     break;
-                case ReferenceType.StartFinish:
+                case ReferenceType.StartToFinish:
                     timeItemLink.TimeItemLinkStyle = TimeItemLinkStyle.LinkStart_Finish;
                     break;
                 case ReferenceType.FinishFinish:
@@ -2082,7 +2082,7 @@ namespace Prime.Client.Controls.ProjectTasks
                         Tool.GetTool<StateButtonTool>(ultraToolbarsManager.Tools, "ButtonToolSetLinkFinishStart").
                             Checked = projectTaskLink.ReferenceType == ReferenceType.FinishStart;
                         Tool.GetTool<StateButtonTool>(ultraToolbarsManager.Tools, "ButtonToolSetLinkStartFinish").
-                            Checked = projectTaskLink.ReferenceType == ReferenceType.StartFinish;
+                            Checked = projectTaskLink.ReferenceType == ReferenceType.StartToFinish;
                         ultraToolbarsManager.ToolClick += UltraToolbarsManagerToolClick;
                     }
                 }
@@ -2866,7 +2866,7 @@ namespace Prime.Client.Controls.ProjectTasks
                     ChangeCurrentLinkType(ReferenceType.StartStart);
                     break;
                 case "ButtonToolSetLinkStartFinish":
-                    ChangeCurrentLinkType(ReferenceType.StartFinish);
+                    ChangeCurrentLinkType(ReferenceType.StartToFinish);
                     break;
                 case "ButtonToolSetLinkFinishFinish":
                     ChangeCurrentLinkType(ReferenceType.FinishFinish);

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using Prime.Common;
 using Prime.DataObjects;
+using Prime.Entities;
 using Prime.Entities.ProjectControlling;
 using Infragistics.Win.UltraWinTree;
 using Prime.Controller;

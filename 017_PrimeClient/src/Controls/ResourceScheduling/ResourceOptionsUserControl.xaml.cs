@@ -1,5 +1,4 @@
 using Infragistics.Windows.Editors;
-using Infragistics.Windows.OutlookBar;
 using Prime.Client.Controls.Dialogs;
 using Prime.Client.Properties;
 using Prime.Client.Tools;

@@ -11,7 +11,7 @@ namespace Prime.Client.Controls.ResourceScheduling
     using Prime.Client.Controls.ComboBox;
     using Prime.Client.Entities.ResourceScheduling;
     using Prime.Client.Properties;
-    using Prime.Common.TemplateDefinitions;
+    using static Prime.Common.TemplateDefinitions;
     using Prime.DataObjects;
     using Prime.Entities;
     using Prime.ListObjects;

@@ -7,7 +7,6 @@ using Infragistics.Windows.Ribbon;
 using System.Windows.Input;
 using Infragistics.Windows.DockManager;
 using Prime.Client.Controls.ResourceScheduling.ViewModel;
-using Infragistics.Windows.Helpers;
 using System.ComponentModel;
 using Prime.Client.Caching;
 using Prime.Client.Extensions;

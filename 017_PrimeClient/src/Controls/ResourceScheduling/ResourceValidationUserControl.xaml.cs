@@ -1,4 +1,3 @@
-using Infragistics.Windows.Helpers;
 using Prime.Client.Caching;
 using Prime.Common;
 using Prime.DataObjects;

@@ -232,7 +232,7 @@ namespace Prime.Client.Controls.SettingControls {
     public bool HasChanges() {
       if (list != null) {
         foreach (var rule in list) {
-          if (rule != null && rule.State != EntityState.Unmodified) {
+          if (rule != null && rule.State != EntityState.Unchanged) {
             return true;
           }
         }

@@ -5,7 +5,7 @@ using System.Windows.Media;
 using Prime.Client.Entities.ResourceScheduling.Frontend;
 using Prime.Client.Properties;
 using Prime.Common;
-using Prime.Common.TemplateDefinitions;
+using static Prime.Common.TemplateDefinitions;
 using Prime.Entities;
 
 namespace Prime.Client.Entities.ResourceScheduling

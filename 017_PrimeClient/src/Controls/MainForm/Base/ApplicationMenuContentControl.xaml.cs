@@ -2,10 +2,8 @@ using System.Windows.Controls;
 using System.Windows.Forms;
 using System.Windows.Forms.Integration;
 using System.Windows;
-using Infragistics.Windows.Controls.Events;
 using Prime.Client.Tools;
 using Infragistics.Windows.Ribbon;
-using Infragistics.Windows.Ribbon.Events;
 using Prime.Client.Resources.ResourceHelper;
 
 namespace Prime.Client.Controls.MainForm.Base

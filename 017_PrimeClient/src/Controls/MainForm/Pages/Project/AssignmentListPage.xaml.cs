@@ -1,6 +1,5 @@
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
-using Infragistics.Windows.Editors.Events;
 using Prime.Client.BindableData;
 using Prime.Client.Caching;
 using Prime.Client.Controls.ComboBox;
