@@ -16,6 +16,7 @@ namespace Prime.Client.ServiceProxy.WCF
 
         private ChannelFactory<T> channelFactory;
         private EndpointAddress endPointAddress;
+        private string endpointConfigurationName;
 
         public ClientProxyBase(Binding binding, EndpointAddress remoteAddress)
         {
@@ -26,6 +27,27 @@ namespace Prime.Client.ServiceProxy.WCF
 
         public ClientProxyBase()
         {
+        }
+
+        /// <summary>
+        /// Takes binding and address from the named client endpoint of the configuration file,
+        /// unless Initialize sets a binding later.
+        /// </summary>
+        public ClientProxyBase(string endpointConfigurationName)
+            : this(endpointConfigurationName, (EndpointAddress)null)
+        {
+        }
+
+        public ClientProxyBase(string endpointConfigurationName, string remoteAddress)
+            : this(endpointConfigurationName, new EndpointAddress(remoteAddress))
+        {
+        }
+
+        public ClientProxyBase(string endpointConfigurationName, EndpointAddress remoteAddress)
+        {
+            this.endpointConfigurationName = endpointConfigurationName;
+            this.endPointAddress = remoteAddress;
+            this.ClientCredentials = new ClientCredentials();
         }
 
         protected Binding Binding { get; private set; }
@@ -159,7 +181,9 @@ namespace Prime.Client.ServiceProxy.WCF
 
         private ChannelFactory<T> CreateFactoryInstance()
         {
-            this.channelFactory = new ChannelFactory<T>(this.Binding, this.endPointAddress);
+            this.channelFactory = this.Binding != null
+                                      ? new ChannelFactory<T>(this.Binding, this.endPointAddress)
+                                      : new ChannelFactory<T>(this.endpointConfigurationName, this.endPointAddress);
             this.channelFactory.Credentials.UserName.UserName = this.ClientCredentials.UserName.UserName;
             this.channelFactory.Credentials.UserName.Password = this.ClientCredentials.UserName.Password;
 

@@ -6,7 +6,6 @@ using Prime.DataObjects;
 using Prime.ServiceContracts;
 using System.ServiceModel;
 using Prime.Client.ServiceProxy.WCF.Base;
-using Prime.Common.Resources;
 
 namespace Prime.Client.ServiceProxy.WCF
 {

@@ -13,7 +13,6 @@ namespace Prime.Client.ServiceProxy.WCF
 	using Prime.ServiceContracts.Base;
 	using Prime.Messaging.Binary;
 	using Prime.Messaging;
-	using Prime.Data.ListObjects;
 	using Prime.ListObjects;
 	
 	/// <summary>

@@ -221,6 +221,7 @@ namespace Prime.Client.ServiceProxy.WCF
                     this.AddService("EmployeeInteractionService");
                     this.AddService("EmployeePrivilegeTemplateService");
                     this.AddService("EmployeeWorkTimeSettingsService");
+                    this.AddService("EuroFibuPositionService");
                     this.AddService("ExcelAbsenceReportTemplateService");
                     this.AddService("ExcelEmployeeReportTemplateService");
                     this.AddService("ExcelOrganisationReportTemplateService");
@@ -270,7 +271,7 @@ namespace Prime.Client.ServiceProxy.WCF
                     this.AddService("PrimaveraResourceAssignmentMappingService");
                     this.AddService("PrimaveraResourceAssignmentPeriodActualService");
                     this.AddService("PrimaveraChangeSetDetailService");
-                    this.AddService("PrimaveraWorkBreakdownStructureMappingService");
+                    this.AddService("PrimaveraWorkBreakDownStructureMappingService");
                     this.AddService("PrimaveraWorkBreakdownStructureService");
                     this.AddService("PrimeSettingsService");
                     this.AddService("ProjectService");

@@ -1,5 +1,4 @@
 using Prime.DataObjects;
-using Prime.DataObjects.Base;
 using Prime.Messaging.Binary;
 using Prime.ServiceContracts.Base;
 using Prime.ServiceContracts.Implementation;

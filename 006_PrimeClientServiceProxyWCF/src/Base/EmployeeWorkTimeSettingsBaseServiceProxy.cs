@@ -4,7 +4,6 @@ namespace Prime.Client.ServiceProxy.WCF.Base
     using System.Diagnostics;
     using System.Diagnostics.Contracts;
 
-    using Prime.Utils;
     using Prime.Messaging.Binary;
     using Prime.Common;
     using Prime.ServiceContracts.Base;

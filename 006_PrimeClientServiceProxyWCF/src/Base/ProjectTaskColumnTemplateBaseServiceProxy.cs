@@ -1,13 +1,10 @@
-using Prime.Common.Wcf;
 using Prime.DataObjects;
 using Prime.Messaging.Binary;
 using Prime.ServiceContracts.Base;
-using Prime.ServiceDefinition;
 using System;
 using System.ServiceModel;
 using Prime.ServiceContracts.Implementation;
 using System.Diagnostics;
-using Prime.ServiceLoading;
 
 namespace Prime.Client.ServiceProxy.WCF.Base {
     /// <summary>

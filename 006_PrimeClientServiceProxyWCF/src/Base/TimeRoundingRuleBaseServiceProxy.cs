@@ -3,11 +3,8 @@ using Prime;
 using Prime.Common;
 using Prime.Messaging;
 using Prime.ServiceContracts;
-using Prime.ServiceContracts.Client;
 using Prime.ServiceContracts.Base;
-using Prime.ServiceContracts.Security;
 using Prime.DataObjects;
-using Prime.DataObjects.Messages;
 using Prime.Messaging.Binary;
 
 namespace Prime.Client.ServiceProxy.WCF.Base

@@ -11,7 +11,6 @@ namespace Prime.Client.ServiceProxy.WCF.Implementation
 	using Prime.ServiceContracts.Base;
 	using Prime.Messaging.Binary;
 	using Prime.Messaging;
-	using Prime.Data.ListObjects;
 	using Prime.ListObjects;
 	
 	/// <summary>
