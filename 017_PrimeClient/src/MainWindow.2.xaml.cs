@@ -1,6 +1,5 @@
 using Prime.Client.Caching;
 using Prime.Client.Controls;
-using Prime.Client.Controls.Auth;
 using Prime.Client.Controls.Menu;
 using Prime.Client.Controls.TreeViews.Base;
 using Prime.Client.MainSettings;
@@ -17,9 +16,7 @@ using Infragistics.Windows.DockManager;
 using Infragistics.Windows.DockManager.Events;
 using Prime.Client.Controls.MainForm.Base;
 using Prime.Client.Controls.TreeViews;
-using Prime.InputLayer;
 using Prime.Client.Controls.Dialogs;
-using Prime.Client.Common;
 namespace Prime.Client
 {
     public partial class MainWindow : XamRibbonWindow

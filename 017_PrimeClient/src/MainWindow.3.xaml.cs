@@ -14,9 +14,7 @@ using Prime.Client.Controls.TreeViews.Nodes.ProjectTree;
 using Prime.Client.Forms;
 using Prime.Client.Forms.Project;
 using Prime.Client.Forms.Reporting;
-using Prime.Client.Helper.KSPFileReader;
 using Prime.Client.MainSettings;
-using Prime.Client.Webservice;
 using Prime.Client.WebService;
 using Prime.Client.Windows;
 using Prime.Common;
@@ -26,8 +24,6 @@ using Infragistics.Documents.Excel;
 using Infragistics.Windows.Ribbon;
 using DataItem = Prime.Client.Controls.Menu.DataItem;
 using MenuItem = Prime.Client.Controls.Menu.MenuItem;
-using Prime.Client.Controls.Licensing;
-using Prime.Client.Controls.ProjectStructure;
 using Prime.CacheInterfaces;
 
 namespace Prime.Client {

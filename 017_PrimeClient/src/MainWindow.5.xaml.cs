@@ -15,13 +15,10 @@ using Prime.Entities;
 using Prime.Entities.ProjectControlling;
 using Prime.GenericReporting.Controller;
 using Prime.Client.Controls.Menu;
-using Prime.Client.Forms.Listing;
 using Prime.Client.Controls.ProjectTasks;
-using Prime.Client.Forms.GenericReporting;
 using Prime.Client.Caching;
 using Prime.Messaging;
 using Prime.Controller;
-using Prime.Client.Forms.Absence;
 
 namespace Prime.Client
 {

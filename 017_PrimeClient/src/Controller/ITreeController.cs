@@ -1,11 +1,9 @@
 using Prime.Client.Caching;
 using Prime.Client.MainSettings;
 using Prime.Common;
-using Prime.Common.Business;
 using Prime.CacheInterfaces;
 using Prime.DataObjects;
 using Prime.Entities;
-using Prime.Client.Resources.Language;
 using System.Collections.Generic;
 using System.Security.Cryptography.X509Certificates;
 

@@ -3,7 +3,6 @@ using Prime.Client.WebService;
 using Infragistics.Windows.DataPresenter;
 using Prime.Common;
 using Prime.DataObjects;
-using Prime.DataObjects.AdministrationStructure;
 using Prime.Messaging;
 
 namespace Prime.Client.Controller

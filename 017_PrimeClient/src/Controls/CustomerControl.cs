@@ -7,16 +7,12 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinTabControl;
 using Prime.Client.Caching;
 using Prime.Client.Controls.ComboBox;
-using Prime.Client.Controls.Generic;
 using Prime.Client.Controller;
 using Prime.Client.Resources.ResourceHelper;
 using Prime.Client.Properties;
 using Prime.Client.WebService;
 using Prime.Common;
-using Prime.Common.GenericProperties;
 using Prime.DataObjects;
-using Prime.Client.Info;
-using Prime.DataObjects.Undefined;
 namespace Prime.Client.Controls
 {
     /// <summary>

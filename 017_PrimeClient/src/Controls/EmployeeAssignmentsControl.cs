@@ -9,7 +9,6 @@ using Prime.Common;
 using Prime.CacheInterfaces;
 using Prime.DataObjects;
 using Prime.Entities;
-using Prime.Guis.Misc;
 using Prime.Controller;
 using System.Collections.Generic;
 using System.Linq;

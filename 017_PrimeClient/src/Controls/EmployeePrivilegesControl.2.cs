@@ -1,6 +1,5 @@
 using System.Drawing.Text;
 using System.Windows.Forms;
-using Prime.Base;
 using Prime.Client.Globals;
 using Controls = Prime.Base.Controls;
 using Prime.Client.Controller;
@@ -9,8 +8,6 @@ using Globals = Prime.Client.Globals.Globals;
 using BL = Prime.Base.BusinessLogicBase;
 using Infragistics.Win.UltraWinTree;
 using EmployeeController = Prime.Client.Controller.EmployeeController;
-using Prime.Client.Location;
-using Prime.Client.Models;
 using Infragistics.Win.Misc;
 using Prime.Client.Controls;
 

@@ -3,7 +3,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTree;
 using System;
 using System.Windows.Forms;
-using Prime.Cc.Base;
 using Prime;
 namespace Prime.Client.Controls
 {

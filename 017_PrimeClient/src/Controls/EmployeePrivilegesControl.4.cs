@@ -1,12 +1,6 @@
 using System.Windows.Forms;
 using Prime.Entities;
-using Prime.Manager;
-using Prime.Utility;
 using Infragistics.Win.UltraWinTree;
-using Prime.Client.Controllers;
-using Prime.DtoCache;
-using Prime.Entities.Extensions;
-using Prime.Dto;
 
 namespace Prime.Client.Controls
 {

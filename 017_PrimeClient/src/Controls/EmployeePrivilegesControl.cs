@@ -7,20 +7,13 @@ using System.Drawing;
 using System.Windows.Forms;
 using Prime.Client.Caching;
 using Prime.Client.Controller;
-using Prime.Client.Utility;
-using Prime.Client.WpfWindows;
 using Prime.Common;
 using Prime.Controller;
 using Prime.DataObjects;
 using Prime.Entities;
-using Plexity.RemoteProcedureCall;
-using Plexity.DataObjects;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinTabControl;
-using Prime.Client.Model;
-using Prime.Client.WpfWindows.Controls;
-using Plexity;
 
 #endregion --Using
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Prime.Client.Caching;
 using Prime.DataObjects;
-using Prime.DataObjects.ResourceManagement;
 
 namespace Prime.Client.Controls
 {

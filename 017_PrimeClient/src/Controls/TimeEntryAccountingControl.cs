@@ -23,7 +23,6 @@ using Prime.Data.Reference;
 using Prime.DataObjects;
 using Prime.Entities;
 using Prime.Entities.ProjectControlling;
-using Prime.Entities.Provider.Resources;
 using Prime.Messaging.Binary;
 
 #endregion

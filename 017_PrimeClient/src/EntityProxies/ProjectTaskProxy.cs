@@ -10,7 +10,6 @@ using Prime.Controller;
 using Prime.DataObjects;
 using Prime.Entities;
 using Prime.Entities.ProjectControlling;
-using Prime.Reporting.Reports;
 
 namespace Prime.Client.EntityProxies
 {

@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Prime.Client.ServiceProxy;
-using Prime.Common.Enums;
 
 namespace Prime.Client.Forms
 {

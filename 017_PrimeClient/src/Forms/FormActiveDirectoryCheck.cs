@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Prime.Client.Controller;
 using Prime.Client.Resources.ResourceHelper;
-using Prime.Client.Theme;
 using Prime.DataObjects;
 using Prime.Entities;
 

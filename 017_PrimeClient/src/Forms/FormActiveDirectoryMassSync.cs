@@ -18,7 +18,6 @@ using Prime.Common;
 using Prime.Controller;
 using Prime.DataObjects;
 using Prime.Entities;
-using Prime.Interfaces;
 using Prime.Messaging.Binary;
 
 namespace Prime.Client.Forms

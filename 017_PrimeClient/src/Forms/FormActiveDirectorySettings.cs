@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Prime.Base;
 using Prime.Entities;
 using Prime.Messaging.Binary;
 using Prime.Client.WebService;

@@ -10,7 +10,6 @@ using Infragistics.Win.UltraWinToolbars;
 using Prime.Client.Caching;
 using Prime.Client.Controller;
 using Prime.Client.Controls;
-using Prime.Client.Forms.Dialog;
 using Prime.Client.Properties;
 using Prime.Client.Resources.ResourceHelper;
 using Prime.Client.WebService;

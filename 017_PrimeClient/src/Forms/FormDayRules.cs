@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Windows;
 using Prime.Client.Controls.MainForm.Pages.Organization;
-using Prime.Client.Theme;
 
 namespace Prime.Client.Forms
 {

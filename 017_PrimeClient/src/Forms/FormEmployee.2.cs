@@ -15,13 +15,8 @@ using Prime.Client.Controller;
 using Prime.Client.Caching;
 using Prime.Client.Controls;
 using Prime.Client.Controls.Grids;
-using Prime.Client.Controls.GridCellEditors;
-using Prime.Client.Helper;
 using Prime.Controller;
 using Prime.Entities;
-using Prime.Entities.Lists;
-using Prime.Entities.Settings;
-using Prime.Documents;
 
 #endregion using directives
 

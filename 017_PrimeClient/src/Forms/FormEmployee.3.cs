@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Prime;
 using Prime.Controller;
 using Prime.Entities;
-using Prime.Entities.Interfaces;
 
 namespace Prime.Client.Forms
  {

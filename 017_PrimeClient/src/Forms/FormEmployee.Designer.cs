@@ -2,10 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-  using Prime.Client.WebReference;
   using Prime.Client.WebService;
 
-  using Infragistics.Excel;
   using Infragistics.Win;
   using Infragistics.Win.UltraWinToolbars;
   using Infragistics.Win.UltraWinTabControl;
@@ -14,7 +12,6 @@ using System.Windows.Forms;
   using Prime.Common;
   using Prime.DataObjects;
   using Prime.Entities;
-  using Prime.Client.Caching.EntityCaches;
 
 namespace Prime.Client.Forms
 {

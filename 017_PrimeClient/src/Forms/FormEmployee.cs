@@ -1,18 +1,7 @@
 using NLog;
 using Prime.Client.Caching;
-using Prime.Client.Commands;
-using Prime.Client.Communication;
 using Prime.Client.Controller;
-using Prime.Client.CustomControls.EmployeeContract;
-using Prime.Client.CustomControls.EmployeeHolidaySetting;
-using Prime.Client.CustomControls.EmployeeWorkTime;
-using Prime.Client.CustomControls.ListViewAlternating;
-using Prime.Client.CustomControls.Grids.GridControlBaseColumns;
-using Prime.Client.Reports;
 using Prime.Client.WebService;
-using Prime.CommonDll.AD;
-using Prime.CommonDll.Cryptography;
-using Prime.CommonDll.Exceptions;
 using Prime.Controller;
 using Prime.Client.Controls;
 using System;
@@ -21,10 +10,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Prime.DataObjects;
-using Prime.Client.CustomControls.EmployeePrivilege;
 using Prime.Client.Controls.Grids;
-using Prime.Utils;
-using Prime.Client.Controls.Grids.GridControlBaseColumns;
 using System.Windows.Forms.Integration;
 
 namespace Prime.Client.Forms

@@ -8,16 +8,9 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Prime.Client.Caching;
-using Prime.Client.Entity;
-using Prime.Client.Global;
 using Prime.DataObjects;
 using Prime.Entities;
-using Prime.GenericIsolatedStorage;
-using Prime.Printing;
-using Prime.Printing.ReportDataInfo;
-using Prime.RestServices.Rest;
 using Prime.Security;
-using Prime.ViewModel;
 
 namespace Prime.Client.Forms
 {

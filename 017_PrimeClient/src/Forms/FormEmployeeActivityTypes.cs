@@ -1,14 +1,8 @@
 using Infragistics.Win.UltraWinToolbars;
 using Prime.Client.Caching;
-using Prime.Client.ClientServices;
-using Prime.Client.Configuration.Controller;
 using Prime.Client.Controller;
-using Prime.Client.CustomControls;
 using Prime.Client.Extensions;
-using Prime.Client.WpfControls;
-using Prime.CoffeeBreakForms;
 using Prime.DataObjects;
-using Prime.DataObjects.Configuration;
 using Prime.Messaging;
 using System;
 using System.Collections.Generic;

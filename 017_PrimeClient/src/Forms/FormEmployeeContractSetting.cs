@@ -9,7 +9,6 @@ using Prime.Controller;
 using Prime.Entities;
 using Prime.Client.WebService;
 using System.Drawing;
-using Prime.Client.UserSettings;
 
 namespace Prime.Client.Forms
 {

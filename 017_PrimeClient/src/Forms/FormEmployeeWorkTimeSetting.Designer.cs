@@ -9,8 +9,6 @@ using Infragistics.Shared;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.Misc;
-using Prime.Base;
-using Prime.Client.Infrastructure;
 
 #endregion Using Directives
 namespace Prime.Client.Forms

@@ -1,12 +1,6 @@
-using Prime.Base;
-using Prime.Client.Infrastructure;
-using Prime.Client.Rules;
 using Prime.Common;
-using Prime.DataAccess;
 using Prime.DataObjects;
 using Prime.Entities;
-using Prime.Utils.Processors;
-using Prime.Utils.Result;
 using System;
 using System.ComponentModel;
 using System.Data;

@@ -4,10 +4,8 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
-using Prime.Client.Controls.SchedulerControl;
 using Prime.Client.Properties;
 using Prime.Client.Resources.ResourceHelper;
-using Prime.Common.Util;
 using Prime.Controller;
 using Prime.Entities;
 

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Prime.Client.Controller;
 using Prime.Client.Properties;
-using Prime.Client.Utility;
 
 namespace Prime.Client.Forms
 {

@@ -13,7 +13,6 @@ using Infragistics.Win.UltraWinTree;
 using Prime.Client.Controls;
 using Prime.Common;
 using Prime.Entities;
-using Prime.Entities.Extensions;
 using Prime.GenericReporting;
 using Prime.GenericReporting.Controller;
 using Prime.GenericReporting.SpreadsheetGenerator;

@@ -12,7 +12,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Prime.Client.Caching;
 using Prime.Client.Controller;
-using Prime.Client.Pages;
 using Prime.Client.Properties;
 using Prime.Client.Resources.ResourceHelper;
 using Prime.Client.WebService.WebServiceCache;

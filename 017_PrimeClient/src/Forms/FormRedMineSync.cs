@@ -4,16 +4,14 @@ namespace Prime.Client.Forms
     using System.Windows.Forms;
     using System.Drawing;
     using System.ComponentModel;
+    using Infragistics.Win.UltraWinExplorerBar;
 
-    using Prime.Base;
     using Prime.Common;
     using Prime.Client.Controller;
     using Prime.Client.Caching;
     using Prime.Client.Properties;
     using Prime.Client.Resources.ResourceHelper;
-    using Prime.Client.Resources.Validator;
 
-    using Infragistics.Win.UltraWinExplorerBar;
 
     using Infragistics.Win;
     using Infragistics.Win.UltraWinGrid;

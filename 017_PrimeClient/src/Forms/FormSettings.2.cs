@@ -10,10 +10,8 @@ using Prime.DataObjects;
 using Prime.Entities;
 using Prime.Common;
 using Prime.Common.Cpm;
-using Prime.HelperObjects;
 using Prime.Client.Caching;
 using Prime.Client.Controls.SettingControls;
-using Prime.Client.GtpAppMenu;
 using Prime.Client.WebService;
 
 namespace Prime.Client.Forms

@@ -5,7 +5,6 @@ using Prime.Client.Controls;
 using Prime.Client.Controls.ComboBox;
 using Prime.Common;
 using Prime.Common.Cpm;
-using Prime.Wpf.Controls;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

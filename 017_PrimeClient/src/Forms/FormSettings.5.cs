@@ -8,7 +8,6 @@ namespace Prime.Client.Forms
     using Infragistics.Windows.DataPresenter;
     using Infragistics.Windows.Editors;
     using Prime.Common;
-    using Prime.Common.Logging;
 
     using Binding = System.Windows.Data.Binding;
     using SetterBase = System.Windows.SetterBase;

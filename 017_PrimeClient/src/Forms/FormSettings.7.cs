@@ -6,11 +6,7 @@ namespace Prime.Client.Forms
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;
-    using Messages;
-    using Prime.Client.Classes;
     using WebService;
-    using WinForms;
-    using WpfExcel.Workbook;
 
     public partial class FormSettings : BaseDialog
     {

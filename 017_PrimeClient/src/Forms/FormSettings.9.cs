@@ -13,7 +13,6 @@ using Infragistics.Win.UltraWinTabs;
 
 using Microsoft.Win32;
 using Prime;
-using Prime.Base;
 
 
 namespace Prime.Client.Forms

@@ -3,13 +3,9 @@ using Prime.Client;
 using Prime.Security;
 using Prime.DataObjects;
 using Prime.Controller;
-using Prime.Client.Forms.Dialogs;
-using Prime.Client.Resources.Global.Localization;
-using Prime.Client.Forms.Tools;
 using Prime.Client.Controls.Grids;
 using Infragistics.Win.UltraWinGrid;
 using Prime.Client.Controls;
-using Prime.Client.Resources.Reports;
 
 namespace Prime.Client.Forms
 {

@@ -11,10 +11,8 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinGrid;
 
-using Prime.Base;
 using Prime.Client.Controls;
 using Prime.Common;
-using Prime.Client.Config;
 
 
 namespace Prime.Client.Forms

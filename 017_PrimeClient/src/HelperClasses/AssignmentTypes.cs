@@ -1,5 +1,4 @@
 using Prime.Client.Resources;
-using Prime.Client.Resources.Language;
 
 namespace Prime.Client.HelperClasses
 {

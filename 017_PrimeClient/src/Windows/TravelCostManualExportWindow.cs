@@ -4,7 +4,6 @@ using System.Windows.Media;
 
 using Prime.Client.Controls;
 using Prime.Common;
-using Prime.Common.Wcf;
 using Prime.Client;
 
 namespace Prime.Client.Windows

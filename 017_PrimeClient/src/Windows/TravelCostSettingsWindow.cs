@@ -12,11 +12,8 @@ using Prime.DataObjects;
 using Prime.Entities;
 
 using Prime.Client.Controls;
-using Prime.Common.Wcf;
 using Prime.Client.Resources.ResourceHelper;
-using Prime.Client.Resources.Styles;
 using Prime.Client.Controller;
-using Prime.Client.Controls.Services;
 
 namespace Prime.Client.Windows
 {

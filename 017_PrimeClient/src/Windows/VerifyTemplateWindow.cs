@@ -11,9 +11,7 @@ using Prime.DataObjects;
 using Prime.Entities;
 
 using Prime.Client.Controls;
-using Prime.Common.Wcf;
 using Prime.Client.Resources.ResourceHelper;
-using Prime.Client.Resources.Styles;
 
 namespace Prime.Client.Windows
 {

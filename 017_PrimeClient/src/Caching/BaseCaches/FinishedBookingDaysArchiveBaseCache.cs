@@ -11,7 +11,6 @@ namespace Prime.Client.Caching.BaseCaches
 	using Prime.ServiceContracts.Base;
 	using Prime.Messaging;
 	using Prime.Messaging.Binary;
-	using Prime.Client.Helper.Caching;
 
 	
 	/// <summary>

@@ -2,7 +2,6 @@ using Prime.Client.Caching.Base;
 using Prime.Client.WebService;
 using Prime.Common;
 using Prime.DataObjects;
-using Prime.Messaging.Observers;
 using Prime.ServiceContracts.Base;
 using System.Collections.Generic;
 

@@ -4,7 +4,6 @@ using Prime.Client.Caching.Base;
 using Prime.Client.WebService;
 using Prime.Common;
 using Prime.DataObjects;
-using Prime.Messaging.Observers;
 using Prime.ServiceContracts.Base;
 
 namespace Prime.Client.Caching.BaseCaches

@@ -8,7 +8,6 @@ using Prime.Common;
 using Prime.DataObjects;
 using Prime.Messaging;
 using Prime.Messaging.Binary;
-using Prime.Messaging.Xml;
 using Prime.Client.Caching.Base;
 using Prime.Client.WebService;
 using Prime.ServiceContracts.Base;

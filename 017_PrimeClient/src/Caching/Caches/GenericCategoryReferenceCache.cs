@@ -8,10 +8,6 @@ using Prime.Client.WebService;
 using Prime.Entities;
 using Prime.Security;
 using System.Windows;
-using Prime.Client.Application.Components.Reports;
-using Prime.Client.Application.Components.Excel;
-using Prime.Common.Excel;
-using Prime.Client.MainPanels.Objects;
 using Prime.Client.Controls.TreeViews.Base;
 using System.Runtime.Remoting.Messaging;
 using Prime.Common;
@@ -19,7 +15,6 @@ using Prime.Client.Controls;
 using Prime.Client.Resources;
 using System.Diagnostics.Contracts;
 using System.Collections.Concurrent;
-using Prime.Client.Caching.Utils;
 
 namespace Prime.Client.Caching.Caches
 {

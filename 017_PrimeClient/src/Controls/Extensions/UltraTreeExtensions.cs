@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinScrollBar;
 using Infragistics.Win.UltraWinTree;
-using Prime.Client.Controls.CustomDataPresenter;
 
 namespace Prime.Client.Controls.Extensions
 {

@@ -10,7 +10,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using Infragistics.Windows.Ribbon;
 using Prime.Client.Controls.MainForm.Base;
-using Prime.Client.Controls.MainForm.Forward;
 using Prime.Client.Forms;
 using Prime.Client.Resources.ResourceHelper;
 

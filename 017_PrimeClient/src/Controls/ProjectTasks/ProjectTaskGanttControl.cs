@@ -14,7 +14,6 @@ using Infragistics.Win.UltraWinTree;
 
 using PlexityHide.GTP;
 
-using Prime.Caching;
 using Prime.Client.Caching;
 using Prime.Client.EntityProxies;
 using Prime.Client.Forms;
@@ -29,7 +28,6 @@ using Prime.Controller;
 using Prime.DataObjects;
 using Prime.Entities;
 using Prime.Entities.ProjectControlling;
-using Prime.GenericUserControls;
 using Prime.ListObjects;
 
 using Calendar = PlexityHide.GTP.Calendar;

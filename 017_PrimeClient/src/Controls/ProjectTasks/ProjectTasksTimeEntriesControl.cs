@@ -10,13 +10,11 @@ using Infragistics.Win.UltraWinGrid;
 using Prime.Client.Caching;
 using Prime.Client.WebService;
 using Prime.Common;
-using Prime.CSharpWrapper;
 using Prime.Data.Reference;
 using Prime.DataObjects;
 using Prime.Entities.ProjectControlling;
 using Prime.Messaging.Binary;
 using Infragistics.Win.UltraWinTabControl;
-using Prime.Client.Exceptions;
 
 namespace Prime.Client.Controls.ProjectTasks
 {

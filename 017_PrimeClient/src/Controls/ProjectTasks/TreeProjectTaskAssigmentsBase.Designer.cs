@@ -5,7 +5,6 @@ using Prime.Entities.ProjectControlling;
 using Infragistics.Win.UltraWinTree;
 using Prime.Controller;
 using Prime.Client.Properties;
-using Prime.ClientProxy;
 
 namespace Prime.Client.Controls.ProjectTasks
 {

@@ -8,7 +8,6 @@ using Prime.Entities.ProjectControlling;
 using Infragistics.Win.UltraWinTree;
 using Prime.Controller;
 using Prime.Client.Properties;
-using Prime.ClientProxy;
 
 namespace Prime.Client.Controls.ProjectTasks
 {

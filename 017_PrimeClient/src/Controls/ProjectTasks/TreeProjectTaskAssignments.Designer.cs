@@ -1,5 +1,4 @@
 using Prime.Client.Controller;
-using Prime.Client.Model.Data;
 using Prime.DataObjects;
 using Infragistics.Win.UltraWinTree;
 

@@ -1,18 +1,12 @@
-using Prime.Client.CommonObjects;
 using Prime.Client.Controller;
 using Prime.Client.Properties;
 using Prime.DataObjects;
 using Prime.Entities;
 using Prime.Entities.ProjectControlling;
-using Prime.Controller.ProjectControlling;
 using Infragistics.Win;
-using Infragistics.Win.CalcEngine;
 using Infragistics.Win.UltraWinSchedule;
 using Infragistics.Win.UltraWinTree;
-using Prime.Client.Common.DrawFilter;
-using Prime.ClientProxy;
 using System.Windows.Forms;
-using Prime.Client.Model.Data;
 using Configuration = Prime.Client.CommonObjects.Configuration;
 
 namespace Prime.Client.Controls.ProjectTasks

@@ -1,7 +1,6 @@
 using Infragistics.Win;
 using Prime.DataObjects;
 using Prime.Entities.ProjectControlling;
-using Prime.Utils;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

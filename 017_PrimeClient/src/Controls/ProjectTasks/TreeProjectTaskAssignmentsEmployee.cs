@@ -2,7 +2,6 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinTree;
 using Prime.DataObjects;
 using Prime.Entities.ProjectControlling;
-using Prime.Utils;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -6,7 +6,6 @@ using Prime.Client.Caching;
 using Prime.Client.Entities.ResourceScheduling;
 using System.Windows;
 using System.Windows.Controls;
-using Prime.Client.Controls.Enums;
 using Prime.Client.Entities.ResourceScheduling.View;
 using Prime.Common;
 using Prime.DataObjects;

@@ -6,7 +6,6 @@ using Prime.Client.Controls.Menu;
 using Infragistics.Windows.Ribbon;
 using System.Windows.Input;
 using Infragistics.Windows.DockManager;
-using Prime.Client.Controls.ResourceScheduling.ViewModel;
 using System.ComponentModel;
 using Prime.Client.Caching;
 using Prime.Client.Extensions;

@@ -1,7 +1,6 @@
 using Prime.Client.Caching;
 using Prime.Common;
 using Prime.DataObjects;
-using Prime.Generic.Cache;
 using System;
 using System.Windows;
 using System.Windows.Controls;

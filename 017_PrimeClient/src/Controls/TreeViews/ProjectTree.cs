@@ -10,7 +10,6 @@ using Prime.Client.Controls.TreeViews.Nodes;
 using Prime.Client.Controls.TreeViews.Nodes.ProjectTree;
 using Prime.Client.HelperClasses;
 using Prime.Client.MainSettings;
-using Prime.Client.Resources.i18n;
 using Prime.Common;
 using Prime.DataObjects;
 

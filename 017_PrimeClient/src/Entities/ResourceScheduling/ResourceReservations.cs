@@ -1,7 +1,6 @@
 using Prime.DataObjects;
 using Prime.Common;
 using Prime.Common.Collections;
-using Prime.Client.Converters;
 using Prime.Client.Caching;
 
 namespace Prime.Client.Entities.ResourceScheduling

@@ -7,7 +7,6 @@ using Prime.Client.Caching;
 using Prime.Client.Controls;
 using Prime.Client.Properties;
 using Prime.Client.WebService;
-using Prime.CommonControllerInterfaces;
 using Prime.Controller;
 using Prime.DataObjects;
 using Prime.Entities;

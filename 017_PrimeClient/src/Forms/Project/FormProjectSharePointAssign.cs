@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Prime.DataObjects;
 using Prime.Client.Caching;
-using Prime.Client.Utils;
 using Prime.Entities;
 using Prime.ServiceContracts;
 

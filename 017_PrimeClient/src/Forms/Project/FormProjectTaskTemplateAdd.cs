@@ -7,7 +7,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Prime.Client.Caching;
 using Prime.Client.Resources.ResourceHelper;
-using Prime.Client.Utilities;
 using Prime.Client.WebService;
 using Prime.Common;
 using Prime.Common.Cpm;

@@ -1,3 +1,4 @@
+using Infragistics.Win.UltraWinExplorerBar;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -9,30 +10,18 @@ using Infragistics.Shared;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinTree;
-using Infragistics.Win.UltraWinExplorerBar;
-using Prime.Client.Forms.Employee;
 using Infragistics.Win.UltraWinToolbars;
 
 using Prime.Client.Controls;
 using Prime.Client.Controls.ProjectTasks;
-using Prime.Client.Controls.UPFControls;
-using Prime.Client.DragDrop;
 using Prime.DataObjects;
 using Prime.Entities.ProjectControlling;
 using Prime.Entities;
 using Prime.Common;
-using Prime.Client.Utils;
 using Prime.Client.WebService;
 using Prime.Controller;
-using Prime.DataAccess;
-using Prime.Common.Wrapper;
 using Prime.Client.Caching;
-using Prime.Client.Helper;
-using Prime.Client.Controllers.Constants;
 using Prime.Client.Extensions;
-using Prime.Client.Services;
-using Prime.DataAccess.SqlDataAccess;
-using Prime.Client.Forms.Employee.Reports;
 using Prime.Client.Settings;
 using Prime.Client.WpfExcel;
 

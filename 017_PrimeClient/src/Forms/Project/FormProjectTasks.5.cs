@@ -11,12 +11,9 @@ using ProjectTaskTreeViewStyle = Prime.Common.ProjectTaskTreeViewStyle;
 using UltraTreeColumnDefinition = Infragistics.Win.UltraWinTree.UltraTreeColumnDefinition;
 using Prime.Common;
 using Prime.Client.Controls.ProjectTasks;
-using Prime.Client.Tools.ColumnsChooser;
-using Prime.Common.Wpf;
 using Prime.Entities.ProjectControlling;
 using Prime.Client.Caching;
 using Prime.Controller;
-using Prime.Controls.Views.ViewDefinitions;
 using Prime.DataObjects;
 
 namespace Prime.Client.Forms.Project

@@ -9,7 +9,6 @@ using Prime.Client.Caching;
 using Prime.Client.Controls;
 using Prime.Client.Controls.EntityRepresentations;
 using Prime.Client.Controls.ProjectTasks;
-using Prime.Client.Forms.TimeEntry;
 using Prime.Client.Properties;
 using Prime.Client.Resources.ResourceHelper;
 using Prime.Client.Settings;

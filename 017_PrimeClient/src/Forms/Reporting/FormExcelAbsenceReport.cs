@@ -23,7 +23,6 @@ using Prime.Client.WebService;
 using Prime.Entities;
 using Prime.GenericReporting;
 using Prime.GenericReporting.Controller;
-using Prime.Utility;
 
 namespace Prime.Client.Forms.Reporting
 {

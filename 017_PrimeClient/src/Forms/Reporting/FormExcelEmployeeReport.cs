@@ -3,7 +3,6 @@
 using Infragistics.Win;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinTree;
-using Prime.Client.Actions;
 using Prime.Client.Caching;
 using Prime.Client.Controls;
 using Prime.Client.Controls.TemplateSelectors;
@@ -13,7 +12,6 @@ using Prime.Client.WebService;
 using Prime.Common;
 using Prime.DataObjects;
 using Prime.Entities;
-using Prime.Entities.Wrapper;
 using Prime.GenericReporting.Controller;
 using System;
 using System.Collections.Generic;

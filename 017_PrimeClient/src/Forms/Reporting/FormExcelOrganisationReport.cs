@@ -1,7 +1,6 @@
 using Infragistics.Win.UltraWinExplorerBar;
 using Prime.Common;
 using Prime.Client.Controls;
-using Prime.Client.Controls.Reporting;
 using Prime.Client.Resources.ResourceHelper;
 using Prime.DataObjects;
 using Prime.Entities;
@@ -9,7 +8,6 @@ using Prime.GenericReporting.Controller;
 using Prime.Client.WebService;
 using Prime.Client.Caching;
 using Prime.Client.Properties;
-using Prime.Utility;
 using Prime.ClientInterfaces;
 using Prime.CacheInterfaces;
 using System;

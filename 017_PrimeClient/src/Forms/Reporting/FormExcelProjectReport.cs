@@ -1,3 +1,4 @@
+using Infragistics.Win.UltraWinExplorerBar;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -5,8 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Documents.Excel;
 using Infragistics.Win;
-using Infragistics.Win.UltraWinExplorerBar;
-using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinEditors;

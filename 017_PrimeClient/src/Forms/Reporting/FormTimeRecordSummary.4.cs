@@ -11,7 +11,6 @@ using Prime.Client.Caching;
 using Prime.Client.Controller;
 using Prime.Client.Entities;
 using Prime.ClientInterfaces;
-using Prime.CommonInterfaces;
 using Prime.DataObjects;
 using Prime.Entities;
 using Button = System.Windows.Forms.Button;

@@ -1,15 +1,12 @@
 using System;
 using Prime.Client.Caching;
-using Prime.Client.Common;
 using Prime.Client.Controller;
-using Prime.Client.Controls.Report;
 using Prime.ClientInterfaces;
 using Prime.Common;
 using Prime.Controller;
 using Prime.DataObjects;
 using Prime.Entities;
 using Infragistics.Win.UltraWinGrid;
-using Prime.Constant;
 using System.Windows.Forms;
 
 namespace Prime.Client.Forms.Reporting

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Media;
-using Prime.Client.Entities.ResourceScheduling.Base;
 using Prime.Common.Calendars;
 
 namespace Prime.Client.Entities.ResourceScheduling.View

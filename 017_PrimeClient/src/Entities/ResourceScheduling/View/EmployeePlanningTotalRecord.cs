@@ -1,5 +1,4 @@
 using System.Windows.Media;
-using Prime.Client.Entities.ResourceScheduling.Base;
 using Prime.Client.Entities.ResourceScheduling.Frontend;
 using Prime.Common.Calendars;
 using Prime.Common.Collections;

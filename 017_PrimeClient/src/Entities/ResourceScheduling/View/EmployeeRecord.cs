@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Media;
-using Prime.Client.Entities.ResourceScheduling.Base;
 using Prime.Common.Calendars;
 using Prime.Common.Collections;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using Prime.Client.Entities.ResourceScheduling.Base;
 
 namespace Prime.Client.Entities.ResourceScheduling.View
 {

@@ -1,5 +1,4 @@
 using System.Windows.Media;
-using Prime.Client.Entities.ResourceScheduling.Base;
 
 namespace Prime.Client.Entities.ResourceScheduling.View
 {

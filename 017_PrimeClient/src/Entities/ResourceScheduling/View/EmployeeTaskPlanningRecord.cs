@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Media;
-using Prime.Client.Entities.ResourceScheduling.Base;
 using Prime.Client.Entities.ResourceScheduling.Frontend;
 using Prime.Common.Collections;
 using Prime.DataContracts.ResourceSchedule;

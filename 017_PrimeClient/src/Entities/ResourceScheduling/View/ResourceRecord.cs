@@ -6,9 +6,7 @@ namespace Prime.Client.Entities.ResourceScheduling.View
     using System.Windows;
     using System.Windows.Media;
 
-    using Prime.Client.Entities.ResourceScheduling.Base;
     using Prime.Client.Entities.ResourceScheduling.Frontend;
-    using Prime.Common.Base;
     using Prime.Common.Collections;
     using Prime.DataContracts.ResourceSchedule;
 

@@ -1,4 +1,3 @@
-using Prime.Client.Entities.ResourceScheduling.Base;
 using Prime.Client.Entities.ResourceScheduling.Frontend;
 using Prime.Common;
 using Prime.Common.Calendars;

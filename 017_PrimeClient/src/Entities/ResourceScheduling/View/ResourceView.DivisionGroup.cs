@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using Prime.Client.Entities.ResourceScheduling.Base;
 using Prime.Client.Entities.ResourceScheduling.Frontend;
 using Prime.DataObjects;
 

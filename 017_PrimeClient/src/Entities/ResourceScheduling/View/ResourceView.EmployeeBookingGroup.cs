@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Media;
-using Prime.Client.Entities.ResourceScheduling.Base;
 using Prime.Client.Entities.ResourceScheduling.Frontend;
 using Prime.DataObjects;
 

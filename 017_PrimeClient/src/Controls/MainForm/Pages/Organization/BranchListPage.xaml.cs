@@ -7,7 +7,6 @@ namespace Prime.Client.Controls.MainForm.Pages.Organization
     using Prime.Client.Controls.ComboBox;
     using Prime.Client.Controls.MainForm.Base;
     using Prime.Common;
-    using Prime.CommonInterfaces;
     using Prime.DataObjects;
     using Prime.Client.MainSettings;
 

@@ -8,7 +8,6 @@ namespace Prime.Client.Controls.MainForm.Pages.Organization
     using Prime.Client.Controls.MainForm.Base;
     using Prime.Client.MainSettings;
     using Prime.Common;
-    using Prime.CommonInterfaces;
     using Prime.DataObjects;
 
     public partial class EmployeeActivityTypeAssignmentListPage :

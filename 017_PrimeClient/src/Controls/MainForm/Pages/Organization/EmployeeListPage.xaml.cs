@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Prime.Client.Caching;
-using Prime.Client.Controls.ColumnPicker;
 using Prime.Client.Controls.ComboBox;
 using Prime.Client.Controls.MainForm.Base;
 using Prime.Common;

@@ -3,13 +3,9 @@ using Infragistics.Windows.DataPresenter.Events;
 using Prime.Client.BindableData;
 using Prime.Client.Caching;
 using Prime.Client.Controls.ComboBox;
-using Prime.Client.Controls.DataPresenter;
 using Prime.Client.Controls.Menu;
-using Prime.Client.Controls.HelperWindow;
 using Prime.Client.Controls.MainForm.Base;
-using Prime.Client.Dialogs.EntityDialogs;
 using Prime.Client.HelperClasses;
-using Prime.Client.MainForm.Dialogs.SearchDialog;
 using Prime.Client.MainSettings;
 using Prime.Client.Resources.ResourceHelper;
 using System.Collections.Generic;
@@ -20,7 +16,6 @@ using Prime.CacheInterfaces;
 using Prime.Common;
 using Prime.DataObjects;
 using static Prime.Client.Caching.CacheManager;
-using Prime.Entities.HumanResource;
 using static Prime.Client.Caching.ReferenceCacheTypes;
 
 namespace Prime.Client.Controls.MainForm.Pages.Project

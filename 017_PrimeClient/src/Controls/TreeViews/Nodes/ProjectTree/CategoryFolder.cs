@@ -1,10 +1,8 @@
 using Prime.Client.Caching;
 using Prime.Client.Controls.TreeViews.Base;
-using Prime.Client.Helpers.Table;
 using Prime.Common;
 using Prime.CacheInterfaces;
 using Prime.DataObjects;
-using Prime.Client.Resources.i18n;
 
 namespace Prime.Client.Controls.TreeViews.Nodes.ProjectTree
 {
