@@ -69,17 +69,6 @@ namespace Prime.Client
         double restoreTop;
         #endregion
 
-        #region Layout elements
-
-        internal MainWindow mainWindow;
-        internal MenuManager MenuManager;
-        internal XamDockManager MainDockManager;
-        internal NavigationBar navigationPane;
-        internal MultiContentControl mainContent;
-        internal System.Windows.Controls.Primitives.StatusBar statusBar;
-        internal System.Windows.Controls.Primitives.StatusBarItem statusText;
-        #endregion
-
         #region Constructor
 
         public MainWindow()

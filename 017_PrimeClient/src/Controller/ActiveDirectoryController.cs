@@ -35,7 +35,7 @@ namespace Prime.Client.Controller
         public Dictionary<string, ActiveDirectoryMappingData> KeyMappings { get; set; }
         public Dictionary<string, string> TitleMappings { get; set; }
 
-        public BindingList<Entities.ActiveDirectoryEmployeeMappingData> EmployeeFields { get; set; }
+        public BindingList<Prime.Entities.ActiveDirectoryEmployeeMappingData> EmployeeFields { get; set; }
         public BindingList<bs> PreviewData { get; set; }
 
         public Dictionary<string, Tuple<string, bool>> ActiveDirectoryMappings { get; set; }
@@ -53,7 +53,7 @@ namespace Prime.Client.Controller
                 IsIinitialized = false;
                 PreviewData = new BindingList<bs>();
                 PreviewData.AllowEdit = true;
-                EmployeeFields = new BindingList<Entities.ActiveDirectoryEmployeeMappingData>();
+                EmployeeFields = new BindingList<Prime.Entities.ActiveDirectoryEmployeeMappingData>();
                 EmployeeFields.AllowEdit = true;
                 EmployeeFields.AllowRemove = false;
                 EmployeeFields.AllowNew = false;
@@ -121,7 +121,7 @@ namespace Prime.Client.Controller
 
                 foreach (var unknownField in ActiveDirectoryMappings)
                 {
-                    EmployeeFields.Add(new Entities.ActiveDirectoryEmployeeMappingData(TitleMappings, unknownField.Value.Item2, unknownField.Key, unknownField.Value.Item1, TitleMappings[unknownField.Key]));
+                    EmployeeFields.Add(new Prime.Entities.ActiveDirectoryEmployeeMappingData(TitleMappings, unknownField.Value.Item2, unknownField.Key, unknownField.Value.Item1, TitleMappings[unknownField.Key]));
                 }
 
                 CacheManager.Instance.EmployeeCache.Refresh();
@@ -175,7 +175,7 @@ namespace Prime.Client.Controller
             // return empty results.
             mySearcher.PropertiesToLoad.Add("objectGuid"); //to have something in the LDAP result
 
-            foreach (Entities.ActiveDirectoryEmployeeMappingData item in EmployeeFields)
+            foreach (Prime.Entities.ActiveDirectoryEmployeeMappingData item in EmployeeFields)
             {
                 if (item.DoSync && !string.IsNullOrEmpty(item.SourceField))
                 {
@@ -191,7 +191,7 @@ namespace Prime.Client.Controller
                 {
                     var item = new bs();                    
                     item.Data = new Dictionary<string, string>();
-                    foreach (Entities.ActiveDirectoryEmployeeMappingData mapping in EmployeeFields)
+                    foreach (Prime.Entities.ActiveDirectoryEmployeeMappingData mapping in EmployeeFields)
                     {
                         item.Data.Add(mapping.Key, GetValue(mapping.Key, userEmployee.Item2, false).ToString());
                     }
@@ -390,10 +390,10 @@ namespace Prime.Client.Controller
         /// override with the same Key turns it off. If several overrides match, the last one wins.
         /// The returned string is always empty.
         /// </summary>
-        public string UpdateEmployee(EmployeeData empl1, EmployeeData empl2, BindingList<Entities.ActiveDirectoryEmployeeMergeData> currentEmployeeActiveDirectoryData)
+        public string UpdateEmployee(EmployeeData empl1, EmployeeData empl2, BindingList<Prime.Entities.ActiveDirectoryEmployeeMergeData> currentEmployeeActiveDirectoryData)
         {
             StringBuilder resultstring = new StringBuilder();
-            foreach (Entities.ActiveDirectoryEmployeeMappingData mapping in EmployeeFields)
+            foreach (Prime.Entities.ActiveDirectoryEmployeeMappingData mapping in EmployeeFields)
             {
                 bool doSync = true;
                 foreach (var item in currentEmployeeActiveDirectoryData)
@@ -428,10 +428,10 @@ namespace Prime.Client.Controller
         /// Builds one line per differing field, in the form "Title: 'old' ändern zu 'new'". Unlike
         /// UpdateEmployee, overrides here are matched by FieldName against SourceField, not by Key.
         /// </summary>
-        public string Changes(EmployeeData empl1, EmployeeData empl2, BindingList<Entities.ActiveDirectoryEmployeeMergeData> currentEmployeeActiveDirectoryData)
+        public string Changes(EmployeeData empl1, EmployeeData empl2, BindingList<Prime.Entities.ActiveDirectoryEmployeeMergeData> currentEmployeeActiveDirectoryData)
         {
             StringBuilder resultstring = new StringBuilder();
-            foreach (Entities.ActiveDirectoryEmployeeMappingData mapping in EmployeeFields)
+            foreach (Prime.Entities.ActiveDirectoryEmployeeMappingData mapping in EmployeeFields)
             {
                 bool doSync = true;
                 foreach (var item in currentEmployeeActiveDirectoryData)
@@ -467,7 +467,7 @@ namespace Prime.Client.Controller
             EmployeeData empl = new EmployeeData();
 
             bool found = text == string.Empty;
-            foreach (Entities.ActiveDirectoryEmployeeMappingData mapping in EmployeeFields)
+            foreach (Prime.Entities.ActiveDirectoryEmployeeMappingData mapping in EmployeeFields)
             {
                 if (mapping.DoSync && !string.IsNullOrEmpty(mapping.SourceField))
                 {
@@ -560,7 +560,7 @@ namespace Prime.Client.Controller
             SearchResultCollection searchResults = mySearcher.FindAll();
             foreach (SearchResult result in searchResults)
             {
-                foreach (Entities.ActiveDirectoryEmployeeMappingData mapping in EmployeeFields)
+                foreach (Prime.Entities.ActiveDirectoryEmployeeMappingData mapping in EmployeeFields)
                 {
                     if (mapping.DoSync && !string.IsNullOrEmpty(mapping.SourceField) && result.Properties.Contains(mapping.SourceField) && result.Properties[mapping.SourceField].Count > 0)
                     {

@@ -76,7 +76,7 @@ namespace Prime.Client.Controller
       // Only positions in the Modified state go into the batch; unchanged ones are not sent.
       for (int i = 0; i < invalidPositionController.Positions.Count; i++)
         {
-        if (invalidPositionController.Positions[i].State == EntityState.Modified)
+        if (invalidPositionController.Positions[i].State == EntityState.Modifed)
           {
           invalidPositions.ChangedObjects.Add(
             invalidPositionController.Positions[i].InternalData);

@@ -69,21 +69,16 @@ namespace Prime.Client.Controller
           // text.
           switch (latestNavisionSync.Status)
             {
-            case NavisionSyncStatus.SyncRunning:
+            case NavisionSyncStatus.Start:
               {
               return "Der Import für diese Gesellschaft wird ausgeführt.";
               }
-            case NavisionSyncStatus.OtherSyncRunning:
-            case NavisionSyncStatus.FullSyncRunning:
-              {
-              return "Der Import für eine andere Gesellschaft wird ausgeführt.";
-              }
-            case NavisionSyncStatus.SyncRequested:
-            case NavisionSyncStatus.FullSyncRequested:
+            case NavisionSyncStatus.ManualRequest:
+            case NavisionSyncStatus.RequestForwarded:
               {
               return "Manueller Import angefordert.";
               }
-            case NavisionSyncStatus.Ready:
+            case NavisionSyncStatus.Success:
               {
               return "Bereit.";
               }
@@ -137,7 +132,7 @@ namespace Prime.Client.Controller
       for (int i = 0; i < invalidPositionController.Positions.Count; i++)
         {
         // Only Modified positions are sent; unchanged ones stay out of the batch.
-        if (invalidPositionController.Positions[i].State == EntityState.Modified)
+        if (invalidPositionController.Positions[i].State == EntityState.Modifed)
           {
           invalidPositions.ChangedObjects.Add(
             invalidPositionController.Positions[i].InternalData);

@@ -194,7 +194,7 @@ namespace Prime.Client.Controller
 							priceListItemsUpdateRequest.NewObjects.Add (this.PriceList.PriceListItems [i].InternalData);
 							break;
 
-						case EntityState.Changed:
+						case EntityState.Modifed:
 							priceListItemsUpdateRequest.ChangedObjects.Add (this.PriceList.PriceListItems [i].InternalData);
 							break;
 					}

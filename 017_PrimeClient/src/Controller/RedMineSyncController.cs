@@ -52,7 +52,7 @@ namespace Prime.Client.Controller
       foreach (RedMineTimeEntry entry in TimeEntries)
       {
         // Only entries in the Modified state are sent.
-        if (entry.State == EntityState.Modified)
+        if (entry.State == EntityState.Modifed)
         {
           invalidPositions.ChangedObjects.Add(entry.InternalData);
         }

@@ -579,7 +579,7 @@ namespace Prime.Client.Controller
                 if (category.Value.State == EntityState.Deleted)
                     msg.Categories.DeletedObjects.Add(category.Value.InternalData);
 
-                if (category.Value.State == EntityState.Changed)
+                if (category.Value.State == EntityState.Modifed)
                     msg.Categories.ChangedObjects.Add(category.Value.InternalData);
 
                 if (category.Value.State == EntityState.New)
@@ -591,7 +591,7 @@ namespace Prime.Client.Controller
                 if (country.Value.State == EntityState.Deleted)
                     msg.Countries.DeletedObjects.Add(country.Value.InternalData);
 
-                if (country.Value.State == EntityState.Changed)
+                if (country.Value.State == EntityState.Modifed)
                     msg.Countries.ChangedObjects.Add(country.Value.InternalData);
 
                 if (country.Value.State == EntityState.New)
@@ -603,7 +603,7 @@ namespace Prime.Client.Controller
                 if (vehicle.Value.State == EntityState.Deleted)
                     msg.Vehicles.DeletedObjects.Add(vehicle.Value.InternalData);
 
-                if (vehicle.Value.State == EntityState.Changed)
+                if (vehicle.Value.State == EntityState.Modifed)
                     msg.Vehicles.ChangedObjects.Add(vehicle.Value.InternalData);
 
                 if (vehicle.Value.State == EntityState.New)
@@ -615,7 +615,7 @@ namespace Prime.Client.Controller
                 if (businessTrip.Value.State == EntityState.Deleted)
                     msg.BusinessTripDurations.DeletedObjects.Add(businessTrip.Value.InternalData);
 
-                if (businessTrip.Value.State == EntityState.Changed)
+                if (businessTrip.Value.State == EntityState.Modifed)
                     msg.BusinessTripDurations.ChangedObjects.Add(businessTrip.Value.InternalData);
 
                 if (businessTrip.Value.State == EntityState.New)

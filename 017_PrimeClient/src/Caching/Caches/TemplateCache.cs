@@ -36,7 +36,7 @@ namespace Prime.Client.Caching.Caches
         /// Single-item and full loading are not supported, so templates enter the cache only
         /// through Load1 by type.
         /// </summary>
-        protected override bool TryLoad(Guid key, out Entities.Template<T> item)
+        protected override bool TryLoad(Guid key, out Prime.Entities.Template<T> item)
         {
 
             throw new NotImplementedException();
@@ -52,7 +52,7 @@ namespace Prime.Client.Caching.Caches
         /// Loads the current user's templates of the given type from the template service; an empty
         /// result gives an empty list.
         /// </summary>
-        protected override List<Entities.Template<T>> Load1(string key)
+        protected override List<Prime.Entities.Template<T>> Load1(string key)
         {
             var userId = Caching.CacheManager.Instance.UserInfo.Id;
             // User 42 with key "Gantt" gives "00042Gantt"; the value is not used further in this
@@ -63,7 +63,7 @@ namespace Prime.Client.Caching.Caches
             var entityCol = new List<Prime.Entities.Template<T>>();
             foreach (var dataObject in dataObjects)
             {
-                entityCol.Add(new Entities.Template<T>(dataObject));
+                entityCol.Add(new Prime.Entities.Template<T>(dataObject));
             }
             return entityCol;
         }

@@ -9,12 +9,12 @@ namespace Prime.Client.Caching.Resources
     /// </summary>
     public class ResourceDataActionList : List<ResourceDataAction>
     {
-        public void Add(Common.ResourceDataType resourceDataType, int projectId)
+        public void Add(ResourceDataType resourceDataType, int projectId)
         {
             Add(new ResourceDataAction(resourceDataType, projectId));
         }
 
-        public void Add(Common.ResourceDataType resourceDataType, int projectId, int employeeid)
+        public void Add(ResourceDataType resourceDataType, int projectId, int employeeid)
         {
             Add(new ResourceDataAction(resourceDataType, projectId, employeeid));
         }
@@ -22,7 +22,7 @@ namespace Prime.Client.Caching.Resources
         /// <summary>
         /// Dates are passed through as given; no check that dateFrom precedes dateTo.
         /// </summary>
-        public void Add(Common.ResourceDataType resourceDataType, int projectId, int employeeid, DateTime dateFrom, DateTime dateTo)
+        public void Add(ResourceDataType resourceDataType, int projectId, int employeeid, DateTime dateFrom, DateTime dateTo)
         {
             Add(new ResourceDataAction(resourceDataType, projectId, employeeid, dateFrom, dateTo));
         }

@@ -173,7 +173,7 @@ namespace Prime.Client.Controller.Windows
 					case EntityState.New:
 						referenceDataMessage.CostUnits.NewObjects.Add(costUnit.InternalData);
 						break;
-					case EntityState.Changed:
+					case EntityState.Modifed:
 						referenceDataMessage.CostUnits.ChangedObjects.Add(costUnit.InternalData);
 						break;
 				}
@@ -186,7 +186,7 @@ namespace Prime.Client.Controller.Windows
 					case EntityState.New:
 						referenceDataMessage.CostTypes.NewObjects.Add(costType.InternalData);
 						break;
-					case EntityState.Changed:
+					case EntityState.Modifed:
 						referenceDataMessage.CostTypes.ChangedObjects.Add(costType.InternalData);
 						break;
 				}
@@ -199,7 +199,7 @@ namespace Prime.Client.Controller.Windows
 					case EntityState.New:
 						referenceDataMessage.CostCentres.NewObjects.Add(costCentre.InternalData);
 						break;
-					case EntityState.Changed:
+					case EntityState.Modifed:
 						referenceDataMessage.CostCentres.ChangedObjects.Add(costCentre.InternalData);
 						break;
 				}
@@ -212,7 +212,7 @@ namespace Prime.Client.Controller.Windows
 					case EntityState.New:
 						referenceDataMessage.CostAccounts.NewObjects.Add(costAccount.InternalData);
 						break;
-					case EntityState.Changed:
+					case EntityState.Modifed:
 						referenceDataMessage.CostAccounts.ChangedObjects.Add(costAccount.InternalData);
 						break;
 				}

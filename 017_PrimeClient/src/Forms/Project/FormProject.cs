@@ -88,14 +88,14 @@ namespace Prime.Client.Forms.Project
             // show its loading state first.
             AskForSaveOnClose = true;
             formProjectInternalCategoryId = internalCategoryId;
-            genericTabs = new GenericTabPage(GenericForms.Project, tabControlSettings);
+            genericTabs = new GenericTabPage(GenericForms.FormProject, tabControlSettings);
             this.projectId = projectId;
 
             SetTabStyle();
             Load += OnFormLoad;
         }
 
-        public Entities.Project Project
+        public Prime.Entities.Project Project
         {
             get { return projectController.Project; }
         }
@@ -395,7 +395,7 @@ namespace Prime.Client.Forms.Project
                 {
                     // The confirmations apply only to an existing project that has changed, and
                     // are skipped on the recursive retry.
-                    if (projectController.Project.State == EntityState.Changed)
+                    if (projectController.Project.State == EntityState.Modifed)
                     {
                         if (projectController.Project.CustomerId != projectController.Project.OrgCustomerId)
                         {
@@ -485,7 +485,7 @@ namespace Prime.Client.Forms.Project
                     // Another project took the number index meanwhile. Fresh number data is
                     // loaded, a new number is built, the index is advanced, and the save is
                     // retried without the confirmations.
-                    case InsertResultType.MaxIndexValueReached:
+                    case InsertResultType.NewNumber:
                         {
                             projectNumberDetailsData = WebServiceCache.PrimeSettingsService.GetProjectNumberData();
                             customerNumberDetailsData = WebServiceCache.PrimeSettingsService.GetCustomerNumberData();

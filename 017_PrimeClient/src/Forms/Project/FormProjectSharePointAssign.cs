@@ -99,19 +99,19 @@ namespace Prime.Client.Forms.Project
                     var subTopicsAndCategories = new List<SharePointData>();
                     switch (itm.DataType)
                     {
-                        case SharePointDataType.ProjectList:
+                        case SharePointDataType.Projects:
                             subTopicsAndCategories.AddRange(itm.SubData);
                             break;
-                        case SharePointDataType.CategoryList:
+                        case SharePointDataType.Category:
                             subTopicsAndCategories.AddRange(itm.SubData);
                             break;
-                        case SharePointDataType.Topic:
+                        case SharePointDataType.Topics:
                             // This synthetic entry carries the topic's own ID and GUID, so the
                             // topic itself can be assigned, not only one of its sub-topics.
-                            subTopicsAndCategories.Add(new SharePointData { DataType = SharePointDataType.Topic, Title = "< Topic >", ID = itm.ID, GUID = itm.GUID });
+                            subTopicsAndCategories.Add(new SharePointData { DataType = SharePointDataType.Topics, Title = "< Topic >", ID = itm.ID, GUID = itm.GUID });
                             subTopicsAndCategories.AddRange(itm.SubData);
                             break;
-                        case SharePointDataType.SubTopic:
+                        case SharePointDataType.SubTopics:
                             // A sub-topic has nothing below it, so listBox2 stays empty and OK
                             // stays disabled.
                             break;
@@ -153,9 +153,9 @@ namespace Prime.Client.Forms.Project
 
             // A sub-topic uses the config entry of type SubTopic whose title equals the segment's
             // title, not the segment's own id.
-            if (itm.DataType == SharePointDataType.SubTopic)
+            if (itm.DataType == SharePointDataType.SubTopics)
             {
-                this.SharePointConfigId = sharePointConfig.GetByTitleAndDataType(segmentListBoxSelectedItem.Title, SharePointDataType.SubTopic).ID;
+                this.SharePointConfigId = sharePointConfig.GetByTitleAndDataType(segmentListBoxSelectedItem.Title, SharePointDataType.SubTopics).ID;
             }
 
             this.SharePointConnectGuid = itm.GUID;
@@ -214,7 +214,7 @@ namespace Prime.Client.Forms.Project
 
                 // A Segment leads to category and project lists. Any other step-one entry, which
                 // means a Topic, leads to topics and sub-topics.
-                if (((SharePointData)listBox1.SelectedItem).DataType == SharePointDataType.Segment)
+                if (((SharePointData)listBox1.SelectedItem).DataType == SharePointDataType.MasterCategory)
                 {
                     this.ProjektZuweisung();
                 }
@@ -231,7 +231,7 @@ namespace Prime.Client.Forms.Project
             this.labelListBox1.Text = "Segment wählen";
             this.listBox1.Items.Clear();
 
-            foreach (var data in sharePointConfig.List.Where(c => c.DataType == SharePointDataType.Segment || c.DataType == SharePointDataType.Topic).OrderBy(d => d.Title))
+            foreach (var data in sharePointConfig.List.Where(c => c.DataType == SharePointDataType.MasterCategory || c.DataType == SharePointDataType.Topics).OrderBy(d => d.Title))
             {
                 this.listBox1.Items.Add(data);
             }
@@ -248,7 +248,7 @@ namespace Prime.Client.Forms.Project
             System.Windows.Forms.Application.DoEvents();
             this.listBox1.Items.Clear();
 
-            var categoryList = sharePointService.GetCategories(sharePointSettings, sharePointConfig.GetByDataType(SharePointDataType.ProjectList), sharePointConfig.GetByDataType(SharePointDataType.CategoryList));
+            var categoryList = sharePointService.GetCategories(sharePointSettings, sharePointConfig.GetByDataType(SharePointDataType.Projects), sharePointConfig.GetByDataType(SharePointDataType.Category));
             foreach (var data in categoryList.OrderBy(d => d.Title))
             {
                 this.listBox1.Items.Add(data);
@@ -315,7 +315,7 @@ namespace Prime.Client.Forms.Project
             this.listBox1.Items.Clear();
 
             var segmentConfig = sharePointConfig.GetById(segmentListBoxSelectedItem.ID);
-            var subTopicConfig = sharePointConfig.GetByTitleAndDataType(segmentConfig.Title, SharePointDataType.SubTopic);
+            var subTopicConfig = sharePointConfig.GetByTitleAndDataType(segmentConfig.Title, SharePointDataType.SubTopics);
             this.topicsAndSubTopicsData = sharePointService.GetTopics(sharePointSettings, segmentConfig, subTopicConfig);
 
             // GetTopics may return null, in which case listBox1 stays empty.

@@ -165,7 +165,7 @@ namespace Prime.Client.Forms.Project
             }
             else
             {
-                var list = new BinarySerializableSortedList<int> { timeRecord.Id };
+                var list = new BinarySerializableListBase<int> { timeRecord.Id };
                 WebServiceCache.TimeRecordEditService.ChangeTimeRecordDetailsWithFreeField(
                     list, 
                     timeRecordEditControlNew.Description, 

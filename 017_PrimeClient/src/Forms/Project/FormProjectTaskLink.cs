@@ -184,10 +184,10 @@ namespace Prime.Client.Forms.Project
 
             try
             {
-                dropDownBoxReferenceType.AddItem(new EnumWrapper(FinishZuStart));
-                dropDownBoxReferenceType.AddItem(new EnumWrapper(ZuStart));
-                dropDownBoxReferenceType.AddItem(new EnumWrapper(AnfangZuAnfang));
-                dropDownBoxReferenceType.AddItem(new EnumWrapper(ZuEnde));
+                dropDownBoxReferenceType.AddItem(new EnumWrapper(FinishToStart));
+                dropDownBoxReferenceType.AddItem(new EnumWrapper(StartToFinish));
+                dropDownBoxReferenceType.AddItem(new EnumWrapper(StartToStart));
+                dropDownBoxReferenceType.AddItem(new EnumWrapper(FinishToFinish));
             }
             finally
             {

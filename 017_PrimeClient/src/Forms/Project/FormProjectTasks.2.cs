@@ -194,7 +194,7 @@ namespace Prime.Client.Forms.Project
                 {
                     foreach (ProjectTaskSection section in System.Enum.GetValues(typeof(ProjectTaskSection)))
                     {
-                        if (section != ProjectTaskSection.VIEW)
+                        if (section != ProjectTaskSection.None)
                         {
                             // A section with no recorded splitter position is written as 150. Any
                             // section at all is written only when splitterPositions exists;
@@ -214,7 +214,7 @@ namespace Prime.Client.Forms.Project
                 // These user settings are saved before the layout settings. An exception in the
                 // layout part does not undo them.
                 UserSettings.Default.ProjectTaskViewState = this.viewControl.Selection.ToString();
-                UserSettings.Default.ProjectTaskGridView = (this.tree.View == ProjectTaskTreeViewStyle.TREEGRID);
+                UserSettings.Default.ProjectTaskGridView = (this.tree.View == ProjectTaskTreeViewStyle.Grid);
                 UserSettings.Default.ProjectTaskTimeView = this.propertiesControl.ShowHours;
                 UserSettings.Default.ProjectTaskSplitterPositions = positions;
                 UserSettings.Default.Save();

@@ -14,7 +14,7 @@ using Prime.Messaging;
 using Prime.ServiceContracts.Base;
 using Prime.Client.WebService;
 using System.ComponentModel;
-using Prime.Client.Settings.FormLayout;
+using Prime.Client.Settings;
 using Infragistics.Win.UltraWinGrid;
 using Prime.Entities;
 using PlexityHide.GTP;
@@ -156,9 +156,9 @@ namespace Prime.Client.Forms.Project
 					{
 						// A saved Budget view falls back to Properties when budget tasks are
 						// turned off, because the Budget section cannot be used then.
-						if (((ProjectTaskSection)sel) == ProjectTaskSection.Budget && !CacheManager.Instance.PrimeSettings.BudgetTasks)
+						if (((ProjectTaskSection)sel) == ProjectTaskSection.Payments && !CacheManager.Instance.PrimeSettings.BudgetTasks)
 						{
-							sel = ProjectTaskSection.Properties;
+							sel = ProjectTaskSection.General;
 						}
 
 						this.viewControl.Selection = ((ProjectTaskSection)sel);
@@ -168,7 +168,7 @@ namespace Prime.Client.Forms.Project
 				// The saved preference is stored as "grid view". The tree is switched only when it
 				// currently shows a list and the user last used the grid, so SetViewTree receives
 				// false.
-				if (this.tree.View == ProjectTaskTreeViewStyle.List && UserSettings.Default.ProjectTaskGridView)
+				if (this.tree.View == ProjectTaskTreeViewStyle.Tree && UserSettings.Default.ProjectTaskGridView)
 				{
 					this.SetViewTree(!UserSettings.Default.ProjectTaskGridView);
 				}
@@ -196,7 +196,7 @@ namespace Prime.Client.Forms.Project
 				// In the Gantt section the left panel keeps its size on resize, and in the other
 				// sections the right panel does. This matches the right-edge-based positions
 				// restored below.
-				this.splitContainer.FixedPanel = this.viewControl.Selection == ProjectTaskSection.Gant ? FixedPanel.Panel1 : FixedPanel.Panel2;
+				this.splitContainer.FixedPanel = this.viewControl.Selection == ProjectTaskSection.Gantt ? FixedPanel.Panel1 : FixedPanel.Panel2;
 
 				this.activityTypeAssigmentsControl.SetEnabled += this.ActivityTypeAssigmentsControlSetEnabled;
 
@@ -595,7 +595,7 @@ namespace Prime.Client.Forms.Project
 		{
 			// Only with auto-size on in the Gantt section does a change to the root task refocus
 			// the project range.
-			if (this.viewControl.Selection == ProjectTaskSection.Gant && this.ganttControl.ProjectAutoSize)
+			if (this.viewControl.Selection == ProjectTaskSection.Gantt && this.ganttControl.ProjectAutoSize)
 			{
 				this.ganttControl.FocusCurrentProject(true);
 			}

@@ -23,7 +23,6 @@ using Prime.Controller;
 using Prime.Client.Caching;
 using Prime.Client.Extensions;
 using Prime.Client.Settings;
-using Prime.Client.WpfExcel;
 
 namespace Prime.Client.Forms.Project
 {
@@ -61,7 +60,7 @@ namespace Prime.Client.Forms.Project
 						psd.ApplySelectionType();
 
 						App.MyMainWindow.ShowFormExcelRessourceReport(psd, tree.SelectedTask.StartDate ?? System.DateTime.Now,
-							tree.SelectedTask.FinishDate, Prime.Common.RessourceReportCallSource.ProjectTask, "");
+							tree.SelectedTask.FinishDate, Prime.Common.RessourceReportCallSource.ProjectTasks, "");
 				
 
 						break;
@@ -107,7 +106,7 @@ namespace Prime.Client.Forms.Project
 						break;
 
 					case "StateButtonToolGanttView":
-						viewControl.Selection = ProjectTaskSection.Grahic;
+						viewControl.Selection = ProjectTaskSection.Gantt;
 						break;
 
                     case "StateButtonToolDescriptionView":
@@ -115,19 +114,19 @@ namespace Prime.Client.Forms.Project
 						break;
 
                     case "StateButtonToolActivityView":
-						viewControl.Selection = ProjectTaskSection.Activity;
+						viewControl.Selection = ProjectTaskSection.ActivityTypes;
 						break;
 
                     case "StateButtonToolBookingsView":
-						viewControl.Selection = ProjectTaskSection.Bookings;
+						viewControl.Selection = ProjectTaskSection.TimeRecords;
 						break;
 
                     case "EditNewTask":
-						CreateNewTask(ProjectTaskType.Task);
+						CreateNewTask(ProjectTaskType.Normal);
 						break;
 
                     case "EditNewChildTask":
-						CreateNewChildTask(ProjectTaskType.Task);
+						CreateNewChildTask(ProjectTaskType.Normal);
 						break;
 
                     case "EditNewExternTask":
@@ -347,7 +346,7 @@ namespace Prime.Client.Forms.Project
 				// when changeIntendation is set.
 				if(changeIntendation)
 				{
-					intendationSelectorControl1.Intendation = IntendationState.General;
+					intendationSelectorControl1.Intendation = IntendationState.None;
 				}
 			}
 			catch (Exception ex)
@@ -411,7 +410,7 @@ namespace Prime.Client.Forms.Project
 				// other panels keep their previous task until their section is shown.
 				switch (viewControl.Selection)
 				{
-					case ProjectTaskSection.Grahic:
+					case ProjectTaskSection.Gantt:
 						ganttControl.SelectProjectTask(tree.SelectedTask);
 						break;
 
@@ -423,19 +422,19 @@ namespace Prime.Client.Forms.Project
 						noticeControl.ProjectTask = tree.SelectedTask;
 						break;
 
-					case ProjectTaskSection.Bookings:
+					case ProjectTaskSection.TimeRecords:
 						timeEntries.ProjectTask = tree.SelectedTask;
 						break;
 
-					case ProjectTaskSection.Activity:
+					case ProjectTaskSection.ActivityTypes:
 						activityTypeAssigmentsControl.ProjectTask = tree.SelectedTask;
 						break;
 
-					case ProjectTaskSection.Budget:
+					case ProjectTaskSection.Payments:
 						projectTaskManager.BudgetController.CurrentProjectTask = tree.SelectedTask;
 						break;
 
-                    case ProjectTaskSection.TimeaccountingView:
+                    case ProjectTaskSection.Accounting:
                         accountingControl.ProjectTaskFilter = tree.SelectedTask;
 			            break;
                 }
@@ -561,11 +560,11 @@ namespace Prime.Client.Forms.Project
 		private void SetTimeView()
 		{
 			// A checked man-day button turns hour display off in the side panels and sets the
-			// tree's effort view to Minutes; an unchecked button selects Days.
+			// tree's effort view to man days; an unchecked button selects hours.
 			propertiesControl.ShowHours = !((StateButtonTool)toolbars.Tools["ViewMenDay"]).Checked;
 			activityTypeAssigmentsControl.ShowHours = !((StateButtonTool)toolbars.Tools["ViewMenDay"]).Checked;
 
-			tree.EffortView = ((StateButtonTool)toolbars.Tools["ViewMenDay"]).Checked ? PrimeEffortView.Minutes : PrimeEffortView.Days;
+			tree.EffortView = ((StateButtonTool)toolbars.Tools["ViewMenDay"]).Checked ? PrimeEffortView.ManDay : PrimeEffortView.Hour;
 		}
 
 		private void SetViewTree()
@@ -609,7 +608,7 @@ namespace Prime.Client.Forms.Project
 		private void ShowFormEmployeeAssignments()
 		{
 			// In the Activity section the control is already on screen, so no dialog is opened.
-			if (viewControl.Selection != ProjectTaskSection.Activity)
+			if (viewControl.Selection != ProjectTaskSection.ActivityTypes)
 			{
 				var form = new BaseDialog();
 				form.FormBorderStyle = FormBorderStyle.Sizable;
@@ -682,7 +681,7 @@ namespace Prime.Client.Forms.Project
 
 			switch (viewControl.Selection)
 			{
-				case ProjectTaskSection.Grahic:
+				case ProjectTaskSection.Gantt:
 					var visibleColumns = 0;
 					foreach (var c in tree.TreeControl.Override.ColumnSet.Columns)
 					{
@@ -731,11 +730,11 @@ namespace Prime.Client.Forms.Project
 					splitterPos = splitContainer.Width - 350;
 					break;
 
-				case ProjectTaskSection.Activity:
+				case ProjectTaskSection.ActivityTypes:
 					splitterPos = splitContainer.Width - activityTypeAssigmentsControl.CurrentPreferredWidth;
 					break;
 
-				case ProjectTaskSection.Bookings:
+				case ProjectTaskSection.TimeRecords:
 					// The extra 6 pixels allow for the booking control's frame beyond its
 					// preferred width.
 					splitterPos = splitContainer.Width - timeEntries.CurrentPreferredWidth - 6;

@@ -150,7 +150,7 @@ namespace Prime.Client.Forms.Project
             toolbars.Tools["EditDelete"].SharedProps.Enabled = canModifyTask && task.CanDelete;
             // Renaming is offered only in outline view.
             toolbars.Tools["EditRename"].SharedProps.Enabled = canModifyTask &&
-                                                               tree.View == ProjectTaskTreeViewStyle.OutlineView;
+                                                               tree.View == ProjectTaskTreeViewStyle.Tree;
 
             toolbars.Tools["EditCopy"].SharedProps.Enabled = tree.CanCopyNode;
             toolbars.Tools["EditCut"].SharedProps.Enabled = tree.CanCutNode;
@@ -211,12 +211,12 @@ namespace Prime.Client.Forms.Project
                     case ProjectTaskSection.Description:
                         noticeControl.ProjectTask = tree.SelectedTask;
                         break;
-                    case ProjectTaskSection.Bookings:
+                    case ProjectTaskSection.TimeRecords:
                         timeEntries.ProjectTask = tree.SelectedTask;
                         toolEditTimeEntries.SharedProps.Visible = currentEmployee != null && currentEmployee.EditProjectTimeRecords;
                         toolEditTimeEntries.Checked = false;
                         break;
-                    case ProjectTaskSection.ActivityTypeAssigments:
+                    case ProjectTaskSection.ActivityTypes:
                         // init bei bedarf
                         InitActivityTypesControl();
                         activityTypeAssigmentsControl.ProjectTask = tree.SelectedTask;
@@ -227,7 +227,7 @@ namespace Prime.Client.Forms.Project
                         InitAccountingControl();
                         accountingControl.ProjectTaskFilter = tree.SelectedTask;
                         break;
-                    case ProjectTaskSection.Budget:
+                    case ProjectTaskSection.Payments:
                         // ProjectTask ids for loading both Budget and Actual
                         projectTaskManager.BudgetController.CurrentProjectTask = tree.SelectedTask;
 
@@ -243,7 +243,7 @@ namespace Prime.Client.Forms.Project
                 {
                     if (oldViewControlSelection != null)
                     {
-                        SetViewTree(oldViewControlSelection.Value == ProjectTaskTreeViewStyle.OutlineView);
+                        SetViewTree(oldViewControlSelection.Value == ProjectTaskTreeViewStyle.Tree);
                         oldViewControlSelection = null;
                     }
                 }
@@ -281,26 +281,26 @@ namespace Prime.Client.Forms.Project
                         (viewControl.Selection == ProjectTaskSection.Description);
                 }
 
-                if (((StateButtonTool)toolbars.Tools["StateButtonToolActivityView"]).Checked != (viewControl.Selection == ProjectTaskSection.ActivityTypeAssigments))
+                if (((StateButtonTool)toolbars.Tools["StateButtonToolActivityView"]).Checked != (viewControl.Selection == ProjectTaskSection.ActivityTypes))
                 {
                     ((StateButtonTool)toolbars.Tools["StateButtonToolActivityView"]).Checked =
-                        (viewControl.Selection == ProjectTaskSection.ActivityTypeAssigments);
+                        (viewControl.Selection == ProjectTaskSection.ActivityTypes);
                 }
 
-                if (((StateButtonTool)toolbars.Tools["StateButtonToolBookingsView"]).Checked != (viewControl.Selection == ProjectTaskSection.Bookings))
+                if (((StateButtonTool)toolbars.Tools["StateButtonToolBookingsView"]).Checked != (viewControl.Selection == ProjectTaskSection.TimeRecords))
                 {
                     ((StateButtonTool)toolbars.Tools["StateButtonToolBookingsView"]).Checked =
-                        (viewControl.Selection == ProjectTaskSection.Bookings);
+                        (viewControl.Selection == ProjectTaskSection.TimeRecords);
                 }
 
                 UpdateGanttToolItems();
 
                 propertiesControl.Visible = viewControl.Selection == ProjectTaskSection.General;
                 noticeControl.Visible = viewControl.Selection == ProjectTaskSection.Description;
-                timeEntries.Visible = viewControl.Selection == ProjectTaskSection.Bookings;
+                timeEntries.Visible = viewControl.Selection == ProjectTaskSection.TimeRecords;
                 ganttControl.Visible = viewControl.Selection == ProjectTaskSection.Gantt;
-                activityTypeAssigmentsControl.Visible = viewControl.Selection == ProjectTaskSection.ActivityTypeAssigments;
-                budgetControlHost.Visible = viewControl.Selection == ProjectTaskSection.Budget;
+                activityTypeAssigmentsControl.Visible = viewControl.Selection == ProjectTaskSection.ActivityTypes;
+                budgetControlHost.Visible = viewControl.Selection == ProjectTaskSection.Payments;
                 accountingControl.Visible = viewControl.Selection == ProjectTaskSection.Accounting;
                 // Accounting rounding is shown only in the Accounting view, when accounting is
                 // enabled and the employee may edit rounding in project tasks.

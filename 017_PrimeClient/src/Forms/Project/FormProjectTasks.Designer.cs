@@ -285,7 +285,7 @@ namespace Prime.Client.Forms.Project
             // 
             // intendationSelectorControl1
             // 
-            intendationSelectorControl1.Intendation = Prime.Common.IntendationState.Custom;
+            intendationSelectorControl1.Intendation = Prime.Common.IntendationState.None;
             intendationSelectorControl1.Location = new System.Drawing.Point(0, 0);
             intendationSelectorControl1.Margin = new System.Windows.Forms.Padding(0);
             intendationSelectorControl1.MaximumSize = new System.Drawing.Size(100, 26);
@@ -316,7 +316,7 @@ namespace Prime.Client.Forms.Project
             this.tree.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tree.AllowLabelEdit = DefaultableBoolean.True;
             this.toolbars.SetContextMenuUltra(this.tree, "ContextMenuEdit");
-            this.tree.EffortView = Prime.Common.PrimeEffortView.Hours;
+            this.tree.EffortView = Prime.Common.PrimeEffortView.Hour;
             this.tree.Location = new System.Drawing.Point(0, 27);
             this.tree.Name = "tree";
             this.tree.ShowWarnings = true;

@@ -418,8 +418,8 @@ namespace Prime.Client.Forms.Project
         private void InitializeControls()
         {
             this.dropDownConstraintType1.AddItem(new EnumWrapper(ConstraintType.None));
-            this.dropDownConstraintType1.AddItem(new EnumWrapper(ConstraintType.StartNoEarlier));
-            this.dropDownConstraintType1.AddItem(new EnumWrapper(ConstraintType.EndNoLater));
+            this.dropDownConstraintType1.AddItem(new EnumWrapper(ConstraintType.StartNotEalierThan));
+            this.dropDownConstraintType1.AddItem(new EnumWrapper(ConstraintType.FinishNotLaterThan));
 
             this.comboBoxProvince.InitComboBox();
         }
