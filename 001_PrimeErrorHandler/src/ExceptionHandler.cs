@@ -232,7 +232,7 @@ namespace Prime.ErrorHandler
                 }
 
 
-                if (GenerateException != null && GenerateException.Count > 0)
+                if (main && GenerateException != null && GenerateException.Count > 0)
                 {
                     var count2 = 0;
                     var genExc = new List<Exception>();
@@ -365,7 +365,7 @@ namespace Prime.ErrorHandler
 			
             sb.AppendLine();
             sb.AppendLine("========================================= Begin =========================================");
-            sb.AppendLine(sendEmployee ? FullDescription : FullUserDescription);		
+            sb.AppendLine(sendEmployee ? FullUserDescription : FullDescription);		
             sb.AppendLine("========================================= End =========================================");
 
             return DoSend(subject, sb.ToString());

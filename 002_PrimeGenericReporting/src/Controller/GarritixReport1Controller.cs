@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using Prime.Base;
 using Prime.Entities;
 using Prime.DataObjects;
 using Prime.ServiceContracts;

@@ -293,6 +293,81 @@ namespace Prime.GenericReporting.Controller
 		}
 
 		/// <summary>
+		/// Rows are ids: branch, department or employee ids on their sheets and (id, activity type)
+		/// pairs on the assignment sheet, whose id is an employee, department or branch id as the
+		/// assignments were grouped. Employee values come from EmployeeDataRetriever with the
+		/// loaded settings, privileges and web settings; branch, department and activity type values
+		/// are the data object's field named by the column.
+		/// </summary>
+		public override object GetExcelRowValue(ReportColumnTemplateView column, object data)
+		{
+			if (data is int)
+			{
+				var id = (int)data;
+				switch (column.ExcelSheetName)
+				{
+					case "Branches":
+						return this.branches.ContainsKey(id) ? base.GetExcelRowValue(column, this.branches[id]) : "K.A.";
+					case "Departments":
+						return this.departments.ContainsKey(id) ? base.GetExcelRowValue(column, this.departments[id]) : "K.A.";
+					case "Employees":
+						return this.GetEmployeeValue(string.IsNullOrEmpty(column.SourceField) ? column.Name : column.SourceField, id);
+				}
+			}
+
+			if (data is KeyValuePair<int, Guid>)
+			{
+				var assignment = (KeyValuePair<int, Guid>)data;
+				switch (column.Name)
+				{
+					case "AssignmentEmployee":
+						return this.GetEmployeeValue(this.GetEmployeeNameKey(), assignment.Key);
+					case "AssignmentDepartment":
+						// The id is an employee id while employees are listed, else a department id.
+						return this.Columns["AssignmentEmployee"].ExcelVisible
+							? (this.departments.ContainsKey(this.employees[assignment.Key].DepartmentId) ? this.departments[this.employees[assignment.Key].DepartmentId].Name : "K.A.")
+							: (this.departments.ContainsKey(assignment.Key) ? this.departments[assignment.Key].Name : "K.A.");
+					case "AssignmentBranch":
+						var branchId = this.Columns["AssignmentEmployee"].ExcelVisible
+							? (this.departments.ContainsKey(this.employees[assignment.Key].DepartmentId) ? this.departments[this.employees[assignment.Key].DepartmentId].FilialeId : -1)
+							: this.Columns["AssignmentDepartment"].ExcelVisible
+								? (this.departments.ContainsKey(assignment.Key) ? this.departments[assignment.Key].FilialeId : -1)
+								: assignment.Key;
+						return this.branches.ContainsKey(branchId) ? this.branches[branchId].Name : "K.A.";
+					default:
+						return this.activityType.ContainsKey(assignment.Value) ? base.GetExcelRowValue(column, this.activityType[assignment.Value]) : "K.A.";
+				}
+			}
+
+			return base.GetExcelRowValue(column, data);
+		}
+
+		private object GetEmployeeValue(string key, int employeeId)
+		{
+			if (!this.employees.ContainsKey(employeeId))
+			{
+				return "K.A.";
+			}
+
+			return EmployeeDataRetriever.GetDataByString(
+				key,
+				this.GetEmployeeNameKey(),
+				this.PrimeSettings,
+				null,
+				this.employees[employeeId],
+				this.primeWebSettings.ContainsKey(employeeId) ? this.primeWebSettings[employeeId] : new WebSettings(),
+				this.employees,
+				this.cacheManager.GetEmployeeDescription,
+				this.employeePrivileges.ContainsKey(employeeId) ? this.employeePrivileges[employeeId] : new List<EmployeePrivilegeAssignmentData>(),
+				this.activityType,
+				this.accountStates,
+				true,
+				this.employeeContracts,
+				this.employeeHolidays,
+				this.employeeWorktimes);
+		}
+
+		/// <summary>
 		/// Returns the first active name format in fixed priority order, or an empty string when
 		/// none is active.
 		/// </summary>

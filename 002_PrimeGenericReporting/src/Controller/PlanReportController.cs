@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using Prime.CacheInterfaces;
 using Prime.Common;
-using Prime.Common.BaseEntities;
 using Prime.Common.Cpm;
 using Prime.Controller;
 using Prime.DataObjects;
@@ -474,13 +473,13 @@ namespace Prime.GenericReporting.Controller
                     var task = ProjectTaskController.GetTaskById(timeRecord.TaskId);
                     switch (task.TaskType)
                     {
-                        case ProjectTaskType.Folder:
+                        case ProjectTaskType.Accompanying:
                             return "BV";
-                        case ProjectTaskType.InternalTask:
+                        case ProjectTaskType.Normal:
                             return "IV";
                         case ProjectTaskType.Milestone:
                             return "MV";
-                        case ProjectTaskType.MSProject:
+                        case ProjectTaskType.Extern:
                             return "EV";
                         default:
                             return String.Empty;

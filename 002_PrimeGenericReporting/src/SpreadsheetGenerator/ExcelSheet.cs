@@ -156,15 +156,15 @@ namespace Prime.GenericReporting.SpreadsheetGenerator
 					try { pivotField.AutoSort((int)XlSortOrder.xlAscending, pivotField.Name); }
 					catch (System.Exception) { }
 					break;
-				case PivotFieldType.PageField:
+				case PivotFieldType.Filter:
 					pivotField.Orientation = XlPivotFieldOrientation.xlPageField;
 					break;
-				case PivotFieldType.ColumnField:
+				case PivotFieldType.ColumnCaption:
 					pivotField.Orientation = XlPivotFieldOrientation.xlColumnField;
 					try { pivotField.AutoSort((int)XlSortOrder.xlAscending, pivotField.Name); }
 					catch (System.Exception) { }
 					break;
-				case PivotFieldType.RowField:
+				case PivotFieldType.RowCaption:
 					pivotField.Orientation = XlPivotFieldOrientation.xlRowField;
 					try { pivotField.AutoSort((int)XlSortOrder.xlAscending, pivotField.Name); }
 					catch (System.Exception) { }
@@ -253,14 +253,15 @@ namespace Prime.GenericReporting.SpreadsheetGenerator
 				for (int i = 1; i < 13; ++i)
 					pivotField.Subtotals[i] = subTotals[i - 1];
 
-				// Only Tabular gives the tabular form; every other position uses the outline form,
-				// with compact mode added below for the two Compact values.
-				pivotField.LayoutForm = field.PivotElementPosition == PivotElementPosition.Tabular ? XlLayoutFormType.xlTabular : XlLayoutFormType.xlOutline;
+				// Only Table gives the tabular form; every other position uses the outline form,
+				// with compact mode (labels in the same column) added below for the two SameColumn
+				// values.
+				pivotField.LayoutForm = field.PivotElementPosition == PivotElementPosition.Table ? XlLayoutFormType.xlTabular : XlLayoutFormType.xlOutline;
 				if (SpreadsheetWriter.IntVersion >= 12)
-					pivotField.LayoutCompactRow = field.PivotElementPosition == PivotElementPosition.CompactParentItem || field.PivotElementPosition == PivotElementPosition.CompactElement;
-				// Subtotals go at the top only for the two ParentItem positions, and at the bottom
+					pivotField.LayoutCompactRow = field.PivotElementPosition == PivotElementPosition.OutlineSameColumnSubTotals || field.PivotElementPosition == PivotElementPosition.OutlineSameColumnNoSubTotals;
+				// Subtotals go at the top only for the two SubTotals positions, and at the bottom
 				// for all others.
-				pivotField.LayoutSubtotalLocation = field.PivotElementPosition == PivotElementPosition.OutlineParentItem || field.PivotElementPosition == PivotElementPosition.CompactParentItem ? XlSubtototalLocationType.xlAtTop : XlSubtototalLocationType.xlAtBottom;
+				pivotField.LayoutSubtotalLocation = field.PivotElementPosition == PivotElementPosition.OutlineNoSameColumnSubTotals || field.PivotElementPosition == PivotElementPosition.OutlineSameColumnSubTotals ? XlSubtototalLocationType.xlAtTop : XlSubtototalLocationType.xlAtBottom;
 				if (SpreadsheetWriter.IntVersion >= 13)
 					pivotField.RepeatLabels = field.PivotRepeatElementNames;
 				pivotField.LayoutBlankLine = field.PivotInsertEmptyRowAfterElementName;
@@ -389,8 +390,8 @@ namespace Prime.GenericReporting.SpreadsheetGenerator
 			if (sheet == null)
 				throw new System.Exception("This sheet is chart and it does not support Pivotables");
 			((PivotTable)sheet.PivotTables(pivotSheetName)).DataPivotField.Orientation =
-						pivotFieldType == PivotFieldType.ColumnField ? XlPivotFieldOrientation.xlColumnField :
-						pivotFieldType == PivotFieldType.RowField ? XlPivotFieldOrientation.xlRowField : XlPivotFieldOrientation.xlHidden;
+						pivotFieldType == PivotFieldType.ColumnCaption ? XlPivotFieldOrientation.xlColumnField :
+						pivotFieldType == PivotFieldType.RowCaption ? XlPivotFieldOrientation.xlRowField : XlPivotFieldOrientation.xlHidden;
 			((PivotTable)sheet.PivotTables(pivotSheetName)).DataPivotField.Position = pivotFieldPosition;
 		}
 

@@ -17,6 +17,10 @@ namespace Prime.Common
         /// <summary>
         /// NewNumber is 8 and sits with the non-success results.
         /// </summary>
-        NewNumber = 8
+        NewNumber = 8,
+        /// <summary>
+        /// The project was locked by another user while it was edited; nothing was saved.
+        /// </summary>
+        SuccessPhaseApped = 9
     }
 }

@@ -16,6 +16,16 @@ namespace Prime.DataObjects
     public class ColorDefinitionData : ICloneable, IEquatable<ColorDefinitionData>, IUpdatable<ColorDefinitionData>, IChangeable, ISerializable, Prime.Messaging.Binary.IBinarySerializable, INotifyPropertyChanged
     {
         public const string BaseKey = "ColorDefinition";
+
+        /// <summary>
+        /// Type values of colour definitions that stand for day entries: an absence type shows as
+        /// AbsenceTypes + its id, a half-day absence adds the HalfAbsence marker (as DayController).
+        /// </summary>
+        public enum Types
+        {
+            AbsenceTypes = Prime.Controller.DayController.AbsenceColorTypeOffset,
+            HalfAbsence = Prime.Controller.DayController.HalfAbsenceColorType
+        }
         public PrimeSelectionType SelectionType
         {
             get { return PrimeSelectionType.ColorDefinition; }

@@ -739,7 +739,7 @@ namespace Prime.DataObjects
         /// </summary>
         /// <param name="item">Default Object.</param>
         /// <returns></returns>
-        public static ColorDefinitionData GetColorDefinition(ColorDefinitionDefaultData item)
+        public static ColorDefinitionData GetColorDefinition(this ColorDefinitionDefaultData item)
             {
             // Every property must be listed by hand. A property added to the colour types but not
             // added here is silently left at its default in the copy.
@@ -844,7 +844,7 @@ namespace Prime.DataObjects
         /// </summary>
         /// <param name="item">Object.</param>
         /// <returns></returns>
-        public static ColorDefinitionDefaultData GetColorDefinitionDefault(ColorDefinitionData item)
+        public static ColorDefinitionDefaultData GetColorDefinitionDefault(this ColorDefinitionData item)
             {
             // This copies in the other direction, from a live definition into a default record.
             // The property list must match the other three copy methods.

@@ -889,7 +889,7 @@ namespace Prime.Entities
         /// Returns the date before which missing bookings are ignored. It starts from the earlier
         /// of the edit and finish dates, then moves further back by IgnoreLimitValue units.
         /// </summary>
-        public DateTime IgnoreMissingBookingsSince(DateTime? timerecordsStart)
+        public DateTime IgnoreMissingBookingsSince(DateTime? timerecordsStart = null)
         {
             var date = EditDateFrom(timerecordsStart);
 

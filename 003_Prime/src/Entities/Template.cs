@@ -14,7 +14,7 @@ namespace Prime.Entities {
     /// and is not written back to the XML until Clone runs.
     /// </summary>
     [Serializable]
-    public class Template<T> : EntityBase, INotifyPropertyChanged, IEquatable<Template<T>>, IUpdatable<Template<T>>
+    public class Template<T> : EntityBase, INotifyPropertyChanged, IEquatable<Template<T>>, IUpdatable<Template<T>>, IBinarySerializable
         where T : IEquatable<T> , IUpdatable<T>  {
 
         private readonly TemplateListData data;
@@ -260,6 +260,20 @@ namespace Prime.Entities {
             stringReader.Dispose();
             this.TemplateItem = (T)obj;
             AcceptChanges();
+        }
+
+        /// <summary>
+        /// Reads the wrapped row and rebuilds TemplateItem from its XML.
+        /// </summary>
+        public void Deserialize(BinaryReader b) {
+            data.Deserialize(b);
+            StringReader stringReader = new StringReader(data.TemplateXML);
+            this.TemplateItem = (T)new XmlSerializer(typeof(T)).Deserialize(stringReader);
+            stringReader.Dispose();
+        }
+
+        public void Serialize(BinaryWriter writer) {
+            data.Serialize(writer);
         }
 
         public bool Equals(Template<T> other) {

@@ -60,7 +60,8 @@ namespace Prime.Exceptions
         public MyStackFrame(StackFrame stackFrame)
         {
             // ReflectedType can be null, for example for dynamically created methods. In that case
-            // the class and namespace fall back to "N.A.".
+            // the class and namespace fall back to "N.A.". A type outside any namespace gets an empty
+            // namespace, since PrimeStack lower-cases it.
             MethodBase method = stackFrame.GetMethod();
             Type type = method.ReflectedType;
 
@@ -92,7 +93,7 @@ namespace Prime.Exceptions
 
             if (type != null)
             {
-                this.NameSpace = type.Namespace;
+                this.NameSpace = type.Namespace ?? string.Empty;
                 this.ClassName = type.Name;
             }
             else

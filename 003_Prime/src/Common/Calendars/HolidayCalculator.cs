@@ -65,17 +65,17 @@ namespace Prime.Common.Calendars
         }
 
         /// <summary>
-        /// Nov 23 minus its ISO weekday (Monday 1 .. Sunday 7) gives the Wednesday between Nov 16
-        /// and 22; if Nov 23 is a Wednesday it steps back a full week.
+        /// The Wednesday between Nov 16 and 22: Nov 23 steps back 1 (Thursday) to 7 (Wednesday)
+        /// days, that is (ISO weekday + 3) % 7 + 1.
         /// </summary>
         public static DateTime BussUndBettag(int year)
         {
             var d = new DateTime(year, 11, 23);
-            return d.AddDays(-DayOfWeek(d));
+            return d.AddDays(-((DayOfWeek(d) + 3) % 7 + 1));
         }
 
         /// <summary>
-        /// Same pattern: Dec 4 minus ISO weekday lands on the last Sunday on or before Dec 3,
+        /// Dec 4 minus its ISO weekday (Monday 1 .. Sunday 7) lands on the last Sunday on or before Dec 3,
         /// between Nov 27 and Dec 3.
         /// </summary>
         public static DateTime Advent1(int year)

@@ -325,8 +325,9 @@ namespace Prime.Common.Cpm
             {
                 // When the end weekday comes before the start weekday, the range crosses one more
                 // weekend than the whole weeks contain.
+                // From a Saturday to a later Sunday both weekends lie at the ends of the range.
                 if((int)sDow > (int)eDow)
-                    totalDays -= 2;
+                    totalDays -= sDow == DayOfWeek.Saturday && eDow == DayOfWeek.Sunday ? 4 : 2;
                 else
                 {
                     if(sDow == DayOfWeek.Saturday)
@@ -349,7 +350,7 @@ namespace Prime.Common.Cpm
             // For a negative range the same rules are applied mirrored, and the result is zero or
             // negative.
             if((int)sDow < (int)eDow)
-                totalDays += 2;
+                totalDays += sDow == DayOfWeek.Sunday && eDow == DayOfWeek.Saturday ? 4 : 2;
             else
             {
                 if(eDow == DayOfWeek.Saturday)

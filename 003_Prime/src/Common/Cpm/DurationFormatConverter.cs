@@ -49,7 +49,7 @@ namespace Prime.Common.Cpm
                     return FormatResources.WorkingYearShort;
 
                 case DurationUnit.Year:
-                    return FormatResources.CalendarYear;
+                    return FormatResources.CalendarYearShort;
 
                 default:
                     return FormatResources.WorkingDayShort;

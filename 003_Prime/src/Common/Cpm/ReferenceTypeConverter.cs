@@ -17,7 +17,7 @@ namespace Prime.Common.Cpm
                 case ReferenceType.StartToFinish:
                     return "Anfang-Ende (AE)";
                 case ReferenceType.FinishToFinish:
-                    return "Ende-Ende (EE))";
+                    return "Ende-Ende (EE)";
                 case ReferenceType.FinishToStart:
                     return "Ende-Anfang (EA)";
                 default:

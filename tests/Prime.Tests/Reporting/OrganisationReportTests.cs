@@ -1,0 +1,69 @@
+using System;
+using System.Collections.Generic;
+using Prime.CacheInterfaces;
+using Prime.DataObjects;
+using Prime.Entities;
+using Prime.GenericReporting.Controller;
+using Prime.ServiceContracts;
+using Xunit;
+using static Prime.Tests.Reporting.ReportTestHelper;
+
+namespace Prime.Tests.Reporting
+{
+	[Collection(ReportTestHelper.Collection)]
+	public class OrganisationReportTests
+	{
+		public OrganisationReportTests()
+		{
+			UseGermanCulture();
+		}
+
+		/// <summary>
+		/// As FormExcelOrganisationReport drives it: template, Initialize, LoadCommonData, the
+		/// columns from the template, then CreateReport for the checked branches, departments and
+		/// employees.
+		/// </summary>
+		[Fact]
+		public void WritesOneSheetPerLevelWithTheFieldsOfEachCheckedEntry()
+		{
+			var anna = Employee(1, "Anna", "Alt", 10);
+			var ben = Employee(2, "Ben", "Berg", 11);
+			var cache = CacheManager(Settings(), anna, new[] { anna, ben },
+				new[] { new DepartmentData { Id = 10, Bezeichnung = "Technik", FilialeId = 1 }, new DepartmentData { Id = 11, Bezeichnung = "Vertrieb", FilialeId = 1 } },
+				new[] { new BranchData { Id = 1, Bezeichnung = "Nord" } });
+			cache.On("get_ActivityTypeCache", new Fake<ICacheBase<Guid, ActivityTypeData>>().Object);
+			cache.On("get_FederalStateCache", new Fake<ICacheBase<int, FederalStateData>>().Object);
+
+			var template = new ExcelOrganisationReportTemplateData();
+			Column(template, "Branches", "BranchName", "Filiale", sourceField: "Name");
+			Column(template, "Departments", "DepartmentName", "Abteilung", sourceField: "Name");
+			Column(template, "Employees", "LastName", "Nachname");
+			Column(template, "Employees", "FirstName", "Vorname");
+			Column(template, "Employees", "UserName", "Benutzer");
+			// Columns of privileged employees the report looks at; hidden here.
+			foreach (var name in new[] { "EmployeePlanReportVisibleEmployees", "EmployeeOrganisationReportVisibleEmployees", "EmployeeRessourceOverviewReportVisibleEmployees", "EmployeeAbsenceReportVisibleEmployees",
+				"EmployeeBookingOverViewVisibleEmployees", "ImpersonateUsers", "WebGlobalAbsenceUsers", "BookingReportVisibleEmployees", "AccoutingVisibleEmployees" })
+			{
+				Column(template, "Employees", name, visible: false);
+			}
+			Column(template, "", "EmployeeSurnameName", option: true);
+
+			var controller = new OrganisationReportController();
+			controller.Initialize(cache.Object, new Fake<IEmployeeService>().Object);
+			controller.LoadCommonData(new Employee(anna));
+			controller.Template = template;
+			controller.CreateExcelOrganisationReportColumnsByTemplate(true);
+			controller.CreateReport(false, true, true, true, new List<int> { 1 }, new List<int> { 10, 11 }, new List<int> { 1, 2 }, new Dictionary<int, string>());
+
+			var workbook = Workbook(controller);
+			Assert.Equal(new[] { new List<string> { "Filiale" }, new List<string> { "Nord" } }, Rows(workbook.Worksheet("Filialen")));
+			Assert.Equal(new[] { new List<string> { "Abteilung" }, new List<string> { "Technik" }, new List<string> { "Vertrieb" } }, Rows(workbook.Worksheet("Abteilungen")));
+			var employees = Rows(workbook.Worksheet("Mitarbeiter"));
+			Assert.Equal(new[] { "Nachname", "Vorname", "Benutzer" }, employees[0]);
+			Assert.Equal(new[] { "Alt", "Anna", "anna" }, employees[1]);
+			Assert.Equal(new[] { "Berg", "Ben", "ben" }, employees[2]);
+			// Without an initial sheet option the first shown sheet is active.
+			Assert.True(workbook.Worksheet("Filialen").TabActive);
+		}
+	}
+}
