@@ -369,10 +369,6 @@ namespace Prime.GenericReporting.Controller
 					}
 					AfterWriteCellValue?.Invoke(column, entity, row + 1);
 				}
-				if (baseSheet.LayoutDetails != null && entityIndex < baseSheet.LayoutDetails.Count && baseSheet.LayoutDetails[entityIndex] != null)
-				{
-					ApplyLayout(sheet, row + 1, table, baseSheet.LayoutDetails[entityIndex]);
-				}
 				entityIndex++;
 				row++;
 			}
@@ -397,6 +393,18 @@ namespace Prime.GenericReporting.Controller
 				if (groupColumn != null)
 				{
 					GroupRows(sheet, groupValues, firstDataRow);
+				}
+				// Cell formats taken over from elsewhere come last, so they win over the table's
+				// formats and outline.
+				if (baseSheet.LayoutDetails != null)
+				{
+					for (var i = 0; i < entityIndex && i < baseSheet.LayoutDetails.Count; i++)
+					{
+						if (baseSheet.LayoutDetails[i] != null)
+						{
+							ApplyLayout(sheet, firstDataRow + i, table, baseSheet.LayoutDetails[i]);
+						}
+					}
 				}
 			}
 			RowCount = row;
@@ -596,24 +604,44 @@ namespace Prime.GenericReporting.Controller
 				}
 				if (details.BorderStyleLeft != 0)
 				{
-					cell.SetBorderLeft(BorderWeight(details.BorderWeightLeft), (Excel.XlLineStyle)details.BorderStyleLeft, BorderColor(details.BorderColorLeft));
+					cell.SetBorderLeft(BorderWeight(details.BorderWeightLeft), LineStyle(details.BorderStyleLeft), BorderColor(details.BorderColorLeft));
 				}
 				if (details.BorderStyleRight != 0)
 				{
-					cell.SetBorderRight(BorderWeight(details.BorderWeightRight), (Excel.XlLineStyle)details.BorderStyleRight, BorderColor(details.BorderColorRight));
+					cell.SetBorderRight(BorderWeight(details.BorderWeightRight), LineStyle(details.BorderStyleRight), BorderColor(details.BorderColorRight));
 				}
 				if (details.BorderStyleTop != 0)
 				{
-					cell.SetBorderTop(BorderWeight(details.BorderWeightTop), (Excel.XlLineStyle)details.BorderStyleTop, BorderColor(details.BorderColorTop));
+					cell.SetBorderTop(BorderWeight(details.BorderWeightTop), LineStyle(details.BorderStyleTop), BorderColor(details.BorderColorTop));
 				}
 				if (details.BorderStyleBottom != 0)
 				{
-					cell.SetBorderBottom(BorderWeight(details.BorderWeightBottom), (Excel.XlLineStyle)details.BorderStyleBottom, BorderColor(details.BorderColorBottom));
+					cell.SetBorderBottom(BorderWeight(details.BorderWeightBottom), LineStyle(details.BorderStyleBottom), BorderColor(details.BorderColorBottom));
 				}
 			}
 		}
 
-		private static Excel.XlBorderWeight? BorderWeight(int weight) { return weight != 0 ? (Excel.XlBorderWeight)weight : (Excel.XlBorderWeight?)null; }
+		/// <summary>
+		/// Line style and weight codes of ExcelCellDetails are the spreadsheet program's own codes
+		/// (-4142 no line, 1 continuous; weights 1 hairline, 2 thin, -4138 medium, 4 thick).
+		/// </summary>
+		private static Excel.XlLineStyle LineStyle(int code)
+		{
+			return code == -4142 ? Excel.XlLineStyle.xlLineStyleNone : code == 1 ? Excel.XlLineStyle.xlContinuous : (Excel.XlLineStyle)code;
+		}
+
+		private static Excel.XlBorderWeight? BorderWeight(int code)
+		{
+			switch (code)
+			{
+				case 0: return null;
+				case 1: return Excel.XlBorderWeight.xlHairline;
+				case 2: return Excel.XlBorderWeight.xlThin;
+				case -4138: return Excel.XlBorderWeight.xlMedium;
+				case 4: return Excel.XlBorderWeight.xlThick;
+				default: return (Excel.XlBorderWeight)code;
+			}
+		}
 
 		private static int? BorderColor(int color) { return color >= 0 ? color : (int?)null; }
 

@@ -154,7 +154,7 @@ namespace Prime.GenericReporting.Controller
             CurrentSheet.Cell(foot + 2, 2).Value = gasData.AdditionalCosts;
             CurrentSheet.Cell(foot + 1, 2).NumberFormat = "#,##0.00";
             CurrentSheet.Cell(foot + 2, 2).NumberFormat = "#,##0.00";
-            datesString += "/" + cacheManager.DepartmentCache.Get(cacheManager.EmployeeCache.Get(employeeId).DepartmentId).Name + "/" + cacheManager.EmployeeCache.Get(employeeId).Name + ", " + cacheManager.EmployeeCache.Get(employeeId).FirstName;
+            datesString += "/" + cacheManager.DepartmentCache.Get(cacheManager.EmployeeCache.Get(employeeId).DepartmentId).Name + "/" + cacheManager.EmployeeCache.Get(employeeId).LastName + ", " + cacheManager.EmployeeCache.Get(employeeId).FirstName;
             CurrentSheet.Cell(foot + 3, 7).Value = datesString;
             CurrentSheet.Cell(foot + 3, 7).Bold = true;
             CurrentSheet.Range(foot + 6, 1, foot + RowCount - foot - 1, 1).AlignTextRight();

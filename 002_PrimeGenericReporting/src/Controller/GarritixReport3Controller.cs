@@ -131,7 +131,7 @@ namespace Prime.GenericReporting.Controller
                 case "ProjectName":
                     return cacheManager.ProjectCache.Get(dataLine.ProjectId).Name;
                 case "Employee":
-                    return cacheManager.DepartmentCache.Get(cacheManager.EmployeeCache.Get(dataLine.EmployeeId).DepartmentId).Name + "/" + cacheManager.EmployeeCache.Get(dataLine.EmployeeId).Name + ", " + cacheManager.EmployeeCache.Get(dataLine.EmployeeId).FirstName;
+                    return cacheManager.DepartmentCache.Get(cacheManager.EmployeeCache.Get(dataLine.EmployeeId).DepartmentId).Name + "/" + cacheManager.EmployeeCache.Get(dataLine.EmployeeId).LastName + ", " + cacheManager.EmployeeCache.Get(dataLine.EmployeeId).FirstName;
                 case "Hours":
                     return dataLine.Hours / 60;
                 default:

@@ -81,7 +81,7 @@ namespace Prime.Tests.Reporting
 			// Two header pairs, eight header lines and a blank line, then the titles.
 			Assert.Equal(new[] { "Gefahrene Km", "42.5" }, rows[5]);
 			Assert.Equal(new[] { "Weitere Kosten EUR", "12" }, rows[6]);
-			Assert.Equal("2024-05W/Technik/Alt, Anna, Anna", rows[7][6]);
+			Assert.Equal("2024-05W/Technik/Alt, Anna", rows[7][6]);
 			Assert.Equal(new[] { "Zeilenbeschriftungen", "Summe von Hours" }, rows[9].Take(2));
 			Assert.Equal(new[] { "P-7", "1.5", "", "", "", "75", "P-7" }, rows[10]);
 			Assert.Equal(new[] { "P-8", "0.5", "", "", "", "25", "P-8" }, rows[11]);
@@ -98,11 +98,11 @@ namespace Prime.Tests.Reporting
 			controller.CreateReport(From, To, new List<int> { 1, 2 }, new List<int> { 7, 8 }, new List<int>(), new List<int>(), true, true, Header, false);
 
 			var rows = Rows(Workbook(controller).Worksheet("Auswertung für Std. Planung"));
-			// EmployeeData.Name is "Last, First", so the report repeats the first name; the week
+			// The week
 			// text "05/2024" is taken as a date (May 2024), as a spreadsheet takes typed input.
 			Assert.Equal(new[] { "Week", "Project", "Project Name", "Dep / person", "Stunden" }, rows[5]);
-			Assert.Equal(new[] { "2024-05-01", "P-7", "Pumpe", "Technik/Alt, Anna, Anna", "1.5" }, rows[6]);
-			Assert.Equal(new[] { "2024-05-01", "P-7", "Pumpe", "Technik/Berg, Ben, Ben", "2" }, rows[8]);
+			Assert.Equal(new[] { "2024-05-01", "P-7", "Pumpe", "Technik/Alt, Anna", "1.5" }, rows[6]);
+			Assert.Equal(new[] { "2024-05-01", "P-7", "Pumpe", "Technik/Berg, Ben", "2" }, rows[8]);
 		}
 
 		[Fact]

@@ -26,7 +26,7 @@ namespace Prime.Tests.Reporting
 
 		/// <summary>
 		/// As FormTimeRecordSummary exports its grid: the grid's columns, its rows as values and the
-		/// cell formats taken from the grid (a bold, grey, frozen title row), fixed column width.
+		/// cell formats taken from the grid (a bold, grey, underlined, frozen title row), fixed column width.
 		/// </summary>
 		[Fact]
 		public void WritesTheGridRowsWithTheirCellFormats()
@@ -49,7 +49,9 @@ namespace Prime.Tests.Reporting
 			var title = new Dictionary<string, ExcelCellDetails>();
 			foreach (var key in new[] { "name", "day1", "day2" })
 			{
-				title.Add(key, new ExcelCellDetails { Bold = true, BackColor = grey, FreezeRow = true, FreezeCol = key == "name" });
+				// A medium bottom line, in the spreadsheet's codes (1 continuous, -4138 medium) as the
+				// form passes them.
+				title.Add(key, new ExcelCellDetails { Bold = true, BackColor = grey, FreezeRow = true, FreezeCol = key == "name", BorderStyleBottom = 1, BorderWeightBottom = -4138, BorderColorBottom = 0 });
 			}
 			controller.CreateReport(columns, data, new List<Dictionary<string, ExcelCellDetails>> { title }, 1, true, string.Empty, "month");
 
@@ -61,6 +63,7 @@ namespace Prime.Tests.Reporting
 			Assert.Equal(new[] { "Berg, Ben", "6" }, rows[2]);
 			Assert.True(sheet.Cell(1, 2).Style.Font.Bold);
 			Assert.Equal(XLColor.FromArgb(0xBF, 0xBF, 0xBF), sheet.Cell(1, 3).Style.Fill.BackgroundColor);
+			Assert.Equal(XLBorderStyleValues.Medium, sheet.Cell(1, 2).Style.Border.BottomBorder);
 			Assert.False(sheet.Cell(2, 2).Style.Font.Bold);
 			Assert.Equal("#,##0.00", sheet.Cell(2, 3).Style.NumberFormat.Format);
 			Assert.Equal(7, sheet.Column(2).Width);
