@@ -22,7 +22,6 @@ using Prime.Messaging;
 using System.Windows.Input;
 using Infragistics.Documents.Excel;
 using Infragistics.Windows.Ribbon;
-using DataItem = Prime.Client.Controls.Menu.DataItem;
 using MenuItem = Prime.Client.Controls.Menu.MenuItem;
 using Prime.CacheInterfaces;
 
@@ -149,7 +148,7 @@ namespace Prime.Client {
                     case "ShowHours":
                         // Toggles between decimal and hours display and saves at once so the
                         // choice persists.
-                        UserInterfaceSettings.Instance.DurationView = UserInterfaceSettings.Instance.DurationView == DurationView.Decimal ? DurationView.Hours : DurationView.Decimal;
+                        UserInterfaceSettings.Instance.DurationView = UserInterfaceSettings.Instance.DurationView == DurationView.WorkingDays ? DurationView.Hours : DurationView.WorkingDays;
                         UserInterfaceSettings.Instance.Save();
                         break;
                     case "EditCategory":
@@ -169,7 +168,7 @@ namespace Prime.Client {
                         break;
                     case "ExportResourceReport":
                     case "ResourceReport":
-                        ShowFormExcelRessourceReport(responseData, null, null, RessourceReportCallSource.IndividualReport, menuItem.ImageSrc);
+                        ShowFormExcelRessourceReport(responseData, null, null, RessourceReportCallSource.Other, menuItem.ImageSrc);
                         break;
                     case "ExportEmployeeReport":
                     case "EmployeeReport":
@@ -382,6 +381,10 @@ namespace Prime.Client {
                     case "PlanningReport":
                     case "ExportPlanningReport":
                         ShowFormExcelPlanningReport(actualStructureItem, menuItem.ImageSrc);
+                        break;
+                    case "Resources":
+                        // The resource planning is a WPF window, not a form.
+                        ShowWindow(LoadWindow(menuItem.Name), menuItem.ImageSrc);
                         break;
                     default:
                         // Unmatched names fall through to a form looked up by the menu item's

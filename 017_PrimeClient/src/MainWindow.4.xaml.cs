@@ -72,8 +72,8 @@ namespace Prime.Client
                 // gives "Der Kunden: 'X' bearbeiten". For a product it is "Das Produkt: 'X".
                 var the_customer = customer + kunden + ": '" + currentItem.CustomerName;
                 MenuManager.MenuItems[MenusLayoutCommands.EditCategory].Header = "Kategorien bearbeiten";
-                MenuManager.MenuItems[MenusLayoutCommands.EditCategory].Visible = isProjectTab && MainSettings.Instance.CanEditCategoryStructure;
-                MenuManager.MenuItems[MenusLayoutCommands.EditCategory].Enabled = MainSettings.Instance.CanEditCategoryStructure;
+                MenuManager.MenuItems[MenusLayoutCommands.EditCategory].Visible = isProjectTab && MainSettings.PrimeClientSettings.Instance.CanEditCategoryStructure;
+                MenuManager.MenuItems[MenusLayoutCommands.EditCategory].Enabled = MainSettings.PrimeClientSettings.Instance.CanEditCategoryStructure;
                 // This tooltip reads the Enabled value assigned on the line before it. The same
                 // holds for every command below: Enabled must be set before ToolTip, or the
                 // tooltip describes the previous selection.
@@ -149,7 +149,7 @@ namespace Prime.Client
                 // The variable is reused here and now holds the category display state, not an
                 // inactive toggle.
                 show_Inactive = MainSettingsLib.UserInterfaceSettings.Instance.ShowCategories;
-                MenuManager.MenuItems[MenusLayoutCommands.ShowCategories].Visible = isProjectTab && MainSettings.Instance.UseCategories;
+                MenuManager.MenuItems[MenusLayoutCommands.ShowCategories].Visible = isProjectTab && MainSettings.PrimeClientSettings.Instance.UseCategories;
                 MenuManager.MenuItems[MenusLayoutCommands.ShowCategories].Enabled = true;
                 MenuManager.MenuItems[MenusLayoutCommands.ShowCategories].Header = show_Inactive ? "Kategorien ausblenden" : "Kategorien anzeigen";
                 MenuManager.MenuItems[MenusLayoutCommands.ShowCategories].ToolTip = show_Inactive ? "Kategorien ausblenden" : "Kategorien anzeigen";
@@ -394,7 +394,7 @@ namespace Prime.Client
                 MenuManager.MenuItems[MenusLayoutCommands.NewEmployee].Header = "Mitarbeiter " + newCommandName;
                 // Visibility comes from the CanCreateNewEmployees setting. Enabling also needs an
                 // active department and EditEmployees.
-                MenuManager.MenuItems[MenusLayoutCommands.NewEmployee].Visible = currentItem.DepartmentId != -1 && MainSettings.Instance.CanCreateNewEmployees;
+                MenuManager.MenuItems[MenusLayoutCommands.NewEmployee].Visible = currentItem.DepartmentId != -1 && MainSettings.PrimeClientSettings.Instance.CanCreateNewEmployees;
                 MenuManager.MenuItems[MenusLayoutCommands.NewEmployee].Enabled = MenuManager.MenuItems[MenusLayoutCommands.NewEmployee].Visible && currentItem.DepartmentFullyActive && PrimeCache.Instance.UserInfo.Privileges.EditEmployees;
                 // The message checks branch, then department, then rights, so the outermost
                 // inactive level is reported first.
@@ -456,7 +456,7 @@ namespace Prime.Client
                 MenuManager.MenuItems[MenusLayoutCommands.EditEmployeeActivityTypeAssignment].SetImage("EditEmployeeActivityTypeAssignment");
                 // The activity type toggle is stored per employee id.
                 show_Inactive = MainSettingsLib.UserInterfaceSettings.Instance.CheckActivation("ShowInActiveEmployeeActivityTypeAssignment", currentTreeItem.EmployeeId.ToString());
-                MenuManager.MenuItems[MenusLayoutCommands.ShowInActiveEmployeeActivityTypeAssignment].Visible = currentTreeItem.EmployeeId != -1 && currentTreeItem.SelectionType == PrimeSelectionType.EmployeeActivityType;
+                MenuManager.MenuItems[MenusLayoutCommands.ShowInActiveEmployeeActivityTypeAssignment].Visible = currentTreeItem.EmployeeId != -1 && currentTreeItem.SelectionType == PrimeSelectionType.EmployeeActivityTypeAssignment;
                 MenuManager.MenuItems[MenusLayoutCommands.ShowInActiveEmployeeActivityTypeAssignment].Enabled = true;
                 MenuManager.MenuItems[MenusLayoutCommands.ShowInActiveEmployeeActivityTypeAssignment].Header = string.Format((show_Inactive) ? showInactiveCommandName : showActiveCommandName, "Leistungsarten");
                 MenuManager.MenuItems[MenusLayoutCommands.ShowInActiveEmployeeActivityTypeAssignment].ToolTip = string.Format((show_Inactive) ? showInactiveCommandToolTip : showActiveCommandToolTip, "Leistungsarten von Mitarbeiter: '" + currentTreeItem.EmployeeName + "' ");
@@ -476,7 +476,7 @@ namespace Prime.Client
                     show_Inactive = MainSettingsLib.UserInterfaceSettings.Instance.CheckActivation("ShowInActiveDepartmentAssignment", currentItem.DepartmentId.ToString());
                 }
                 // Shown only when the current item is a project-employee selection.
-                MenuManager.MenuItems[MenusLayoutCommands.ShowInActiveProjectRefEmployee].Visible = currentItem.SelectionType == PrimeSelectionType.ProjectEmployee;
+                MenuManager.MenuItems[MenusLayoutCommands.ShowInActiveProjectRefEmployee].Visible = currentItem.SelectionType == PrimeSelectionType.ProjectRefEmployee;
                 MenuManager.MenuItems[MenusLayoutCommands.ShowInActiveProjectRefEmployee].Enabled = true;
                 MenuManager.MenuItems[MenusLayoutCommands.ShowInActiveProjectRefEmployee].Header = string.Format((show_Inactive) ? showInactiveCommandName : showActiveCommandName, "Zuweisungen");
                 MenuManager.MenuItems[MenusLayoutCommands.ShowInActiveProjectRefEmployee].ToolTip = string.Format((show_Inactive) ? showInactiveCommandToolTip : showActiveCommandToolTip, "Zuweisungen von " + currentItem.TreeCurrentMainItem + ": '" + currentItem.TreeCurrentMainItemName + "'");
@@ -490,22 +490,22 @@ namespace Prime.Client
                 MenuManager.MenuItems[MenusLayoutCommands.EditProjectRefEmployeeSpecific].ToolTip = (MenuManager.MenuItems[MenusLayoutCommands.EditProjectRefEmployeeSpecific].Enabled) ? "Zuweisungen von " + currentItem.TreeCurrentMainItem + ": '" + currentItem.TreeCurrentMainItemName + "' bearbeiten" :
                     (!PrimeCache.Instance.UserInfo.Privileges.EditProjects || !PrimeCache.Instance.UserInfo.CanSeeAssignments) ? "Sie haben nicht das Recht Zuweisungen zu bearbeiten" : "Sie haben nicht das Recht die Zuweisungen für " + currentItem.TreeCurrentMainItem + ": '" + currentItem.TreeCurrentMainItemName + "' zu bearbeiten";
                 MenuManager.MenuItems[MenusLayoutCommands.EditProjectRefEmployeeSpecific].SetImage(isProjectTab ? "EditProjectRefEmployee" : "EditEmployeeRefProject");
-                MenuManager.MenuItems[MenusLayoutCommands.EditAccountingSpecific].Visible = MainSettings.Instance.CanSeeAccounting;
-                MenuManager.MenuItems[MenusLayoutCommands.EditAccountingSpecific].Enabled = MainSettings.Instance.CanEditAccounting
+                MenuManager.MenuItems[MenusLayoutCommands.EditAccountingSpecific].Visible = MainSettings.PrimeClientSettings.Instance.CanSeeAccounting;
+                MenuManager.MenuItems[MenusLayoutCommands.EditAccountingSpecific].Enabled = MainSettings.PrimeClientSettings.Instance.CanEditAccounting
                     && PrimeCache.Instance.ReportStructure.IsResponsible(currentItem, !PrimeCache.Instance.UserInfo.AccountingProjectOnlyResponsible, false, "TimeRecordAccounting");
                 MenuManager.MenuItems[MenusLayoutCommands.EditAccountingSpecific].ToolTip = (MenuManager.MenuItems[MenusLayoutCommands.EditAccountingSpecific].Enabled) ? "Abrechnung von " + currentItem.TreeCurrentMainItem + ": '" + currentItem.TreeCurrentMainItemName + "' bearbeiten:\nAus Zeitbuchungen können Abrechnungsdaten(Abrechungsbuchungen) erstellt werden\n-z.B: Rundungen auf 15 Minuten pro Buchung oder 'Ist Abrechenbar' / 'Ist nicht Abrechenbar' bezogen auf eine einzelne Buchung" :
-                    (!MainSettings.Instance.CanEditAccounting) ? "Sie haben nicht das Recht Abrechnung zu bearbeiten" : "Sie haben nicht das Recht die Abrechnung für " + currentItem.TreeCurrentMainItem + ": '" + currentItem.TreeCurrentMainItemName + "' zu bearbeiten";
+                    (!MainSettings.PrimeClientSettings.Instance.CanEditAccounting) ? "Sie haben nicht das Recht Abrechnung zu bearbeiten" : "Sie haben nicht das Recht die Abrechnung für " + currentItem.TreeCurrentMainItem + ": '" + currentItem.TreeCurrentMainItemName + "' zu bearbeiten";
                 // The variable is reused here for the ribbon's minimized state.
                 show_Inactive = Properties.UserSettings.Default.MainMenuMiniMized;
                 MenuManager.MenuItems[MenusLayoutCommands.ShowRibbon].ToolTip = show_Inactive ? "Ribbon Anzeigen" : "Ribbon minimieren";
                 MenuManager.MenuItems[MenusLayoutCommands.ShowRibbon].SetImage(show_Inactive ? "ArrowUpLine" : "ArrowDownLine", true);
                 // The Complex duration view means times are shown in person-days.
-                show_Inactive = MainSettingsLib.UserInterfaceSettings.Instance.DurationView == DurationView.Complex;
+                show_Inactive = MainSettingsLib.UserInterfaceSettings.Instance.DurationView == DurationView.WorkingDays;
                 // && binds tighter than ||: the first clause is the no-project tree item with a
                 // project selected. Otherwise any task, activity type or price list selection
                 // shows the toggle.
                 MenuManager.MenuItems[MenusLayoutCommands.ShowHours].Visible = !currentTreeItem.HasProject && currentItem.SelectionType == PrimeSelectionType.Project || (
-                    currentTreeItem.SelectionType == PrimeSelectionType.ProjectTask || currentTreeItem.SelectionType == PrimeSelectionType.EmployeeActivityType) || currentTreeItem.SelectionType == PrimeSelectionType.PriceList;
+                    currentTreeItem.SelectionType == PrimeSelectionType.ProjectTask || currentTreeItem.SelectionType == PrimeSelectionType.EmployeeActivityTypeAssignment) || currentTreeItem.SelectionType == PrimeSelectionType.PriceList;
                 MenuManager.MenuItems[MenusLayoutCommands.ShowHours].Enabled = true;
                 MenuManager.MenuItems[MenusLayoutCommands.ShowHours].Header = show_Inactive ? "Personentage" : "Stunden";
                 MenuManager.MenuItems[MenusLayoutCommands.ShowHours].ToolTip = show_Inactive ? "Zeiten werden in Personentagen dargestellt" : "Zeiten werden in Stunden dargestellt";
@@ -513,76 +513,76 @@ namespace Prime.Client
                 MenuManager.MenuItems[MenusLayoutCommands.ExportPlanningReport].Visible = currentItem.HasProject;
                 // Visibility depends only on a project being selected, while enabling depends on
                 // the privilege and the responsibility check.
-                MenuManager.MenuItems[MenusLayoutCommands.ExportPlanningReport].Enabled = MainSettings.Instance.CanSeePlanReport
+                MenuManager.MenuItems[MenusLayoutCommands.ExportPlanningReport].Enabled = MainSettings.PrimeClientSettings.Instance.CanSeePlanReport
                     && PrimeCache.Instance.ReportStructure.IsResponsible(currentItem, true, false, "PlanReport");
                 MenuManager.MenuItems[MenusLayoutCommands.ExportPlanningReport].ToolTip = (MenuManager.MenuItems[MenusLayoutCommands.ExportPlanningReport].Enabled) ? "Planungsbericht für " + currentItem.TreeCurrentMainItem + ": '" + currentItem.TreeCurrentMainItemName + "' öffnen:\n(Excel-Mappe - mit Gliederung) erlaubt die Auswertung EINES Projektes - dafür aber auf Task-Ebenen.\nHiermit lassen sich Soll/Ist Auswertungen auf Taskebene durchführen." :
-                    (!MainSettings.Instance.CanSeePlanReport) ? "Sie haben nicht das Recht dem Planungsbericht zu öffnen" : "Sie haben nicht das Recht den Planungsbericht für " + currentItem.TreeCurrentMainItem + ": '" + currentItem.TreeCurrentMainItemName + "' zu öffnen";
-                MenuManager.MenuItems[MenusLayoutCommands.ExportExcelReport].Visible = MainSettings.Instance.CanSeeTimeRecordReport;
-                MenuManager.MenuItems[MenusLayoutCommands.ExportExcelReport].Enabled = MainSettings.Instance.CanSeeTimeRecordReport
+                    (!MainSettings.PrimeClientSettings.Instance.CanSeePlanReport) ? "Sie haben nicht das Recht dem Planungsbericht zu öffnen" : "Sie haben nicht das Recht den Planungsbericht für " + currentItem.TreeCurrentMainItem + ": '" + currentItem.TreeCurrentMainItemName + "' zu öffnen";
+                MenuManager.MenuItems[MenusLayoutCommands.ExportExcelReport].Visible = MainSettings.PrimeClientSettings.Instance.CanSeeTimeRecordReport;
+                MenuManager.MenuItems[MenusLayoutCommands.ExportExcelReport].Enabled = MainSettings.PrimeClientSettings.Instance.CanSeeTimeRecordReport
                     && PrimeCache.Instance.ReportStructure.IsResponsible(currentItem, !PrimeCache.Instance.UserInfo.TimeRecordReportProjectOnlyResponsible, false, "TimeRecordReport");
                 MenuManager.MenuItems[MenusLayoutCommands.ExportExcelReport].ToolTip = (MenuManager.MenuItems[MenusLayoutCommands.ExportExcelReport].Enabled) ? "Standardbericht für " + currentItem.TreeCurrentMainItem + ": '" + currentItem.TreeCurrentMainItemName + "' öffnen.\nDer Standardbericht(Excel-Mappe): bietet die Größte Flexibilität erlaubt aber z.B.nicht Soll/ Ist Gegenüberstellungen" :
-                    (!MainSettings.Instance.CanSeeTimeRecordReport) ? "Sie haben nicht das Recht dem Standardbericht zu öffnen" : "Sie haben nicht das Recht den Standardbericht für " + currentItem.TreeCurrentMainItem + ": '" + currentItem.TreeCurrentMainItemName + "' zu öffnen";
-                MenuManager.MenuItems[MenusLayoutCommands.ExportResourceReport].Visible = MainSettings.Instance.CanSeeRessourceReport;
-                MenuManager.MenuItems[MenusLayoutCommands.ExportResourceReport].Enabled = MainSettings.Instance.CanSeeRessourceReport
+                    (!MainSettings.PrimeClientSettings.Instance.CanSeeTimeRecordReport) ? "Sie haben nicht das Recht dem Standardbericht zu öffnen" : "Sie haben nicht das Recht den Standardbericht für " + currentItem.TreeCurrentMainItem + ": '" + currentItem.TreeCurrentMainItemName + "' zu öffnen";
+                MenuManager.MenuItems[MenusLayoutCommands.ExportResourceReport].Visible = MainSettings.PrimeClientSettings.Instance.CanSeeRessourceReport;
+                MenuManager.MenuItems[MenusLayoutCommands.ExportResourceReport].Enabled = MainSettings.PrimeClientSettings.Instance.CanSeeRessourceReport
                     && PrimeCache.Instance.ReportStructure.IsResponsible(currentItem, !PrimeCache.Instance.UserInfo.ResourceReportProjectOnlyResponsible, false, "ResourceReport");
                 MenuManager.MenuItems[MenusLayoutCommands.ExportResourceReport].ToolTip = (MenuManager.MenuItems[MenusLayoutCommands.ExportResourceReport].Enabled) ? "Ressourcenbericht für " + currentItem.TreeCurrentMainItem + ": '" + currentItem.TreeCurrentMainItemName + "' öffnen.\nAuslastung und Zuweisungen mit Aufwendungen bezogen auf Projekte und Mitarbeiter" :
-                    (!MainSettings.Instance.CanSeeRessourceReport) ? "Sie haben nicht das Recht den Ressourcenbericht zu öffnen" : "Sie haben nicht das Recht den Ressourcenbericht für " + currentItem.TreeCurrentMainItem + ": '" + currentItem.TreeCurrentMainItemName + "' zu öffnen";
-                MenuManager.MenuItems[MenusLayoutCommands.ExportProjectReport].Visible = MainSettings.Instance.CanSeeProjectReport && isProjectTab;
-                MenuManager.MenuItems[MenusLayoutCommands.ExportProjectReport].Enabled = MainSettings.Instance.CanSeeProjectReport
+                    (!MainSettings.PrimeClientSettings.Instance.CanSeeRessourceReport) ? "Sie haben nicht das Recht den Ressourcenbericht zu öffnen" : "Sie haben nicht das Recht den Ressourcenbericht für " + currentItem.TreeCurrentMainItem + ": '" + currentItem.TreeCurrentMainItemName + "' zu öffnen";
+                MenuManager.MenuItems[MenusLayoutCommands.ExportProjectReport].Visible = MainSettings.PrimeClientSettings.Instance.CanSeeProjectReport && isProjectTab;
+                MenuManager.MenuItems[MenusLayoutCommands.ExportProjectReport].Enabled = MainSettings.PrimeClientSettings.Instance.CanSeeProjectReport
                     && PrimeCache.Instance.ReportStructure.IsResponsible(currentItem, !PrimeCache.Instance.UserInfo.ProjectReportProjectOnlyResponsible, false, "");
                 MenuManager.MenuItems[MenusLayoutCommands.ExportProjectReport].ToolTip = (MenuManager.MenuItems[MenusLayoutCommands.ExportProjectReport].Enabled) ? "Projektbericht für " + currentItem.TreeCurrentMainItem + ": '" + currentItem.TreeCurrentMainItemName + "' öffnen.Projektbericht öffnen.\nDas Projektportfolio / Summary über mehrere Projekte - Es werden Daten pro Projekt aggregiert. Der Bericht erlaubt eine Soll/Ist Gegenüberstellung." :
-                    (!MainSettings.Instance.CanSeeProjectReport) ? "Sie haben nicht das Recht den Projektbericht zu öffnen" : "Sie haben nicht das Recht den Projektbericht für " + currentItem.TreeCurrentMainItem + ": '" + currentItem.TreeCurrentMainItemName + "' zu öffnen";
+                    (!MainSettings.PrimeClientSettings.Instance.CanSeeProjectReport) ? "Sie haben nicht das Recht den Projektbericht zu öffnen" : "Sie haben nicht das Recht den Projektbericht für " + currentItem.TreeCurrentMainItem + ": '" + currentItem.TreeCurrentMainItemName + "' zu öffnen";
                 // The summary, organisation, absence and employee reports appear only on the
                 // "Organization" tab.
-                MenuManager.MenuItems[MenusLayoutCommands.ExportExcelQuickReport].Visible = MainSettings.Instance.CanSeeTimeRecordSummaryReport && navigationPane.CurrentKey == "Organization";
-                MenuManager.MenuItems[MenusLayoutCommands.ExportExcelQuickReport].Enabled = MainSettings.Instance.CanSeeTimeRecordSummaryReport
+                MenuManager.MenuItems[MenusLayoutCommands.ExportExcelQuickReport].Visible = MainSettings.PrimeClientSettings.Instance.CanSeeTimeRecordSummaryReport && navigationPane.CurrentKey == "Organization";
+                MenuManager.MenuItems[MenusLayoutCommands.ExportExcelQuickReport].Enabled = MainSettings.PrimeClientSettings.Instance.CanSeeTimeRecordSummaryReport
                     && PrimeCache.Instance.ReportStructure.IsResponsible(currentItem, false, false, "TimeRecordSummary");
                 MenuManager.MenuItems[MenusLayoutCommands.ExportExcelQuickReport].ToolTip = (MenuManager.MenuItems[MenusLayoutCommands.ExportExcelQuickReport].Enabled) ? "Buchungsübersicht für " + currentItem.TreeCurrentMainItem + ": '" + currentItem.TreeCurrentMainItemName + "' öffnen.\nMitarbeiter Soll/Ist und Vollständigeit der Buchungen bzw. der abgeschlossenen Tage.\nDies umfasst auch Abwesenheiten und Urlaub Sol/Ist" :
-                    (!MainSettings.Instance.CanSeeTimeRecordSummaryReport) ? "Sie haben nicht das Recht den Buchungsübersicht zu öffnen" : "Sie haben nicht das Recht den Buchungsübersicht für " + currentItem.TreeCurrentMainItem + ": '" + currentItem.TreeCurrentMainItemName + "' zu öffnen";
-                MenuManager.MenuItems[MenusLayoutCommands.ExportOrganizationReport].Visible = MainSettings.Instance.CanSeeOrganizationRecordReport && navigationPane.CurrentKey == "Organization";
-                MenuManager.MenuItems[MenusLayoutCommands.ExportOrganizationReport].Enabled = MainSettings.Instance.CanSeeOrganizationRecordReport
+                    (!MainSettings.PrimeClientSettings.Instance.CanSeeTimeRecordSummaryReport) ? "Sie haben nicht das Recht den Buchungsübersicht zu öffnen" : "Sie haben nicht das Recht den Buchungsübersicht für " + currentItem.TreeCurrentMainItem + ": '" + currentItem.TreeCurrentMainItemName + "' zu öffnen";
+                MenuManager.MenuItems[MenusLayoutCommands.ExportOrganizationReport].Visible = MainSettings.PrimeClientSettings.Instance.CanSeeOrganizationRecordReport && navigationPane.CurrentKey == "Organization";
+                MenuManager.MenuItems[MenusLayoutCommands.ExportOrganizationReport].Enabled = MainSettings.PrimeClientSettings.Instance.CanSeeOrganizationRecordReport
                     && PrimeCache.Instance.ReportStructure.IsResponsible(currentItem, false, false, "OrganisationReport");
                 MenuManager.MenuItems[MenusLayoutCommands.ExportOrganizationReport].ToolTip = (MenuManager.MenuItems[MenusLayoutCommands.ExportOrganizationReport].Enabled) ? "Organisationsbericht für " + currentItem.TreeCurrentMainItem + ": '" + currentItem.TreeCurrentMainItemName + "' öffnen.\nDarstellung zu Stammdaten bzgl. Filialen, Abteilungen und Mitabeitern" :
-                    (!MainSettings.Instance.CanSeeOrganizationRecordReport) ? "Sie haben nicht das Recht den Organisationsbericht zu öffnen" : "Sie haben nicht das Recht den Organisationsbericht für " + currentItem.TreeCurrentMainItem + ": '" + currentItem.TreeCurrentMainItemName + "' zu öffnen";
-                MenuManager.MenuItems[MenusLayoutCommands.ExportAbsenceTypeReport].Visible = MainSettings.Instance.CanSeeAbsenceRecordReport && navigationPane.CurrentKey == "Organization";
-                MenuManager.MenuItems[MenusLayoutCommands.ExportAbsenceTypeReport].Enabled = MainSettings.Instance.CanSeeAbsenceRecordReport
+                    (!MainSettings.PrimeClientSettings.Instance.CanSeeOrganizationRecordReport) ? "Sie haben nicht das Recht den Organisationsbericht zu öffnen" : "Sie haben nicht das Recht den Organisationsbericht für " + currentItem.TreeCurrentMainItem + ": '" + currentItem.TreeCurrentMainItemName + "' zu öffnen";
+                MenuManager.MenuItems[MenusLayoutCommands.ExportAbsenceTypeReport].Visible = MainSettings.PrimeClientSettings.Instance.CanSeeAbsenceRecordReport && navigationPane.CurrentKey == "Organization";
+                MenuManager.MenuItems[MenusLayoutCommands.ExportAbsenceTypeReport].Enabled = MainSettings.PrimeClientSettings.Instance.CanSeeAbsenceRecordReport
                     && PrimeCache.Instance.ReportStructure.IsResponsible(currentItem, false, false, "AbsenceReport");
                 MenuManager.MenuItems[MenusLayoutCommands.ExportAbsenceTypeReport].ToolTip = (MenuManager.MenuItems[MenusLayoutCommands.ExportAbsenceTypeReport].Enabled) ? "Abwesenheitsbericht für " + currentItem.TreeCurrentMainItem + ": '" + currentItem.TreeCurrentMainItemName + "' öffnen.\nExcel-Mappe mit 'grafischer' Darstellung):\nÜbersicht der Abwesenheiten - Urlaub, Krankheit, Gleitziet, etc" :
-                    (!MainSettings.Instance.CanSeeAbsenceRecordReport) ? "Sie haben nicht das Recht dem Abwesenheitsbericht zu öffnen" : "Sie haben nicht das Recht den Abwesenheitsbericht für " + currentItem.TreeCurrentMainItem + ": '" + currentItem.TreeCurrentMainItemName + "' zu öffnen";
-                MenuManager.MenuItems[MenusLayoutCommands.ExportEmployeeReport].Visible = MainSettings.Instance.CanSeeEmployeeReport && navigationPane.CurrentKey == "Organization";
-                MenuManager.MenuItems[MenusLayoutCommands.ExportEmployeeReport].Enabled = MainSettings.Instance.CanSeeEmployeeReport
+                    (!MainSettings.PrimeClientSettings.Instance.CanSeeAbsenceRecordReport) ? "Sie haben nicht das Recht dem Abwesenheitsbericht zu öffnen" : "Sie haben nicht das Recht den Abwesenheitsbericht für " + currentItem.TreeCurrentMainItem + ": '" + currentItem.TreeCurrentMainItemName + "' zu öffnen";
+                MenuManager.MenuItems[MenusLayoutCommands.ExportEmployeeReport].Visible = MainSettings.PrimeClientSettings.Instance.CanSeeEmployeeReport && navigationPane.CurrentKey == "Organization";
+                MenuManager.MenuItems[MenusLayoutCommands.ExportEmployeeReport].Enabled = MainSettings.PrimeClientSettings.Instance.CanSeeEmployeeReport
                     && PrimeCache.Instance.ReportStructure.IsResponsible(currentItem, false, false, "EmployeeReport");
                 MenuManager.MenuItems[MenusLayoutCommands.ExportEmployeeReport].ToolTip = (MenuManager.MenuItems[MenusLayoutCommands.ExportEmployeeReport].Enabled) ? "Mitarbeiterexport für " + currentItem.TreeCurrentMainItem + ": '" + currentItem.TreeCurrentMainItemName + "' öffnen" :
-                    (!MainSettings.Instance.CanSeeEmployeeReport) ? "Sie haben nicht das Recht dem Mitarbeiterexport zu öffnen" : "Sie haben nicht das Recht den Mitarbeiterexport für " + currentItem.TreeCurrentMainItem + ": '" + currentItem.TreeCurrentMainItemName + "' zu öffnen";
+                    (!MainSettings.PrimeClientSettings.Instance.CanSeeEmployeeReport) ? "Sie haben nicht das Recht dem Mitarbeiterexport zu öffnen" : "Sie haben nicht das Recht den Mitarbeiterexport für " + currentItem.TreeCurrentMainItem + ": '" + currentItem.TreeCurrentMainItemName + "' zu öffnen";
                 MenuManager.MenuItems[MenusLayoutCommands.Search].ToolTip = isProjectTab ? "Nach Kunden, Projekten und Vorgängen suchen (F3)" : "Nach Mitarbeitern, Abteilungen und Filialen suchen (F3)";
                 MenuManager.MenuItems[MenusLayoutCommands.SearchProject].ToolTip = "Nach Kunden, Projekten und Vorgängen suchen (F3)";
                 MenuManager.MenuItems[MenusLayoutCommands.SearchEmployee].ToolTip = "Nach Mitarbeitern, Abteilungen und Filialen suchen (F3)";
-                MenuManager.MenuItems[MenusLayoutCommands.ExportTravelCostSpecific].Visible = MainSettings.Instance.UseTravelCostsExport && navigationPane.CurrentKey == "Organization";
+                MenuManager.MenuItems[MenusLayoutCommands.ExportTravelCostSpecific].Visible = MainSettings.PrimeClientSettings.Instance.UseTravelCostsExport && navigationPane.CurrentKey == "Organization";
                 MenuManager.MenuItems[MenusLayoutCommands.ExportTravelCostSpecific].ToolTip = "Reisekostenexport öffnen";
-                MenuManager.MenuItems[MenusLayoutCommands.EditProjectRefEmployees].Visible = MainSettings.Instance.CanSeeAssignments;
+                MenuManager.MenuItems[MenusLayoutCommands.EditProjectRefEmployees].Visible = MainSettings.PrimeClientSettings.Instance.CanSeeAssignments;
                 MenuManager.MenuItems[MenusLayoutCommands.EditProjectRefEmployees].ToolTip = "Zuweisungen _bearbeiten:\nZuweisungen von Mitarbeitern über mehrere Kunden und Projekte können hier auf einem Schlag bearbeitet werden";
-                MenuManager.MenuItems[MenusLayoutCommands.EditAccountings].Visible = MainSettings.Instance.CanSeeAccounting;
+                MenuManager.MenuItems[MenusLayoutCommands.EditAccountings].Visible = MainSettings.PrimeClientSettings.Instance.CanSeeAccounting;
                 MenuManager.MenuItems[MenusLayoutCommands.EditAccountings].ToolTip = "Abrechnung _bearbeiten";
                 // Overwrites the tooltip set on the line before, so only this text is shown.
                 MenuManager.MenuItems[MenusLayoutCommands.EditAccountings].ToolTip = "Abrechnung bearbeiten:\nAus Zeitbuchungen können Abrechnungsdaten(Abrechungsbuchungen) erstellt werden\n-z.B: Rundungen auf 15 Minuten pro Buchung oder 'Ist Abrechenbar' / 'Ist nicht Abrechenbar' bezogen auf eine einzelne Buchung";
                 MenuManager.MenuItems[MenusLayoutCommands.Close].ToolTip = "Prime _beenden";
-                MenuManager.MenuItems[MenusLayoutCommands.ExcelReport].Visible = MainSettings.Instance.CanSeeTimeRecordReport;
+                MenuManager.MenuItems[MenusLayoutCommands.ExcelReport].Visible = MainSettings.PrimeClientSettings.Instance.CanSeeTimeRecordReport;
                 MenuManager.MenuItems[MenusLayoutCommands.ExcelReport].ToolTip = "Standardbericht öffnen\nDer Standardbericht(Excel-Mappe): bietet die Größte Flexibilität erlaubt aber z.B.nicht Soll/ Ist Gegenüberstellungen";
-                MenuManager.MenuItems[MenusLayoutCommands.ExcelQuickReport].Visible = MainSettings.Instance.CanSeeTimeRecordSummaryReport;
+                MenuManager.MenuItems[MenusLayoutCommands.ExcelQuickReport].Visible = MainSettings.PrimeClientSettings.Instance.CanSeeTimeRecordSummaryReport;
                 MenuManager.MenuItems[MenusLayoutCommands.ExcelQuickReport].ToolTip = "Buchungsübersicht öffnen:\nMitarbeiter Soll/Ist und Vollständigeit der Buchungen bzw. der abgeschlossenen Tage.\nDies umfasst auch Abwesenheiten und Urlaub Sol/Ist";
-                MenuManager.MenuItems[MenusLayoutCommands.ProjectReport].Visible = MainSettings.Instance.CanSeeProjectReport;
+                MenuManager.MenuItems[MenusLayoutCommands.ProjectReport].Visible = MainSettings.PrimeClientSettings.Instance.CanSeeProjectReport;
                 MenuManager.MenuItems[MenusLayoutCommands.ProjectReport].ToolTip = "Projektbericht öffnen:\nDas Projektportfolio / Summary über mehrere Projekte - Es werden Daten pro Projekt aggregiert. Der Bericht erlaubt eine Soll/Ist Gegenüberstellung.";
-                MenuManager.MenuItems[MenusLayoutCommands.OrganizationReport].Visible = MainSettings.Instance.CanSeeOrganizationRecordReport;
+                MenuManager.MenuItems[MenusLayoutCommands.OrganizationReport].Visible = MainSettings.PrimeClientSettings.Instance.CanSeeOrganizationRecordReport;
                 MenuManager.MenuItems[MenusLayoutCommands.OrganizationReport].ToolTip = "Organisationsbericht öffnen:\nDarstellung zu Stammdaten bzgl. Filialen, Abteilungen und Mitabeitern";
-                MenuManager.MenuItems[MenusLayoutCommands.AbsenceTypeReport].Visible = MainSettings.Instance.CanSeeAbsenceRecordReport;
+                MenuManager.MenuItems[MenusLayoutCommands.AbsenceTypeReport].Visible = MainSettings.PrimeClientSettings.Instance.CanSeeAbsenceRecordReport;
                 MenuManager.MenuItems[MenusLayoutCommands.AbsenceTypeReport].ToolTip = "Abwesenheitsbericht öffnen:\nExcel-Mappe mit 'grafischer' Darstellung):\nÜbersicht der Abwesenheiten - Urlaub, Krankheit, Gleitziet, etc";
-                MenuManager.MenuItems[MenusLayoutCommands.ResourceReport].Visible = MainSettings.Instance.CanSeeRessourceReport;
+                MenuManager.MenuItems[MenusLayoutCommands.ResourceReport].Visible = MainSettings.PrimeClientSettings.Instance.CanSeeRessourceReport;
                 MenuManager.MenuItems[MenusLayoutCommands.ResourceReport].ToolTip = "Ressourcenbericht öffnen:\nAuslastung und Zuweisungen mit Aufwendungen bezogen auf Projekte und Mitarbeiter";
-                MenuManager.MenuItems[MenusLayoutCommands.EmployeeReport].Visible = MainSettings.Instance.CanSeeTimeRecordReport;
+                MenuManager.MenuItems[MenusLayoutCommands.EmployeeReport].Visible = MainSettings.PrimeClientSettings.Instance.CanSeeTimeRecordReport;
                 MenuManager.MenuItems[MenusLayoutCommands.EmployeeReport].ToolTip = "Mitarbeiterexport öffnen";
-                MenuManager.MenuItems[MenusLayoutCommands.ExportTravelCost].Visible = MainSettings.Instance.UseTravelCostsExport;
+                MenuManager.MenuItems[MenusLayoutCommands.ExportTravelCost].Visible = MainSettings.PrimeClientSettings.Instance.UseTravelCostsExport;
                 MenuManager.MenuItems[MenusLayoutCommands.ExportTravelCost].ToolTip = "Reisekostenexport öffnen";
-                MenuManager.MenuItems[MenusLayoutCommands.TravelCostSettings].Visible = MainSettings.Instance.UseTravelCostsSettings;
+                MenuManager.MenuItems[MenusLayoutCommands.TravelCostSettings].Visible = MainSettings.PrimeClientSettings.Instance.UseTravelCostsSettings;
                 MenuManager.MenuItems[MenusLayoutCommands.TravelCostSettings].ToolTip = "Reisekosten Einstellungen öffnen";
                 MenuManager.MenuItems[MenusLayoutCommands.EditBudgetSettings].Visible = PrimeCache.Instance.PrimeSettings.Budgetinformation && PrimeCache.Instance.PrimeSettings.ModuleBudget;
                 MenuManager.MenuItems[MenusLayoutCommands.EditBudgetSettings].ToolTip = "Budgedinformationen bearbeiten";
@@ -605,19 +605,19 @@ namespace Prime.Client
                 MenuManager.MenuItems[MenusLayoutCommands.EditSettings].ToolTip = "Einstellungen bearbeiten";
                 MenuManager.MenuItems[MenusLayoutCommands.ArchiveTimeEntries].Visible = PrimeCache.Instance.UserInfo.Privileges.ArchiveTimeRecords;
                 MenuManager.MenuItems[MenusLayoutCommands.ArchiveTimeEntries].ToolTip = "Zeitbuchungen archivieren:\nZeiteinträge werden archiviert und fallen damit per Default aus vielen Berichten weg (Performance-Feature) für extrem große Datenbanken und Beständen die sich über viele Jahre angesammelt haben";
-                MenuManager.MenuItems[MenusLayoutCommands.Navision].Visible = MainSettings.Instance.UseNavision;
+                MenuManager.MenuItems[MenusLayoutCommands.Navision].Visible = MainSettings.PrimeClientSettings.Instance.UseNavision;
                 MenuManager.MenuItems[MenusLayoutCommands.Navision].ToolTip = "Navision Synchronisation öffnen";
-                MenuManager.MenuItems[MenusLayoutCommands.Primavera].Visible = MainSettings.Instance.UsePrimavera;
+                MenuManager.MenuItems[MenusLayoutCommands.Primavera].Visible = MainSettings.PrimeClientSettings.Instance.UsePrimavera;
                 MenuManager.MenuItems[MenusLayoutCommands.Primavera].ToolTip = "Primavera Synchronisation öffnen";
-                MenuManager.MenuItems[MenusLayoutCommands.RedMine].Visible = MainSettings.Instance.UseRedMine;
+                MenuManager.MenuItems[MenusLayoutCommands.RedMine].Visible = MainSettings.PrimeClientSettings.Instance.UseRedMine;
                 MenuManager.MenuItems[MenusLayoutCommands.RedMine].ToolTip = "RedMine Synchronisation öffnen";
-                MenuManager.MenuItems[MenusLayoutCommands.BlueAnt].Visible = MainSettings.Instance.UseBlueAnt;
+                MenuManager.MenuItems[MenusLayoutCommands.BlueAnt].Visible = MainSettings.PrimeClientSettings.Instance.UseBlueAnt;
                 MenuManager.MenuItems[MenusLayoutCommands.BlueAnt].ToolTip = "BlueAnt Synchronisation öffnen";
-                MenuManager.MenuItems[MenusLayoutCommands.ActiveDirectorySettings].Visible = MainSettings.Instance.UseActiveDirectory;
+                MenuManager.MenuItems[MenusLayoutCommands.ActiveDirectorySettings].Visible = MainSettings.PrimeClientSettings.Instance.UseActiveDirectory;
                 MenuManager.MenuItems[MenusLayoutCommands.ActiveDirectorySettings].ToolTip = "Active Directory Synchronisation öffnen";
-                MenuManager.MenuItems[MenusLayoutCommands.Resources].Visible = MainSettings.Instance.UseResources;
+                MenuManager.MenuItems[MenusLayoutCommands.Resources].Visible = MainSettings.PrimeClientSettings.Instance.UseResources;
                 MenuManager.MenuItems[MenusLayoutCommands.Resources].ToolTip = "Ressourcen bearbeiten";
-                MenuManager.MenuItems[MenusLayoutCommands.EditTeams].Visible = MainSettings.Instance.CanEditTeams;
+                MenuManager.MenuItems[MenusLayoutCommands.EditTeams].Visible = MainSettings.PrimeClientSettings.Instance.CanEditTeams;
                 MenuManager.MenuItems[MenusLayoutCommands.EditTeams].ToolTip = "Teams bearbeiten";
                 MenuManager.MenuItems[MenusLayoutCommands.EditLoginData].Visible = true;
                 MenuManager.MenuItems[MenusLayoutCommands.EditLoginData].ToolTip = "Anmeldedaten bearbeiten";

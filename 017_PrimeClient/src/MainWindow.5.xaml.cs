@@ -238,7 +238,7 @@ namespace Prime.Client
                 switch (key)
                 {
                     case "Resources":
-                        window = new ResourceWindow();
+                        window = new ResourceWindow(null, null, null, null, null, null, null);
                         break;
                 }
                 return window;

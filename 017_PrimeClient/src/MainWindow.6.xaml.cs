@@ -410,7 +410,7 @@ namespace Prime.Client
 
                     // Only Valid leads to an update, RestrictionError offers to unlock projects,
                     // and any other result ends with a generic error message.
-                    if (check.CanBeUpdated.Equals(InsertResultType.Valid))
+                    if (check.CanBeUpdated.Equals(InsertResultType.Success))
                     {
                         Tuple<bool, bool, bool> parameters;
                         var mustUpdate = WebServiceCache.EmployeeService.MustUpdateEmployees(branch.IsAktiv, branch.Id, null, null);
@@ -430,14 +430,14 @@ namespace Prime.Client
                         if (parameters != null)
                         {
                             var updateResponse = WebServiceCache.BranchService.Update(branch, parameters.Item1, parameters.Item2, parameters.Item3);
-                            if (updateResponse.UpdateResult.CanBeUpdated.Equals(InsertResultType.Valid))
+                            if (updateResponse.UpdateResult.CanBeUpdated.Equals(InsertResultType.Success))
                             {
                                 CacheManager.Instance.UpdateBranch(updateResponse);
                                 this.RefreshNode("Organisation", "Branch_" + branch.Id.ToString());
                             }
                         }
                     }
-                    else if (check.CanBeUpdated.Equals(InsertResultType.RestrictionError))
+                    else if (check.CanBeUpdated.Equals(InsertResultType.DeletableReferences))
                     {
                         var changeInformation = new ChangeInformation(check);
                         // A user with the UnlockProjects privilege gets the blocking references
@@ -519,7 +519,7 @@ namespace Prime.Client
                     department.IsAktiv = !department.IsAktiv;
                     var check = WebServiceCache.DepartmentService.CanUpdate(department, true);
 
-                    if (check.CanBeUpdated.Equals(InsertResultType.Valid))
+                    if (check.CanBeUpdated.Equals(InsertResultType.Success))
                     {
                         Tuple<bool, bool, bool> parameters;
                         var mustUpdate = WebServiceCache.EmployeeService.MustUpdateEmployees(department.IsAktiv, null, department.Id, null);
@@ -534,14 +534,14 @@ namespace Prime.Client
                         if (parameters != null)
                         {
                             var updateResponse = WebServiceCache.DepartmentService.Update(department, parameters.Item1, parameters.Item2, parameters.Item3);
-                            if (updateResponse.UpdateResult.CanBeUpdated.Equals(InsertResultType.Valid))
+                            if (updateResponse.UpdateResult.CanBeUpdated.Equals(InsertResultType.Success))
                             {
                                 CacheManager.Instance.UpdateDepartment(updateResponse);
                                 this.RefreshNode("Organisation", "Department_" + department.Id.ToString());
                             }
                         }
                     }
-                    else if (check.CanBeUpdated.Equals(InsertResultType.RestrictionError))
+                    else if (check.CanBeUpdated.Equals(InsertResultType.DeletableReferences))
                     {
                         var changeInformation = new ChangeInformation(check);
                         // With the UnlockProjects privilege, blocking references become unlockable

@@ -43,7 +43,7 @@ namespace Prime.Client
                     var result = WebServiceCache.EmployeeService.CanUpdate(employee, null, true);
                     switch (result.CanBeUpdated)
                     {
-                        case InsertResultType.UnLockNeeded:
+                        case InsertResultType.DeletableReferences:
                             {
                                 var cInfo = new ChangeInformation(result);
 
@@ -82,7 +82,7 @@ namespace Prime.Client
                             }
                             break;
 
-                        case InsertResultType.Insert:
+                        case InsertResultType.Success:
                             var disable = WebServiceCache.EmployeeService.MustUpdateEmployees(employee.IsAktiv, null, null, employee.Id);
                             // If no follow-up dialog is needed, defaults of false, false and true
                             // are passed to Update. A null result from the dialog means the user
@@ -99,7 +99,7 @@ namespace Prime.Client
                             }, result2.Item1, result2.Item2, result2.Item3);
                             // Only a successful update is written to the cache and shown in the
                             // tree.
-                            if (employeeUpdateResponse.Result != InsertResultType.Insert)
+                            if (employeeUpdateResponse.Result != InsertResultType.Success)
                             {
                                 break;
                             }
@@ -139,7 +139,7 @@ namespace Prime.Client
                     var result = WebServiceCache.CustomerService.CanUpdate(customer, null);
                     switch (result.CanBeUpdated)
                     {
-                        case InsertResultType.UnLockNeeded:
+                        case InsertResultType.DeletableReferences:
                             {
                                 var cInfo = new ChangeInformation(result);
 
@@ -167,10 +167,10 @@ namespace Prime.Client
                             }
                             break;
 
-                        case InsertResultType.Insert:
+                        case InsertResultType.Success:
                             var updateResult = WebServiceCache.CustomerService.Update(customer, null, true);
 
-                            if (updateResult.UpdateResult == InsertResultType.Insert)
+                            if (updateResult.UpdateResult == InsertResultType.Success)
                             {
                                 CacheManager.Instance.UpdateCustomer(updateResult);
                             }
@@ -210,7 +210,7 @@ namespace Prime.Client
                     var result = WebServiceCache.ProjectService.CanUpdate(project, null, null);
                     switch (result.CanBeUpdated)
                     {
-                        case InsertResultType.UnLockNeeded:
+                        case InsertResultType.DeletableReferences:
                             {
                                 var cInfo = new ChangeInformation(result);
 
@@ -240,10 +240,10 @@ namespace Prime.Client
                             }
                             break;
 
-                        case InsertResultType.Insert:
+                        case InsertResultType.Success:
 
                             var updateResult = WebServiceCache.ProjectService.Update(project, new List<ProjectStatusDatesData>(), null, null, true, true);
-                            if (updateResult.UpdateResult != InsertResultType.Insert)
+                            if (updateResult.UpdateResult != InsertResultType.Success)
                             {
                                 break;
                             }
@@ -258,6 +258,44 @@ namespace Prime.Client
                             break;
                     }
                 }
+            }
+            catch (Exception err)
+            {
+                Globals.HandleException(err);
+            }
+        }
+
+        /// <summary>
+        /// Shows the view ("Navi" or "List") for the selected item: the menu for the item and, for
+        /// a navigation selection, the item's content in the list pane. Without an item the current
+        /// item of that view is shown again.
+        /// </summary>
+        public void UpdateView(string newView, MenuDependencyItem item, bool updateMenu, bool updateContent, bool forceMenu, bool forceContent, bool forceSetContent, string from = null)
+        {
+            try
+            {
+                GlobalsBase.Debug("UpdateView " + newView + " from " + from, "MainWindow");
+                CurrentView = newView;
+                var isList = newView == "List";
+                if (item == null)
+                {
+                    item = isList ? MenuManager.CurrentListItem : MenuManager.CurrentTreeItem;
+                }
+
+                var treeItem = isList ? MenuManager.CurrentTreeItem : item;
+                var changed = item != null && (isList ? item != MenuManager.CurrentListItem : item != MenuManager.CurrentTreeItem);
+                if (updateContent && !isList && item != null && (changed || forceContent))
+                {
+                    mainContent.AddShowContent(item, forceSetContent);
+                }
+
+                if (updateMenu && item != null && (changed || forceMenu))
+                {
+                    MenuManager.SetCurrentItem(item, treeItem, isList ? item : null);
+                }
+
+                navigationPane.UpdateIsActive(!isList);
+                mainContent.UpdateIsActive(isList);
             }
             catch (Exception err)
             {

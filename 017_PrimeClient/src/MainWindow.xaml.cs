@@ -24,7 +24,6 @@ using Prime.Client.Resources.ResourceHelper;
 using Prime.Client.Windows;
 using Prime.Common;
 using Application = System.Windows.Application;
-using ComboBox = Prime.Client.Controls.ComboBox.ComboBox;
 using MenuItem = Prime.Client.Controls.Menu.MenuItem;
 using MessageBox = System.Windows.MessageBox;
 using Prime.Client.WebService;

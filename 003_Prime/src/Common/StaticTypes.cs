@@ -18,6 +18,7 @@ namespace Prime.Common
         ConstraintType = 7,
         BudgetDelayRelationPoint = 8,
         BudgetDelayUnit = 9,
-        BudgetPaymentTimeRelation = 10
+        BudgetPaymentTimeRelation = 10,
+        EmployeeAssignmentType = 11
     }
 }

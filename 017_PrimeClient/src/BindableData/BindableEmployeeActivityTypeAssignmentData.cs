@@ -28,7 +28,7 @@ namespace Prime.Client.BindableData
             
             // In day view the per-hour rates are scaled to a day; in any other view the factor 1
             // leaves them per hour.
-            decimal hoursPerDay = UserInterfaceSettings.Instance.DurationView == DurationView.Day ? PrimeClientSettings.Instance.HoursPerDay : 1;
+            decimal hoursPerDay = UserInterfaceSettings.Instance.DurationView == DurationView.WorkingDays ? PrimeClientSettings.Instance.HoursPerDay : 1;
           
             UpdateExecution(data, activityType, employee, hoursPerDay);
           

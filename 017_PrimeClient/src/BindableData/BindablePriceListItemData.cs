@@ -33,7 +33,7 @@ namespace Prime.Client.BindableData {
             var priceListData = priceList;
             // Hour view keeps the per-hour prices; any other view scales them by the configured
             // hours per day.
-            var hoursPerDay = UserInterfaceSettings.Instance.DurationView == DurationView.Hour ? 1 : PrimeClientSettings.Instance.HoursPerDay;
+            var hoursPerDay = UserInterfaceSettings.Instance.DurationView == DurationView.Hours ? 1 : PrimeClientSettings.Instance.HoursPerDay;
             var priceListItemActive = data.ItemActive;
 
             // Sort key: up to 22 characters of the price list guid's digits padded on the left,

@@ -21,7 +21,7 @@ namespace Prime.Client.BindableData
 
         public BindableProjectData(ProjectData data) : base()
         {
-            HoursPerDay = UserInterfaceSettings.Instance.DurationView == DurationView.Day ? PrimeClientSettings.Instance.HoursPerDay : 1;
+            HoursPerDay = UserInterfaceSettings.Instance.DurationView == DurationView.WorkingDays ? PrimeClientSettings.Instance.HoursPerDay : 1;
             this.Update(data);
         }
 

@@ -24,7 +24,7 @@ namespace Prime.Client.BindableData
         public BindableProjectTaskData(ProjectTaskData data) : base()
         {
            
-            HoursPerDay = UserInterfaceSettings.Instance.DurationView == DurationView.Day ? PrimeClientSettings.Instance.HoursPerDay : 1;
+            HoursPerDay = UserInterfaceSettings.Instance.DurationView == DurationView.WorkingDays ? PrimeClientSettings.Instance.HoursPerDay : 1;
 
             // The data is copied before the roll-up, so the children's values are added on top of
             // this task's own values.

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Prime.Client.Caching.BaseCaches;
 using Prime.Client.WebService;
 using Prime.Data.Reference;
@@ -140,6 +141,25 @@ namespace Prime.Client.Caching
 			}
 			structure.ApplyOrgaStructure(string.Empty, 1, branches, departments, employees, user, department, branch, privileges);
 			return structure;
+		}
+
+		/// <summary>
+		/// Whether the employee is one of the project's responsible employees.
+		/// </summary>
+		public bool IsEmployeeResponsibleForProject(int employeeId, int? projectId)
+		{
+			List<int> employees;
+			var responsibles = WebServiceCache.ProjectService.GetAllResponsibleEmployees() ?? new Dictionary<int, List<int>>();
+			return projectId.HasValue && responsibles.TryGetValue(projectId.Value, out employees) && employees != null && employees.Contains(employeeId);
+		}
+
+		/// <summary>
+		/// Whether the employee is responsible for the customer's hidden project, which stands for
+		/// the customer itself.
+		/// </summary>
+		public bool IsEmployeeResponsibleForCustomer(int employeeId, int? customerId)
+		{
+			return customerId.HasValue && ProjectCache.GetAll().Any(p => p.IsHidden && p.CustomerId == customerId.Value && IsEmployeeResponsibleForProject(employeeId, p.Id));
 		}
 
 		/// <summary>

@@ -67,7 +67,7 @@ namespace Prime.Client.Controller
                 templateController = new BaseColumnTemplateController();
                 EmployeeData self = CacheManager.Instance.EmployeeCache.Get(CacheManager.Instance.UserInfo.Id);
                 AccountingSettingsData accountingSettings = WebServiceCache.PrimeSettingsService.GetAccountingSettings();
-                templateController.SetBaseData(new Entities.Employee(self), CacheManager.Instance.PrimeSettings, accountingSettings);
+                templateController.SetBaseData(new Prime.Entities.Employee(self), CacheManager.Instance.PrimeSettings, accountingSettings);
 
                 TemplateListData tld = WebServiceCache.TemplateService.GetDefaultTemplate(-1, "ExcelOrganisationReportTemplateDefault");
                 StringReader stringReader = new StringReader(tld.TemplateXML);

@@ -64,9 +64,9 @@ namespace Prime.Client.Controller
 					if (!NewScheduleDate.HasValue)
 					{
 						// User wants to remove schedule
-						return UpdateAction.RemoveSchedule;
+						return UpdateAction.DeleteSchedule;
 					}
-					return UpdateAction.DoNothing;
+					return UpdateAction.None;
 				}
 
 				if (!CurrentArchiveDate.HasValue)
@@ -86,7 +86,7 @@ namespace Prime.Client.Controller
 					return UpdateAction.Restore;
 				}
 
-				return UpdateAction.DoNothing;
+				return UpdateAction.None;
 			}
 		}
 
@@ -209,7 +209,7 @@ namespace Prime.Client.Controller
 		public void SaveSettings()
 		{
 			// Must run before the null checks, since removing the schedule leaves both dates null.
-			if (ArchiveAction == UpdateAction.RemoveSchedule)
+			if (ArchiveAction == UpdateAction.DeleteSchedule)
 			{
 				WebService.WebServiceCache.ArchiveSettingsService.ArchiveSettingsDeleteSchedule();
 				return;

@@ -50,9 +50,9 @@ namespace Prime.Client.Controller
 		public void LoadEmployeeActivityTypes(bool reload)
 		{
 			Caching.CacheManager.Instance.EmployeeActivityTypeAssignmentCacheInstance.GetClones = true;
-			Caching.CacheManager.Instance.EmployeeActivityTypeAssignmentCacheInstance.Refresh(employeeId, reload);
+			Caching.CacheManager.Instance.EmployeeActivityTypeAssignmentCacheInstance.Refresh1(employeeId, reload);
 			List<EmployeeActivityTypeAssignmentData> employeeActivities =
-				Caching.CacheManager.Instance.EmployeeActivityTypeAssignmentCacheInstance.Get(employeeId);
+				Caching.CacheManager.Instance.EmployeeActivityTypeAssignmentCacheInstance.Get1(employeeId);
 
 			EmployeeData employee = Caching.CacheManager.Instance.EmployeeCache.Get(employeeId);
 			// Throws if the employee is not in the cache.
@@ -89,7 +89,7 @@ namespace Prime.Client.Controller
 
 			// Not the most elegant way but it works reliably. And all updates are done in BatchUpdate if the user presses the save button
 			Messaging.BatchUpdateResult<EmployeeActivityTypeAssignmentData> result = 
-				Caching.CacheManager.Instance.BatchUpdateEmployeeActivityTypes(employeeActivities, Caching.CacheManager.Instance.EmployeeActivityTypeAssignmentCache.Get(employeeId), employeeId, DefaultActivityType);
+				Caching.CacheManager.Instance.BatchUpdateEmployeeActivityTypes(employeeActivities, Caching.CacheManager.Instance.EmployeeActivityTypeAssignmentCache.Get1(employeeId), employeeId, DefaultActivityType);
 
 			if (result.Result) 
 			{

@@ -31,11 +31,10 @@ namespace Prime.Client.Controller
         RedMineSynchronizationState state = (RedMineSynchronizationState)LastSyncState;
         switch (state)
         {
-          case RedMineSynchronizationState.InProgress:
+          case RedMineSynchronizationState.Start:
             return "Der Import wird ausgeführt.";
 
-          case RedMineSynchronizationState.SyncManualyFinish:
-          case RedMineSynchronizationState.SyncFinish:
+          case RedMineSynchronizationState.Success:
             return "Bereit.";
         }
 

@@ -304,7 +304,7 @@ namespace Prime.Client.Controller
 
         private void AddDefinition(ColorDefinitionData item)
         {
-            ColorDefinition colorDefinition3 = new ColorDefinition(item, (int)ColorDefinition.Properties.TypeDescription);
+            ColorDefinition colorDefinition3 = new ColorDefinition(item, 4);
             // The suffix is " (code)", or empty when there is no short code.
             string shortCode = string.IsNullOrEmpty(colorDefinition3.ShortCode) ? string.Empty : " (" + colorDefinition3.ShortCode + ")";
             // Removing the suffix before appending it keeps it from being doubled. For example,
@@ -319,7 +319,7 @@ namespace Prime.Client.Controller
 
         private void AddHolidayDefinition(AbsenceTypeData item)
         {
-            ColorDefinition colorDefinition3 = new ColorDefinition(item, (int)ColorDefinition.Properties.TypeDescription);
+            ColorDefinition colorDefinition3 = new ColorDefinition(item, 4);
             colorDefinition3.PropertyChanged += new PropertyChangedEventHandler(this.OnEntityPropertyChanged);
             ColorDefinitions.Add(colorDefinition3);
             Colors.Add(colorDefinition3.Type, new Tuple<Brush, Brush, Brush, bool>((Brush)this.FromRgb(colorDefinition3.InternalData.AdminBookingBackColor), (Brush)this.FromRgb(colorDefinition3.InternalData.AdminBookingForeColor), (Brush)this.FromRgb(colorDefinition3.InternalData.AdminBookingBorderColor), colorDefinition3.InternalData.AdminBookingBold));

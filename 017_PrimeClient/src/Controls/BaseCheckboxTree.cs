@@ -2299,11 +2299,11 @@ namespace Prime.Client.Controls
 				{
 					return true;
 				}
-				else if (tree.Name.EndsWith("ColumnLabels") && reportColumn.PivotFieldType == PivotFieldType.Column)
+				else if (tree.Name.EndsWith("ColumnLabels") && reportColumn.PivotFieldType == PivotFieldType.ColumnCaption)
 				{
 					return true;
 				}
-				else if (tree.Name.EndsWith("RowLabels") && reportColumn.PivotFieldType == PivotFieldType.Row)
+				else if (tree.Name.EndsWith("RowLabels") && reportColumn.PivotFieldType == PivotFieldType.RowCaption)
 				{
 					return true;
 				}

@@ -9,7 +9,6 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTree;
 using Prime.Client.Caching;
 using Prime.Client.MainSettings;
-using Prime.Client.MainSettings.UserInterfaceSettings;
 using Prime.Client.Properties;
 using Prime.Client.Resources.ResourceHelper;
 using Prime.CacheInterfaces;

@@ -331,7 +331,7 @@ namespace Prime.Client.Controls
                     this.gridBaseLegend.Columns["Sample" + colorItem.Key].CellAppearance.BorderColor = System.Drawing.Color.Black;
                     this.gridBaseLegend.Columns["Sample" + colorItem.Key].Nullable = Infragistics.Win.UltraWinGrid.Nullable.Nothing;
                     this.gridBaseLegend.Columns["Sample" + colorItem.Key].CellActivation = Activation.ActivateOnly;
-                    this.gridBaseLegend.Columns["Sample" + colorItem.Key].Style = ColumnStyle.URL;
+                    this.gridBaseLegend.Columns["Sample" + colorItem.Key].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.URL;
                     this.gridBaseLegend.Columns["Sample" + colorItem.Key].CellAppearance.TextHAlign = Infragistics.Win.HAlign.Center;
                     this.gridBaseLegend.Columns["Sample" + colorItem.Key].CellAppearance.TextVAlign = Infragistics.Win.VAlign.Middle;
                     this.gridBaseLegend.Columns["Sample" + colorItem.Key].AutoSizeMode = ColumnAutoSizeMode.AllRowsInBand;
@@ -408,7 +408,7 @@ namespace Prime.Client.Controls
                     this.gridBaseLegend.Columns["Comment"].CellAppearance.BorderColor = System.Drawing.Color.Black;
                     this.gridBaseLegend.Columns["Comment"].Nullable = Infragistics.Win.UltraWinGrid.Nullable.Nothing;
                     this.gridBaseLegend.Columns["Comment"].CellActivation = Activation.ActivateOnly;
-                    this.gridBaseLegend.Columns["Comment"].Style = ColumnStyle.URL;
+                    this.gridBaseLegend.Columns["Comment"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.URL;
                     this.gridBaseLegend.Columns["Comment"].CellAppearance.TextVAlign = Infragistics.Win.VAlign.Middle;
                     this.gridBaseLegend.Columns["Comment"].AutoSizeMode = ColumnAutoSizeMode.AllRowsInBand;
                     this.gridBaseLegend.Columns["Comment"].LockedWidth = true;
@@ -501,7 +501,7 @@ namespace Prime.Client.Controls
             this.gridBaseLegend.Columns[this.descriptionColumn].CellAppearance.BorderColor = System.Drawing.Color.Black;
             this.gridBaseLegend.Columns[this.descriptionColumn].Nullable = Infragistics.Win.UltraWinGrid.Nullable.Nothing;
             this.gridBaseLegend.Columns[this.descriptionColumn].CellActivation = Activation.ActivateOnly;
-            this.gridBaseLegend.Columns[this.descriptionColumn].Style = ColumnStyle.URL;
+            this.gridBaseLegend.Columns[this.descriptionColumn].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.URL;
             this.gridBaseLegend.Columns[this.descriptionColumn].CellAppearance.TextVAlign = Infragistics.Win.VAlign.Middle;
             this.gridBaseLegend.Columns[this.descriptionColumn].AutoSizeMode = ColumnAutoSizeMode.AllRowsInBand;
             this.gridBaseLegend.Columns[this.descriptionColumn].LockedWidth = true;
@@ -820,7 +820,7 @@ namespace Prime.Client.Controls
                 var col = this.gridBaseLegend.Grid.DisplayLayout.Bands[0].Columns.Add("Details", string.Empty);
                 col.ButtonDisplayStyle = ButtonDisplayStyle.Always;
                 col.CellButtonAppearance.Image = Prime.Client.Resources.ResourceHelper.ResourceHelper.GetImage("Edit16");
-                col.Style = ColumnStyle.Button;
+                col.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Button;
                 col.Hidden = !allowEdit;
                 // The 16 px width matches the 16 px edit icon and is fixed by equal min and max
                 // widths.

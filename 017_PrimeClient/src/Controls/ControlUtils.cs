@@ -31,7 +31,7 @@ namespace Prime.Client.Controls
       FitIntoScreen(control, screen, allowResize);
     }
 
-    public static void SetControlLocationToCursor(Control control, ContentAlignment contentAlignment = ContentAlignment.BottomRight, bool fitToScreen = true)
+    public static void SetControlLocationToCursor(this Control control, ContentAlignment contentAlignment = ContentAlignment.BottomRight, bool fitToScreen = true)
     {
       control.Location = CalculateControlLocation(control, Cursor.Position, contentAlignment);
 

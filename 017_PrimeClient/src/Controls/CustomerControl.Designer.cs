@@ -1053,7 +1053,7 @@ namespace Prime.Client.Controls
             // 
             this.comboBoxCustomerCategories1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.comboBoxCustomerCategories1.Filter = Prime.Common.CustomerCategoryFilter.CustomerTypeCategories;
+            this.comboBoxCustomerCategories1.Filter = Prime.Common.CustomerCategoryFilter.Customer;
             this.comboBoxCustomerCategories1.Location = new System.Drawing.Point(85, 46);
             this.comboBoxCustomerCategories1.Name = "comboBoxCustomerCategories1";
             this.comboBoxCustomerCategories1.SelectedCategory = null;

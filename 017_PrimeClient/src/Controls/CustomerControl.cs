@@ -98,7 +98,7 @@ namespace Prime.Client.Controls
             pictureBoxNumberWarning.InitialImage = ResourceHelper.GetImage("Information16");
             // Generic property tabs are added to the same tab control; Fill passes them the
             // controller's values.
-            genericTabs = new GenericTabPage(GenericForms.Customer, ultraTabControlCustomer);
+            genericTabs = new GenericTabPage(GenericForms.FormCustomer, ultraTabControlCustomer);
             // Captured before any handler recolours the label, so the description and shortcut
             // labels can return to this colour once their text is no longer blank.
             baseLabelColor = this.ultraLabelDescription.Appearance.ForeColor;
@@ -524,11 +524,11 @@ namespace Prime.Client.Controls
                 // person time, the details box, the address and fax fields.
                 if (setTo)
                 {
-                    comboBoxCustomerCategories1.Filter = CustomerCategoryFilter.CustomerTypeCategories;
+                    comboBoxCustomerCategories1.Filter = CustomerCategoryFilter.Customer;
                 }
                 else
                 {
-                    comboBoxCustomerCategories1.Filter = CustomerCategoryFilter.ProductCategories;
+                    comboBoxCustomerCategories1.Filter = CustomerCategoryFilter.Product;
                 }
 
                 // The combo is refilled under the new filter with the stored category id.
@@ -616,7 +616,7 @@ namespace Prime.Client.Controls
                     double.TryParse(ultraNumericEditorPricePerHour.Value.ToString(), out pricePerHour);
                     // Worked number: with HoursPerDay 8, an hourly rate of 100 shows a day rate of
                     // 800. The stored rate is always the hourly one.
-                    ultraNumericEditorPricePerDay.Value = pricePerHour * CacheManager.Instance.PrimeSettings.HoursPerDay;
+                    ultraNumericEditorPricePerDay.Value = pricePerHour * (double)CacheManager.Instance.PrimeSettings.HoursPerDay;
                     controller.Customer.Stundensatz = (decimal)pricePerHour;
                     manualChange = true;
                 }
@@ -692,7 +692,7 @@ namespace Prime.Client.Controls
                     // Reverse of the hour handler: with HoursPerDay 8, a day rate of 800 gives 100
                     // per hour. Only Stundensatz is stored, taken from the hour editor just set,
                     // so the two values cannot disagree.
-                    ultraNumericEditorPricePerHour.Value = pricePerDay / CacheManager.Instance.PrimeSettings.HoursPerDay;
+                    ultraNumericEditorPricePerHour.Value = pricePerDay / (double)CacheManager.Instance.PrimeSettings.HoursPerDay;
                     controller.Customer.Stundensatz = (decimal)(double)ultraNumericEditorPricePerHour.Value;
                     manualChange = true;
                 }

@@ -1,13 +1,9 @@
 using System.Drawing.Text;
 using System.Windows.Forms;
-using Prime.Client.Globals;
-using Controls = Prime.Base.Controls;
 using Prime.Client.Controller;
 
-using Globals = Prime.Client.Globals.Globals;
-using BL = Prime.Base.BusinessLogicBase;
 using Infragistics.Win.UltraWinTree;
-using EmployeeController = Prime.Client.Controller.EmployeeController;
+using EmployeeController = Prime.Controller.EmployeeController;
 using Infragistics.Win.Misc;
 using Prime.Client.Controls;
 

@@ -38,7 +38,7 @@ namespace Prime.Client.Controls
 				Control widthC;
 				switch (me.Type)
 				{
-					case PropertyTypes.Text:
+					case PropertyTypes.TextBox:
 						UltraTextEditor textBox = new UltraTextEditor()
 						{
 							TabIndex = me.OrderNumber,
@@ -56,7 +56,7 @@ namespace Prime.Client.Controls
 						// give 60 + 3 + 100 + 3 = 166.
 						this.Width = this.ultraLabelGeneric.Width + this.SeperationDefault + this.Controls[this.me.Name].Width + this.SeperationDefault;
 						break;
-					case PropertyTypes.Date:
+					case PropertyTypes.DateTimeEditor:
 						UltraDateTimeEditor dateEdit = new UltraDateTimeEditor()
 						{
 							TabIndex = me.OrderNumber,
@@ -72,7 +72,7 @@ namespace Prime.Client.Controls
 						this.Controls.Add(widthC);
 						this.Width = this.ultraLabelGeneric.Width + this.SeperationDefault + this.Controls[1].Width + this.SeperationDefault;
 						break;
-					case PropertyTypes.Integer:
+					case PropertyTypes.NumericEditorInt:
 						UltraNumericEditor intEdit = new UltraNumericEditor()
 						{
 							TabIndex = me.OrderNumber,
@@ -88,7 +88,7 @@ namespace Prime.Client.Controls
 						this.Controls.Add(widthC);
 						this.Width = this.ultraLabelGeneric.Width + this.SeperationDefault + this.Controls[1].Width + this.SeperationDefault;
 						break;
-					case PropertyTypes.Double:
+					case PropertyTypes.NumericEditorDouble:
 						UltraNumericEditor doubleEdit = new UltraNumericEditor()
 						{
 							TabIndex = me.OrderNumber,
@@ -102,7 +102,7 @@ namespace Prime.Client.Controls
 						this.Controls.Add(widthC);
 						this.Width = this.ultraLabelGeneric.Width + this.SeperationDefault + this.Controls[1].Width + this.SeperationDefault;
 						break;
-					case PropertyTypes.Boolean:
+					case PropertyTypes.CheckBox:
 						UltraCheckEditor boolEdit = new UltraCheckEditor()
 						{
 							TabIndex = me.OrderNumber,
@@ -117,7 +117,7 @@ namespace Prime.Client.Controls
 						this.Controls.Add(widthC);
 						this.Width = this.ultraLabelGeneric.Width + this.SeperationDefault + this.Controls[1].Width + this.SeperationDefault;
 						break;
-					case PropertyTypes.Mitarbeiter:
+					case PropertyTypes.Employee:
 						EmployeeSelectionTextBox employeeSelectionTextBox = new EmployeeSelectionTextBox()
 						{
 							TabIndex = this.me.OrderNumber,
@@ -134,7 +134,7 @@ namespace Prime.Client.Controls
 						widthC.Enabled = GetIsEditable(this.me.EditPriviledge);
 						this.Controls.Add(widthC);
 						break;
-					case PropertyTypes.List:
+					case PropertyTypes.ListBox:
 						UltraComboEditor comboEdit = new UltraComboEditor()
 						{
 							TabIndex = me.OrderNumber,
@@ -159,7 +159,7 @@ namespace Prime.Client.Controls
 						widthC.Name = me.Name;
 						this.Controls.Add(widthC);
 						break;
-					case PropertyTypes.Group:
+					case PropertyTypes.Sepperator:
 						this.ultraLabelGeneric.Visible = false;
 						PrimeGroupBox groupBox = new PrimeGroupBox()
 						{
@@ -194,10 +194,10 @@ namespace Prime.Client.Controls
 		{
 			// Group controls report 0 and ignore the setter, so they never take part in a shared
 			// label width.
-			get { return me.Type == PropertyTypes.Group ? 0 : this.ultraLabelGeneric.Width; }
+			get { return me.Type == PropertyTypes.Sepperator ? 0 : this.ultraLabelGeneric.Width; }
 			set
 			{
-				if (me.Type != PropertyTypes.Group)
+				if (me.Type != PropertyTypes.Sepperator)
 				{
 					this.ultraLabelGeneric.Width = value;
 					this.Controls[this.me.Name].Location = new Point(value + this.SeperationDefault, this.Controls[this.me.Name].Location.Y);
@@ -224,27 +224,27 @@ namespace Prime.Client.Controls
 				// parse is handled below, and the value is not stored.
 				switch (me.Type)
 				{
-					case PropertyTypes.Text:
+					case PropertyTypes.TextBox:
 						me.PropertyValue.Value = this.Controls[1].Text;
 						break;
-					case PropertyTypes.List:
+					case PropertyTypes.ListBox:
 						me.PropertyValue.AddOnValue = me.PropertyList.Id;
 						me.PropertyValue.Value = ((UltraComboEditor)this.Controls[1]).Value;
 						break;
-					case PropertyTypes.Mitarbeiter:
+					case PropertyTypes.Employee:
 						me.PropertyValue.Value = ((EmployeeSelectionTextBox)this.Controls[1]).Value;
 						break;
-					case PropertyTypes.Double:
+					case PropertyTypes.NumericEditorDouble:
 						this.Controls[1].Refresh();
 						me.PropertyValue.Value = double.Parse(((UltraNumericEditor)this.Controls[1]).Value.ToString());
 						break;
-					case PropertyTypes.Integer:
+					case PropertyTypes.NumericEditorInt:
 						me.PropertyValue.Value = (int)((UltraNumericEditor)this.Controls[1]).Value;
 						break;
-					case PropertyTypes.Boolean:
+					case PropertyTypes.CheckBox:
 						me.PropertyValue.Value = ((UltraCheckEditor)this.Controls[1]).Checked;
 						break;
-					case PropertyTypes.Date:
+					case PropertyTypes.DateTimeEditor:
 						me.PropertyValue.Value = ((UltraDateTimeEditor)this.Controls[1]).DateTime;
 						break;
 				}

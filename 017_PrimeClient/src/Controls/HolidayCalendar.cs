@@ -133,7 +133,7 @@ namespace Prime.Client.Controls
         {
             if (e.Button == MouseButtons.Right)
             {
-                Day day = this.ultraMonthViewMulti1.GetDayFromPoint(e.Location);
+                Infragistics.Win.UltraWinSchedule.Day day = this.ultraMonthViewMulti1.GetDayFromPoint(e.Location);
                 if (day != null)
                 {
                     // A right click on an unselected day sends a left-button press, so the

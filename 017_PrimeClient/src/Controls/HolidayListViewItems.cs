@@ -216,8 +216,8 @@ namespace Prime.Client.Controls
                                                  new UltraListViewSubItem(tempVacation.Notiz, null)
                                               };
 
-                            var itmPrimary = new UltraListViewItem(holidayController.AbsenceTypes[tempVacation.Type].Description, subItemList, null),
-                                itmSecondary = itmPrimary;
+                            var itmPrimary = new UltraListViewItem(holidayController.AbsenceTypes[tempVacation.Type].Description, subItemList, null);
+                            var itmSecondary = itmPrimary;
                             // A clipped row holds the clone. The reference match during
                             // reselection will therefore not find it on a later reload.
                             itmSecondary.Tag = tempVacation;

@@ -133,21 +133,21 @@ namespace Prime.Client.Controls
 				}
 
 				foreach (UltraTreeNode node in baseCheckboxTreeFilter.Nodes) {
-					this.MyController.Columns[node.Key].PivotFieldType = PivotFieldType.FilterField;
+					this.MyController.Columns[node.Key].PivotFieldType = PivotFieldType.Filter;
 					// Positions are 1-based: the first node gets 1, the third gets 3. If a key sat
 					// in two lists, the later loop would win, with values last.
 					this.MyController.Columns[node.Key].PivotFieldPosition = node.Index + 1;
 				}
 				foreach (UltraTreeNode node in baseCheckboxTreeColumnLabels.Nodes) {
-					this.MyController.Columns[node.Key].PivotFieldType = PivotFieldType.ColumnField;
+					this.MyController.Columns[node.Key].PivotFieldType = PivotFieldType.ColumnCaption;
 					this.MyController.Columns[node.Key].PivotFieldPosition = node.Index + 1;
 				}
 				foreach (UltraTreeNode node in baseCheckboxTreeRowLabels.Nodes) {
-					this.MyController.Columns[node.Key].PivotFieldType = PivotFieldType.RowField;
+					this.MyController.Columns[node.Key].PivotFieldType = PivotFieldType.RowCaption;
 					this.MyController.Columns[node.Key].PivotFieldPosition = node.Index + 1;
 				}
 				foreach (UltraTreeNode node in baseCheckboxTreeValues.Nodes) {
-					this.MyController.Columns[node.Key].PivotFieldType = PivotFieldType.Data;
+					this.MyController.Columns[node.Key].PivotFieldType = PivotFieldType.Value;
 					this.MyController.Columns[node.Key].PivotFieldPosition = node.Index + 1;
 				}
 
@@ -159,7 +159,7 @@ namespace Prime.Client.Controls
 						pair.Value.PivotSumType = "0";
 						pair.Value.CustomPivotFieldTitle = string.Empty;
 						pair.Value.IncludeNewItemsInManualFilter = true;
-						pair.Value.PivotElementPosition = PivotElementPosition.Default;
+						pair.Value.PivotElementPosition = PivotElementPosition.OutlineNoSameColumnNoSubTotals;
 						pair.Value.PivotRepeatElementNames = false;
 						pair.Value.PivotInsertEmptyRowAfterElementName = false;
 						pair.Value.PivotShowElementsWithoutData = false;
@@ -256,17 +256,17 @@ namespace Prime.Client.Controls
 						this.baseCheckboxTreeValues.Nodes.Clear();
 
 						if (this.MyController.SortedPivotColumns.ContainsKey(this.BaseSheetKey) && this.MyController.SortedPivotColumns[this.BaseSheetKey] != null) {
-							if (this.MyController.SortedPivotColumns[this.BaseSheetKey].ContainsKey(PivotFieldType.FilterField)) {
-								this.baseCheckboxTreeFilter.SetNodesFromColumns(this.MyController.SortedPivotColumns[this.BaseSheetKey][PivotFieldType.FilterField].Values);
+							if (this.MyController.SortedPivotColumns[this.BaseSheetKey].ContainsKey(PivotFieldType.Filter)) {
+								this.baseCheckboxTreeFilter.SetNodesFromColumns(this.MyController.SortedPivotColumns[this.BaseSheetKey][PivotFieldType.Filter].Values);
 							}
-							if (this.MyController.SortedPivotColumns[this.BaseSheetKey].ContainsKey(PivotFieldType.ColumnField)) {
-								this.baseCheckboxTreeColumnLabels.SetNodesFromColumns(this.MyController.SortedPivotColumns[this.BaseSheetKey][PivotFieldType.ColumnField].Values);
+							if (this.MyController.SortedPivotColumns[this.BaseSheetKey].ContainsKey(PivotFieldType.ColumnCaption)) {
+								this.baseCheckboxTreeColumnLabels.SetNodesFromColumns(this.MyController.SortedPivotColumns[this.BaseSheetKey][PivotFieldType.ColumnCaption].Values);
 							}
-							if (this.MyController.SortedPivotColumns[this.BaseSheetKey].ContainsKey(PivotFieldType.RowField)) {
-								this.baseCheckboxTreeRowLabels.SetNodesFromColumns(this.MyController.SortedPivotColumns[this.BaseSheetKey][PivotFieldType.RowField].Values);
+							if (this.MyController.SortedPivotColumns[this.BaseSheetKey].ContainsKey(PivotFieldType.RowCaption)) {
+								this.baseCheckboxTreeRowLabels.SetNodesFromColumns(this.MyController.SortedPivotColumns[this.BaseSheetKey][PivotFieldType.RowCaption].Values);
 							}
-							if (this.MyController.SortedPivotColumns[this.BaseSheetKey].ContainsKey(PivotFieldType.Data)) {
-								this.baseCheckboxTreeValues.SetNodesFromColumns(this.MyController.SortedPivotColumns[this.BaseSheetKey][PivotFieldType.Data].Values);
+							if (this.MyController.SortedPivotColumns[this.BaseSheetKey].ContainsKey(PivotFieldType.Value)) {
+								this.baseCheckboxTreeValues.SetNodesFromColumns(this.MyController.SortedPivotColumns[this.BaseSheetKey][PivotFieldType.Value].Values);
 							}
 						}
 					}

@@ -45,7 +45,7 @@ namespace Prime.Client.Controls
                         for (var j = 0; j < categories[i].Properties.Count; j++)
                         {
                             var k = categories[i].Properties[j].Name;
-                            if (categories[i].Properties[j].Type == Prime.Common.PropertyTypes.Group)
+                            if (categories[i].Properties[j].Type == Prime.Common.PropertyTypes.Sepperator)
                             {
                                 // Each group is found by the property name on both its outer
                                 // GenericControl and its inner GroupBox, so following fields are
@@ -62,38 +62,38 @@ namespace Prime.Client.Controls
 
                             switch (categories[i].Properties[j].Type)
                             {
-                                case Prime.Common.PropertyTypes.DiscreteComboBox:
+                                case Prime.Common.PropertyTypes.ListBox:
                                     // A null stored value leaves the editor at its default and
                                     // moves to the next property.
                                     if (categories[i].Properties[j].PropertyValue.Value == null) continue;
                                     ((Infragistics.Win.UltraWinEditors.UltraComboEditor)wpControl.Controls[k].Controls[k]).Value =
                                             (int)categories[i].Properties[j].PropertyValue.Value;
                                     break;
-                                case Prime.Common.PropertyTypes.ShortText:
+                                case Prime.Common.PropertyTypes.TextBox:
                                     if (categories[i].Properties[j].PropertyValue.Value == null) continue;
                                     wpControl.Controls[k].Controls[k].Text = categories[i].Properties[j].PropertyValue.Value.ToString();
                                     break;
-                                case Prime.Common.PropertyTypes.Checkbox:
+                                case Prime.Common.PropertyTypes.CheckBox:
                                     if (categories[i].Properties[j].PropertyValue.Value == null) continue;
                                     ((Infragistics.Win.UltraWinEditors.UltraCheckEditor)wpControl.Controls[k].Controls[k]).Checked =
                                         (bool)categories[i].Properties[j].PropertyValue.Value;
                                     break;
-                                case Prime.Common.PropertyTypes.DecimalNumeric:
+                                case Prime.Common.PropertyTypes.NumericEditorDouble:
                                     if (categories[i].Properties[j].PropertyValue.Value == null) continue;
                                     ((Infragistics.Win.UltraWinEditors.UltraNumericEditor)wpControl.Controls[k].Controls[k]).Value =
                                         (double)categories[i].Properties[j].PropertyValue.Value;
                                     break;
-                                case Prime.Common.PropertyTypes.WholeNumeric:
+                                case Prime.Common.PropertyTypes.NumericEditorInt:
                                     if (categories[i].Properties[j].PropertyValue.Value == null) continue;
                                     ((Infragistics.Win.UltraWinEditors.UltraNumericEditor)wpControl.Controls[k].Controls[k]).Value =
                                         (int)categories[i].Properties[j].PropertyValue.Value;
                                     break;
-                                case Prime.Common.PropertyTypes.Date:
+                                case Prime.Common.PropertyTypes.DateTimeEditor:
                                     if (categories[i].Properties[j].PropertyValue.Value == null) continue;
                                     ((Infragistics.Win.UltraWinEditors.UltraDateTimeEditor)wpControl.Controls[k].Controls[k]).DateTime =
                                         (DateTime)categories[i].Properties[j].PropertyValue.Value;
                                     break;
-                                case Prime.Common.PropertyTypes.EmployeeSelection:
+                                case Prime.Common.PropertyTypes.Employee:
                                     if (categories[i].Properties[j].PropertyValue.Value == null) continue;
                                     ((EmployeeSelectionTextBox)wpControl.Controls[k].Controls[k]).Value =
                                         (int)categories[i].Properties[j].PropertyValue.Value;
@@ -168,7 +168,7 @@ namespace Prime.Client.Controls
                 {
                     for (var j = 0; j < categories[i].Properties.Count; j++)
                     {
-                        if (categories[i].Properties[j].Type == Prime.Common.PropertyTypes.Group)
+                        if (categories[i].Properties[j].Type == Prime.Common.PropertyTypes.Sepperator)
                         {
                             // Here the group box is taken by index 0, while InitControls takes it
                             // by index 1 or by name, so this relies on the group's child order.
@@ -211,7 +211,7 @@ namespace Prime.Client.Controls
                 var groupCounter = 0;
                 for (var i = 0; i < categories[activeCategory].Properties.Count; i++)
                 {
-                    if (categories[activeCategory].Properties[i].Type == Prime.Common.PropertyTypes.Group)
+                    if (categories[activeCategory].Properties[i].Type == Prime.Common.PropertyTypes.Sepperator)
                         groupCounter++;
                 }
                 // One label width is kept per group, so every field in a group lines up its editor
@@ -225,7 +225,7 @@ namespace Prime.Client.Controls
                 for (var i = 0; i < categories[activeCategory].Properties.Count; i++)
                 {
                     GenericControl uc;
-                    if (categories[activeCategory].Properties[i].Type == Prime.Common.PropertyTypes.Group)
+                    if (categories[activeCategory].Properties[i].Type == Prime.Common.PropertyTypes.Sepperator)
                     {
                         groupCounter++;
                         pages[activeCategory].Controls.Add(new GenericControl(categories[activeCategory].Properties[i]));
@@ -240,7 +240,7 @@ namespace Prime.Client.Controls
                     uc.Name = categories[activeCategory].Properties[i].Name;
 
                     //UC will be added to WPControl (duplicate Controller) ONLY if type is not group
-                    if (categories[activeCategory].Properties[i].Type == Prime.Common.PropertyTypes.Group)
+                    if (categories[activeCategory].Properties[i].Type == Prime.Common.PropertyTypes.Sepperator)
                     {
                         // The group itself sits at the running height of the page, while
                         // currentTotalHeight resets to 0 so its fields are laid out from the top
@@ -265,7 +265,7 @@ namespace Prime.Client.Controls
                     if (i == nextGroupIndex)
                         if (categories[activeCategory].Properties.Count - 1 == nextGroupIndex ||
                             categories[activeCategory].Properties.Count - 1 < i + 1 ||
-                            categories[activeCategory].Properties[i + 1].Type == Prime.Common.PropertyTypes.Group)
+                            categories[activeCategory].Properties[i + 1].Type == Prime.Common.PropertyTypes.Sepperator)
                             nextGroupIndex = -1;
 
                     if (i == nextGroupIndex)
@@ -286,7 +286,7 @@ namespace Prime.Client.Controls
                 for (var i = 0; i < categories[activeCategory].Properties.Count; i++)
                 {
                     var Name = categories[activeCategory].Properties[i].Name;
-                    if (categories[activeCategory].Properties[i].Type == Prime.Common.PropertyTypes.Group)
+                    if (categories[activeCategory].Properties[i].Type == Prime.Common.PropertyTypes.Sepperator)
                     {
                         wpControl = (GroupBox)pages[activeCategory].Controls[Name].Controls[Name];
                         // BringToFront in list order sets the z-order to match the definition
@@ -308,7 +308,7 @@ namespace Prime.Client.Controls
                 for (var i = 0; i < categories[activeCategory].Properties.Count; i++)
                 {
                     var Name = categories[activeCategory].Properties[i].Name;
-                    if (categories[activeCategory].Properties[i].Type == Prime.Common.PropertyTypes.Group)
+                    if (categories[activeCategory].Properties[i].Type == Prime.Common.PropertyTypes.Sepperator)
                     {
                         wpControl = (GroupBox)pages[activeCategory].Controls[Name].Controls[Name];
                         // Starts at 15 pixels to leave room for the group box caption before the

@@ -282,6 +282,32 @@ namespace Prime.Client.Controls
 		#region Methods
 
 		/// <summary>
+		/// The days the given descriptions cover, per employee: a day its own date, a summary
+		/// (month or year) every date from Date to DateTo.
+		/// </summary>
+		private static List<EmployeeDays> ToEmployeeDays(List<PrimeDayDescription> descriptions)
+		{
+			var result = new Dictionary<int, EmployeeDays>();
+			foreach (PrimeDayDescription description in descriptions)
+			{
+				EmployeeDays employeeDays;
+				if (!result.TryGetValue(description.EmployeeId, out employeeDays))
+				{
+					employeeDays = new EmployeeDays { EmployeeId = description.EmployeeId };
+					result.Add(description.EmployeeId, employeeDays);
+				}
+				for (DateTime date = description.Date.Date; date <= description.DateTo.Date || date == description.Date.Date; date = date.AddDays(1))
+				{
+					if (!employeeDays.Days.Contains(date))
+					{
+						employeeDays.Days.Add(date);
+					}
+				}
+			}
+			return new List<EmployeeDays>(result.Values);
+		}
+
+		/// <summary>
 		/// Recomputes visibility, enabled state and singular or plural texts from the combined
 		/// state of the selection. Call it before the menu opens so it reflects the current
 		/// selection.
@@ -294,7 +320,7 @@ namespace Prime.Client.Controls
 			try
 			{
 				// Get Loaded Data
-				PrimeDayDescription dayData = controller.GetDayState(selection);
+				PrimeDayDescription dayData = controller.GetDayState(ToEmployeeDays(selection));
 
 				// Change Visibilitys
 				var visibleGoToBookings = controller.CanSeeDetails & showJumpToBookings;

@@ -416,7 +416,7 @@ namespace Prime.Client.Controls
                 ((UltraCombo)this.ultraGrid.DisplayLayout.Bands[0].Columns["AccountingStatusId"].EditorComponent).DisplayLayout.Bands[0].ColHeadersVisible = false;
 
                 this.accounttingEditStates.ValueListItems.Clear();
-                var editvalues = PrimeEnums.IntValues[StaticTypes.AccountEdit];
+                var editvalues = PrimeEnums.IntValues[StaticTypes.AccountingEditState];
                 foreach (var state in editvalues)
                 {
                     this.accounttingEditStates.ValueListItems.Add(state.Key, state.Value);
@@ -1085,7 +1085,7 @@ namespace Prime.Client.Controls
                 column.CellAppearance.TextHAlign = HAlign.Right;
                 column.Format = "HH:mm";
                 column.Header.VisiblePosition = cnt++;
-                column.Style = ColumnStyle.Time;
+                column.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Time;
                 column.AllowRowFiltering = DefaultableBoolean.False;
                 // When called from the constructor, enableTimeEdit is still false, so the column
                 // starts disabled. The EnableTimeEdit setter switches it after Init.
@@ -1125,8 +1125,8 @@ namespace Prime.Client.Controls
                 // The text of every state comes from the accountingStates value list. The
                 // UltraCombo bound in Init is the editor, and its BeforeDropDown hides states the
                 // user may not pick.
-                column.Style = ColumnStyle.DropDownList;
-                column.ButtonDisplayStyle = ButtonDisplayStyle.OnMouseEnter;
+                column.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
+                column.ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle.OnMouseEnter;
                 column.CellAppearance.TextVAlign = VAlign.Middle;
                 column.CellClickAction = CellClickAction.RowSelect;
                 // Closing the status drop-down reloads all rows so that InitializeRow recolours
@@ -1137,7 +1137,7 @@ namespace Prime.Client.Controls
                 column.AutoSizeMode = ColumnAutoSizeMode.AllRows;
                 column.Header.VisiblePosition = cnt++;
                 column.ValueList = this.accounttingEditStates;
-                column.Style = ColumnStyle.DropDownList;
+                column.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
                 column.CellAppearance.TextVAlign = VAlign.Middle;
                 column.CellClickAction = CellClickAction.RowSelect;
                 // LBP cannot be edited here. It is changed only to DialogAccountingEditStatus when

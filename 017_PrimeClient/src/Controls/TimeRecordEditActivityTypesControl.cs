@@ -150,7 +150,7 @@ namespace Prime.Client.Controls
 				column.DataType = typeof(Guid);
 				column.ValueList = ultraGrid.DisplayLayout.ValueLists["ActivityTypes"];
 				column.ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle.Always;
-				column.Style = ColumnStyle.DropDownList;
+				column.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
 
 				// Init events.
 				ultraGrid.UpdateMode = UpdateMode.OnRowChangeOrLostFocus;

@@ -130,8 +130,8 @@ namespace Prime.Client.Controls
 
             // The VAT and type columns offer values from the shared reference combo boxes rather
             // than free text.
-            categoryGrid.AddCombo("Vat", "MWST", typeof(decimal?), Controls.ComboBox.ReferenceComboBoxes.GetComboBoxStyle(Common.StaticTypes.VatValue));
-            categoryGrid.AddCombo("Type", "Typ", typeof(int), Controls.ComboBox.ReferenceComboBoxes.GetComboBoxStyle(Common.StaticTypes.TravelCategoryType));
+            categoryGrid.AddCombo("Vat", "MWST", typeof(decimal?), Controls.ComboBox.ReferenceComboBoxes.GetComboBoxStyle(Common.StaticTypes.TravelVat));
+            categoryGrid.AddCombo("Type", "Typ", typeof(int), Controls.ComboBox.ReferenceComboBoxes.GetComboBoxStyle(Common.StaticTypes.TravelCostCategoryType));
 
             Field categoryDeleteField = categoryGrid.AddButton("Delete", "DEL", "X", categoryGrid.DeleteSelectedRecords, "Kategorie löschen");
             // Categories use the same Deletable binding as countries.

@@ -63,7 +63,7 @@ namespace Prime.Client.Controls
             if (structure == null)
             {
                 structure = new PrimeStructureDescription();
-                structure.SelectionType = PrimeSelectionType.All;
+                structure.SelectionType = PrimeSelectionType.None;
             }
             primeStructure = structure;
             this.nameDescription = nameDescription;
@@ -319,7 +319,7 @@ namespace Prime.Client.Controls
             try
             {
                 string result = null;
-                // The default case covers PrimeSelectionType.All. Each other case passes only the
+                // The default case covers PrimeSelectionType.None (all trips). Each other case passes only the
                 // id for its own level and leaves the other two null.
                 switch (primeStructure.SelectionType)
                 {

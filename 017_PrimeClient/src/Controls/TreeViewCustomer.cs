@@ -23,12 +23,12 @@ namespace Prime.Client.Controls
     {
         # region Fields (15)
 
-        private Appearance _appearanceCustomerFolder;
-        private Appearance _appearanceCustomerNode;
-        private Appearance _appearanceCustomerNodeDeactive;
-        private Appearance _appearanceProductFolder;
-        private Appearance _appearanceProductNode;
-        private Appearance _appearanceProductNodeDeactive;
+        private Infragistics.Win.Appearance _appearanceCustomerFolder;
+        private Infragistics.Win.Appearance _appearanceCustomerNode;
+        private Infragistics.Win.Appearance _appearanceCustomerNodeDeactive;
+        private Infragistics.Win.Appearance _appearanceProductFolder;
+        private Infragistics.Win.Appearance _appearanceProductNode;
+        private Infragistics.Win.Appearance _appearanceProductNodeDeactive;
 
         private SortedList<int, UltraTreeNode> _categoryNodes;
 
@@ -175,7 +175,7 @@ namespace Prime.Client.Controls
 
                 // WithProducts shows customers and products together under two root folders;
                 // otherwise only non-product customers are listed.
-                _filterProducts = primeSettings.WithProducts ? DefaultableBooleans.Undefined : DefaultableBooleans.False;
+                _filterProducts = primeSettings.WithProducts ? DefaultableBooleans.Default : DefaultableBooleans.False;
                 _showInternCustomer = primeSettings.WithIntern;
             }
             Init();
@@ -206,7 +206,7 @@ namespace Prime.Client.Controls
             if (_showCategoriesInternal)
             {
                 UltraTreeNode categoryNode;
-                if (FilterProducts == DefaultableBooleans.Undefined || FilterProducts == DefaultableBooleans.False)
+                if (FilterProducts == DefaultableBooleans.Default || FilterProducts == DefaultableBooleans.False)
                 {
                     foreach (CategoryData category in CacheManager.Instance.CategoryCache.GetAll())
                     {
@@ -223,7 +223,7 @@ namespace Prime.Client.Controls
                         }
                     }
                 }
-                if (FilterProducts == DefaultableBooleans.Undefined || FilterProducts == DefaultableBooleans.True)
+                if (FilterProducts == DefaultableBooleans.Default || FilterProducts == DefaultableBooleans.True)
                 {
                     foreach (CategoryData category in CacheManager.Instance.CategoryCache.GetAll())
                     {
@@ -276,11 +276,11 @@ namespace Prime.Client.Controls
                     {
                         // Undefined turns the active filter off; any other value must match
                         // ItemActive.
-                        if ((_filterActive == DefaultableBooleans.Undefined) || (customer.ItemActive == Convert.ToBoolean(_filterActive)))
+                        if ((_filterActive == DefaultableBooleans.Default) || (customer.ItemActive == Convert.ToBoolean(_filterActive)))
                         {
                             // Undefined turns the product filter off; any other value must match
                             // CustomerIsProduct.
-                            var filterState = _filterProducts == DefaultableBooleans.Undefined ||
+                            var filterState = _filterProducts == DefaultableBooleans.Default ||
                                               customer.CustomerIsProduct == Convert.ToBoolean(_filterProducts);
 
                             if (filterState)
@@ -340,7 +340,7 @@ namespace Prime.Client.Controls
         /// </summary>
         private void FillRootNodes()
         {
-            if (_filterProducts == DefaultableBooleans.Undefined)
+            if (_filterProducts == DefaultableBooleans.Default)
             {
                 _customerNode = ultraTree.Nodes.Add();
                 _customerNode.Text = "Kunden";

@@ -16,12 +16,12 @@ namespace Prime.Client.Converter
         {
             try
             {
-                // In Input view, minutes / hours per day / 60 gives days: 960 at 8 gives 2.
+                // In the working-days view, minutes / hours per day / 60 gives days: 960 at 8 gives 2.
                 // Otherwise minutes / 60 gives hours, so 960 gives 16. A value that is not an int
                 // counts as 0.
                 var timeInDays =
                     (((decimal)(value as int?).GetValueOrDefault() /
-                      (UserInterfaceSettings.Instance.DurationView == DurationView.Input ? CacheManager.Instance.PrimeSettings.HoursPerDay : 1)
+                      (UserInterfaceSettings.Instance.DurationView == DurationView.WorkingDays ? CacheManager.Instance.PrimeSettings.HoursPerDay : 1)
                       / 60));
                 return timeInDays;
             }

@@ -24,11 +24,11 @@ namespace Prime.Client.Converter
                     return b;
                 }
 
-                // Members other than Undefined and True map to false. A value that cannot unbox to
+                // Members other than Default and True map to false. A value that cannot unbox to
                 // DefaultableBooleans is reported, and the result is true.
                 switch ((DefaultableBooleans)value)
                 {
-                    case DefaultableBooleans.Undefined:
+                    case DefaultableBooleans.Default:
                         return null;
                     case DefaultableBooleans.True:
                         return true;

@@ -324,13 +324,13 @@ namespace Prime.Client.Entities {
         }
 
         public override Visibility GetVisibility(string key) {
-            return IsHeader ? Visibility.Collapsed : Visibility.Visible;
+            return IsHeader ? System.Windows.Visibility.Collapsed : System.Windows.Visibility.Visible;
         }
 
         public override Visibility GetVisibility2(string key) {
             // The second element is shown only in the employee value column of summary rows or in
             // the matching column of global header rows.
-            return (IsSummary && key.EndsWith("EmployeeDisplayValues")) || (GlobalHeader && key.EndsWith(RowFilter)) ? Visibility.Visible : Visibility.Collapsed;
+            return (IsSummary && key.EndsWith("EmployeeDisplayValues")) || (GlobalHeader && key.EndsWith(RowFilter)) ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
         }
 
         public override HorizontalAlignment GetHolizontalAlignment(string key) {
@@ -469,7 +469,7 @@ namespace Prime.Client.Entities {
         }
 
         public override Visibility GetVisibility(string key) {
-            return !GlobalHeader || RowFilter == "EmployeeDisplayValues" ? Visibility.Visible : Visibility.Collapsed;
+            return !GlobalHeader || RowFilter == "EmployeeDisplayValues" ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
 
         }
     }

@@ -4,10 +4,10 @@ namespace Prime.Client.Forms
 {
     public sealed partial class FormActivityType : BaseDialog
     {
-        private readonly Entities.ActivityType activityType;
+        private readonly Prime.Entities.ActivityType activityType;
         private readonly decimal hoursPerDay;
 
-        public FormActivityType(Entities.ActivityType activityType)
+        public FormActivityType(Prime.Entities.ActivityType activityType)
         {
             InitializeComponent();
             ShowButtonApply = false;

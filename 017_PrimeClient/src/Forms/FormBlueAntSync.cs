@@ -7,6 +7,7 @@ using Prime.Client.Caching;
 using Prime.Client.Controller;
 using Prime.Client.Controls;
 using Prime.Client.Properties;
+using Prime.Common;
 
 namespace Prime.Client.Forms
 {
@@ -478,7 +479,7 @@ namespace Prime.Client.Forms
               controller.StartManualImport();
               // The state is set to Running locally, without asking the server, so the grid and
               // the start button are locked until a refresh reports a different state.
-              controller.LastSyncState = BlueAntSyncState.Running;
+              controller.LastSyncState = BlueAntSynchronizationState.Start;
               ApplySyncState();
             }
             finally
@@ -536,7 +537,7 @@ namespace Prime.Client.Forms
 
       // Entries are reloaded only when a running import has just finished, since that is when the
       // imported positions may have changed.
-      if (oldState == BlueAntSyncState.Running && controller.LastSyncState != BlueAntSyncState.Running)
+      if (oldState == BlueAntSynchronizationState.Start && controller.LastSyncState != BlueAntSynchronizationState.Start)
       {
         controller.RefreshInvalidPositions();
         ApplyData();
@@ -559,9 +560,9 @@ namespace Prime.Client.Forms
     private void ApplySyncState()
     {
       // Grid and manual start are locked for the whole time an import is Running.
-      buttonStartManual.Enabled = controller.LastSyncState != BlueAntSyncState.Running;
+      buttonStartManual.Enabled = controller.LastSyncState != BlueAntSynchronizationState.Start;
       labelStatusValue.Text = controller.LatestStatusString;
-      grid.Enabled = controller.LastSyncState != BlueAntSyncState.Running;
+      grid.Enabled = controller.LastSyncState != BlueAntSynchronizationState.Start;
       UpdateDialogButtons();
     }
 

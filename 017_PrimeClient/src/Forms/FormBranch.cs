@@ -79,7 +79,7 @@ namespace Prime.Client.Forms
         {
             get
             {
-                return branchController.Branch.State != RecordState.Unmodified;
+                return branchController.Branch.State != EntityState.Unchanged;
             }
         }
         /// <summary>
@@ -204,17 +204,17 @@ namespace Prime.Client.Forms
                     // Save goes through the controller, and only Ok continues to the base save.
                     switch (branchController.Save())
                     {
-                        case InsertResultType.Ok:
+                        case InsertResultType.Success:
                             // Reloads the controls from the saved branch, which also refreshes the
                             // window title with the saved name.
                             ApplyData();
                             return base.OnSave();
                         // A branch with this name already exists; the dialog stays open so the
                         // name can be changed.
-                        case InsertResultType.EntryAlreadyExists:
+                        case InsertResultType.NameConflict:
                             MessageBox.Show(this, "Es existiert bereits eine Filiale mit diesem Namen!", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                             break;
-                        case InsertResultType.UnknownError:
+                        case InsertResultType.Error:
                             MessageBox.Show(this, "Es trat ein unbekannter Fehler beim Speichern auf!", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                             break;
                     }

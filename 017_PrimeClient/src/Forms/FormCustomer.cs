@@ -158,7 +158,7 @@ namespace Prime.Client.Forms
 					InsertResultType saveResult = customerController.Save();
 					saved = saveResult == InsertResultType.Success;
 
-					if (saveResult == InsertResultType.CustomerNumberExists)
+					if (saveResult == InsertResultType.NewNumber)
 					{
 						// Another user took the number meanwhile, so the number data is fetched
 						// fresh and an untouched copy kept as the original before a new number is

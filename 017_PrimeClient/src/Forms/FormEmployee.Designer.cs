@@ -183,7 +183,7 @@ namespace Prime.Client.Forms
           InsertResultType result = controller.Save(CacheManager.Instance.UserInfo.Id);
           switch (result)
           {
-            case InsertResultType.EmployeeNumberAlreadyExists:
+            case InsertResultType.NewNumber:
               controller.EmployeeNumberDetailsData = WebServiceCache.PrimeSettingsService.GetEmployeeNumberData();
 
               controller.originalEmployeeNumberDetailsData = (EmployeeNumberDetailsData)controller.EmployeeNumberDetailsData.Clone();
@@ -207,7 +207,7 @@ MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
               controller.EmployeeNumberDetailsData.CurrentIndex++;
               isRecall = true;
               return this.OnSave();
-            case InsertResultType.Succeeded:
+            case InsertResultType.Success:
               numberChanged = false;
               this.controller.MustReset = false;
               SavedChanges = true;
@@ -224,27 +224,27 @@ MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
               this.RefreshSort();
 
               return base.OnSave();
-            case InsertResultType.BlueAntIdAlreadyExists:
+            case InsertResultType.DuplicateBlueAntId:
 
               MessageBox.Show(this,
                 "Die angegebene BlueAnt Id ist bereits verwendet.", "Doppelte BlueAnt Id", MessageBoxButtons.OK,
                 MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1);
               break;
-            case InsertResultType.RedMineIdAlreadyExists:
+            case InsertResultType.DuplicateRedMineId:
 
               MessageBox.Show(this,
                 "Die angegebene RedMine Id ist bereits verwendet.", "Doppelte RedMine Id",
                 MessageBoxButtons.OK, MessageBoxIcon.Stop,
                 MessageBoxDefaultButton.Button1);
               break;
-            case InsertResultType.InvalidUserName:
+            case InsertResultType.InvaliData:
 
               MessageBox.Show(this,
                 "Der angegebene Benutzername ist nicht gültig.", "Benutzername ungültig",
                 MessageBoxButtons.OK, MessageBoxIcon.Stop,
                 MessageBoxDefaultButton.Button1);
               break;
-            case InsertResultType.UserNameAlreadyExists:
+            case InsertResultType.NameNotUnique:
 
               MessageBox.Show(this,
                 "Der angegebene Benutzername wird bereits verwendet.",

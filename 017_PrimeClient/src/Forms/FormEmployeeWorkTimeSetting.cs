@@ -28,7 +28,7 @@ namespace Prime.Client.Forms
 		/// </summary>
 		private readonly EmployeeWorkTimeSettings internalEmployeeWorkTimeSettings;
 		
-		private Controller.EmployeeController controller;
+		private Prime.Controller.EmployeeController controller;
 		#endregion private members
 
 		#region control members
@@ -193,7 +193,7 @@ namespace Prime.Client.Forms
 		}
 
 		public FormEmployeeWorkTimeSetting(EmployeeWorkTimeSettings employeeWorkTimeSettings,
-			Controller.EmployeeController initializedController, bool isNew)
+			Prime.Controller.EmployeeController initializedController, bool isNew)
 		{
 		    controller = initializedController;
 

@@ -14,7 +14,7 @@ using Prime.Client.Caching;
 using Prime.Client.Controller;
 using Prime.Client.Properties;
 using Prime.Client.Resources.ResourceHelper;
-using Prime.Client.WebService.WebServiceCache;
+using Prime.Client.WebService;
 using Prime.DataObjects;
 using Prime.Entities;
 using Prime.Messaging;

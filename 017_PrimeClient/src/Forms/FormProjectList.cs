@@ -10,14 +10,14 @@ namespace Prime.Client.Forms
         /// <summary>
         /// Shows only the project names read-only; OK is the only button left visible.
         /// </summary>
-        public FormProjectList(IEnumerable<Project> projectData)
+        public FormProjectList(IEnumerable<Prime.Entities.Project> projectData)
         {
             InitializeComponent();
             ShowButtonCancel = false;
             ShowButtonApply = false;
             ShowStatusStrip = false;
 
-            foreach(Project p in projectData)
+            foreach(Prime.Entities.Project p in projectData)
                 listBoxProjects.Items.Add(p.Name);
         }
         #endregion

@@ -178,7 +178,7 @@ namespace Prime.Client.Forms
                 case SearchActive.Inactive:
                     RadioButtonInactive.Checked = true;
                     break;
-                case SearchActive.ActiveAndInactive:
+                case SearchActive.Both:
                     RadioButtonAll.Checked = true;
                     break;
             }
@@ -512,7 +512,7 @@ namespace Prime.Client.Forms
                 buttonOK.Enabled = ListViewSearchResults.SelectedItems.Count > 0;
 
                 // When neither Active nor Inactive is checked, the filter is ActiveAndInactive.
-                controller.SearchActive = RadioButtonActive.Checked ? SearchActive.Active : RadioButtonInactive.Checked ? SearchActive.Inactive : SearchActive.ActiveAndInactive;
+                controller.SearchActive = RadioButtonActive.Checked ? SearchActive.Active : RadioButtonInactive.Checked ? SearchActive.Inactive : SearchActive.Both;
 
                 SetStatusMessageReady();
             }

@@ -620,31 +620,5 @@ namespace Prime.Client.Forms
 			this.ResumeLayout(false);
 			this.PerformLayout();
 		}
-
-		private System.Windows.Forms.Label labelFortschrittsangabe;
-		private System.Windows.Forms.CheckBox chkTimeDuration;
-		private System.Windows.Forms.CheckBox chkProzentAnzeigen;
-		private System.Windows.Forms.CheckBox chkServiceAnzeigen;
-		private System.Windows.Forms.CheckBox chkTarifeAnzeigen;
-		private System.Windows.Forms.CheckBox chkMustHaveDescription;
-		private System.Windows.Forms.Label labelProzent;
-		private System.Windows.Forms.Label labelProz;
-		private System.Windows.Forms.CheckBox chkAufgaben;
-		private System.Windows.Forms.CheckBox chkTimeFromTo;
-		private System.Windows.Forms.CheckBox chkWartung;
-		private System.Windows.Forms.Label labelFortschritterfassung;
-		private System.Windows.Forms.TextBox textBoxWartung;
-
-		private System.Windows.Forms.Label labelSharePointStatus;
-		private System.Windows.Forms.Label label17;
-		private System.Windows.Forms.TextBox textBoxSharePointPassword;
-		private System.Windows.Forms.Label labelSharePointKennwort;
-		private System.Windows.Forms.TextBox textBoxSharePointLogin;
-		private System.Windows.Forms.Label labelSharePointLogin;
-		private System.Windows.Forms.Label labelSharePointDienstkonto;
-		private System.Windows.Forms.TextBox textBoxSharePointUrl;
-		private System.Windows.Forms.Label labelSharePointURL;
-		private System.Windows.Forms.Label labelSharePointEinstellungen;
-		private System.Windows.Forms.Button buttonSharePointTest;
 	}
 }

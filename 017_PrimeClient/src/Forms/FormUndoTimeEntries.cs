@@ -120,10 +120,10 @@ namespace Prime.Client.Forms
                         timeEntryAssignmentsCount++;
                     }
 
-                    if (unDoResultDictionary.ContainsKey(Common.TimeRecordsUpdateResult.JobNotFoundError))
+                    if (unDoResultDictionary.ContainsKey(Common.TimeRecordsUpdateResult.ActivityDoesNotExistAnyMore))
                     {
                         var timeEntryAssignmentsWhereJobNotFound = string.Empty;
-                        foreach (var timeEntryAssignment in unDoResultDictionary[Common.TimeRecordsUpdateResult.JobNotFoundError])
+                        foreach (var timeEntryAssignment in unDoResultDictionary[Common.TimeRecordsUpdateResult.ActivityDoesNotExistAnyMore])
                         {
                             // A newline goes only between entries, never before the first, so one
                             // entry gives a single line.
@@ -142,10 +142,10 @@ namespace Prime.Client.Forms
                           MessageBoxDefaultButton.Button1);
                     }
 
-                    if (unDoResultDictionary.ContainsKey(Common.TimeRecordsUpdateResult.CpaAlreadyArchived))
+                    if (unDoResultDictionary.ContainsKey(Common.TimeRecordsUpdateResult.BeyondArchiveLimit))
                     {
                         var timeEntryAssignmentsWhereTimeRecordArchived = string.Empty;
-                        foreach (var timeEntryAssignment in unDoResultDictionary[Common.TimeRecordsUpdateResult.CpaAlreadyArchived])
+                        foreach (var timeEntryAssignment in unDoResultDictionary[Common.TimeRecordsUpdateResult.BeyondArchiveLimit])
                         {
                             timeEntryAssignmentsWhereTimeRecordArchived += timeEntryAssignmentsWhereTimeRecordArchived == string.Empty ? string.Empty : Environment.NewLine;
                             timeEntryAssignmentsWhereTimeRecordArchived += timeEntryAssignment;
@@ -162,10 +162,10 @@ namespace Prime.Client.Forms
                           MessageBoxDefaultButton.Button1);
                     }
 
-                    if (unDoResultDictionary.ContainsKey(Common.TimeRecordsUpdateResult.TimeRecordWasChangedAfterAssignmentError))
+                    if (unDoResultDictionary.ContainsKey(Common.TimeRecordsUpdateResult.HasAllReadyChanges))
                     {
                         var timeEntryAssignmentsWhereTimeRecordWasChangedAfterAssignment = string.Empty;
-                        foreach (var fieldName in unDoResultDictionary[Common.TimeRecordsUpdateResult.TimeRecordWasChangedAfterAssignmentError])
+                        foreach (var fieldName in unDoResultDictionary[Common.TimeRecordsUpdateResult.HasAllReadyChanges])
                         {
                             timeEntryAssignmentsWhereTimeRecordWasChangedAfterAssignment += timeEntryAssignmentsWhereTimeRecordWasChangedAfterAssignment == string.Empty ? string.Empty : Environment.NewLine;
                             timeEntryAssignmentsWhereTimeRecordWasChangedAfterAssignment += fieldName;
@@ -183,10 +183,10 @@ namespace Prime.Client.Forms
                           MessageBoxIcon.Warning,
                           MessageBoxDefaultButton.Button1);
                     }
-                    if (unDoResultDictionary.ContainsKey(Common.TimeRecordsUpdateResult.RelationNotFoundError))
+                    if (unDoResultDictionary.ContainsKey(Common.TimeRecordsUpdateResult.OtherDataDoesNotExist))
                     {
                         var timeEntryAssignmentsWhereRelationNotFound = string.Empty;
-                        foreach (var timeEntryAssignment in unDoResultDictionary[Common.TimeRecordsUpdateResult.RelationNotFoundError])
+                        foreach (var timeEntryAssignment in unDoResultDictionary[Common.TimeRecordsUpdateResult.OtherDataDoesNotExist])
                         {
                             timeEntryAssignmentsWhereRelationNotFound += timeEntryAssignmentsWhereRelationNotFound == string.Empty ? string.Empty : Environment.NewLine;
                             timeEntryAssignmentsWhereRelationNotFound += timeEntryAssignment;

@@ -6,21 +6,21 @@ namespace Prime.Client.HelperClasses
     public static class DefaultableBooleanHelper
     {
         /// <summary>
-        /// IndifferentCheckboxState matches either bool. True and False match only their own value.
+        /// Default matches either bool. True and False match only their own value.
         /// </summary>
         public static bool Compare(DefaultableBooleans db, bool b)
         {
-            return db == DefaultableBooleans.IndifferentCheckboxState || db == DefaultableBooleans.True && b || db == DefaultableBooleans.False && !b;
+            return db == DefaultableBooleans.Default || db == DefaultableBooleans.True && b || db == DefaultableBooleans.False && !b;
         }
 
         public static DefaultableBooleans FromCheckState(CheckState checkState)
         {
             switch (checkState)
             {
-                // Any unlisted state maps to IndifferentCheckboxState.
+                // Any unlisted state maps to Default.
                 default:
                 case CheckState.Indeterminate:
-                    return DefaultableBooleans.IndifferentCheckboxState;
+                    return DefaultableBooleans.Default;
                 case CheckState.Unchecked:
                     return DefaultableBooleans.False;
                 case CheckState.Checked:
@@ -39,7 +39,7 @@ namespace Prime.Client.HelperClasses
                     return CheckState.Unchecked;
                 case DefaultableBooleans.True:
                     return CheckState.Checked;
-                case DefaultableBooleans.IndifferentCheckboxState:
+                case DefaultableBooleans.Default:
                     return CheckState.Indeterminate;
 
             }

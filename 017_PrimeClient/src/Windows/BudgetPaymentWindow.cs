@@ -116,12 +116,12 @@ namespace Prime.Client.Windows
 							// The amount is capped at the remainder not counting this payment. The
 							// event updates the bound editor.
 							this.Controller.EditBindableBudgetPayment.PaymentAmount = this.Controller.EditBindableBudgetPayment.RestWithoutMe;
-							this.Controller.EditBindableBudgetPayment.RaisePropertyChangedEvent(nameof(BudgetPayment.PaymentAmount));
+							this.Controller.EditBindableBudgetPayment.RaisePropertyChangedEvent(nameof(BindableBudgetPayment.PaymentAmount));
 						}
 						else
 						{
 							this.Controller.EditBindableBudgetPayment.PaymentPercent = this.Controller.EditBindableBudgetPayment.ResttWithoutMePercent;
-							this.Controller.EditBindableBudgetPayment.RaisePropertyChangedEvent(nameof(BudgetPayment.PaymentPercent));
+							this.Controller.EditBindableBudgetPayment.RaisePropertyChangedEvent(nameof(BindableBudgetPayment.PaymentPercent));
 						}
 					}
 					// Nothing is saved even after Yes, so the user can review the adjusted value.

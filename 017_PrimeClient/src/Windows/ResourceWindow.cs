@@ -11,6 +11,7 @@ using Prime.Client.Entities.ResourceScheduling.View;
 using Prime.Client.Resources.ResourceHelper;
 using Prime.Common;
 using Prime.DataObjects;
+using MenuItem = Prime.Client.Controls.Menu.MenuItem;
 
 namespace Prime.Client.Windows
 {
@@ -273,7 +274,7 @@ namespace Prime.Client.Windows
                     return;
                 }
 
-                this.resourceUserControl.Initialize(this.preSelectedEmployees, this.preSelectedProjects, this.isProject ? ResourceMode.Project : ResourceMode.Employee);
+                this.resourceUserControl.Initialize(this.preSelectedEmployees, this.preSelectedProjects, this.isProject ? ResourceMode.Project : ResourceMode.Organisation);
 
                 base.BackgroundWorkerFinished();
 

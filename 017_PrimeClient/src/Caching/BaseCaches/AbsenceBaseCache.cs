@@ -12,7 +12,7 @@ namespace Prime.Client.Caching.BaseCaches
     /// </summary>
     public class AbsenceBaseCache : CacheBase3<int, int, int, int, AbsenceData>
     {
-        public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.UseMitarbeiterIdTypeAbsenceWorkflowId; } }
+        public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.Absence; } }
 
         public static readonly AbsenceBaseCache Instance = new AbsenceBaseCache();
 

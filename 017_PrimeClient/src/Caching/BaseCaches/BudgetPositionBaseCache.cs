@@ -27,7 +27,7 @@ namespace Prime.Client.Caching.BaseCaches
         /// <summary>
         /// The PrimeSelectionType of BudgetPositionData
         /// </summary>
-        public override PrimeSelectionType SelectionType => PrimeSelectionType.BudgetPositionData;
+        public override PrimeSelectionType SelectionType => PrimeSelectionType.BudgetPosition;
 
         /// <summary>
         /// Gets the primary key value of a BudgetPositionData object

@@ -25,7 +25,7 @@ namespace Prime.Client.Caching.BaseCaches
         /// <summary>
         /// The PrimeSelectionType of CategoryData
         /// </summary>
-        public override PrimeSelectionType SelectionType => PrimeSelectionType.CategoryData;
+        public override PrimeSelectionType SelectionType => PrimeSelectionType.Category;
 
         /// <summary>
         /// Gets the primary key value of a CategoryData object

@@ -26,7 +26,7 @@ namespace Prime.Client.Caching.BaseCaches
         /// <summary>
         /// The PrimeSelectionType of ColorDefinitionData
         /// </summary>
-        public override PrimeSelectionType SelectionType => PrimeSelectionType.ColorDefinitionData;
+        public override PrimeSelectionType SelectionType => PrimeSelectionType.ColorDefinition;
 
         /// <summary>
         /// Gets the primary key value of a ColorDefinitionData object

@@ -26,7 +26,7 @@ namespace Prime.Client.Caching.BaseCaches
         /// <summary>
         /// The PrimeSelectionType of ColorDefinitionDefaultData
         /// </summary>
-        public override PrimeSelectionType SelectionType => PrimeSelectionType.ColorDefinitionDefaultData;
+        public override PrimeSelectionType SelectionType => PrimeSelectionType.ColorDefinitionDefault;
 
         /// <summary>
         /// Gets the primary key value of a ColorDefinitionDefaultData object

@@ -25,7 +25,7 @@ namespace Prime.Client.Caching.BaseCaches
         /// <summary>
         /// The PrimeSelectionType of CompanyDivisionData
         /// </summary>
-        public override PrimeSelectionType SelectionType => PrimeSelectionType.CompanyDivisionData;
+        public override PrimeSelectionType SelectionType => PrimeSelectionType.CompanyDivision;
 
         /// <summary>
         /// Gets the primary key value of a CompanyDivisionData object

@@ -26,7 +26,7 @@ namespace Prime.Client.Caching.BaseCaches
         /// <summary>
         /// The PrimeSelectionType of CostAccountData
         /// </summary>
-        public override PrimeSelectionType SelectionType => PrimeSelectionType.CostAccountData;
+        public override PrimeSelectionType SelectionType => PrimeSelectionType.CostAccount;
 
         /// <summary>
         /// Gets the primary key value of a CostAccountData object

@@ -25,7 +25,7 @@ namespace Prime.Client.Caching.BaseCaches
         /// <summary>
         /// The PrimeSelectionType of CostCentreData
         /// </summary>
-        public override PrimeSelectionType SelectionType => PrimeSelectionType.CostCentreData;
+        public override PrimeSelectionType SelectionType => PrimeSelectionType.CostCentre;
 
         /// <summary>
         /// Gets the primary key value of a CostCentreData object

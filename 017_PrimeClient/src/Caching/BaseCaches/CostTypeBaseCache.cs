@@ -25,7 +25,7 @@ namespace Prime.Client.Caching.BaseCaches
         /// <summary>
         /// The PrimeSelectionType of CostTypeData
         /// </summary>
-        public override PrimeSelectionType SelectionType => PrimeSelectionType.CostTypeData;
+        public override PrimeSelectionType SelectionType => PrimeSelectionType.CostType;
 
         /// <summary>
         /// Gets the primary key value of a CostTypeData object

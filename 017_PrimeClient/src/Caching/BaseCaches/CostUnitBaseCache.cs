@@ -25,7 +25,7 @@ namespace Prime.Client.Caching.BaseCaches
         /// <summary>
         /// The PrimeSelectionType of CostUnitData
         /// </summary>
-        public override PrimeSelectionType SelectionType => PrimeSelectionType.CostUnitData;
+        public override PrimeSelectionType SelectionType => PrimeSelectionType.CostUnit;
 
         /// <summary>
         /// Gets the primary key value of a CostUnitData object

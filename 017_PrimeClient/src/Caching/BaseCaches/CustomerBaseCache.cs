@@ -26,7 +26,7 @@ namespace Prime.Client.Caching.BaseCaches
         /// <summary>
         /// The PrimeSelectionType of CustomerData
         /// </summary>
-        public override PrimeSelectionType SelectionType => PrimeSelectionType.CustomerData;
+        public override PrimeSelectionType SelectionType => PrimeSelectionType.Customer;
 
         /// <summary>
         /// Gets the primary key value of a CustomerData object

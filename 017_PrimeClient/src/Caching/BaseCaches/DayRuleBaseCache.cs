@@ -23,7 +23,7 @@ namespace Prime.Client.Caching.BaseCaches
         /// <summary>
         /// The PrimeSelectionType of DayRuleData
         /// </summary>
-        public override PrimeSelectionType SelectionType => PrimeSelectionType.DayRuleData;
+        public override PrimeSelectionType SelectionType => PrimeSelectionType.DayRule;
 
         /// <summary>
         /// Gets the primary key value of a DayRuleData object

@@ -9,7 +9,7 @@ namespace Prime.Client.Caching.BaseCaches {
     /// Cache of remaining holidays per employee and year, indexed by employee and by year.
     /// </summary>
     public class EmployeeRestHolidaysBaseCache : CacheBase2<string, int, int, EmployeeRestHolidaysData> {
-        public override Prime.Common.PrimeSelectionType SelectionType { get { return Prime.Common.PrimeSelectionType.EmployeeHolidayRestHours; } }
+        public override Prime.Common.PrimeSelectionType SelectionType { get { return Prime.Common.PrimeSelectionType.EmployeeRestHolidays; } }
 
         #region FirstIndexOnly
         /// <summary>

@@ -21,7 +21,7 @@ namespace Prime.Client.Caching.BaseCaches
 	{
 		public static readonly ExcelProjectReportTemplateBaseCache Instance = new ExcelProjectReportTemplateBaseCache();
 
-		public override Prime.Common.PrimeSelectionType SelectionType { get { return PrimeSelectionType.EXCELPROJECTREPORTTEMPLATE; } }
+		public override Prime.Common.PrimeSelectionType SelectionType { get { return PrimeSelectionType.ExcelProjectReportTemplate; } }
 
 		public override Guid GetKey(ExcelProjectReportTemplateData item)
 		{

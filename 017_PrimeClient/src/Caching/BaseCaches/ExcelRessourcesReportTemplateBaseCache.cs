@@ -21,7 +21,7 @@ namespace Prime.Client.Caching.BaseCaches
 	{
 		public static readonly ExcelRessourcesReportTemplateBaseCache Instance = new ExcelRessourcesReportTemplateBaseCache();
 
-		public override Prime.Common.PrimeSelectionType SelectionType { get { return PrimeSelectionType.EXCELRESSOURCESREPORTTEMPLATE; } }
+		public override Prime.Common.PrimeSelectionType SelectionType { get { return PrimeSelectionType.ExcelRessourcesReportTemplate; } }
 
 		public override Guid GetKey(ExcelRessourcesReportTemplateData item)
 		{

@@ -21,7 +21,7 @@ namespace Prime.Client.Caching.BaseCaches
 	{
 		public static readonly ExcelTimeRecordReportTemplateBaseCache Instance = new ExcelTimeRecordReportTemplateBaseCache();
 
-		public override Prime.Common.PrimeSelectionType SelectionType { get { return PrimeSelectionType.EXCELTIMERECORDREPORTTEMPLATE; } }
+		public override Prime.Common.PrimeSelectionType SelectionType { get { return PrimeSelectionType.ExcelTimeRecordReportTemplate; } }
 
 		public override Guid GetKey(ExcelTimeRecordReportTemplateData item)
 		{

@@ -21,7 +21,7 @@ namespace Prime.Client.Caching.BaseCaches
 	{
 		public static readonly ExcelTimeRecordSummaryEmployeeReportTemplateBaseCache Instance = new ExcelTimeRecordSummaryEmployeeReportTemplateBaseCache();
 
-		public override Prime.Common.PrimeSelectionType SelectionType { get { return PrimeSelectionType.EXCELTIMERECORDSUMMARYEMPLOYEEREPORTTEMPLATE; } }
+		public override Prime.Common.PrimeSelectionType SelectionType { get { return PrimeSelectionType.ExcelTimeRecordSummaryEmployeeReportTemplate; } }
 
 		public override Guid GetKey(ExcelTimeRecordSummaryEmployeeReportTemplateData item)
 		{

@@ -21,7 +21,7 @@ namespace Prime.Client.Caching.BaseCaches
 	{
 		public static readonly ExcelTimeRecordSummaryMonthReportTemplateBaseCache Instance = new ExcelTimeRecordSummaryMonthReportTemplateBaseCache();
 
-		public override Prime.Common.PrimeSelectionType SelectionType { get { return PrimeSelectionType.EXCELTIMERECORDSUMMARYMONTHREPORTTEMPLATE; } }
+		public override Prime.Common.PrimeSelectionType SelectionType { get { return PrimeSelectionType.ExcelTimeRecordSummaryMonthReportTemplate; } }
 
 		public override Guid GetKey(ExcelTimeRecordSummaryMonthReportTemplateData item)
 		{

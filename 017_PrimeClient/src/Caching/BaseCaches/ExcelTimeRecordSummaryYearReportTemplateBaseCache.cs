@@ -21,7 +21,7 @@ namespace Prime.Client.Caching.BaseCaches
 	{
 		public static readonly ExcelTimeRecordSummaryYearReportTemplateBaseCache Instance = new ExcelTimeRecordSummaryYearReportTemplateBaseCache();
 
-		public override Prime.Common.PrimeSelectionType SelectionType { get { return PrimeSelectionType.EXCELTIMERECORDSUMMARYYEARREPORTTEMPLATE; } }
+		public override Prime.Common.PrimeSelectionType SelectionType { get { return PrimeSelectionType.ExcelTimeRecordSummaryYearReportTemplate; } }
 
 		public override Guid GetKey(ExcelTimeRecordSummaryYearReportTemplateData item)
 		{

@@ -19,7 +19,7 @@ namespace Prime.Client.Caching.BaseCaches
 	{
 		public static readonly FederalStateBaseCache Instance = new FederalStateBaseCache();
 
-		public override Prime.Common.PrimeSelectionType SelectionType { get { return PrimeSelectionType.FEDERALSTATE; } }
+		public override Prime.Common.PrimeSelectionType SelectionType { get { return PrimeSelectionType.FederalState; } }
 
 		public override int GetKey(FederalStateData item)
 		{

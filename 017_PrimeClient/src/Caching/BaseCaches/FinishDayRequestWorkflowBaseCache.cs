@@ -20,7 +20,7 @@ namespace Prime.Client.Caching.BaseCaches
 	{
 		public static readonly FinishDayRequestWorkflowBaseCache Instance = new FinishDayRequestWorkflowBaseCache();
 
-		public override Prime.Common.PrimeSelectionType SelectionType { get { return PrimeSelectionType.FINISHDAYREQUESTWORKFLOW; } }
+		public override Prime.Common.PrimeSelectionType SelectionType { get { return PrimeSelectionType.FinishDayRequestWorkflow; } }
 
 		public override int GetKey(FinishDayRequestWorkflowData item)
 		{

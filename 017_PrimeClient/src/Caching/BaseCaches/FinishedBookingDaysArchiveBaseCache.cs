@@ -21,7 +21,7 @@ namespace Prime.Client.Caching.BaseCaches
 	{
 		public static readonly FinishedBookingDaysArchiveBaseCache Instance = new FinishedBookingDaysArchiveBaseCache();
 
-		public override Prime.Common.PrimeSelectionType SelectionType { get { return PrimeSelectionType.FINISHEDBOOKINGDAYSARCHIVE; } }
+		public override Prime.Common.PrimeSelectionType SelectionType { get { return PrimeSelectionType.FinishedBookingDaysArchive; } }
 
 		public override string GetKey(FinishedBookingDaysArchiveData item)
 		{

@@ -21,7 +21,7 @@ namespace Prime.Client.Caching.BaseCaches
 	{
 		public static readonly FinishedBookingDaysBaseCache Instance = new FinishedBookingDaysBaseCache();
 
-		public override Prime.Common.PrimeSelectionType SelectionType { get { return PrimeSelectionType.FINISHEDBOOKINGDAYS; } }
+		public override Prime.Common.PrimeSelectionType SelectionType { get { return PrimeSelectionType.FinishedBookingDays; } }
 
 		public override string GetKey(FinishedBookingDaysData item)
 		{

@@ -21,7 +21,7 @@ namespace Prime.Client.Caching.BaseCaches
 	{
 		public static readonly GasDayStatsBaseCache Instance = new GasDayStatsBaseCache();
 
-		public override Prime.Common.PrimeSelectionType SelectionType { get { return PrimeSelectionType.GASDAYSTATS; } }
+		public override Prime.Common.PrimeSelectionType SelectionType { get { return PrimeSelectionType.GasDayStats; } }
 
 		public override Guid GetKey(GasDayStatsData item)
 		{

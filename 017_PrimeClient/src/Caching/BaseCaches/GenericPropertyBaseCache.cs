@@ -15,7 +15,7 @@ namespace Prime.Client.Caching.BaseCaches
 	{
 		public static readonly GenericPropertyBaseCache Instance = new GenericPropertyBaseCache();
 
-		public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.GENERICPROPERTY; } }
+		public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.GenericProperty; } }
 
 		public override int GetKey(GenericPropertyData item)
 		{

@@ -15,7 +15,7 @@ namespace Prime.Client.Caching.BaseCaches
 	{
 		public static readonly GenericPropertyCategoryBaseCache Instance = new GenericPropertyCategoryBaseCache();
 
-		public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.GENERICPROPERTYCATEGORY; } }
+		public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.GenericPropertyCategory; } }
 
 		public override int GetKey(GenericPropertyCategoryData item)
 		{

@@ -15,7 +15,7 @@ namespace Prime.Client.Caching.BaseCaches
 	{
 		public static readonly GenericPropertyListBaseCache Instance = new GenericPropertyListBaseCache();
 
-		public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.GENERICPROPERTYLIST; } }
+		public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.GenericPropertyList; } }
 
 		public override int GetKey(GenericPropertyListData item)
 		{

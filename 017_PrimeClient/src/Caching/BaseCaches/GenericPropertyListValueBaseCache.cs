@@ -17,7 +17,7 @@ namespace Prime.Client.Caching.BaseCaches
 	{
 		public static readonly GenericPropertyListValueBaseCache Instance = new GenericPropertyListValueBaseCache();
 
-		public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.GENERICPROPERTYLISTVALUE; } }
+		public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.GenericPropertyListValue; } }
 
 		public override string GetKey(GenericPropertyListValueData item)
 		{

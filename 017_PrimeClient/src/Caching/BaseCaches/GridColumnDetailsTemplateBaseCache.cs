@@ -16,7 +16,7 @@ namespace Prime.Client.Caching.BaseCaches
 	{
 		public static readonly GridColumnDetailsTemplateBaseCache Instance = new GridColumnDetailsTemplateBaseCache();
 
-		public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.GRIDCOLUMNDETAILSTEMPLATE; } }
+		public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.GridColumnDetailsTemplate; } }
 
 		public override Guid GetKey(GridColumnDetailsTemplateData item)
 		{

@@ -17,7 +17,7 @@ namespace Prime.Client.Caching.BaseCaches
 	{
 		public static readonly GridTemplateBaseCache Instance = new GridTemplateBaseCache();
 
-		public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.GRIDTEMPLATE; } }
+		public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.GridTemplate; } }
 
 		public override Guid GetKey(GridTemplateData item)
 		{

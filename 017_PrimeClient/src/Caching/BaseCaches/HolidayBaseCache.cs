@@ -17,7 +17,7 @@ namespace Prime.Client.Caching.BaseCaches
 	{
 		public static readonly HolidayBaseCache Instance = new HolidayBaseCache();
 
-		public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.HOLIDAY; } }
+		public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.Holiday; } }
 
 		public override string GetKey(HolidayData item)
 		{

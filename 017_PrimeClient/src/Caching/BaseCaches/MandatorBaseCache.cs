@@ -16,7 +16,7 @@ namespace Prime.Client.Caching.BaseCaches
 	{
 		public static readonly MandatorBaseCache Instance = new MandatorBaseCache();
 
-		public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.MANDATOR; } }
+		public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.Mandator; } }
 
 		public override Guid GetKey(MandatorData item)
 		{

@@ -16,7 +16,7 @@ namespace Prime.Client.Caching.BaseCaches
 	{
 		public static readonly NavisionPositionBaseCache Instance = new NavisionPositionBaseCache();
 
-		public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.NAVISIONPOSITION; } }
+		public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.NavisionPosition; } }
 
 		public override Guid GetKey(NavisionPositionData item)
 		{

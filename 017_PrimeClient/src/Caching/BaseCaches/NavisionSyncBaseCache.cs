@@ -16,7 +16,7 @@ namespace Prime.Client.Caching.BaseCaches
 	{
 		public static readonly NavisionSyncBaseCache Instance = new NavisionSyncBaseCache();
 
-		public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.NAVISIONSYNC; } }
+		public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.NavisionSync; } }
 
 		public override Guid GetKey(NavisionSyncData item)
 		{

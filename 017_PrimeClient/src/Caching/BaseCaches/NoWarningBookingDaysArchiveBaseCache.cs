@@ -17,7 +17,7 @@ namespace Prime.Client.Caching.BaseCaches
 	{
 		public static readonly NoWarningBookingDaysArchiveBaseCache Instance = new NoWarningBookingDaysArchiveBaseCache();
 
-		public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.NOWARNINGBOOKINGDAYSARCHIVE; } }
+		public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.NoWarningBookingDaysArchive; } }
 
 		public override string GetKey(NoWarningBookingDaysArchiveData item)
 		{

@@ -17,7 +17,7 @@ namespace Prime.Client.Caching.BaseCaches
 	{
 		public static readonly NoWarningBookingDaysBaseCache Instance = new NoWarningBookingDaysBaseCache();
 
-		public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.NOWARNINGBOOKINGDAYS; } }
+		public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.NoWarningBookingDays; } }
 
 		public override string GetKey(NoWarningBookingDaysData item)
 		{

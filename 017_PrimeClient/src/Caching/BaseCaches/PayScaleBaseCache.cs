@@ -15,7 +15,7 @@ namespace Prime.Client.Caching.BaseCaches
 	{
 		public static readonly PayScaleBaseCache Instance = new PayScaleBaseCache();
 
-		public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.PAYSCALE; } }
+		public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.PayScale; } }
 
 		public override int GetKey(PayScaleData item)
 		{

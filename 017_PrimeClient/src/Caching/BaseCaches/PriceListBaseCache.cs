@@ -25,7 +25,7 @@ namespace Prime.Client.Caching.BaseCaches
 
 		public override PrimeSelectionType SelectionType
 		{
-			get { return PrimeSelectionType.PriceListGuid; }
+			get { return PrimeSelectionType.PriceList; }
 		}
 
 		public override Guid GetKey(PriceListData item)

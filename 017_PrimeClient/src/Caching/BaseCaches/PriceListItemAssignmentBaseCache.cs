@@ -26,7 +26,7 @@ namespace Prime.Client.Caching.BaseCaches
 
 		public override PrimeSelectionType SelectionType
 		{
-			get { return PrimeSelectionType.PriceListItemAssignmentGuidString; }
+			get { return PrimeSelectionType.PriceListItemAssignment; }
 		}
 
 		/// <summary>

@@ -25,7 +25,7 @@ namespace Prime.Client.Caching.BaseCaches
 
 		public override PrimeSelectionType SelectionType
 		{
-			get { return PrimeSelectionType.PriceListItemGuid; }
+			get { return PrimeSelectionType.PriceListItem; }
 		}
 
 		public override Guid GetKey(PriceListItemData item)

@@ -26,7 +26,7 @@ namespace Prime.Client.Caching.BaseCaches
 
 		public override PrimeSelectionType SelectionType
 		{
-			get { return PrimeSelectionType.PrimaveraActivityGuid; }
+			get { return PrimeSelectionType.PrimaveraActivity; }
 		}
 
 		public override Guid GetKey(PrimaveraActivityData item)

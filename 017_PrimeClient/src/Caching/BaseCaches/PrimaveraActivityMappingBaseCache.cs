@@ -26,7 +26,7 @@ namespace Prime.Client.Caching.BaseCaches
 
 		public override PrimeSelectionType SelectionType
 		{
-			get { return PrimeSelectionType.PrimaveraActivityMappingPrimaveraActivityId; }
+			get { return PrimeSelectionType.PrimaveraActivityMapping; }
 		}
 
 		/// <summary>

@@ -25,7 +25,7 @@ namespace Prime.Client.Caching.BaseCaches
 
 		public override PrimeSelectionType SelectionType
 		{
-			get { return PrimeSelectionType.PrimaveraActivityPeriodActualGuid; }
+			get { return PrimeSelectionType.PrimaveraActivityPeriodActual; }
 		}
 
 		public override Guid GetKey(PrimaveraActivityPeriodActualData item)

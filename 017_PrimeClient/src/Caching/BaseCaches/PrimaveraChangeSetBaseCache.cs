@@ -25,7 +25,7 @@ namespace Prime.Client.Caching.BaseCaches
 
 		public override PrimeSelectionType SelectionType
 		{
-			get { return PrimeSelectionType.PrimaveraChangeSetGuid; }
+			get { return PrimeSelectionType.PrimaveraChangeSet; }
 		}
 
 		public override Guid GetKey(PrimaveraChangeSetData item)

@@ -26,7 +26,7 @@ namespace Prime.Client.Caching.BaseCaches
 
 		public override PrimeSelectionType SelectionType
 		{
-			get { return PrimeSelectionType.PrimaveraFinancialPeriodGuid; }
+			get { return PrimeSelectionType.PrimaveraFinancialPeriod; }
 		}
 
 		public override Guid GetKey(PrimaveraFinancialPeriodData item)

@@ -25,7 +25,7 @@ namespace Prime.Client.Caching.BaseCaches
 
 		public override PrimeSelectionType SelectionType
 		{
-			get { return PrimeSelectionType.PrimaveraProjectGuid; }
+			get { return PrimeSelectionType.PrimaveraProject; }
 		}
 
 		public override Guid GetKey(PrimaveraProjectData item)

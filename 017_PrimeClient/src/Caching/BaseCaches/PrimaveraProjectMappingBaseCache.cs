@@ -25,7 +25,7 @@ namespace Prime.Client.Caching.BaseCaches
 
 		public override PrimeSelectionType SelectionType
 		{
-			get { return PrimeSelectionType.PrimaveraProjectMappingPrimaveraId; }
+			get { return PrimeSelectionType.PrimaveraProjectMapping; }
 		}
 
 		/// <summary>

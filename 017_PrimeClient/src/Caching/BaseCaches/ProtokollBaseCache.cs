@@ -26,7 +26,7 @@ namespace Prime.Client.Caching.BaseCaches
         {
             get
             {
-                return PrimeSelectionType.PROTOKOLL;
+                return PrimeSelectionType.Protokoll;
             }
         }
 

@@ -25,7 +25,7 @@ namespace Prime.Client.Caching.BaseCaches
         {
             get
             {
-                return PrimeSelectionType.REDMINETIMEENTRY;
+                return PrimeSelectionType.RedMineTimeEntry;
             }
         }
 

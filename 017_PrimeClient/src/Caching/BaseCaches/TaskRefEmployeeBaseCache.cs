@@ -42,7 +42,7 @@ namespace Prime.Client.Caching.BaseCaches
 		/// </summary>
 		public override PrimeSelectionType SelectionType
 		{
-			get { return PrimeSelectionType.TASKREF_EMPLOYEE; }
+			get { return PrimeSelectionType.TaskRefEmployee; }
 		}
 
 		/// <summary>
@@ -89,9 +89,8 @@ namespace Prime.Client.Caching.BaseCaches
 		/// <param name="key">The key of the items to return.</param>
 		protected override List<TaskRefEmployeeData> Load1(Guid key)
 		{
-			// The 'as' cast gives null when the service returns anything other than a List of this
-			// type.
-			return WebServiceCache.TaskRefEmployeeService.GetByTaskGuid(key) as List<TaskRefEmployeeData>;
+			// A null reply from the service gives null.
+			return WebServiceCache.TaskRefEmployeeService.GetByTaskGuid(key)?.GetData();
 		}
 		/// <summary>
 		/// Deletes all cached items that has the given variant as key.
@@ -116,7 +115,7 @@ namespace Prime.Client.Caching.BaseCaches
 		protected override List<TaskRefEmployeeData> Load2(Int32 key)
 		{
 			// Same 'as' cast as Load1: a reply of another list type comes back as null.
-			return WebServiceCache.TaskRefEmployeeService.GetByEmployeeId(key) as List<TaskRefEmployeeData>;
+			return WebServiceCache.TaskRefEmployeeService.GetByEmployeeId(key)?.GetData();
 		}
 		/// <summary>
 		/// Deletes all cached items that has the given variant as key.
@@ -137,7 +136,7 @@ namespace Prime.Client.Caching.BaseCaches
 		/// <returns>Returns a list with all the data, in row order.</returns>
 		protected override List<TaskRefEmployeeData> LoadAll()
 		{
-			return WebServiceCache.TaskRefEmployeeService.GetAll() as List<TaskRefEmployeeData>;
+			return WebServiceCache.TaskRefEmployeeService.GetAll()?.GetData();
 		}
 	}
 }

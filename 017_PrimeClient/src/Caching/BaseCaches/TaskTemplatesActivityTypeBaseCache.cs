@@ -43,7 +43,7 @@ namespace Prime.Client.Caching.BaseCaches
 		/// </summary>
 		public override PrimeSelectionType SelectionType
 		{
-			get { return PrimeSelectionType.TASKTEMPLATES_ACTIVITYTYPE; }
+			get { return PrimeSelectionType.TaskTemplatesActivityType; }
 		}
 
 		/// <summary>
@@ -93,7 +93,7 @@ namespace Prime.Client.Caching.BaseCaches
 		protected override List<TaskTemplatesActivityTypeData> Load1(Guid key)
 		{
 			// Returns null if the service reply is not a List of this data type.
-			return WebServiceCache.TaskTemplatesActivityTypeService.GetByTemplateGuid(key) as List<TaskTemplatesActivityTypeData>;
+			return WebServiceCache.TaskTemplatesActivityTypeService.GetByTemplateGuid(key)?.GetData();
 		}
 		/// <summary>
 		/// Deletes all cached items that has the given variant as key.
@@ -117,7 +117,7 @@ namespace Prime.Client.Caching.BaseCaches
 		/// <param name="key">The key of the items to return.</param>
 		protected override List<TaskTemplatesActivityTypeData> Load2(Guid key)
 		{
-			return WebServiceCache.TaskTemplatesActivityTypeService.GetByTaskGuid(key) as List<TaskTemplatesActivityTypeData>;
+			return WebServiceCache.TaskTemplatesActivityTypeService.GetByTaskGuid(key)?.GetData();
 		}
 		/// <summary>
 		/// Deletes all cached items that has the given variant as key.
@@ -139,7 +139,7 @@ namespace Prime.Client.Caching.BaseCaches
 		/// <param name="key">The key of the items to return.</param>
 		protected override List<TaskTemplatesActivityTypeData> Load3(Guid key)
 		{
-			return WebServiceCache.TaskTemplatesActivityTypeService.GetByActivityTypeGuid(key) as List<TaskTemplatesActivityTypeData>;
+			return WebServiceCache.TaskTemplatesActivityTypeService.GetByActivityTypeGuid(key)?.GetData();
 		}
 		/// <summary>
 		/// Deletes all cached items that has the given variant as key.
@@ -161,7 +161,7 @@ namespace Prime.Client.Caching.BaseCaches
 		/// <returns>Returns a list with all the data, in row order.</returns>
 		protected override List<TaskTemplatesActivityTypeData> LoadAll()
 		{
-			return WebServiceCache.TaskTemplatesActivityTypeService.GetAll() as List<TaskTemplatesActivityTypeData>;
+			return WebServiceCache.TaskTemplatesActivityTypeService.GetAll()?.GetData();
 		}
 	}
 }

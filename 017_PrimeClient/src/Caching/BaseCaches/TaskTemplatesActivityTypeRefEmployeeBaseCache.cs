@@ -44,7 +44,7 @@ namespace Prime.Client.Caching.BaseCaches
 		/// </summary>
 		public override PrimeSelectionType SelectionType
 		{
-			get { return PrimeSelectionType.TASKTEMPLATES_ACTIVITYTYPE_REF_EMPLOYEE; }
+			get { return PrimeSelectionType.TaskTemplatesActivityTypeRefEmployee; }
 		}
 
 		/// <summary>
@@ -97,8 +97,8 @@ namespace Prime.Client.Caching.BaseCaches
 		/// <param name="key">The key of the items to return.</param>
 		protected override List<TaskTemplatesActivityTypeRefEmployeeData> Load1(Guid key)
 		{
-			// The 'as' cast yields null when the reply is not a List of this type.
-			return WebServiceCache.TaskTemplatesActivityTypeRefEmployeeService.GetByTemplateGuid(key) as List<TaskTemplatesActivityTypeRefEmployeeData>;
+			// A null reply from the service gives null.
+			return WebServiceCache.TaskTemplatesActivityTypeRefEmployeeService.GetByTemplateGuid(key)?.GetData();
 		}
 		/// <summary>
 		/// Deletes all cached items that has the given variant as key.
@@ -120,7 +120,7 @@ namespace Prime.Client.Caching.BaseCaches
 		/// <param name="key">The key of the items to return.</param>
 		protected override List<TaskTemplatesActivityTypeRefEmployeeData> Load2(Guid key)
 		{
-			return WebServiceCache.TaskTemplatesActivityTypeRefEmployeeService.GetByTaskGuid(key) as List<TaskTemplatesActivityTypeRefEmployeeData>;
+			return WebServiceCache.TaskTemplatesActivityTypeRefEmployeeService.GetByTaskGuid(key)?.GetData();
 		}
 		/// <summary>
 		/// Deletes all cached items that has the given variant as key.
@@ -141,7 +141,7 @@ namespace Prime.Client.Caching.BaseCaches
 		/// <param name="key">The key of the items to return.</param>
 		protected override List<TaskTemplatesActivityTypeRefEmployeeData> Load3(Int32 key)
 		{
-			return WebServiceCache.TaskTemplatesActivityTypeRefEmployeeService.GetByEmployeeId(key) as List<TaskTemplatesActivityTypeRefEmployeeData>;
+			return WebServiceCache.TaskTemplatesActivityTypeRefEmployeeService.GetByEmployeeId(key)?.GetData();
 		}
 		/// <summary>
 		/// Deletes all cached items that has the given variant as key.
@@ -163,7 +163,7 @@ namespace Prime.Client.Caching.BaseCaches
 		/// <param name="key">The key of the items to return.</param>
 		protected override List<TaskTemplatesActivityTypeRefEmployeeData> Load4(Guid key)
 		{
-			return WebServiceCache.TaskTemplatesActivityTypeRefEmployeeService.GetByActivityTypeGuid(key) as List<TaskTemplatesActivityTypeRefEmployeeData>;
+			return WebServiceCache.TaskTemplatesActivityTypeRefEmployeeService.GetByActivityTypeGuid(key)?.GetData();
 		}
 		/// <summary>
 		/// Deletes all cached items that has the given variant as key.
@@ -185,7 +185,7 @@ namespace Prime.Client.Caching.BaseCaches
 		/// <returns>Returns a list with all the data, in row order.</returns>
 		protected override List<TaskTemplatesActivityTypeRefEmployeeData> LoadAll()
 		{
-			return WebServiceCache.TaskTemplatesActivityTypeRefEmployeeService.GetAll() as List<TaskTemplatesActivityTypeRefEmployeeData>;
+			return WebServiceCache.TaskTemplatesActivityTypeRefEmployeeService.GetAll()?.GetData();
 		}
 	}
 }

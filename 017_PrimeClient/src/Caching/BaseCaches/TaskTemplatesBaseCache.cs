@@ -41,7 +41,7 @@ namespace Prime.Client.Caching.BaseCaches
 		/// </summary>
 		public override PrimeSelectionType SelectionType
 		{
-			get { return PrimeSelectionType.TASKTEMPLATES; }
+			get { return PrimeSelectionType.TaskTemplates; }
 		}
 
 		/// <summary>
@@ -80,7 +80,7 @@ namespace Prime.Client.Caching.BaseCaches
 		/// <param name="key">The key of the items to return.</param>
 		protected override List<TaskTemplatesData> Load1(Int32 key)
 		{
-			return WebServiceCache.TaskTemplatesService.GetByEmployeeId(key) as List<TaskTemplatesData>;
+			return WebServiceCache.TaskTemplatesService.GetByEmployeeId(key)?.GetData();
 		}
 		/// <summary>
 		/// Deletes all cached items that has the given variant as key.
@@ -114,7 +114,7 @@ namespace Prime.Client.Caching.BaseCaches
 		/// <returns>Returns a list with all the data, in row order.</returns>
 		protected override List<TaskTemplatesData> LoadAll()
 		{
-			return WebServiceCache.TaskTemplatesService.GetAll() as List<TaskTemplatesData>;
+			return WebServiceCache.TaskTemplatesService.GetAll()?.GetData();
 		}
 	}
 }

@@ -43,7 +43,7 @@ namespace Prime.Client.Caching.BaseCaches
 		/// </summary>
 		public override PrimeSelectionType SelectionType
 		{
-			get { return PrimeSelectionType.TASKTEMPLATES_EMPLOYEES; }
+			get { return PrimeSelectionType.TaskTemplatesEmployees; }
 		}
 
 		/// <summary>
@@ -91,8 +91,8 @@ namespace Prime.Client.Caching.BaseCaches
 		/// <param name="key">The key of the items to return.</param>
 		protected override List<TaskTemplatesEmployeesData> Load1(Guid key)
 		{
-			// The 'as' cast gives null when the reply is not a List of this type.
-			return WebServiceCache.TaskTemplatesEmployeesService.GetByTemplateGuid(key) as List<TaskTemplatesEmployeesData>;
+			// A null reply from the service gives null.
+			return WebServiceCache.TaskTemplatesEmployeesService.GetByTemplateGuid(key)?.GetData();
 		}
 		/// <summary>
 		/// Deletes all cached items that has the given variant as key.
@@ -114,7 +114,7 @@ namespace Prime.Client.Caching.BaseCaches
 		/// <param name="key">The key of the items to return.</param>
 		protected override List<TaskTemplatesEmployeesData> Load2(Guid key)
 		{
-			return WebServiceCache.TaskTemplatesEmployeesService.GetByTaskGuid(key) as List<TaskTemplatesEmployeesData>;
+			return WebServiceCache.TaskTemplatesEmployeesService.GetByTaskGuid(key)?.GetData();
 		}
 		/// <summary>
 		/// Deletes all cached items that has the given variant as key.
@@ -136,7 +136,7 @@ namespace Prime.Client.Caching.BaseCaches
 		/// <param name="key">The key of the items to return.</param>
 		protected override List<TaskTemplatesEmployeesData> Load3(Int32 key)
 		{
-			return WebServiceCache.TaskTemplatesEmployeesService.GetByEmployeeId(key) as List<TaskTemplatesEmployeesData>;
+			return WebServiceCache.TaskTemplatesEmployeesService.GetByEmployeeId(key)?.GetData();
 		}
 		/// <summary>
 		/// Deletes all cached items that has the given variant as key.
@@ -158,7 +158,7 @@ namespace Prime.Client.Caching.BaseCaches
 		/// <returns>Returns a list with all the data, in row order.</returns>
 		protected override List<TaskTemplatesEmployeesData> LoadAll()
 		{
-			return WebServiceCache.TaskTemplatesEmployeesService.GetAll() as List<TaskTemplatesEmployeesData>;
+			return WebServiceCache.TaskTemplatesEmployeesService.GetAll()?.GetData();
 		}
 	}
 }

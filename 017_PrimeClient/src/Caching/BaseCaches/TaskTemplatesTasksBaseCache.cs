@@ -42,7 +42,7 @@ namespace Prime.Client.Caching.BaseCaches
 		/// </summary>
 		public override PrimeSelectionType SelectionType
 		{
-			get { return PrimeSelectionType.TASKTEMPLATES_TASKS; }
+			get { return PrimeSelectionType.TaskTemplatesTasks; }
 		}
 
 		/// <summary>
@@ -84,7 +84,7 @@ namespace Prime.Client.Caching.BaseCaches
 		/// <param name="key">The key of the items to return.</param>
 		protected override List<TaskTemplatesTasksData> Load1(Guid key)
 		{
-			return WebServiceCache.TaskTemplatesTasksService.GetByTemplateGuid(key) as List<TaskTemplatesTasksData>;
+			return WebServiceCache.TaskTemplatesTasksService.GetByTemplateGuid(key)?.GetData();
 		}
 		/// <summary>
 		/// Deletes all cached items that has the given variant as key.
@@ -106,7 +106,7 @@ namespace Prime.Client.Caching.BaseCaches
 		protected override List<TaskTemplatesTasksData> Load2(Guid key)
 		{
 			// Also used for the Guid.Empty group of tasks without a parent.
-			return WebServiceCache.TaskTemplatesTasksService.GetByParentGuid(key) as List<TaskTemplatesTasksData>;
+			return WebServiceCache.TaskTemplatesTasksService.GetByParentGuid(key)?.GetData();
 		}
 		/// <summary>
 		/// Deletes all cached items that has the given variant as key.
@@ -140,7 +140,7 @@ namespace Prime.Client.Caching.BaseCaches
 		/// <returns>Returns a list with all the data, in row order.</returns>
 		protected override List<TaskTemplatesTasksData> LoadAll()
 		{
-			return WebServiceCache.TaskTemplatesTasksService.GetAll() as List<TaskTemplatesTasksData>;
+			return WebServiceCache.TaskTemplatesTasksService.GetAll()?.GetData();
 		}
 	}
 }

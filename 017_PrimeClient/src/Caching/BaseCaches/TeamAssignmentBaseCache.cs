@@ -42,7 +42,7 @@ namespace Prime.Client.Caching.BaseCaches
 		/// </summary>
 		public override PrimeSelectionType SelectionType
 		{
-			get { return PrimeSelectionType.TEAM_ASSIGNMENT; }
+			get { return PrimeSelectionType.TeamAssignment; }
 		}
 
 		/// <summary>
@@ -86,7 +86,7 @@ namespace Prime.Client.Caching.BaseCaches
 		/// <param name="key">The key of the items to return.</param>
 		protected override List<TeamAssignmentData> Load1(Guid key)
 		{
-			return WebServiceCache.TeamAssignmentService.GetByTemplateId(key) as List<TeamAssignmentData>;
+			return WebServiceCache.TeamAssignmentService.GetByTemplateId(key)?.GetData();
 		}
 		/// <summary>
 		/// Deletes all cached items that has the given variant as key.
@@ -108,7 +108,7 @@ namespace Prime.Client.Caching.BaseCaches
 		/// <param name="key">The key of the items to return.</param>
 		protected override List<TeamAssignmentData> Load2(Int32 key)
 		{
-			return WebServiceCache.TeamAssignmentService.GetByEmployeeId(key) as List<TeamAssignmentData>;
+			return WebServiceCache.TeamAssignmentService.GetByEmployeeId(key)?.GetData();
 		}
 		/// <summary>
 		/// Deletes all cached items that has the given variant as key.
@@ -130,7 +130,7 @@ namespace Prime.Client.Caching.BaseCaches
 		/// <returns>Returns a list with all the data, in row order.</returns>
 		protected override List<TeamAssignmentData> LoadAll()
 		{
-			return WebServiceCache.TeamAssignmentService.GetAll() as List<TeamAssignmentData>;
+			return WebServiceCache.TeamAssignmentService.GetAll()?.GetData();
 		}
 	}
 }

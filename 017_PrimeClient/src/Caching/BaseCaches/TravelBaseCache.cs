@@ -18,7 +18,7 @@ namespace Prime.Client.Caching.BaseCaches
   public class TravelBaseCache : CacheBase5<Guid, int, int, int, int, Guid, TravelData>
   {
     public static readonly TravelBaseCache Instance = new TravelBaseCache ();
-    public override PrimeSelectionType SelectionType => PrimeSelectionType.TRAVEL;
+    public override PrimeSelectionType SelectionType => PrimeSelectionType.Travel;
     
     public override Guid GetKey ( TravelData item)
     {

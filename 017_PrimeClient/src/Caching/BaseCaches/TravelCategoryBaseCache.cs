@@ -16,7 +16,7 @@ namespace Prime.Client.Caching.BaseCaches
   public class TravelCategoryBaseCache : CacheBase <int, TravelCategoryData>
   {
     public static readonly TravelCategoryBaseCache Instance = new TravelCategoryBaseCache ();
-    public override PrimeSelectionType SelectionType =>  PrimeSelectionType.TRAVEL_CATEGORY;
+    public override PrimeSelectionType SelectionType =>  PrimeSelectionType.TravelCategory;
 
     public override int GetKey ( TravelCategoryData item)
     {

@@ -18,7 +18,7 @@ namespace Prime.Client.Caching.BaseCaches
   public class TravelConfirmersBaseCache : CacheBase2<string, int, int, TravelConfirmersData>
   {
     public static readonly TravelConfirmersBaseCache Instance = new TravelConfirmersBaseCache ();
-    public override PrimeSelectionType SelectionType => PrimeSelectionType.TRAVEL_CONFIRMERS;
+    public override PrimeSelectionType SelectionType => PrimeSelectionType.TravelConfirmers;
     
     public override string GetKey ( TravelConfirmersData item)
     {

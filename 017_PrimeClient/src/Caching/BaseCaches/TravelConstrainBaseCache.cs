@@ -16,7 +16,7 @@ namespace Prime.Client.Caching.BaseCaches
   public class TravelConstrainBaseCache : CacheBase1<int, int, TravelConstrainData>
   {
     public static readonly TravelConstrainBaseCache Instance = new TravelConstrainBaseCache ();
-    public override PrimeSelectionType SelectionType => PrimeSelectionType.TRAVEL_CONSTRAIN;
+    public override PrimeSelectionType SelectionType => PrimeSelectionType.TravelConstrain;
     
     public override int GetKey ( TravelConstrainData item)
     {

@@ -18,7 +18,7 @@ namespace Prime.Client.Caching.BaseCaches
   public class TravelCostBaseCache : CacheBase6<Guid, Guid, int, int, int, int, Guid, TravelCostData>
   {
     public static readonly TravelCostBaseCache Instance = new TravelCostBaseCache ();
-    public override PrimeSelectionType SelectionType => PrimeSelectionType.TRAVEL_COST;
+    public override PrimeSelectionType SelectionType => PrimeSelectionType.TravelCost;
     
     public override Guid GetKey ( TravelCostData item)
     {

@@ -16,7 +16,7 @@ namespace Prime.Client.Caching.BaseCaches
   public class TravelCountryBaseCache : CacheBase <int, TravelCountryData>
   {
     public static readonly TravelCountryBaseCache Instance = new TravelCountryBaseCache ();
-    public override PrimeSelectionType SelectionType => PrimeSelectionType.TRAVEL_COUNTRY;
+    public override PrimeSelectionType SelectionType => PrimeSelectionType.TravelCountry;
 
     public override int GetKey ( TravelCountryData item)
     {

@@ -18,7 +18,7 @@ namespace Prime.Client.Caching.BaseCaches
   public class TravelRegulatorsBaseCache : CacheBase2<string, int, int, TravelRegulatorsData>
   {
     public static readonly TravelRegulatorsBaseCache Instance = new TravelRegulatorsBaseCache ();
-    public override PrimeSelectionType SelectionType => PrimeSelectionType.TRAVEL_REGULATORS;
+    public override PrimeSelectionType SelectionType => PrimeSelectionType.TravelRegulators;
     
     public override string GetKey ( TravelRegulatorsData item)
     {

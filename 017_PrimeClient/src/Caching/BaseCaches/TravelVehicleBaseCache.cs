@@ -16,7 +16,7 @@ namespace Prime.Client.Caching.BaseCaches
   public class TravelVehicleBaseCache : CacheBase <int, TravelVehicleData>
   {
     public static readonly TravelVehicleBaseCache Instance = new TravelVehicleBaseCache ();
-    public override PrimeSelectionType SelectionType => PrimeSelectionType.TRAVEL_VEHICLE;
+    public override PrimeSelectionType SelectionType => PrimeSelectionType.TravelVehicle;
 
     public override int GetKey ( TravelVehicleData item)
     {

@@ -17,7 +17,7 @@ namespace Prime.Client.Caching.BaseCaches
   public class UnfinishedBookingDaysBaseCache : CacheBase2<string, int, DateTime, UnfinishedBookingDaysData>
   {
     public static readonly UnfinishedBookingDaysBaseCache Instance = new UnfinishedBookingDaysBaseCache ();
-    public override PrimeSelectionType SelectionType => PrimeSelectionType.UNFINISHED_BOOKING_DAYS;
+    public override PrimeSelectionType SelectionType => PrimeSelectionType.UnfinishedBookingDays;
     
     public override string GetKey ( UnfinishedBookingDaysData item)
     {

@@ -11,7 +11,7 @@ namespace Prime.Client.Caching.BaseCaches
     /// </summary>
     public class UserReferenceBaseCache : CacheBase<int, UserReferenceData>
     {
-        public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.UseKey; } }
+        public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.UserReference; } }
 
         public override int GetKey(UserReferenceData item)
         {

@@ -13,7 +13,7 @@ namespace Prime.Client.Caching.BaseCaches
     /// </summary>
     public class ValidBookingDaysBaseCache : CacheBase2<string, int, DateTime, ValidBookingDaysData>
     {
-        public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.UseEmployeeIdDay; } }
+        public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.ValidBookingDays; } }
 
         public static readonly ValidBookingDaysBaseCache Instance = new ValidBookingDaysBaseCache();
 

@@ -13,7 +13,7 @@ namespace Prime.Client.Caching.BaseCaches
     /// </summary>
     public class WebGridColumnTemplateBaseCache : CacheBase2<string, Guid, string, WebGridColumnTemplateData>
     {
-        public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.UseTemplateIdColumnKey; } }
+        public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.WebGridColumnTemplate; } }
 
         public static readonly WebGridColumnTemplateBaseCache Instance = new WebGridColumnTemplateBaseCache();
 

@@ -12,7 +12,7 @@ namespace Prime.Client.Caching.BaseCaches
     /// </summary>
     public class WebGridReportAbsencesTemplateBaseCache : CacheBase<Guid, WebGridReportAbsencesTemplateData>
     {
-        public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.UseTemplateId; } }
+        public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.WebGridReportAbsencesTemplate; } }
 
         public static readonly WebGridReportAbsencesTemplateBaseCache Instance = new WebGridReportAbsencesTemplateBaseCache();
 

@@ -12,7 +12,7 @@ namespace Prime.Client.Caching.BaseCaches
     /// </summary>
     public class WebGridReportMonthTemplateBaseCache : CacheBase<Guid, WebGridReportMonthTemplateData>
     {
-        public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.UseTemplateId; } }
+        public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.WebGridReportMonthTemplate; } }
 
         public static readonly WebGridReportMonthTemplateBaseCache Instance = new WebGridReportMonthTemplateBaseCache();
 

@@ -12,7 +12,7 @@ namespace Prime.Client.Caching.BaseCaches
     /// </summary>
     public class WebGridReportTreeTemplateBaseCache : CacheBase<Guid, WebGridReportTreeTemplateData>
     {
-        public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.UseTemplateId; } }
+        public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.WebGridReportTreeTemplate; } }
 
         public static readonly WebGridReportTreeTemplateBaseCache Instance = new WebGridReportTreeTemplateBaseCache();
 

@@ -12,7 +12,7 @@ namespace Prime.Client.Caching.BaseCaches
     /// </summary>
     public class WebGridReportWeekTemplateBaseCache : CacheBase<Guid, WebGridReportWeekTemplateData>
     {
-        public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.UseTemplateId; } }
+        public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.WebGridReportWeekTemplate; } }
 
         public static readonly WebGridReportWeekTemplateBaseCache Instance = new WebGridReportWeekTemplateBaseCache();
 

@@ -12,7 +12,7 @@ namespace Prime.Client.Caching.BaseCaches
     /// </summary>
     public class WebGridReportYearTemplateBaseCache : CacheBase<Guid, WebGridReportYearTemplateData>
     {
-        public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.UseTemplateId; } }
+        public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.WebGridReportYearTemplate; } }
 
         public static readonly WebGridReportYearTemplateBaseCache Instance = new WebGridReportYearTemplateBaseCache();
 

@@ -12,7 +12,7 @@ namespace Prime.Client.Caching.BaseCaches
     /// </summary>
     public class WebGridTemplateBaseCache : CacheBase<Guid, WebGridTemplateData>
     {
-        public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.UseTemplateId; } }
+        public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.WebGridTemplate; } }
 
         public static readonly WebGridTemplateBaseCache Instance = new WebGridTemplateBaseCache();
 

@@ -9,7 +9,7 @@ namespace Prime.Client.Caching.BaseCaches
 
     public class WebGridTodoTemplateBaseCache : CacheBase<Guid, WebGridTodoTemplateData>
     {
-        public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.UseTemplateId; } }
+        public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.WebGridTodoTemplate; } }
 
         public static readonly WebGridTodoTemplateBaseCache Instance = new WebGridTodoTemplateBaseCache();
 

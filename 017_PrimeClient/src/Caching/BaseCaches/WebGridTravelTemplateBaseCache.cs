@@ -12,7 +12,7 @@ namespace Prime.Client.Caching.BaseCaches
     /// </summary>
     public class WebGridTravelTemplateBaseCache : CacheBase<Guid, WebGridTravelTemplateData>
     {
-        public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.UseTemplateId; } }
+        public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.WebGridTravelTemplate; } }
 
         public static readonly WebGridTravelTemplateBaseCache Instance = new WebGridTravelTemplateBaseCache();
 

@@ -12,7 +12,7 @@ namespace Prime.Client.Caching.BaseCaches
     /// </summary>
     public class WebSettingsBaseCache : CacheBase1<Guid, int, WebSettingsData>
     {
-        public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.UseEmployeeId; } }
+        public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.WebSettings; } }
 
         public static readonly WebSettingsBaseCache Instance = new WebSettingsBaseCache();
 

@@ -12,7 +12,7 @@ namespace Prime.Client.Caching.BaseCaches
     /// </summary>
     public class WorkFreeDayBaseCache : CacheBase2<string, int, DateTime, WorkFreeDayData>
     {
-        public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.UseMitarbeiterIdDatum; } }
+        public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.WorkFreeDay; } }
 
         public static readonly WorkFreeDayBaseCache Instance = new WorkFreeDayBaseCache();
 

@@ -13,7 +13,7 @@ namespace Prime.Client.Caching.BaseCaches
     /// </summary>
     public class WorkTimesBaseCache : CacheBase1<Guid, int, WorkTimesData>
     {
-        public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.UseEmployeeId; } }
+        public override PrimeSelectionType SelectionType { get { return PrimeSelectionType.WorkTimes; } }
 
         public static readonly WorkTimesBaseCache Instance = new WorkTimesBaseCache();
 

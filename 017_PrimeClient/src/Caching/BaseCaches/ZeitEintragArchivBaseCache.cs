@@ -43,7 +43,7 @@ namespace Prime.Client.Caching.BaseCaches {
         /// <summary>
         /// Selection-Typ des Caches
         /// </summary>
-        public override Prime.Common.PrimeSelectionType SelectionType => PrimeSelectionType.ZeitEintragArchivSelection;
+        public override Prime.Common.PrimeSelectionType SelectionType => PrimeSelectionType.ZeitEintragArchiv;
 
         /// <summary>
         /// Holt den Key aus einem ZeitEintragArchivData Objekt

@@ -18,7 +18,7 @@ namespace Prime.Client.Caching.BaseCaches {
         /// <summary>
         /// Selection-Typ des Caches
         /// </summary>
-        public override Prime.Common.PrimeSelectionType SelectionType => PrimeSelectionType.ZeitEintragSelection;
+        public override Prime.Common.PrimeSelectionType SelectionType => PrimeSelectionType.ZeitEintrag;
 
         /// <summary>
         /// Holt den Key aus einem ZeitEintragData Objekt

@@ -15,7 +15,7 @@ namespace Prime.Client.Caching.BaseCaches {
         /// <summary>
         /// Selection-Typ des Caches
         /// </summary>
-        public override Prime.Common.PrimeSelectionType SelectionType => PrimeSelectionType.ZeitEintragProtokollSelection;
+        public override Prime.Common.PrimeSelectionType SelectionType => PrimeSelectionType.ZeitEintragProtokoll;
 
         /// <summary>
         /// Holt den Key aus einem ZeitEintragProtokollData Objekt

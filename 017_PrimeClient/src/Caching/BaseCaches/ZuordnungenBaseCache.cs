@@ -24,7 +24,7 @@ namespace Prime.Client.Caching.BaseCaches {
         /// <summary>
         /// Selection-Typ des Caches
         /// </summary>
-        public override Prime.Common.PrimeSelectionType SelectionType => PrimeSelectionType.ZuordnungenSelection;
+        public override Prime.Common.PrimeSelectionType SelectionType => PrimeSelectionType.Zuordnungen;
 
         /// <summary>
         /// Holt den Key aus einem ZuordnungenData Objekt

@@ -131,10 +131,10 @@ namespace Prime.Client.Caching.Caches
                                 // When the first property is not a Title, a Title named after the
                                 // category is put at position 0 and every other property moves up
                                 // by one.
-                                if (gpSorted.Values[0].Type != PropertyTypes.Title)
+                                if (gpSorted.Values[0].Type != PropertyTypes.Sepperator)
                                 {
                                     GenericProperty title = new GenericProperty(new GenericPropertyData());
-                                    title.Type = PropertyTypes.Title;
+                                    title.Type = PropertyTypes.Sepperator;
                                     title.CategoryId = currentCategory.Id;
                                     title.OrderNumber = 0;
                                     title.Name = currentCategory.Name;
@@ -166,12 +166,12 @@ namespace Prime.Client.Caching.Caches
                                 // give 2 and 2.
                                 for (int j = 0; j < gpSorted.Count; j++)
                                 {
-                                    if (gpSorted.Values[j].Type == PropertyTypes.Title)
+                                    if (gpSorted.Values[j].Type == PropertyTypes.Sepperator)
                                     {
                                         int cnt = -1;
                                         for (int i = j + 1; i < gpSorted.Count; i++)
                                         {
-                                            if (gpSorted.Values[i].Type == PropertyTypes.Title)
+                                            if (gpSorted.Values[i].Type == PropertyTypes.Sepperator)
                                             {
                                                 cnt = i - j - 1;
                                                 break;
@@ -186,7 +186,7 @@ namespace Prime.Client.Caching.Caches
 
                                     currentCategory.Properties.Add(gpSorted.Values[j]);
 
-                                    if (gpSorted.Values[j].Type == PropertyTypes.List)
+                                    if (gpSorted.Values[j].Type == PropertyTypes.ListBox)
                                     {
                                         if (gpSorted.Values[j].PropertyListsId.HasValue)
                                         {

@@ -456,7 +456,7 @@ namespace Prime.Client.Caching.Resources
                 }
             }
             if (viewSettings.RowTimeBookings.IsChecked 
-                && viewSettings.Mode == ResourceMode.ManageTasksInProjects 
+                && viewSettings.Mode == ResourceMode.Project 
                 && !this.employeeProjectBookedTime.Contains(employeeId, projectId)) {
                 taskList.Add(new ResourceDataAction(ResourceDataType.EmployeeBookedTime, projectId, employeeId, minDate, maxDate));
             }
@@ -484,7 +484,7 @@ namespace Prime.Client.Caching.Resources
 
             ResourceTaskItemList data;
             if (viewSettings.RowProjectTasks.IsChecked 
-                && viewSettings.Mode == ResourceMode.ManageTasksInProjects
+                && viewSettings.Mode == ResourceMode.Project
                 && !TryGetEmployeeProjectTaskScheduling(projectId, employeeId, out data)) {
                 taskList.Add(ResourceDataType.EmployeeProjectTasks, projectId, employeeId);
             }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using Prime.Common;
 using Prime.DataObjects;
 using Prime.Entities;
 using Prime.Messaging;

@@ -15,6 +15,8 @@ namespace Prime.Client.Controls.ComboBox
     using Controller;
     using DataObjects;
     using Entities;
+    using Prime.Controller;
+    using Prime.Entities;
     using Forms;
     using Infragistics.Win.Misc;
     using Resources.ResourceHelper;

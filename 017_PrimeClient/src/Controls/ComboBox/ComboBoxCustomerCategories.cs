@@ -112,21 +112,21 @@ namespace Prime.Client.Controls.ComboBox
                 // list empty.
                 switch (filter)
                 {
-                    case CustomerCategoryFilter.OnlyExternal:
+                    case CustomerCategoryFilter.Customer:
                         // External means neither internal nor product, so product categories are
                         // excluded here.
                         if (category.IsInternal == false && category.IsProduct == false)
                             comboBox.Items.Add(category);
                         break;
-                    case CustomerCategoryFilter.OnlyProductCategories:
+                    case CustomerCategoryFilter.Product:
                         if (category.IsProduct)
                             comboBox.Items.Add(category);
                         break;
-                    case CustomerCategoryFilter.OnlyInternal:
+                    case CustomerCategoryFilter.Internal:
                         if (category.IsInternal)
                             comboBox.Items.Add(category);
                         break;
-                    case CustomerCategoryFilter.ExternalAndInternal:
+                    case CustomerCategoryFilter.All:
                         // ExternalAndInternal adds every cached category, including product
                         // categories.
                         comboBox.Items.Add(category);

@@ -42,7 +42,7 @@ namespace Prime.Client.Controls.ComboBox
         private void InitComboBox()
         {
             // These enum values are the DataValues that the Value getter casts back.
-            Infragistics.Win.ValueListItem item = this.ultraComboEditor.Items.Add(Prime.Common.ProjectTaskType.Intern, "Intern");
+            Infragistics.Win.ValueListItem item = this.ultraComboEditor.Items.Add(Prime.Common.ProjectTaskType.Normal, "Intern");
             item.Appearance.Image = TaskImages.ProjectTaskIntern16;
 
             item = this.ultraComboEditor.Items.Add(Prime.Common.ProjectTaskType.Extern, "Extern");

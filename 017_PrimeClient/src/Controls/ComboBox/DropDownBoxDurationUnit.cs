@@ -7,7 +7,7 @@ namespace Prime.Client.Controls.ComboBox
     public class DropDownBoxDurationUnit : DropDownBase<EnumWrapper>
     {
         /// <summary>
-        /// Fills the list with the units from Hour up to Year, then Milestone.
+        /// Fills the list with the units from Hour up to Year, then None (a milestone has no duration).
         /// </summary>
         public void InitWIthDefaults()
         {
@@ -16,9 +16,8 @@ namespace Prime.Client.Controls.ComboBox
             AddItem(new EnumWrapper(DurationUnit.Week));
             AddItem(new EnumWrapper(DurationUnit.Month));
             AddItem(new EnumWrapper(DurationUnit.Quarter));
-            AddItem(new EnumWrapper(DurationUnit.HalfYear));
             AddItem(new EnumWrapper(DurationUnit.Year));
-            AddItem(new EnumWrapper(DurationUnit.Milestone));
+            AddItem(new EnumWrapper(DurationUnit.None));
         }
 
         /// <summary>

@@ -7,23 +7,23 @@ namespace Prime.Client.Controls.ComboBox
     public class DropDownConstraintType : DropDownBase<EnumWrapper>
     {
         /// <summary>
-        /// Adds nine constraint types in pairs, with Manual last.
+        /// Adds nine constraint types in pairs, with None (no constraint, manual) last.
         /// </summary>
         public void Init()
         {
-            AddItem(new EnumWrapper(ConstraintType.ASAP));
-            AddItem(new EnumWrapper(ConstraintType.ALAP));
+            AddItem(new EnumWrapper(ConstraintType.AsSoonAsPossible));
+            AddItem(new EnumWrapper(ConstraintType.AsLateAsPossible));
 
-            AddItem(new EnumWrapper(ConstraintType.SNET));
-            AddItem(new EnumWrapper(ConstraintType.SNLT));
+            AddItem(new EnumWrapper(ConstraintType.StartNotEalierThan));
+            AddItem(new EnumWrapper(ConstraintType.StartNotLaterThan));
 
-            AddItem(new EnumWrapper(ConstraintType.FNET));
-            AddItem(new EnumWrapper(ConstraintType.FNLT));
+            AddItem(new EnumWrapper(ConstraintType.FinishNotEalierThan));
+            AddItem(new EnumWrapper(ConstraintType.FinishNotLaterThan));
 
-            AddItem(new EnumWrapper(ConstraintType.MSO));
-            AddItem(new EnumWrapper(ConstraintType.MFO));
+            AddItem(new EnumWrapper(ConstraintType.MustStartOn));
+            AddItem(new EnumWrapper(ConstraintType.MustFinishOn));
 
-            AddItem(new EnumWrapper(ConstraintType.Manual));
+            AddItem(new EnumWrapper(ConstraintType.None));
         }
 
         /// <summary>

@@ -57,7 +57,7 @@ namespace Prime.Client.Controls.ComboBox
                         {
                             StaticItemsProvider.Add(refType, new ComboBoxItemsProvider
                             {
-                                ItemsSource = PrimeEnums.IntValues[refType].Values,
+                                ItemsSource = PrimeEnums.IntValues[refType],
                                 DisplayMemberPath = "Value",
                                 ValuePath = "Key"
                             });
@@ -66,7 +66,7 @@ namespace Prime.Client.Controls.ComboBox
                         {
                             StaticItemsProvider.Add(refType, new ComboBoxItemsProvider
                             {
-                                ItemsSource = PrimeEnums.StringValues[refType].Values,
+                                ItemsSource = PrimeEnums.StringValues[refType],
                                 DisplayMemberPath = "Value",
                                 ValuePath = "Key"
                             });

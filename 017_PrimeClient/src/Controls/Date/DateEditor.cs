@@ -118,7 +118,7 @@ namespace Prime.Client.Controls.Date
             MinDate = new DateTime(1974, 1, 1);
             MaxDate = new DateTime(3000, 2, 1);
             DateTime = System.DateTime.Now;
-            DateState = DatePartEnum.Date;
+            DateState = DatePartEnum.Day;
             // The DateState setter acts only on a change. ApplyDateType is therefore called
             // explicitly to lay out the controls and select the values even when the state already
             // equals Date.
@@ -134,7 +134,7 @@ namespace Prime.Client.Controls.Date
             {
                 switch (dateType)
                 {
-                    case DatePartEnum.Date:
+                    case DatePartEnum.Day:
                         return DateTime;
                     case DatePartEnum.Month:
                         return new DateTime(DateTime.Year, DateTime.Month, 1);
@@ -220,7 +220,7 @@ namespace Prime.Client.Controls.Date
             {
                 switch (dateType)
                 {
-                    case DatePartEnum.Date:
+                    case DatePartEnum.Day:
                         return DateTime;
                     case DatePartEnum.Month:
                         // The start of the next period minus 1 ms, cut to the date, gives the last
@@ -356,7 +356,7 @@ namespace Prime.Client.Controls.Date
             var date = GetSelectedStartDate();
             switch (dateType)
             {
-                case DatePartEnum.Date:
+                case DatePartEnum.Day:
                     return date.AddDays(1);
                 case DatePartEnum.Month:
                     return date.AddMonths(1);
@@ -377,7 +377,7 @@ namespace Prime.Client.Controls.Date
         /// </summary>
         public DateTime GetSelectedStartDate()
         {
-            if (dateType == DatePartEnum.Date) return ultraDateTimeEditor.DateTime.Date;
+            if (dateType == DatePartEnum.Day) return ultraDateTimeEditor.DateTime.Date;
             var yr = GetSelectedYear();
             switch (dateType)
             {
@@ -456,11 +456,11 @@ namespace Prime.Client.Controls.Date
             dropDownButton.Visible = true;
             upDownButton.Visible = showSpinButton;
 
-            ultraDateTimeEditor.Visible = dateType == DatePartEnum.Date;
+            ultraDateTimeEditor.Visible = dateType == DatePartEnum.Day;
             ultraComboEditorMonth.Visible = dateType == DatePartEnum.Month;
             ultraComboEditorQuarter.Visible = dateType == DatePartEnum.Quarter;
             ultraComboEditorWeek.Visible = dateType == DatePartEnum.Week;
-            ultraComboEditorYear.Visible = dateType != DatePartEnum.Date;
+            ultraComboEditorYear.Visible = dateType != DatePartEnum.Day;
 
             dontRaiseValueChanged = true;
 
@@ -532,7 +532,7 @@ namespace Prime.Client.Controls.Date
             // Date mode uses the date editor's own drop-down. Other modes open the period calendar
             // at DateFrom, below the control, with its right edge at the drop-down button's left
             // edge, or at the control's right edge when that button is hidden.
-            if (DateState == DatePartEnum.Date)
+            if (DateState == DatePartEnum.Day)
             {
                 ultraDateTimeEditor.DropDown();
             }
@@ -565,7 +565,7 @@ namespace Prime.Client.Controls.Date
                 {
                     switch (DateState)
                     {
-                        case DatePartEnum.Date:
+                        case DatePartEnum.Day:
                             ultraDateTimeEditor.Focus();
                             break;
                         case DatePartEnum.Month:
@@ -795,7 +795,7 @@ namespace Prime.Client.Controls.Date
                 // Focus returns to an editor first, so the step applies to the combo the user
                 // worked in.
                 FocusLastElement();
-                if (DateState == DatePartEnum.Date)
+                if (DateState == DatePartEnum.Day)
                 {
                     IncrementDateTimeEditor(false);
                 }
@@ -826,7 +826,7 @@ namespace Prime.Client.Controls.Date
             try
             {
                 FocusLastElement();
-                if (DateState == DatePartEnum.Date)
+                if (DateState == DatePartEnum.Day)
                 {
                     IncrementDateTimeEditor(true);
                 }
@@ -1081,12 +1081,12 @@ namespace Prime.Client.Controls.Date
                 int left = 0;
                 int readOnlyControlWidth = controlWidth;
 
-                ultraDateTimeEditor.Visible = DateState == DatePartEnum.Date;
+                ultraDateTimeEditor.Visible = DateState == DatePartEnum.Day;
                 ultraDateTimeEditor.Left = left;
                 ultraDateTimeEditor.Width = readOnlyControlWidth;
 
 
-                ultraComboEditorYear.Visible = DateState != DatePartEnum.Date;
+                ultraComboEditorYear.Visible = DateState != DatePartEnum.Day;
 
                 if (DateState == DatePartEnum.Year)
                 {

@@ -222,9 +222,9 @@ namespace Prime.Client.Controls.Date
                     {
                         radioButtonYear.Checked = (_dateState == DatePartEnum.Year);
                     }
-                    if (radioButtonDeactivate.Checked != (_dateState == DatePartEnum.FromTo))
+                    if (radioButtonDeactivate.Checked != (_dateState == DatePartEnum.Deactivate))
                     {
-                        radioButtonDeactivate.Checked = (_dateState == DatePartEnum.FromTo);
+                        radioButtonDeactivate.Checked = (_dateState == DatePartEnum.Deactivate);
                     }
 
                     this.RegisterEvents(true);
@@ -508,7 +508,7 @@ namespace Prime.Client.Controls.Date
             {
                 if (radioButtonDeactivate.Checked)
                 {
-                    DateState = DatePartEnum.FromTo;
+                    DateState = DatePartEnum.Deactivate;
                 }
 
                 dateEditorFrom.Enabled = !(radioButtonDeactivate.Checked);
@@ -765,7 +765,7 @@ namespace Prime.Client.Controls.Date
 
             // Must follow the append above, because FromTo also receives the date suffix, which is
             // replaced here.
-            if (_dateState == DatePartEnum.FromTo)
+            if (_dateState == DatePartEnum.Deactivate)
             {
                 s2 = "(Alle)";
             }

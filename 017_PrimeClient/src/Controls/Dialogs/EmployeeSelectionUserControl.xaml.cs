@@ -139,7 +139,7 @@ namespace Prime.Client.Controls.Dialogs
 
         public void SetEmployeeViewMode(EmployeeViewMode mode)
         {
-            ComboEditorEmployeeViewMode.SelectedIndex = mode == EmployeeViewMode.Complete ? 0 : 1;
+            ComboEditorEmployeeViewMode.SelectedIndex = mode == EmployeeViewMode.Standard ? 0 : 1;
         }
 
         public void SetEmployeeCheckStates(List<int> employees)
@@ -414,7 +414,7 @@ namespace Prime.Client.Controls.Dialogs
                     // rebuilt for the new mode, and then they are checked again.
                     Dictionary<string, List<object>> selectedEmployees = employeeTree.employeeTree.CheckedIds;
 
-                    employeeTree.EmployeeViewMode = ComboEditorEmployeeViewMode.SelectedIndex == 0 ? EmployeeViewMode.Complete : EmployeeViewMode.Divisions;
+                    employeeTree.EmployeeViewMode = ComboEditorEmployeeViewMode.SelectedIndex == 0 ? EmployeeViewMode.Standard : EmployeeViewMode.CompanyDivisions;
 
                     List<object> values = new List<object>();
                     // All keys are merged, not just "Employee", so ids checked under other keys

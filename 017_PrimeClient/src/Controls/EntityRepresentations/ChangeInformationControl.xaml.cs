@@ -30,12 +30,12 @@ namespace Prime.Client.Controls.EntityRepresentations
     public ChangeInformation ChangeInformation { get; set; }
 
     /// <summary>
-    /// True only when a root is set and its own change type is Delete. A root that reports any
+    /// True only when a root is set and its own change type is Deletable. A root that reports any
     /// other change type is one whose deletion is blocked.
     /// </summary>
     public bool CanBeDeleted
     {
-      get { return (this.ChangeInformation != null && this.ChangeInformation.ChangeType == ChangeTypes.Delete); }
+      get { return (this.ChangeInformation != null && this.ChangeInformation.ChangeType == ChangeTypes.Deletable); }
     }
 
     #endregion
@@ -354,7 +354,7 @@ namespace Prime.Client.Controls.EntityRepresentations
           // gelöscht werden" sentence.
           if (isFirst)
           {
-            if (changeType == ChangeTypes.Delete)
+            if (changeType == ChangeTypes.Deletable)
             {
               if (source.Changes.Count == 0 && source.SubItems.Count == 0)
               {
@@ -393,7 +393,7 @@ namespace Prime.Client.Controls.EntityRepresentations
 
           if (isFirst)
           {
-            if (changeType == ChangeTypes.Delete)
+            if (changeType == ChangeTypes.Deletable)
             {
               if (source.Changes.Count == 0 && source.SubItems.Count == 0)
               {
@@ -497,25 +497,25 @@ namespace Prime.Client.Controls.EntityRepresentations
         {
           case PrimeSelectionType.AbsenceType:
             return plural ? "Abwesenheitstypen" : "Abwesenheitstyp";
-          case PrimeSelectionType.AbsentReport:
+          case PrimeSelectionType.AbsenceWorkflow:
             return plural ? (extensiondata == "foreign" ? "Fremde Abwesenheitsanträge" : (extensiondata == "own" ? "Eigene Abwesenheitsanträge" : "Abwesenheitsanträge")) : (extensiondata == "foreign" ? "Fremder Abwesenheitsantrag" : (extensiondata == "own" ? "Eigener Abwesenheitsantrag" : "Abwesenheitsantrag"));
           case PrimeSelectionType.AccountingSettings:
             return plural ? "Abrechnungseinstellungen" : "Abrechnungseinstellung";
           case PrimeSelectionType.ActivationHistory:
             return "ActivationHistory";
-          case PrimeSelectionType.ActiveDirectoryElement:
+          case PrimeSelectionType.ActiveDirectoryItem:
             return "ActiveDirectory Element";
-          case PrimeSelectionType.ActiveDirectoryItemClaim:
+          case PrimeSelectionType.ActiveDirectoryMapping:
             return "ActiveDirectory Zuweisung";
-          case PrimeSelectionType.ActiveDirectorySetting:
+          case PrimeSelectionType.ActiveDirectorySettings:
             return "ActiveDirectory Einstellung";
           case PrimeSelectionType.ActivityType:
             return plural ? "Leistungsarten" : "Leistungsart";
-          case PrimeSelectionType.ActivityTypeArchiveSetting:
+          case PrimeSelectionType.ArchiveSettings:
             return plural ? "Archiveinstellungen" : "Archiveinstellung";
-          case PrimeSelectionType.BlueAntSynchronisation:
+          case PrimeSelectionType.BlueAntSynchronization:
             return plural ? "BlueAnt Synchronisationen" : "BlueAnt Synchronisation";
-          case PrimeSelectionType.BlueAntSynchronisationPosition:
+          case PrimeSelectionType.BlueAntSynchronizationPosition:
             return plural ? "BlueAnt Synchronisationspositionen" : "BlueAnt Synchronisationsposition";
           case PrimeSelectionType.BlueAntTimeEntry:
             return plural ? "Blueant Zeiteinträge" : "Blueant Zeiteintrag";
@@ -523,29 +523,29 @@ namespace Prime.Client.Controls.EntityRepresentations
             return plural ? "Filialen" : "Filiale";
           case PrimeSelectionType.BudgetClass:
             return "BudgetClass";
-          case PrimeSelectionType.Calculation:
+          case PrimeSelectionType.BudgetPayment:
             return plural ? "Zahlungen" : "Zahlung";
-          case PrimeSelectionType.CalculationPosition:
+          case PrimeSelectionType.BudgetPosition:
             return plural ? "Zahlungspositionen" : "Zahlungsposition";
           case PrimeSelectionType.Category:
             return plural ? "Kategorien" : "Kategorie";
           case PrimeSelectionType.ColorDefinition:
             return plural ? "Farbdefinitionen" : "Farbdefinition";
-          case PrimeSelectionType.ConstantColorDefinition:
+          case PrimeSelectionType.ColorDefinitionDefault:
             return plural ? "Standard Farbdefinitionen" : "Standar Farbdefinition";
-          case PrimeSelectionType.CompanyArea:
+          case PrimeSelectionType.CompanyDivision:
             return plural ? "Unternehmensbereiche" : "Unternehmensbereich";
           case PrimeSelectionType.CostAccount:
             return plural ? "Sachkonten" : "Sachkonto";
-          case PrimeSelectionType.CostArea:
+          case PrimeSelectionType.CostCentre:
             return plural ? "Kostenstellen" : "Kostenstelle";
-          case PrimeSelectionType.CostFactor:
+          case PrimeSelectionType.CostType:
             return plural ? "Kostenarten" : "Kostenart";
           case PrimeSelectionType.CostUnit:
             return "Kostenträger";
           case PrimeSelectionType.Customer:
             return extensiondata == "defaultpricelist" ? plural ? "Standardpreisliste der Kunden" : "Standardpreisliste des Kunden" : plural ? "Kunden" : "Kunde";
-          case PrimeSelectionType.CustomerNumber:
+          case PrimeSelectionType.CustomerNumberDetails:
             return plural ? "Kundennummern" : "Kundennummer";
           case PrimeSelectionType.Department:
             switch (extensiondata)
@@ -563,9 +563,9 @@ namespace Prime.Client.Controls.EntityRepresentations
             }
           case PrimeSelectionType.EmployeeActivityTypeAssignment:
             return plural ? "Mitarbeiter Leistungsarten Zuweisungen" : "Mitarbeiter Leistungsart Zuweisung";
-          case PrimeSelectionType.EmployeeBookwordFavorit:
+          case PrimeSelectionType.EmployeeBookingFavorite:
             return plural ? "Buchungsfavoriten" : "Buchungsfavorit";
-          case PrimeSelectionType.EmployeeContract:
+          case PrimeSelectionType.EmployeeContractSettings:
             return plural ? "Mitarbeiter Verträge" : "Mitarbeiter Vertrag";
           case PrimeSelectionType.Employee:
             switch (extensiondata)
@@ -586,49 +586,49 @@ namespace Prime.Client.Controls.EntityRepresentations
 
           case PrimeSelectionType.EmployeeHolidaySettings:
             return plural ? "Mitarbeiter Urlaubseinstellungen" : "Mitarbeiter Urlaubseinstellung";
-          case PrimeSelectionType.EmployeeInteration:
+          case PrimeSelectionType.EmployeeInteraction:
             return "Mitarbeiter Prime Interaktionsdaten";
-          case PrimeSelectionType.EmployeeNumber:
+          case PrimeSelectionType.EmployeeNumberDetails:
             return plural ? "Mitarbeiternummern" : "Mitarbeiternummer";
-          case PrimeSelectionType.EmployeeRight:
+          case PrimeSelectionType.EmployeePrivilegeAssignment:
             return extensiondata == "own" ? !plural ? "Eigene Mitarbeiter Rechtezuweisung" : "Eigene Mitarbeiter Rechtezuweisungen" : (extensiondata == "destination" ? !plural ? "Fremde Mitarbeiter Rechtezuweisung" : "Fremde Mitarbeiter Rechtezuweisungen" : plural ? "Mitarbeiter Rechtezuweisungen" : "Mitarbeiter Rechtezuweisung");
-          case PrimeSelectionType.EmployeeRightTemplate:
+          case PrimeSelectionType.EmployeePrivilegeTemplate:
             return plural ? "Mitarbeiter Rechtevorlagen" : "Mitarbeiter Rechtevorlage";
-          case PrimeSelectionType.EmployeeRemainingHoliday:
+          case PrimeSelectionType.EmployeeRestHolidays:
             return plural ? "Resturlaube" : "Resturlaub";
-          case PrimeSelectionType.EmployeeTimeAttendance:
+          case PrimeSelectionType.EmployeeWorkTimes:
             return plural ? "Anwesenheiten" : "Anwesenheit";
-          case PrimeSelectionType.EmployeeWorkTimeSetting:
+          case PrimeSelectionType.EmployeeWorkTimeSettings:
             return plural ? "Mitarbeiter Arbeitszeit Einstellungen" : "Mitarbeiter Arbeitszeit Einstellung";
-          case PrimeSelectionType.ReportAbsentTemplate:
+          case PrimeSelectionType.ExcelAbsenceReportTemplate:
             return plural ? "Abwesenheitsberichtsvorlagen" : "Abwesenheitsberichtsvorlage";
-          case PrimeSelectionType.ReportEmployeeTemplate:
+          case PrimeSelectionType.ExcelEmployeeReportTemplate:
             return plural ? "Mitarbeiterberichtsvorlagen" : "Mitarbeiterberichtsvorlage";
-          case PrimeSelectionType.ReportOrganizationTemplate:
+          case PrimeSelectionType.ExcelOrganisationReportTemplate:
             return plural ? "Organisationsberichtsvorlagen" : "Organisationsberichtsvorlage";
-          case PrimeSelectionType.ReportPlanningTemplate:
+          case PrimeSelectionType.ExcelPlanningReportTemplate:
             return plural ? "Planungsberichtsvorlagen" : "Planungsberichtsvorlage";
-          case PrimeSelectionType.ReportProjectTemplate:
+          case PrimeSelectionType.ExcelProjectReportTemplate:
             return plural ? "Projektberichtsvorlagen" : "Projektberichtsvorlage";
-          case PrimeSelectionType.ReportResourceTemplate:
+          case PrimeSelectionType.ExcelRessourcesReportTemplate:
             return plural ? "Ressourcenberichtsvorlagen" : "Ressourcenberichtsvorlage";
-          case PrimeSelectionType.ReportStandardTemplate:
+          case PrimeSelectionType.ExcelTimeRecordReportTemplate:
             return plural ? "Standardberichtsberichtsvorlagen" : "Standardberichtsberichtsvorlage";
-          case PrimeSelectionType.ReportTimeBookingOverviewTemplate:
+          case PrimeSelectionType.ExcelTimeRecordSummaryEmployeeReportTemplate:
             return plural ? "Buchungsübersichtberichtsvorlagen" : "Buchungsübersichtberichtsvorlage";
-          case PrimeSelectionType.ReportWorkerMonitoringTemplate:
+          case PrimeSelectionType.ExcelTimeRecordSummaryMonthReportTemplate:
             return plural ? "Buchungsübersichtberichtsvorlagen" : "Buchungsübersichtberichtsvorlage";
-          case PrimeSelectionType.ReportWorkKindMonitoringTemplate:
+          case PrimeSelectionType.ExcelTimeRecordSummaryYearReportTemplate:
             return plural ? "Buchungsübersichtberichtsvorlagen" : "Buchungsübersichtberichtsvorlage";
-          case PrimeSelectionType.ReportWorkTimeAccountTemplate:
+          case PrimeSelectionType.FederalState:
             return plural ? "Bundesländer" : "Bundesland";
-          case PrimeSelectionType.Federal:
+          case PrimeSelectionType.FinishDayRequestWorkflow:
             return plural ? (extensiondata == "foreign" ? "Fremde Freigabeanträge" : (extensiondata == "own" ? "Eigene Freigabeanträge" : "Freigabeanträge")) : (extensiondata == "foreign" ? "Fremder Freigabeantrag" : (extensiondata == "own" ? "Eigener Freigabeantrag" : "Freigabeantrag"));
-          case PrimeSelectionType.FinishedDayArchive:
+          case PrimeSelectionType.FinishedBookingDaysArchive:
             return plural ? "Archivierte abgeschlossene Tage" : "Archivierter abgeschlossener Tag";
-          case PrimeSelectionType.FinishedDay:
+          case PrimeSelectionType.FinishedBookingDays:
             return plural ? "Abgeschlossene Tage" : "Abgeschlossener Tag";
-          case PrimeSelectionType.Fleet:
+          case PrimeSelectionType.GasDayStats:
             return "Fahrtkosten";
           case PrimeSelectionType.GenericPropertyCategory:
             return "GenericPropertyCategory";
@@ -638,7 +638,7 @@ namespace Prime.Client.Controls.EntityRepresentations
             return "GenericPropertyList";
           case PrimeSelectionType.GenericPropertyListValue:
             return "GenericPropertyListValue";
-          case PrimeSelectionType.GridColumnTemplate:
+          case PrimeSelectionType.GridColumnDetailsTemplate:
             return plural ? "Admin Listen Spaltenvorlagen" : "Admin Listen Spaltenvorlage";
           case PrimeSelectionType.GridTemplate:
             return plural ? "Admin Listen Vorlagen" : "Admin Listen Vorlage";
@@ -646,23 +646,23 @@ namespace Prime.Client.Controls.EntityRepresentations
             return plural ? "Feiertage" : "Feiertag";
           case PrimeSelectionType.IpLog:
             return "IpLog";
-          case PrimeSelectionType.Mandant:
+          case PrimeSelectionType.Mandator:
             return plural ? "Mandanten" : "Mandant";
-          case PrimeSelectionType.NavisionBooking:
+          case PrimeSelectionType.NavisionPosition:
             return plural ? "Navision Buchungen" : "Navision Buchung";
-          case PrimeSelectionType.NavisionSynchronisation:
+          case PrimeSelectionType.NavisionSync:
             return plural ? "Navision Synchronisationen" : "Navision Synchronisation";
-          case PrimeSelectionType.NavisionSynchronisationLog:
+          case PrimeSelectionType.NavisionSyncLog:
             return plural ? "Navision Synchronisationslogs" : "Navision Synchronisation";
-          case PrimeSelectionType.NotWarnableDayArchive:
+          case PrimeSelectionType.NoWarningBookingDaysArchive:
             return plural ? "Archivierte nicht anzuwarnende Tage" : "Archivierter nicht anzuwarnender Tag";
-          case PrimeSelectionType.NotWarnableDay:
+          case PrimeSelectionType.NoWarningBookingDays:
             return plural ? "Nicht anzuwarnende Tage" : "Nicht anzuwarnender Tag";
           case PrimeSelectionType.Password:
             return plural ? "Passwörter" : "Passwort";
-          case PrimeSelectionType.PersonalFieldDefinition:
+          case PrimeSelectionType.PayScale:
             return plural ? "Freifelddefinitionen" : "Freifelddefinition";
-          case PrimeSelectionType.PivotLayout:
+          case PrimeSelectionType.PivotTableSettingsTemplate:
             return plural ? "Pivot Einstellungs Vorlagen" : "Pivot Einstellungs Vorlage";
           case PrimeSelectionType.PriceList:
             switch (extensiondata)
@@ -677,39 +677,39 @@ namespace Prime.Client.Controls.EntityRepresentations
                 return string.Empty + (plural ? "Preislisten" : "Preisliste");
             }
 
-          case PrimeSelectionType.PriceListItemAssignments:
+          case PrimeSelectionType.PriceListItemAssignment:
             return extensiondata == "withpricelist" ? (plural ? "Verwendet in Preislisten" : "Verwendet in Preisliste") : (plural ? "Leistungsart Zuweisungen" : "Leistungsart Zuweisung");
           case PrimeSelectionType.PriceListItem:
             return plural ? "Preislisten Positionen" : "Preislisten Position";
           case PrimeSelectionType.PrimaveraActivity:
             return plural ? "Primavera Tätigkeiten" : "Primavera Tätigkeit";
-          case PrimeSelectionType.PrimaveraActivityAssignment:
+          case PrimeSelectionType.PrimaveraActivityMapping:
             return plural ? "Primavera -> Prime Tätigkeits Zuordnungen" : "Primavera -> Prime Tätigkeits Zuordnung";
-          case PrimeSelectionType.PrimaveraActivityCashFlowShedule:
+          case PrimeSelectionType.PrimaveraActivityPeriodActual:
             return plural ? "Primavera Tägigeits Planungszeiträume" : "Primavera Tägigeits Planungszeitraum";
-          case PrimeSelectionType.PrimaveraChangeLog:
+          case PrimeSelectionType.PrimaveraChangeSet:
             return plural ? "Primavera Synchronisationen" : "Primavera Synchronisation";
-          case PrimeSelectionType.PrimaveraChangeLogDetail:
+          case PrimeSelectionType.PrimaveraChangeSetDetail:
             return plural ? "Primavera Synchronisations Log Details" : "Primavera Synchronisations Log Detail";
           case PrimeSelectionType.PrimaveraProject:
             return plural ? "Primavera Projekte" : "Primavera Projekt";
-          case PrimeSelectionType.PrimaveraProjectAssignment:
+          case PrimeSelectionType.PrimaveraProjectMapping:
             return plural ? "Primavera -> Prime Projekt Zuordnungen" : "Primavera -> Prime Projekt Zuordnung";
-          case PrimeSelectionType.PrimaveraResource:
-            return plural ? "Primavera Ressourcen Zuweisungen" : "Primavera Ressourcen Zuweisung";
           case PrimeSelectionType.PrimaveraResourceAssignment:
+            return plural ? "Primavera Ressourcen Zuweisungen" : "Primavera Ressourcen Zuweisung";
+          case PrimeSelectionType.PrimaveraResourceAssignmentMapping:
             return plural ? "Primavera -> Prime Ressourcen Zuweisungs Zuordnungen" : "Primavera -> Prime Ressourcen Zuweisungs Zuordnung";
-          case PrimeSelectionType.PrimaveraResourceCashFlowShedule:
+          case PrimeSelectionType.PrimaveraResourceAssignmentPeriodActual:
             return plural ? "Primavera Ressourcen Zuweisung Planungszeiträume" : "Primavera Ressourcen Zuweisung Planungszeitraum";
-          case PrimeSelectionType.PrimaveraResourceFinancialShedule:
+          case PrimeSelectionType.PrimaveraFinancialPeriod:
             return plural ? "Primavera Finanz Planungszeiträume" : "Primavera Finanz Planungszeitraum";
-          case PrimeSelectionType.PrimaveraWorkBreakDownStructure:
+          case PrimeSelectionType.PrimaveraWorkBreakdownStructure:
             return plural ? "Primavera Projektstrukturpläne" : "Primavera Projektstrukturplan";
-          case PrimeSelectionType.PrimaveraWorkBreakDownStructureAssignment:
+          case PrimeSelectionType.PrimaveraWorkBreakDownStructureMapping:
             return plural ? "Primavera -> Prime Projektstrukturplan Zuordnungen" : "Primavera -> Prime Projektstrukturplan  Zuordnung";
-          case PrimeSelectionType.PrimaveraInstallation:
+          case PrimeSelectionType.PrimaveraVersion:
             return plural ? "Primaveraversionen" : "Primaveraversion";
-          case PrimeSelectionType.ProjectSetting:
+          case PrimeSelectionType.PrimeSettings:
             return plural ? "Einstellungen" : "Einstellung";
           case PrimeSelectionType.Project:
             switch (extensiondata)
@@ -736,32 +736,32 @@ namespace Prime.Client.Controls.EntityRepresentations
                   return extensiondata == "used" ? "Verwendet von " + (plural ? "Projekten" : "Projekt") : plural ? "Projekte" : "Projekt";
                 }
             }
-          case PrimeSelectionType.ProjectEmployeeActivityTypeAssignment:
+          case PrimeSelectionType.ProjectEmployeeActivityType:
             return plural ? "Projekt Mitarbeiter Leistungsart Zuweisungen" : "Projekt Mitarbeiter Leistungsart Zuweisung";
-          case PrimeSelectionType.ProjectNumber:
+          case PrimeSelectionType.ProjectNumberDetails:
             return plural ? "Projektnummern" : "Projektnummer";
-          case PrimeSelectionType.ProjectEmployeeAssignment:
+          case PrimeSelectionType.ProjectRefEmployee:
             return plural ? "Projekt Mitarbeiter Zuweisungen" : "Projekt Mitarbeiter Zuweisung";
-          case PrimeSelectionType.ProjectStatusTime:
+          case PrimeSelectionType.ProjectStatusDates:
             return plural ? "Projektstatusdatümer" : "Projektstatusdatum";
-          case PrimeSelectionType.ProjectTemplate:
+          case PrimeSelectionType.ProjectTaskColumnTemplate:
             return plural ? "Vorgangsvorlagen" : "Vorgangsvorlage";
-          case PrimeSelectionType.ProjectTemplateDetail:
+          case PrimeSelectionType.ProjectTaskColumnTemplateDetails:
             return plural ? "Vorgangsvorlagendetails" : "Vorgangsvorlagendetail";
           case PrimeSelectionType.ProjectTask:
             string task = item is Prime.DataObjects.ProjectTaskData && ((Prime.DataObjects.ProjectTaskData)item).IsRoot ? "Projektvorgang" : "Vorgang";
             return extensiondata == "used" ? "Verwendet von " + (plural ? "Vorgängen" : task) : plural ? "Vorgänge" : task;
-          case PrimeSelectionType.ProjectTaskAssignment:
+          case PrimeSelectionType.ProjectTaskLink:
             return plural ? "Vorgangsverknüpfungen" : "Vorgangsverknüpfung";
-          case PrimeSelectionType.ProjectTaskTimePhase:
+          case PrimeSelectionType.ProjektPhase:
             return plural ? "Projektphasen" : "Projektphase";
-          case PrimeSelectionType.ProjectTaskTimePoint:
+          case PrimeSelectionType.ProjektZeitpunkte:
             return plural ? "Projektzeitpunkte" : "Projektzeitpunkt";
-          case PrimeSelectionType.ProtocolTimeEntry:
+          case PrimeSelectionType.Protokoll:
             return plural ? "Zeiteintragsprotokolle" : "Zeiteintragsprotokoll";
-          case PrimeSelectionType.RedMineSynchronisation:
+          case PrimeSelectionType.RedMineSynchronization:
             return plural ? "RedMinesynchronisationen" : "RedMinesynchronisation";
-          case PrimeSelectionType.RedMineSynchronisationPosition:
+          case PrimeSelectionType.RedMineSynchronizationPosition:
             return plural ? "RedMinesynchronisationspositionen" : "RedMinesynchronisationsposition";
           case PrimeSelectionType.RedMineTimeEntry:
             return plural ? "RedMine Zeiteinträge" : "RedMine Zeiteintrag";
@@ -769,21 +769,21 @@ namespace Prime.Client.Controls.EntityRepresentations
             return "ReportColumnTemplate";
           case PrimeSelectionType.ReportColumnTemplateView:
             return "ReportColumnTemplateView";
-          case PrimeSelectionType.TaskEmployeeActivityTypeAssignment:
+          case PrimeSelectionType.TaskActivityTypeRefEmployee:
             return plural ? "Vorgang Mitarbeiter Leistungsart Zuweisungen" : "Vorgang Mitarbeiter Leistungsart Zuweisung";
-          case PrimeSelectionType.TaskActivityTypeAssignment:
+          case PrimeSelectionType.TaskRefActivityType:
             return plural ? "Vorgang Leistungsart Zuweisungen" : "Vorgang Leistungsart Zuweisung";
-          case PrimeSelectionType.TaskEmployeeAssignment:
+          case PrimeSelectionType.TaskRefEmployee:
             return plural ? "Vorgang Mitarbeiter Zuweisungen" : "Vorgang Mitarbeiter Zuweisung";
-          case PrimeSelectionType.TemplateDetailEmployeeActivityTypeAssignment:
+          case PrimeSelectionType.TaskTemplatesActivityTypeRefEmployee:
             return plural ? "Vorgangvorlagen Mitarbeiter Leistungsart Zuweisungen" : "Vorgangvorlagen Mitarbeiter Leistungsart Zuweisung";
-          case PrimeSelectionType.TemplateDetailActivityTypeAssignment:
+          case PrimeSelectionType.TaskTemplatesActivityType:
             return plural ? "Vorgangvorlagen Leistungsart Zuweisungen" : "Vorgangvorlagen Leistungsart Zuweisung";
-          case PrimeSelectionType.TemplateDetailEmployeeAssignment:
+          case PrimeSelectionType.TaskTemplatesEmployees:
             return plural ? "Vorgangvorlagen Mitarbeiter Zuweisungen" : "Vorgangvorlagen Mitarbeiter Zuweisung";
-          case PrimeSelectionType.TemplateDetail:
+          case PrimeSelectionType.TaskTemplates:
             return plural ? "Vorgangsvorlagen" : "Vorgangsvorlage";
-          case PrimeSelectionType.TemplateTasks:
+          case PrimeSelectionType.TaskTemplatesTasks:
             return plural ? "Vorgangsvorlagen Vorgänge" : "Vorgangsvorlage  Vorgänge";
           case PrimeSelectionType.TeamAssignment:
             return plural ? "Team Zuweisungen" : "Team Zuweisung";
@@ -791,69 +791,69 @@ namespace Prime.Client.Controls.EntityRepresentations
             return plural ? "Team Vorlagen" : "Team Vorlage";
           case PrimeSelectionType.Template:
             return plural ? "Vorlagen" : "Vorlage";
-          case PrimeSelectionType.TemporaryTimeEntry:
+          case PrimeSelectionType.TempZeiteintrag:
             return plural ? "Temporäre Zeiteinträge" : "Temporärer Zeiteintrag";
-          case PrimeSelectionType.DayBooking:
+          case PrimeSelectionType.TimeRecordAccountingTemplate:
             return plural ? "Zeiteintragabrechnungsvorlagen" : "Zeiteintragabrechnungsvorlage";
-          case PrimeSelectionType.DayBookingRound:
+          case PrimeSelectionType.TimeRoundingRule:
             return extensiondata == "defaultid" ? plural ? "Standard Rundungsregeln" : "Standard Rundungsregel" : plural ? "Rundungsregeln" : "Rundungsregel";
-          case PrimeSelectionType.WebTask:
+          case PrimeSelectionType.Todo:
             return plural ? "Aufgaben" : "Aufgabe";
-          case PrimeSelectionType.TravelExpenseCategory:
+          case PrimeSelectionType.TravelCategory:
             return plural ? "Reisekategorien" : "Reisekategorie";
-          case PrimeSelectionType.TravelInspector:
+          case PrimeSelectionType.TravelConfirmers:
             return "Reisebestätiger";
           case PrimeSelectionType.TravelConstrain:
             return "TravelConstrain";
-          case PrimeSelectionType.TravelExpenseSetting:
+          case PrimeSelectionType.TravelCost:
             return "Fahrtkosten";
-          case PrimeSelectionType.TravelLocationCountry:
+          case PrimeSelectionType.TravelCountry:
             return plural ? "Länder" : "Land";
-          case PrimeSelectionType.TravelRequest:
+          case PrimeSelectionType.Travel:
             return plural ? "Reisen" : "Reise";
-          case PrimeSelectionType.TravelExpenseRight:
+          case PrimeSelectionType.TravelRegulators:
             return "Reisekorrigierer";
-          case PrimeSelectionType.Travelvehicle:
+          case PrimeSelectionType.TravelVehicle:
             return plural ? "Fahrzeuge" : "Fahrzeug";
-          case PrimeSelectionType.UnfinishedDay:
+          case PrimeSelectionType.UnfinishedBookingDays:
             return plural ? "Nicht abgeschlossene Tage" : "Nicht abgeschlossener Tag";
-          case PrimeSelectionType.VacationSetting:
+          case PrimeSelectionType.Absence:
             return extensiondata == "employeeholidays" ? (plural ? "Urlaube der Mitarbeiter" : "Urlaub des Mitarbeiters") : (plural ? "Urlaube" : "Urlaub");
-          case PrimeSelectionType.ReleasedDay:
+          case PrimeSelectionType.ValidBookingDays:
             return plural ? "Freigebene Tage" : "Freigebener Tag";
           case PrimeSelectionType.WebGridColumnTemplate:
             return "WebGridColumnTemplate";
-          case PrimeSelectionType.WebAbsenceTemplate:
+          case PrimeSelectionType.WebGridReportAbsencesTemplate:
             return plural ? "Webabwesenheitsvorlagen" : "Webabwesenheitsvorlage";
-          case PrimeSelectionType.WebMonthTemplate:
+          case PrimeSelectionType.WebGridReportMonthTemplate:
             return plural ? "Webmonatsvorlagen" : "Webmonatsvorlage";
-          case PrimeSelectionType.WebTreeTemplate:
+          case PrimeSelectionType.WebGridReportTreeTemplate:
             return plural ? "Webbaumvorlagen" : "Webbaumvorlage";
-          case PrimeSelectionType.WebWeekTemplate:
+          case PrimeSelectionType.WebGridReportWeekTemplate:
             return plural ? "Webwochenvorlagen" : "Webwochenvorlage";
-          case PrimeSelectionType.WebYearTemplate:
+          case PrimeSelectionType.WebGridReportYearTemplate:
             return plural ? "Webjahresvorlagen" : "Webjahresvorlage";
-          case PrimeSelectionType.WebTimeEntryTemplate:
+          case PrimeSelectionType.WebGridTemplate:
             return plural ? "Webvorlagen" : "Webvorlage";
-          case PrimeSelectionType.WebTaskTemplate:
+          case PrimeSelectionType.WebGridTodoTemplate:
             return plural ? "Webaufgabenvorlagen" : "Webaufgabenvorlage";
-          case PrimeSelectionType.WebTravelTemplate:
+          case PrimeSelectionType.WebGridTravelTemplate:
             return plural ? "Webreisevorlagen" : "Webreisevorlage";
-          case PrimeSelectionType.WebSetting:
+          case PrimeSelectionType.WebSettings:
             return plural ? "Webeinstellungen" : "Webeinstellung";
           case PrimeSelectionType.WorkFreeDay:
             return plural ? "Arbeitsfreietage" : "Arbeitsfreiertag";
-          case PrimeSelectionType.WorkTimeAttandance:
+          case PrimeSelectionType.WorkTimes:
             return plural ? "Anwesenheiten" : "Anwesenheit";
-          case PrimeSelectionType.WorkTimeEntryArchive:
+          case PrimeSelectionType.ZeitEintragArchiv:
             return plural ? "Archivierte Zeiteinträge" : "Archivierter Zeiteintrag";
-          case PrimeSelectionType.WorkTimeEntry:
+          case PrimeSelectionType.ZeitEintrag:
             return plural ? "Zeiteinträge" : "Zeiteintrag";
-          case PrimeSelectionType.WorkTimeProtocol:
+          case PrimeSelectionType.ZeitEintragProtokoll:
             return plural ? "ZeitEintragsprotokolle" : "ZeitEintragsprotokoll";
-          case PrimeSelectionType.WorkTimeRelation:
+          case PrimeSelectionType.ZeiteintragsZuordnungen:
             return plural ? "ZeiteintragsZuordnungen" : "ZeiteintragsZuordnung";
-          case PrimeSelectionType.WorkTimeRest:
+          case PrimeSelectionType.Zuordnungen:
             return plural ? "Zeiteintragsuordnungen" : "Zeiteintragsuordnung";
           default:
             return "not mapped: " + desc.ToString();

@@ -101,7 +101,7 @@ namespace Prime.Client.Controls.Grids
             field.Visibility = Visibility.Hidden;
             AddAverage(field);
 
-            field = this.AddCombo("TimeRelationType", "Rg. Stellung Typ", typeof(string), ReferenceComboBoxes.GetComboBoxStyle(StaticTypes.BudgetTimeRelationType));
+            field = this.AddCombo("TimeRelationType", "Rg. Stellung Typ", typeof(string), ReferenceComboBoxes.GetComboBoxStyle(StaticTypes.BudgetPaymentTimeRelation));
             field.Visibility = Visibility.Hidden;
 
             field = this.AddDate("InvoiceDate", "Rg. Stellung am", typeof(DateTime?));
@@ -175,7 +175,7 @@ namespace Prime.Client.Controls.Grids
             }
             catch (Exception ex)
             {
-                Exceptions.Globals.HandleException(ex);
+                Globals.HandleException(ex);
             }
         }
     }

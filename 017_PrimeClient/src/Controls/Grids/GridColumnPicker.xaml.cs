@@ -56,7 +56,7 @@ namespace Prime.Client.Controls.Grids
                 }
                 catch (Exception ex)
                 {
-                    Exceptions.Globals.HandleException(ex);
+                    Globals.HandleException(ex);
                 }
             }
         }
@@ -89,7 +89,7 @@ namespace Prime.Client.Controls.Grids
             }
             catch (Exception ex)
             {
-                Exceptions.Globals.HandleException(ex);
+                Globals.HandleException(ex);
             }
         }
 
@@ -101,7 +101,7 @@ namespace Prime.Client.Controls.Grids
             }
             catch (Exception ex)
             {
-                Exceptions.Globals.HandleException(ex);
+                Globals.HandleException(ex);
             }
         }
 
@@ -124,7 +124,7 @@ namespace Prime.Client.Controls.Grids
             }
             catch (Exception ex)
             {
-                Exceptions.Globals.HandleException(ex);
+                Globals.HandleException(ex);
             }
         }
 
@@ -157,7 +157,7 @@ namespace Prime.Client.Controls.Grids
             }
             catch (Exception ex)
             {
-                Exceptions.Globals.HandleException(ex);
+                Globals.HandleException(ex);
             }
 
             return true;
@@ -188,7 +188,7 @@ namespace Prime.Client.Controls.Grids
             }
             catch (Exception ex)
             {
-                Exceptions.Globals.HandleException(ex);
+                Globals.HandleException(ex);
             }
         }
         #endregion
@@ -247,7 +247,7 @@ namespace Prime.Client.Controls.Grids
             }
             catch (Exception ex)
             {
-                Exceptions.Globals.HandleException(ex);
+                Globals.HandleException(ex);
             }
         }
 
@@ -309,7 +309,7 @@ namespace Prime.Client.Controls.Grids
             }
             catch (Exception ex)
             {
-                Exceptions.Globals.HandleException(ex);
+                Globals.HandleException(ex);
             }
 
             return detail;
@@ -385,7 +385,7 @@ namespace Prime.Client.Controls.Grids
             }
             catch (Exception ex)
             {
-                Exceptions.Globals.HandleException(ex);
+                Globals.HandleException(ex);
             }
         }
 
@@ -412,7 +412,7 @@ namespace Prime.Client.Controls.Grids
             }
             catch (Exception ex)
             {
-                Exceptions.Globals.HandleException(ex);
+                Globals.HandleException(ex);
             }
 
             return newtemplate;
@@ -435,7 +435,7 @@ namespace Prime.Client.Controls.Grids
             }
             catch (Exception ex)
             {
-                Exceptions.Globals.HandleException(ex);
+                Globals.HandleException(ex);
             }
 
             return true;
@@ -451,7 +451,7 @@ namespace Prime.Client.Controls.Grids
             }
             catch (Exception ex)
             {
-                Exceptions.Globals.HandleException(ex);
+                Globals.HandleException(ex);
             }
         }
         #endregion

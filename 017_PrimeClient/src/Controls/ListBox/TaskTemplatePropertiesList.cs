@@ -11,22 +11,22 @@ namespace Prime.Client.Controls.ListBox
         public TaskTemplatePropertiesList()
         {
             // Each flag may be added only once, because the key comes from the flag's ToString().
-            AddItem(TaskTemplateDataOptionFlags.EffortsPlanned, "Aufwand");
-            AddItem(TaskTemplateDataOptionFlags.EffortsEstimated, "Aufwand geschätzt");
-            AddItem(TaskTemplateDataOptionFlags.IsGroupIncluded, "Aktiv");
-            AddItem(TaskTemplateDataOptionFlags.PlannedDuration, "Dauer");
-            AddItem(TaskTemplateDataOptionFlags.Condition, "Bedingung");
+            AddItem(TaskTemplateDataOptionFlags.Effort, "Aufwand");
+            AddItem(TaskTemplateDataOptionFlags.EffortEstimated, "Aufwand geschätzt");
+            AddItem(TaskTemplateDataOptionFlags.Active, "Aktiv");
+            AddItem(TaskTemplateDataOptionFlags.Duration, "Dauer");
+            AddItem(TaskTemplateDataOptionFlags.Constraint, "Bedingung");
             AddItem(TaskTemplateDataOptionFlags.Cost, "Kosten");
-            AddItem(TaskTemplateDataOptionFlags.Prices, "Preis");
-            AddItem(TaskTemplateDataOptionFlags.AutoCalculation, "Automatische Kalkulation");
-            AddItem(TaskTemplateDataOptionFlags.OrderID, "Vorgangsnummer");
+            AddItem(TaskTemplateDataOptionFlags.Price, "Preis");
+            AddItem(TaskTemplateDataOptionFlags.AutoCalc, "Automatische Kalkulation");
+            AddItem(TaskTemplateDataOptionFlags.Number, "Vorgangsnummer");
             AddItem(TaskTemplateDataOptionFlags.Priority, "Priorität");
-            AddItem(TaskTemplateDataOptionFlags.Content, "Bezeichnung");
-            AddItem(TaskTemplateDataOptionFlags.Notes, "Beschreibung");
-            AddItem(TaskTemplateDataOptionFlags.BrowserInformation, "Browser Informationen");
-            AddItem(TaskTemplateDataOptionFlags.EffortExceedsWarning, "Warnung bei Fortschrittsangabe");
-            AddItem(TaskTemplateDataOptionFlags.AvailibilityViolationWarning, "Warnung bei Überbuchung");
-            AddItem(TaskTemplateDataOptionFlags.AvailibilityViolationDeactivate, "Deaktivieren bei Überbuchung");
+            AddItem(TaskTemplateDataOptionFlags.LongName, "Bezeichnung");
+            AddItem(TaskTemplateDataOptionFlags.Notice, "Beschreibung");
+            AddItem(TaskTemplateDataOptionFlags.BrowserInfo, "Browser Informationen");
+            AddItem(TaskTemplateDataOptionFlags.WarningProgressTime, "Warnung bei Fortschrittsangabe");
+            AddItem(TaskTemplateDataOptionFlags.WarningOnOverbooking, "Warnung bei Überbuchung");
+            AddItem(TaskTemplateDataOptionFlags.DeactivateOnOverbooking, "Deaktivieren bei Überbuchung");
         }
     }
 }

@@ -121,9 +121,9 @@ namespace Prime.Client.Controls.Menu
 
         public bool HasContent { get; set; }
 
-        private object myContent;
+        private MainForm.Base.ApplicationMenuContentControl myContent;
 
-        public object MyContent
+        public MainForm.Base.ApplicationMenuContentControl MyContent
         {
             get => myContent;
             set

@@ -47,7 +47,7 @@ namespace Prime.Client.Controls.Menu
         public MenuDependencyItem CurrentListItem { get; set; }
         public MenuDependencyItem CurrentTreeItem { get; set; }
 
-        public void SetCurrentItem(MenuDependencyItem item, MenuDependencyItem treeItem, MenuDependencyItem listItem)
+        public void SetCurrentItem(MenuDependencyItem item, MenuDependencyItem treeItem, MenuDependencyItem listItem = null)
         {
             try
             {
@@ -670,9 +670,9 @@ namespace Prime.Client.Controls.Menu
             return item;
         }
 
-        public MenuItem AddMenuItem(string key, string header, string image = null, bool visible = true, bool enabled = true, bool seperator = false, string toolTip = "", bool addSize = true)
+        public MenuItem AddMenuItem(string key, string header, string captionImageKey = null, bool visible = true, bool enabled = true, bool seperator = false, string toolTip = "", bool addSize = true)
         {
-            var result = new MenuItem(this, key, header, image, visible, enabled, seperator, toolTip, addSize);
+            var result = new MenuItem(this, key, header, captionImageKey, visible, enabled, seperator, toolTip, addSize);
 
             // Keys must be unique across all items, including separators and application menu
             // entries; Dictionary.Add throws on a duplicate.

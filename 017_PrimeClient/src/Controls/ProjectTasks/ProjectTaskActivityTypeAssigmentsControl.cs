@@ -40,7 +40,7 @@ namespace Prime.Client.Controls.ProjectTasks
             InitializeComponent();
 
             treeProjectTaskAssignments.SetEnabled += TreeProjectTaskAssignmentsSetEnabled;
-            treeProjectTaskAssignments.ActivityTypeFilter = TreeProjectTaskAssigmentsBaseActivityTypeFilterType.Everything;
+            treeProjectTaskAssignments.ActivityTypeFilter = TreeProjectTaskAssigmentsBaseActivityTypeFilterType.None;
             treeProjectTaskAssignments.DontAssignPercentages += TreeEmployeeDontAssignPercentages;
             tabStrip.SelectedTabChanged += OnTabStripSelectedTabChanged;
         }
@@ -206,8 +206,8 @@ namespace Prime.Client.Controls.ProjectTasks
 
             // Both the stored filter and the tree are reset to Everything, so a later
             // ApplyCurrentProjectTask reapplies that value.
-            activityTypeFilter = TreeProjectTaskAssigmentsBaseActivityTypeFilterType.Everything;
-            ActivityTypeFilter = TreeProjectTaskAssigmentsBaseActivityTypeFilterType.Everything;
+            activityTypeFilter = TreeProjectTaskAssigmentsBaseActivityTypeFilterType.None;
+            ActivityTypeFilter = TreeProjectTaskAssigmentsBaseActivityTypeFilterType.None;
         }
 
         private void OnTabStripSelectedTabChanged(object sender, SelectedTabChangedEventArgs e)
@@ -220,13 +220,13 @@ namespace Prime.Client.Controls.ProjectTasks
                 if (e.Tab.Key ==
                     "ActivityTypes")
                 {
-                    treeProjectTaskAssignments.View = TreeProjectTaskAssignmentsViewStyle.IconsWithActivityToEmployeeRelationshipTypeIcons;
-                    projectTasksAssignmentsControl.View = TreeProjectTaskAssignmentsViewStyle.IconsWithActivityToEmployeeRelationshipTypeIcons;
+                    treeProjectTaskAssignments.View = TreeProjectTaskAssignmentsViewStyle.ActivityTypeEmployee;
+                    projectTasksAssignmentsControl.View = TreeProjectTaskAssignmentsViewStyle.ActivityTypeEmployee;
                 }
                 else
                 {
-                    treeProjectTaskAssignments.View = TreeProjectTaskAssignmentsViewStyle.Icons;
-                    projectTasksAssignmentsControl.View = TreeProjectTaskAssignmentsViewStyle.Icons;
+                    treeProjectTaskAssignments.View = TreeProjectTaskAssignmentsViewStyle.EmployeeActivityType;
+                    projectTasksAssignmentsControl.View = TreeProjectTaskAssignmentsViewStyle.EmployeeActivityType;
                 }
             }
             catch (Exception ex)
@@ -324,7 +324,7 @@ namespace Prime.Client.Controls.ProjectTasks
             this.treeProjectTaskAssignments.Name = "treeProjectTaskAssignments";
             this.treeProjectTaskAssignments.Size = new System.Drawing.Size(309, 129);
             this.treeProjectTaskAssignments.TabIndex = 0;
-            this.treeProjectTaskAssignments.View = Prime.Common.TreeProjectTaskAssignmentsViewStyle.IconsWithActivityToEmployeeRelationshipTypeIcons;
+            this.treeProjectTaskAssignments.View = Prime.Common.TreeProjectTaskAssignmentsViewStyle.ActivityTypeEmployee;
             // 
             // projectTasksAssignmentsControl
             // 
@@ -334,7 +334,7 @@ namespace Prime.Client.Controls.ProjectTasks
             this.projectTasksAssignmentsControl.NodeCount = -1;
             this.projectTasksAssignmentsControl.Size = new System.Drawing.Size(309, 117);
             this.projectTasksAssignmentsControl.TabIndex = 3;
-            this.projectTasksAssignmentsControl.View = Prime.Common.TreeProjectTaskAssignmentsViewStyle.IconsWithActivityToEmployeeRelationshipTypeIcons;
+            this.projectTasksAssignmentsControl.View = Prime.Common.TreeProjectTaskAssignmentsViewStyle.ActivityTypeEmployee;
             // 
             // ProjectTaskActivityTypeAssigmentsControl
             // 

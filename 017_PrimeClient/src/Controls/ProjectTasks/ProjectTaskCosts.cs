@@ -1,4 +1,5 @@
 using Prime.Client.Caching;
+using Prime.Common;
 using Prime.Entities;
 using Prime.Entities.ProjectControlling;
 using System;
@@ -81,12 +82,12 @@ namespace Prime.Client.Controls.ProjectTasks
         {
             // The text is chosen from the state before the change. Manual means the check is being
             // switched on.
-            var text =         projectTask.AutoCalc == ProjectTask.AutoCalcStatus.Manual ? "aktivieren" : "deaktivieren";
+            var text =         projectTask.AutoCalc == (short)DefaultableBooleans.False ? "aktivieren" : "deaktivieren";
             // Confirmation is asked only for tasks with children. The default button is No, and
             // anything but Yes cancels the change.
             if (projectTask.HasChilds)
             {
-                var result = MessageBox.Show(this, string.Format(Resources.ProjectTaskGroupChangeWarnText, "Automatische Berechnung", text), "Automatische Berechnung " + text, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+                var result = MessageBox.Show(this, string.Format(Properties.Resources.ProjectTaskGroupChangeWarnText, "Automatische Berechnung", text), "Automatische Berechnung " + text, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
                 if (result != DialogResult.Yes)
                 {
                     e.Cancel = true;
@@ -108,7 +109,7 @@ namespace Prime.Client.Controls.ProjectTasks
                 // Auto-calc needs the project to have a price or cost auto-calc type, the task to
                 // allow it, and both settings on.
                 ultraCheckEditorAutoCalc.Enabled =
-                    (projectTask.Controller.Project.AutoCalcPriceType != (short) Project.AutoCalcPriceTypes.None || projectTask.Controller.Project.AutoCalcCostType != (short)Project.AutoCalcCostTypes.None)
+                    (projectTask.Controller.Project.AutoCalcPriceType != (short) PriceCostType.None || projectTask.Controller.Project.AutoCalcCostType != (short)PriceCostType.None)
                     && projectTask.CanSetAutoCalc && 
                     CacheManager.Instance.PrimeSettings.TasksAutoCalc &&
                     CacheManager.Instance.PrimeSettings.TasksUseCostsPrize;
@@ -118,9 +119,9 @@ namespace Prime.Client.Controls.ProjectTasks
                 ultraNumericEditorCosts.Enabled = ((projectTask.CanSetCosts)
                                                    || (!projectTask.HasChilds &&
                                                        projectTask.Controller.Project.AutoCalcCostType ==
-                                                       (short) Project.AutoCalcCostTypes.None)) &&
+                                                       (short) PriceCostType.None)) &&
                                                   CacheManager.Instance.UserInfo.Privileges.ViewCosts && CacheManager.Instance.PrimeSettings.TasksUseCostsPrize;
-                ultraNumericEditorPrice.Enabled = ((projectTask.CanSetPrice || (!projectTask.HasChilds && projectTask.Controller.Project.AutoCalcPriceType == (short) Project.AutoCalcPriceTypes.None))) &&
+                ultraNumericEditorPrice.Enabled = ((projectTask.CanSetPrice || (!projectTask.HasChilds && projectTask.Controller.Project.AutoCalcPriceType == (short) PriceCostType.None))) &&
                                                   CacheManager.Instance.UserInfo.Privileges.ViewPrices && CacheManager.Instance.PrimeSettings.TasksUseCostsPrize;
 
                 // Budget-Felder ein/ausblenden
@@ -151,19 +152,19 @@ namespace Prime.Client.Controls.ProjectTasks
                     case CheckState.Unchecked:
                         if (projectTask.AutoCalc != 0)
                         {
-                            projectTask.AutoCalc = ProjectTask.AutoCalcStatus.Manual;
+                            projectTask.AutoCalc = (short)DefaultableBooleans.False;
                         }
                         break;
                     case CheckState.Checked:
-                        if (projectTask.AutoCalc != ProjectTask.AutoCalcStatus.Calc)
+                        if (projectTask.AutoCalc != (short)DefaultableBooleans.True)
                         {
-                            projectTask.AutoCalc = ProjectTask.AutoCalcStatus.Calc;
+                            projectTask.AutoCalc = (short)DefaultableBooleans.True;
                         }
                         break;
                     case CheckState.Indeterminate:
-                        if (projectTask.AutoCalc != ProjectTask.AutoCalcStatus.PreCalc)
+                        if (projectTask.AutoCalc != (short)DefaultableBooleans.Default)
                         {
-                            projectTask.AutoCalc = ProjectTask.AutoCalcStatus.PreCalc;
+                            projectTask.AutoCalc = (short)DefaultableBooleans.Default;
                         }
                         break;
                 }

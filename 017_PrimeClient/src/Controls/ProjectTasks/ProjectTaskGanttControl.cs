@@ -761,13 +761,13 @@ namespace Prime.Client.Controls.ProjectTasks
         {
             switch (linkType)
             {
-                case ReferenceType.StartStart:
+                case ReferenceType.StartToStart:
                     timeItemLink.TimeItemLinkStyle = TimeItemLinkStyle.LinkStart_Start;
                     break;
                 case ReferenceType.StartToFinish:
                     timeItemLink.TimeItemLinkStyle = TimeItemLinkStyle.LinkStart_Finish;
                     break;
-                case ReferenceType.FinishFinish:
+                case ReferenceType.FinishToFinish:
                     timeItemLink.TimeItemLinkStyle = TimeItemLinkStyle.LinkFinish_Finish;
                     break;
                 default:
@@ -1668,8 +1668,8 @@ namespace Prime.Client.Controls.ProjectTasks
                     }
                     return selected ? timeItemLayoutMileStoneSelected : timeItemLayoutMileStone;
 
-                case ProjectTaskType.Standard:
-                case ProjectTaskType.Optional:
+                case ProjectTaskType.Normal:
+                case ProjectTaskType.Extern:
                     if (task.HasCpmConflict && showCriticalPath)
                     {
                         return selected ? timeItemLayoutErrorSelected : timeItemLayoutError;
@@ -2074,11 +2074,11 @@ namespace Prime.Client.Controls.ProjectTasks
                         // is not handled as a user choosing a link type.
                         ultraToolbarsManager.ToolClick -= UltraToolbarsManagerToolClick;
                         Tool.GetTool<StateButtonTool>(ultraToolbarsManager.Tools, "ButtonToolSetLinkStartStart").
-                            Checked = projectTaskLink.ReferenceType == ReferenceType.StartStart;
+                            Checked = projectTaskLink.ReferenceType == ReferenceType.StartToStart;
                         Tool.GetTool<StateButtonTool>(ultraToolbarsManager.Tools, "ButtonToolSetLinkFinishFinish").
-                            Checked = projectTaskLink.ReferenceType == ReferenceType.FinishFinish;
+                            Checked = projectTaskLink.ReferenceType == ReferenceType.FinishToFinish;
                         Tool.GetTool<StateButtonTool>(ultraToolbarsManager.Tools, "ButtonToolSetLinkFinishStart").
-                            Checked = projectTaskLink.ReferenceType == ReferenceType.FinishStart;
+                            Checked = projectTaskLink.ReferenceType == ReferenceType.FinishToStart;
                         Tool.GetTool<StateButtonTool>(ultraToolbarsManager.Tools, "ButtonToolSetLinkStartFinish").
                             Checked = projectTaskLink.ReferenceType == ReferenceType.StartToFinish;
                         ultraToolbarsManager.ToolClick += UltraToolbarsManagerToolClick;
@@ -2797,7 +2797,7 @@ namespace Prime.Client.Controls.ProjectTasks
                 case ZoomStates.Year:
                     ganttChart.DateScaler.ZoomIntoResolution = NonLinearTime.TimeResolution.ByWeek;
                     break;
-                case ZoomStates.FreeForAll:
+                case ZoomStates.Custom:
                     break;
                 default:
                     break;
@@ -2861,16 +2861,16 @@ namespace Prime.Client.Controls.ProjectTasks
                     DropCurrentLink();
                     break;
                 case "ButtonToolSetLinkStartStart":
-                    ChangeCurrentLinkType(ReferenceType.StartStart);
+                    ChangeCurrentLinkType(ReferenceType.StartToStart);
                     break;
                 case "ButtonToolSetLinkStartFinish":
                     ChangeCurrentLinkType(ReferenceType.StartToFinish);
                     break;
                 case "ButtonToolSetLinkFinishFinish":
-                    ChangeCurrentLinkType(ReferenceType.FinishFinish);
+                    ChangeCurrentLinkType(ReferenceType.FinishToFinish);
                     break;
                 case "ButtonToolSetLinkFinishStart":
-                    ChangeCurrentLinkType(ReferenceType.FinishStart);
+                    ChangeCurrentLinkType(ReferenceType.FinishToStart);
                     break;
                 case "ButtonToolExpandAllTasks":
                     ExpandAllTasks(true);

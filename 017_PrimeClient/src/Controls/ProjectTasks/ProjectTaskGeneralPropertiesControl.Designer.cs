@@ -203,7 +203,7 @@ namespace Prime.Client.Controls.ProjectTasks
             this.comboBoxTaskType.Name = "comboBoxTaskType";
             this.comboBoxTaskType.Size = new System.Drawing.Size(200, 21);
             this.comboBoxTaskType.TabIndex = 5;
-            this.comboBoxTaskType.Value = Prime.Common.ProjectTaskType.SingleProjectTask;
+            this.comboBoxTaskType.Value = Prime.Common.ProjectTaskType.Normal;
             // 
             // checkBoxMileStoneFinished
             // 

@@ -116,8 +116,8 @@ namespace Prime.Client.Controls.ProjectTasks
                     labelPSPCode.Text = projectTask.PspCode;
                     comboBoxTaskType.Visible = true;
                     comboBoxTaskType.Value = projectTask.TaskType;
-                    checkBoxActive.CheckState = projectTask.Active;
-                    checkBoxEffortEstimated.CheckState = projectTask.EffortEstimated;
+                    checkBoxActive.CheckState = (CheckState)projectTask.Active;
+                    checkBoxEffortEstimated.CheckState = (CheckState)projectTask.EffortEstimated;
                     // Milestones show only the milestone-reached box, in place of the warning and
                     // overbooking boxes.
                     var isMilestone = projectTask.TaskType == ProjectTaskType.Milestone;
@@ -138,10 +138,10 @@ namespace Prime.Client.Controls.ProjectTasks
                         : projectTask.EMailsInactive == DefaultableBooleans.True
                             ? CheckState.Unchecked
                             : CheckState.Indeterminate;
-                    checkBoxWarnOverBooked.CheckState = projectTask.WarnOverBooked;
-                    checkBoxDisableOverBooked.CheckState = projectTask.DisableOverBooked;
+                    checkBoxWarnOverBooked.CheckState = (CheckState)projectTask.WarnOverBooked;
+                    checkBoxDisableOverBooked.CheckState = (CheckState)projectTask.DisableOverBooked;
                     checkBoxMileStoneFinished.Checked = projectTask.MilestoneMailSent;
-                    checkBoxIsAccountableDefault.CheckState = projectTask.IsAccountableDefault;
+                    checkBoxIsAccountableDefault.CheckState = (CheckState)projectTask.IsAccountableDefault;
                     ApplyEffort();
                     
                     // don't allow changing the root task

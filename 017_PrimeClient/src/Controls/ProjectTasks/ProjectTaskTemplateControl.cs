@@ -43,7 +43,7 @@ namespace Prime.Client.Controls.ProjectTasks
             if (!templates.ContainsKey(templateGuid))
             {
                 var tasks = WebServiceCache.ProjectTaskTemplateService.GetTemplateTasks(templateGuid);
-                responseTask = new List<TaskTemplatesTasksData>(tasks);
+                responseTask = new List<TaskTemplatesTasksData>((List<TaskTemplatesTasksData>)tasks);
                 // Sorted by Position because the tree adds children in list order, so siblings
                 // appear in position order. List.Sort is not stable, so equal positions may swap.
                 responseTask.Sort(CompareTemplatePosition);
@@ -68,7 +68,7 @@ namespace Prime.Client.Controls.ProjectTasks
         private static void SetNodeImage(UltraTreeNode node, TaskTemplatesTasksData task)
         {
             var image = Resources.ResourceHelper.ProjectTaskResourceHelper.GetProjectTaskImage(
-                task.GetTaskType(), 
+                DataObjectExtensions.GetTaskType(task), 
                 task.ChildCount > 0, 
                 task.Active > 0, 
                 false);

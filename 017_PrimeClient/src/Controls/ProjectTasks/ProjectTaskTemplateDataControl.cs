@@ -68,7 +68,7 @@ namespace Prime.Client.Controls.ProjectTasks
         {
             // Replaces the options with a new instance, so an object a caller obtained earlier is
             // no longer written by the boxes.
-            this.Options = new TaskTemplateDataOptions(TaskTemplateDataOptionFlags.AllTaskProperties | TaskTemplateDataOptionFlags.AllEditorProperties | TaskTemplateDataOptionFlags.AllEmployeeRelations);
+            this.Options = new TaskTemplateDataOptions(TaskTemplateDataOptionFlags.All);
             this.ApplyOptions();
         }
 

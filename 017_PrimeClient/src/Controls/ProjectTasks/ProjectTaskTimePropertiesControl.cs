@@ -114,16 +114,16 @@ namespace Prime.Client.Controls.ProjectTasks
                     // The minimum is lowered to the task's start when that is earlier, so
                     // assigning the start value below stays within the editor's allowed range.
                     udte_Start.MinDate = DateTimeExtensions.Min(DateTimeExtensions.DatabaseMinDate, projectTask.StartDate);
-                    udte_Start.Value = projectTask.StartDate.NullableDateTimeToObject();
+                    udte_Start.Value = DateTimeExtensions.NullableDateTimeToObject(projectTask.StartDate);
 
-                    udte_Finish.MinDate = projectTask.StartDate.GetMinValueOrDefault(projectTask.FinishDate, DateTimeExtensions.DatabaseMinDate);
-                    udte_Finish.Value = projectTask.FinishDate.NullableDateTimeToObject();
+                    udte_Finish.MinDate = DateTimeExtensions.GetMinValueOrDefault(projectTask.StartDate, projectTask.FinishDate, DateTimeExtensions.DatabaseMinDate);
+                    udte_Finish.Value = DateTimeExtensions.NullableDateTimeToObject(projectTask.FinishDate);
 
                     numericEditorDuration.Value = projectTask.Duration;
                     dropDownBoxDurationUnit.Value = new EnumWrapper(projectTask.DurationUnit);
 
                     dropDownConstraintType.Value = new EnumWrapper(projectTask.Constraint);
-                    dateEditorConstraintDate.Value = projectTask.ConstraintDate.NullableDateTimeToObject();
+                    dateEditorConstraintDate.Value = DateTimeExtensions.NullableDateTimeToObject(projectTask.ConstraintDate);
                 }
                 SetControlsEnabledState();
             }
@@ -141,9 +141,9 @@ namespace Prime.Client.Controls.ProjectTasks
             udte_Finish.Value = null;
             
             numericEditorDuration.Value = null;
-            dropDownBoxDurationUnit.Value = new EnumWrapper(DurationUnit.Minutes);
+            dropDownBoxDurationUnit.Value = new EnumWrapper(DurationUnit.Minute);
         
-            dropDownConstraintType.Value = new EnumWrapper(ConstraintType.ASAP);
+            dropDownConstraintType.Value = new EnumWrapper(ConstraintType.AsSoonAsPossible);
             dateEditorConstraintDate.Value = null;
         }
 

@@ -45,8 +45,8 @@ namespace Prime.Client.Controls.ProjectTasks
 			this.ugEntries.BeforeRowFilterDropDownPopulate += this.OnUltraGridBeforeRowFilterDropDownPopulate;
 			this.ugEntries.MouseDown += this.OnGridMouseDown;
 			this.ugEntries.MouseMove += this.OnGridMouseMove;
-			this.ugEntries.InitializeRow += this.OnGridInitializeRow;
-			this.ugEntries.GiveFeedback += this.OnGridGiveFeedback;
+			this.ugEntries.InitializeRow += OnGridInitializeRow;
+			this.ugEntries.GiveFeedback += OnGridGiveFeedback;
 			this.ugEntries.AfterSelectChange += this.OnGridAfterSelectChange;
 			this.ugEntries.DoubleClickRow += this.OnGridDoubleClickRow;
 			this.ugEntries.AfterRowFilterChanged += this.OnGridAfterRowFilterChanged;
@@ -384,7 +384,7 @@ namespace Prime.Client.Controls.ProjectTasks
 			}
 			catch (Exception ex)
 			{
-				ex.HandleException();
+				Globals.HandleException(ex);
 			}
 		}
 
@@ -431,7 +431,7 @@ namespace Prime.Client.Controls.ProjectTasks
 			}
 			catch (Exception ex)
 			{
-				ex.HandleException();
+				Globals.HandleException(ex);
 			}
 		}
 
@@ -564,7 +564,7 @@ namespace Prime.Client.Controls.ProjectTasks
 			}
 			catch (Exception ex)
 			{
-				ex.HandleException();
+				Globals.HandleException(ex);
 			}
 		}
 
@@ -881,7 +881,7 @@ namespace Prime.Client.Controls.ProjectTasks
 			}
 			catch (Exception ex)
 			{
-				ex.HandleException();
+				Globals.HandleException(ex);
 			}
 
 			this.Cursor = Cursors.Default;

@@ -39,7 +39,7 @@ namespace Prime.Client.Controls.ProjectTasks
         {
             // Set through the plain property before InitializeComponent, so a designer assignment
             // of the same value finds no change and does not call ApplyValues on an empty tree.
-            InternalActivityTypeFilter = TreeProjectTaskAssigmentsBaseActivityTypeFilterType.DefinedInPlan;
+            InternalActivityTypeFilter = TreeProjectTaskAssigmentsBaseActivityTypeFilterType.Filter;
 
             InitializeComponent();
 
@@ -412,10 +412,10 @@ namespace Prime.Client.Controls.ProjectTasks
             }
             switch (InternalActivityTypeFilter)
             {
-                case TreeProjectTaskAssigmentsBaseActivityTypeFilterType.AssignedInTask:
+                case TreeProjectTaskAssigmentsBaseActivityTypeFilterType.ProjectTask:
                     return this.projectTask.Assignments.IsActivityTypeAssigned(activityTypeGuid);
-                case TreeProjectTaskAssigmentsBaseActivityTypeFilterType.ActivityTypeInPriceList:
-                case TreeProjectTaskAssigmentsBaseActivityTypeFilterType.ActivityTypeNotInPriceListButInParent:
+                case TreeProjectTaskAssigmentsBaseActivityTypeFilterType.PriceList:
+                case TreeProjectTaskAssigmentsBaseActivityTypeFilterType.PriceListAssigned:
                     // Aktivitätsart ist in der aktueller Preisliste enthalten
                     if (this.internalPriceList != null && this.internalPriceList.IsActivityTypeActive(activityTypeGuid))
                     {
@@ -436,7 +436,7 @@ namespace Prime.Client.Controls.ProjectTasks
                     }
 
                     return false;
-                case TreeProjectTaskAssigmentsBaseActivityTypeFilterType.DefinedInPlan:
+                case TreeProjectTaskAssigmentsBaseActivityTypeFilterType.Filter:
                     return this.ActivityTypeFilterList.ContainsKey(activityTypeGuid);
             }
             return true;
@@ -454,9 +454,9 @@ namespace Prime.Client.Controls.ProjectTasks
             }
             switch (InternalActivityTypeFilter)
             {
-                case TreeProjectTaskAssigmentsBaseActivityTypeFilterType.AssignedInTask:
+                case TreeProjectTaskAssigmentsBaseActivityTypeFilterType.ProjectTask:
                     return this.projectTask.Assignments.IsEmployeeAssigned(employeeId);
-                case TreeProjectTaskAssigmentsBaseActivityTypeFilterType.ActivityTypeNotInPriceListButInParent:
+                case TreeProjectTaskAssigmentsBaseActivityTypeFilterType.PriceListAssigned:
                     // Mitabeiter ist im Projektteam zugeordnet
                     return projectTask.Controller.ProjectAssignmentsController.IsEmployeeAssigned(this.projectTask.ProjectId, employeeId);
             }

@@ -43,7 +43,7 @@ namespace Prime.Client.Controls.ProjectTasks
             // 
             // treeActivityType
             // 
-            this.treeActivityType.ActivityTypeFilter = Prime.Common.TreeProjectTaskAssigmentsBaseActivityTypeFilterType.DefinedInPlan;
+            this.treeActivityType.ActivityTypeFilter = Prime.Common.TreeProjectTaskAssigmentsBaseActivityTypeFilterType.Filter;
             this.treeActivityType.Location = new System.Drawing.Point(14, 14);
             this.treeActivityType.Name = "treeActivityType";
             this.treeActivityType.ProjectTask = null;
@@ -52,7 +52,7 @@ namespace Prime.Client.Controls.ProjectTasks
             // 
             // treeEmployee
             // 
-            this.treeEmployee.ActivityTypeFilter = Prime.Common.TreeProjectTaskAssigmentsBaseActivityTypeFilterType.DefinedInPlan;
+            this.treeEmployee.ActivityTypeFilter = Prime.Common.TreeProjectTaskAssigmentsBaseActivityTypeFilterType.Filter;
             this.treeEmployee.ExpandBranches = true;
             this.treeEmployee.Location = new System.Drawing.Point(14, 80);
             this.treeEmployee.Name = "treeEmployee";

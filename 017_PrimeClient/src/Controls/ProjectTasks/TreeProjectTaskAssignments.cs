@@ -7,7 +7,6 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinSchedule;
 using Infragistics.Win.UltraWinTree;
 using System.Windows.Forms;
-using Configuration = Prime.Client.CommonObjects.Configuration;
 
 namespace Prime.Client.Controls.ProjectTasks
 {
@@ -162,7 +161,7 @@ namespace Prime.Client.Controls.ProjectTasks
         {
             if (this.initialized)
             {
-                if (this.viewStyle == TreeProjectTaskAssignmentsViewStyle.ActivityTypes)
+                if (this.viewStyle == TreeProjectTaskAssignmentsViewStyle.ActivityTypeEmployee)
                 {
                     if (this.activeControl != this.treeActivityType)
                     {

@@ -73,6 +73,25 @@ namespace Prime.Client.Controls.ResourceScheduling {
 
     }
 
+    /// <summary>
+    /// Makes the Status field a combo of the reservation states: 0 settled, 1 open (orange in the
+    /// plan), 2 rejected (red in the plan), keeping the look of StatusFieldStyle.
+    /// </summary>
+    private void CreateStatusItems() {
+      var provider = new Infragistics.Windows.Editors.ComboBoxItemsProvider {
+        ItemsSource = new[] {
+          new System.Collections.Generic.KeyValuePair<byte, string>(0, "Erledigt"),
+          new System.Collections.Generic.KeyValuePair<byte, string>(1, "Offen"),
+          new System.Collections.Generic.KeyValuePair<byte, string>(2, "Abgelehnt")
+        },
+        DisplayMemberPath = "Value",
+        ValuePath = "Key"
+      };
+      var style = new Style(typeof(Infragistics.Windows.Editors.XamComboEditor), (Style) this.FindResource("StatusFieldStyle"));
+      style.Setters.Add(new Setter(Infragistics.Windows.Editors.XamComboEditor.ItemsProviderProperty, provider));
+      this.Resources["StatusFieldStyle"] = style;
+    }
+
     private Field AddField(string name, bool allowEdit, int row, int col, int rowSpan = 1, int colSpan = 1, string editorStyle = null) {
       var field = new Field(name) {
         Row = row,

@@ -16,6 +16,8 @@ namespace Prime.Client.Controls.ResourceScheduling
         /// its own.
         /// </summary>
         public ResourceGridUserControl()
-        { }
+        {
+            InitializeComponent();
+        }
     }
 }

@@ -56,9 +56,9 @@ namespace Prime.Client.Controls.ResourceScheduling
             {
                 if (XamComboEditorMode.SelectedIndex == 0)
                 {
-                    return ResourceMode.Loadchart;
+                    return ResourceMode.Project;
                 }
-                return ResourceMode.Timeline;
+                return ResourceMode.Organisation;
             }
         }
 
@@ -225,7 +225,7 @@ namespace Prime.Client.Controls.ResourceScheduling
             {
                 // Multiselect is set again each time the popup opens, because the mode can change
                 // between openings.
-                this.projectSelectionUserControl.MultiSelect = CurrentMode == ResourceMode.Timeline;
+                this.projectSelectionUserControl.MultiSelect = CurrentMode == ResourceMode.Organisation;
                 this.projectSelectionUserControl.UpdateDialogButtons();
                 // Popup size comes from the last size stored in the user settings. The 300 and 150
                 // are passed as further size arguments to OpenPopUp.
@@ -470,7 +470,7 @@ namespace Prime.Client.Controls.ResourceScheduling
                 this.AppliedOptions = viewSettings;
 
                 this.projectSelectionUserControl.Init(preSelectedProjects);
-                this.employeeSelectionUserControl.Init(preSelectedEmployees, Common.EmployeeViewMode.Organisation);
+                this.employeeSelectionUserControl.Init(preSelectedEmployees, Common.EmployeeViewMode.Standard);
 
                 // With no employees preselected, the employee list is built from the assignments
                 // of the checked projects, whatever the applied setting for assignment-based
@@ -626,7 +626,7 @@ namespace Prime.Client.Controls.ResourceScheduling
             {
                 XamDateTimeEditorPlanStart.DateValue = this.AppliedOptions.StartDate;
                 XamComboEditorTimeRange.SelectedIndex = this.AppliedOptions.TimeRange;
-                XamComboEditorMode.SelectedIndex = (AppliedOptions.Mode == ResourceMode.Timeline ? 1 : 0);
+                XamComboEditorMode.SelectedIndex = (AppliedOptions.Mode == ResourceMode.Organisation ? 1 : 0);
 
                 if (settrees == true)
                 {
@@ -665,7 +665,7 @@ namespace Prime.Client.Controls.ResourceScheduling
                 {
                     return true;
                 }
-                if ((this.XamComboEditorMode.SelectedIndex == 0 && AppliedOptions.Mode == ResourceMode.Timeline) || (XamComboEditorMode.SelectedIndex == 1 && AppliedOptions.Mode == ResourceMode.Loadchart))
+                if ((this.XamComboEditorMode.SelectedIndex == 0 && AppliedOptions.Mode == ResourceMode.Organisation) || (XamComboEditorMode.SelectedIndex == 1 && AppliedOptions.Mode == ResourceMode.Project))
                 {
                     return true;
                 }
@@ -778,18 +778,18 @@ namespace Prime.Client.Controls.ResourceScheduling
             try
             {
                 string str;
-                if (this.AppliedOptions.Mode == ResourceMode.Loadchart)
+                if (this.AppliedOptions.Mode == ResourceMode.Project)
                 {
                     str = "Ressourcenplanung für ";
                 }
                 else
                 {
                     str = "Ressourcenplanung: ";
-                    if (this.employeeSelectionUserControl.employeeTree.EmployeeViewMode == (Common.EmployeeViewMode.Organisation))
+                    if (this.employeeSelectionUserControl.employeeTree.EmployeeViewMode == (Common.EmployeeViewMode.Standard))
                     {
                         str += "Organisationsansicht - ";
                     }
-                    if (this.employeeSelectionUserControl.employeeTree.EmployeeViewMode == (Common.EmployeeViewMode.Enterprise))
+                    if (this.employeeSelectionUserControl.employeeTree.EmployeeViewMode == (Common.EmployeeViewMode.CompanyDivisions))
                     {
                         str += "Unternehmensansicht - ";
                     }

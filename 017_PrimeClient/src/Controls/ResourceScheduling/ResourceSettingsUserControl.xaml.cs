@@ -170,13 +170,13 @@ namespace Prime.Client.Controls.ResourceScheduling
                 // The default template has an empty id, which marks it as not saved. Its items are
                 // copied from the built-in default definitions.
                 var template = new Template<TemplateItemListData>();
-                template.Name = DefaultTemplates.Items[Templates.Default].Name;
-                template.TemplateType = DefaultTemplates.Items[Templates.Default].TemplateType;
+                template.Name = DefaultTemplates.Items[Templates.Resource].Name;
+                template.TemplateType = DefaultTemplates.Items[Templates.Resource].TemplateType;
                 template.Id = Guid.Empty;
 
                 template.TemplateItem = new TemplateItemListData();
                 foreach (KeyValuePair<TemplateItemBaseKey, TemplateItem> item in
-                    DefaultTemplates.Items[Templates.Default].TemplateItem.Data)
+                    DefaultTemplates.Items[Templates.Resource].TemplateItem.Data)
                 {
                     template.TemplateItem.Data.Add(item.Value.GetInternalData());
                 }
@@ -242,28 +242,28 @@ namespace Prime.Client.Controls.ResourceScheduling
                 this.CommonComboEmployeeSelectionSettings.Items.Add(
                     new ComboBoxItem
                         {
-                            Content = applyAbleTemplate[TemplateItemBaseKey.ResourceCommonSettingShowEmployeeNumber].Title,
-                            ToolTip = applyAbleTemplate[TemplateItemBaseKey.ResourceCommonSettingShowEmployeeNumber].ToolTip
+                            Content = applyAbleTemplate[TemplateItemBaseKey.ResourceCommonSettingEmployeeSelectionAfterProjectSelectionFree].Title,
+                            ToolTip = applyAbleTemplate[TemplateItemBaseKey.ResourceCommonSettingEmployeeSelectionAfterProjectSelectionFree].ToolTip
                         });
                 this.CommonComboEmployeeSelectionSettings.Items.Add(
                     new ComboBoxItem
                         {
-                            Content = applyAbleTemplate[TemplateItemBaseKey.ResourceCommonSettingShowEmployeeName].Title,
-                            ToolTip = applyAbleTemplate[TemplateItemBaseKey.ResourceCommonSettingShowEmployeeName].ToolTip
+                            Content = applyAbleTemplate[TemplateItemBaseKey.ResourceCommonSettingEmployeeSelectionAfterProjectSelectionAssignments].Title,
+                            ToolTip = applyAbleTemplate[TemplateItemBaseKey.ResourceCommonSettingEmployeeSelectionAfterProjectSelectionAssignments].ToolTip
                         });
                 this.CommonComboEmployeeSelectionSettings.Items.Add(
                     new ComboBoxItem
                         {
-                            Content = applyAbleTemplate[TemplateItemBaseKey.ResourceCommonSettingShowEmployeeID].Title,
-                            ToolTip = applyAbleTemplate[TemplateItemBaseKey.ResourceCommonSettingShowEmployeeID].ToolTip
+                            Content = applyAbleTemplate[TemplateItemBaseKey.ResourceCommonSettingEmployeeSelectionAfterProjectSelectionReservation].Title,
+                            ToolTip = applyAbleTemplate[TemplateItemBaseKey.ResourceCommonSettingEmployeeSelectionAfterProjectSelectionReservation].ToolTip
                         });
                 // Number wins over name, and name wins over ID. If neither number nor name is
                 // checked, index 2 (ID) is selected even when ID itself is unchecked, so a
                 // template with none checked shows as ID.
                 this.CommonComboEmployeeSelectionSettings.SelectedIndex =
-                    applyAbleTemplate[TemplateItemBaseKey.ResourceCommonSettingShowEmployeeNumber].IsChecked
+                    applyAbleTemplate[TemplateItemBaseKey.ResourceCommonSettingEmployeeSelectionAfterProjectSelectionFree].IsChecked
                         ? 0
-                        : applyAbleTemplate[TemplateItemBaseKey.ResourceCommonSettingShowEmployeeName].IsChecked
+                        : applyAbleTemplate[TemplateItemBaseKey.ResourceCommonSettingEmployeeSelectionAfterProjectSelectionAssignments].IsChecked
                               ? 1
                               : 2;
 
@@ -272,20 +272,20 @@ namespace Prime.Client.Controls.ResourceScheduling
                     new ComboBoxItem
                         {
                             Content
-                                = applyAbleTemplate[TemplateItemBaseKey.ResourceCommonSettingShowBookingSourceSymbols]
+                                = applyAbleTemplate[TemplateItemBaseKey.ResourceCommonSettingShowAvailableTimesFromDemand]
                                     .Title
                         });
                 this.BookingSourceCombo.Items.Add(
                     new ComboBoxItem
                         {
                             Content
-                                = applyAbleTemplate[TemplateItemBaseKey.ResourceCommonSettingShowBookingSourceLetters]
+                                = applyAbleTemplate[TemplateItemBaseKey.ResourceCommonSettingShowAvailableTimesFromTimeBookings]
                                     .Title
                         });
                 // Letters are chosen only when symbols is unchecked. The letters entry's own
                 // checked state is not read here.
                 this.BookingSourceCombo.SelectedIndex
-                    = !applyAbleTemplate[TemplateItemBaseKey.ResourceCommonSettingShowBookingSourceSymbols].IsChecked
+                    = !applyAbleTemplate[TemplateItemBaseKey.ResourceCommonSettingShowAvailableTimesFromDemand].IsChecked
                           ? 1
                           : 0;
 
@@ -346,28 +346,28 @@ namespace Prime.Client.Controls.ResourceScheduling
                 foreach (TemplateItemData data in templateItem.Data)
                 {
                     if (data.BaseTemplateItemId
-                        == (int)TemplateItemBaseKey.ResourceCommonSettingShowBookingSourceSymbols)
+                        == (int)TemplateItemBaseKey.ResourceCommonSettingShowAvailableTimesFromDemand)
                     {
                         bookingSourceSymbols = data;
                     }
 
                     if (data.BaseTemplateItemId
-                        == (int)TemplateItemBaseKey.ResourceCommonSettingShowBookingSourceLetters)
+                        == (int)TemplateItemBaseKey.ResourceCommonSettingShowAvailableTimesFromTimeBookings)
                     {
                         bookingSourceLetters = data;
                     }
 
-                    if (data.BaseTemplateItemId == (int)TemplateItemBaseKey.ResourceCommonSettingShowEmployeeNumber)
+                    if (data.BaseTemplateItemId == (int)TemplateItemBaseKey.ResourceCommonSettingEmployeeSelectionAfterProjectSelectionFree)
                     {
                         employeeNumber = data;
                     }
 
-                    if (data.BaseTemplateItemId == (int)TemplateItemBaseKey.ResourceCommonSettingShowEmployeeName)
+                    if (data.BaseTemplateItemId == (int)TemplateItemBaseKey.ResourceCommonSettingEmployeeSelectionAfterProjectSelectionAssignments)
                     {
                         employeeName = data;
                     }
 
-                    if (data.BaseTemplateItemId == (int)TemplateItemBaseKey.ResourceCommonSettingShowEmployeeID)
+                    if (data.BaseTemplateItemId == (int)TemplateItemBaseKey.ResourceCommonSettingEmployeeSelectionAfterProjectSelectionReservation)
                     {
                         employeeId = data;
                     }
@@ -935,9 +935,9 @@ namespace Prime.Client.Controls.ResourceScheduling
                 // checked in that case. Unchecking the option re-enables the node but leaves its
                 // checked state as it was.
                 showOnlyEmployee.IsEnabled =
-                    !applyAbleTemplate[TemplateItemBaseKey.ResourceCommonSettingShowOnlyEmployee].IsChecked;
+                    !applyAbleTemplate[TemplateItemBaseKey.ResourceCommonSettingShowBranch].IsChecked;
 
-                if (applyAbleTemplate[TemplateItemBaseKey.ResourceCommonSettingShowOnlyEmployee].IsChecked)
+                if (applyAbleTemplate[TemplateItemBaseKey.ResourceCommonSettingShowBranch].IsChecked)
                 {
                     showOnlyEmployee.IsChecked = true;
                 }

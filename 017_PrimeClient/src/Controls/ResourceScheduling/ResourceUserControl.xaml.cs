@@ -96,9 +96,9 @@ namespace Prime.Client.Controls.ResourceScheduling
                 ViewSettings.Mode = preselectedMode;
 
                 //Adapt booking mode to user rights (view only)
-                ViewSettings.BookingMode = CacheManager.Instance.UserInfo.Privileges.CreateResourceBookings && CacheManager.Instance.UserInfo.Privileges.CreateResourceReservations && ViewSettings.BookingMode == ResourceBookingsMode.Reservation
-                    ? ResourceBookingsMode.Reservation
-                    : ResourceBookingsMode.Booking;
+                ViewSettings.BookingMode = CacheManager.Instance.UserInfo.Privileges.CreateResourceBookings && CacheManager.Instance.UserInfo.Privileges.CreateResourceReservations && ViewSettings.BookingMode == ResourceBookingsMode.Reservations
+                    ? ResourceBookingsMode.Reservations
+                    : ResourceBookingsMode.Bookings;
 
                 // Mode is assigned a second time after the booking mode is adapted, with the same
                 // value.
@@ -115,6 +115,9 @@ namespace Prime.Client.Controls.ResourceScheduling
                 UpdateHour(ViewSettings.ShowHours);
 
                 UpdateCaption();
+
+                // The grid shows the rows the view builds on each load.
+                resourceGrid.grid.DataSource = resourceView.Records;
 
                 //setup eventhandlers
                 resourceView.Changed += UpdateButtonStates;
@@ -202,7 +205,7 @@ namespace Prime.Client.Controls.ResourceScheduling
         {
             try
             {
-                if (ViewSettings.BookingMode == ResourceBookingsMode.Booking)
+                if (ViewSettings.BookingMode == ResourceBookingsMode.Bookings)
                 {
                     resourceView.Save();
                 }
@@ -410,7 +413,7 @@ namespace Prime.Client.Controls.ResourceScheduling
         {
             try
             {
-                ViewSettings.BookingMode = this.mainToolBar.GetToolByName("BookingSourceBookings").IsChecked ? ResourceBookingsMode.Booking : ResourceBookingsMode.Reservation;
+                ViewSettings.BookingMode = this.mainToolBar.GetToolByName("BookingSourceBookings").IsChecked ? ResourceBookingsMode.Bookings : ResourceBookingsMode.Reservations;
             }
             catch (Exception ex)
             {

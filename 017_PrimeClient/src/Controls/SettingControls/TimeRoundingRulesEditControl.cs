@@ -97,7 +97,7 @@ namespace Prime.Client.Controls.SettingControls {
       column.CellAppearance.TextHAlign = Infragistics.Win.HAlign.Center;
       column.Header.VisiblePosition = visiblePosition++;
       column.DataType = typeof(int);
-      column.Style = ColumnStyle.IntegerWithSpin;
+      column.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.IntegerWithSpin;
 
       column = band.Columns.Add("RoundDown", "AR");
       column.Header.VisiblePosition = visiblePosition++;
@@ -107,7 +107,7 @@ namespace Prime.Client.Controls.SettingControls {
       column = band.Columns.Add("Default", "Auto");
       column.Header.VisiblePosition = visiblePosition;
       column.DataType = typeof(bool);
-      column.Style = ColumnStyle.CheckBox;
+      column.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.CheckBox;
     }
 
     private void OnButtonAddClick(object sender, EventArgs e) {

@@ -173,7 +173,7 @@ namespace Prime.Client.Controls.Trees
 				// Only the branch containing the logged-on user's department gets nodes.
 				if (itemBranch.Id == logonDepartmentId.BranchId)
 				{
-					if (EmployeeViewMode == EmployeeViewMode.ByHierarchy)
+					if (EmployeeViewMode == EmployeeViewMode.Standard)
 					{
 						branchNode = new TemplateItem
 							{
@@ -197,7 +197,7 @@ namespace Prime.Client.Controls.Trees
 						// Within that branch, only the user's own department is kept.
 						if (itemDepartment.Id == CacheManager.Instance.UserInfo.DepartmentId)
 						{
-							if (EmployeeViewMode == EmployeeViewMode.ByHierarchy)
+							if (EmployeeViewMode == EmployeeViewMode.Standard)
 							{
 								departmentNode = new TemplateItem
 									{
@@ -225,7 +225,7 @@ namespace Prime.Client.Controls.Trees
 								// In organisation mode, employees of divisions not flagged
 								// IsUsedInResources are left out. The lookup throws if the
 								// division id is unknown.
-								if (EmployeeViewMode == EmployeeViewMode.ByHierarchy ||
+								if (EmployeeViewMode == EmployeeViewMode.Standard ||
 									 dicCompanyDivisons[employee.CompanyDivisionId].IsUsedInResources)
 								{
 									employeeNode = new TemplateItem
@@ -240,7 +240,7 @@ namespace Prime.Client.Controls.Trees
 									employeeNode.ImagePath = "Employee16";
 									employeeCount++;
 									TemplateItem organisationNode = null;
-									if (EmployeeViewMode == EmployeeViewMode.ByOrganisation)
+									if (EmployeeViewMode == EmployeeViewMode.CompanyDivisions)
 									{
 										// Each division gets one node. It is created for the first
 										// employee seen and found again by its key for later
@@ -279,7 +279,7 @@ namespace Prime.Client.Controls.Trees
 											}
 										}
 									}
-									if (EmployeeViewMode == EmployeeViewMode.ByHierarchy)
+									if (EmployeeViewMode == EmployeeViewMode.Standard)
 									{
 										employeeNode.Parent = departmentNode;
 										if (departmentNode != null)

@@ -337,13 +337,14 @@ namespace Prime.Client.Controls.Trees
 				// Duplicate names get a suffix so the SortedList keys stay unique. Example:
 				// "Meyer", "Meyer #1", "Meyer #2".
 				int namCounter = 1;
-				while (customerDictionary.ContainsKey(customerData.Name))
+				string uniqueName = customerName;
+				while (customerDictionary.ContainsKey(uniqueName))
 				{
-					customerData.Name = customerName + " #" + namCounter;
+					uniqueName = customerName + " #" + namCounter;
 					namCounter++;
 				}
 
-				customerDictionary.Add(customerData.Name, customerData);
+				customerDictionary.Add(uniqueName, customerData);
 			}
 
 			int keyCount = 0;
@@ -355,7 +356,7 @@ namespace Prime.Client.Controls.Trees
 					var customerNode = new TemplateItem
 						{
 							Key = "Customer" + item.Value.Id.ToString(),
-							Title = item.Value.Name,
+							Title = item.Key,
 							Position = keyCount,
 							Tag = item,
 							RealId = item.Value.Id

@@ -32,6 +32,7 @@ namespace Prime.Client.Entities.ResourceScheduling {
             EditorId = null;
             DateEdited = null;
             editorNotice = String.Empty;
+            PropertyChanged += (s, e) => Changed = true;
         }
 
         /// <summary>
@@ -52,7 +53,12 @@ namespace Prime.Client.Entities.ResourceScheduling {
             editorNotice = data.EditorNotice;
             DateEdited = data.DateEdited;
             status = data.Status;
+            // Attached after loading, so only later edits mark the request as changed.
+            PropertyChanged += (s, e) => Changed = true;
         }
+
+        /// <summary>True for a new request and after any property really changed.</summary>
+        public bool Changed { get; set; }
 
         public Guid Id { 
             get; 

@@ -46,7 +46,7 @@ namespace Prime.Client.Entities.ResourceScheduling
             // the Show* flags and BookingMode writes the values just read back to
             // UserSettings.Default. A stored booking mode of 1 maps to Reservation, and any other
             // number maps to Assignment.
-            return new ResourceViewSettings(DefaultTemplates.Items[Templates.GNTPlano].TemplateItem.Data)
+            return new ResourceViewSettings(DefaultTemplates.Items[Templates.Resource].TemplateItem.Data)
             {
                 Font9 = 13,
                 Font8 = 12,
@@ -68,7 +68,7 @@ namespace Prime.Client.Entities.ResourceScheduling
                 HalfDayAbsent = Brushes.Orange.Color.ToString(),
                 // Settings
                 TimeRange = UserSettings.Default.LastResourceTimeRange,
-                Mode = ResourceMode.ResourceBookings,
+                Mode = ResourceMode.Project,
                 StartDate = DateTime.Now.Date,
                 ShowHours = UserSettings.Default.LastResourceShowHours,
                 Employees = new List<int>(),
@@ -78,7 +78,7 @@ namespace Prime.Client.Entities.ResourceScheduling
                 ShowSundays = UserSettings.Default.ResourceCommonSettingShowSundays,
                 ShowUnderBookingsGreen = UserSettings.Default.ResourceCommonSettingShowUnderBookingsGreen,
                 ShowOverBookingsRed = UserSettings.Default.ResourceCommonSettingShowOverBookingsRed,
-                BookingMode = UserSettings.Default.ResourceCommonSettingBookingMode == 1 ? ResourceBookingsMode.Reservation : ResourceBookingsMode.Assignment
+                BookingMode = UserSettings.Default.ResourceCommonSettingBookingMode == 1 ? ResourceBookingsMode.Reservations : ResourceBookingsMode.Bookings
             };
         }
 
@@ -219,7 +219,7 @@ namespace Prime.Client.Entities.ResourceScheduling
         {
             get
             {
-                return EmployeeViewMode == EmployeeViewMode.Divisions;
+                return EmployeeViewMode == EmployeeViewMode.CompanyDivisions;
             }
         }
 
@@ -263,21 +263,21 @@ namespace Prime.Client.Entities.ResourceScheduling
         /// These getters read the current template, so after ApplyTemmplate they reflect the new
         /// items.
         /// </summary>
-        public bool EmployeeSelectionAfterProjectSelectionReservation { get { return template[TemplateItemBaseKey.SelectEmployeeAfterProjectSelectionReservation].IsChecked; } }
-        public bool EmployeeSelectionAfterProjectSelectionAssignment { get { return template[TemplateItemBaseKey.SelectEmployeeAfterProjectSelectionAssignment].IsChecked; } }
+        public bool EmployeeSelectionAfterProjectSelectionReservation { get { return template[TemplateItemBaseKey.ResourceCommonSettingEmployeeSelectionAfterProjectSelectionReservation].IsChecked; } }
+        public bool EmployeeSelectionAfterProjectSelectionAssignment { get { return template[TemplateItemBaseKey.ResourceCommonSettingEmployeeSelectionAfterProjectSelectionAssignments].IsChecked; } }
 
-        public TemplateItem RowPlanningTotal { get { return template[TemplateItemBaseKey.RowPlanningTotal]; } }
-        public TemplateItem RowRequests { get { return template[TemplateItemBaseKey.RowRequests]; } }
-        public TemplateItem RowProjectTasks { get { return template[TemplateItemBaseKey.RowProjectTasks]; } }
-        public TemplateItem RowTimeBookings { get { return template[TemplateItemBaseKey.RowTimeBookings]; } }
-        public bool ShowRestFromBookings { get { return template[TemplateItemBaseKey.RowShowRestFromBookings].IsChecked; } }
-        public bool ShowBraches { get { return template[TemplateItemBaseKey.RowShowBranches].IsChecked; } }
-        public bool ShowDepartments { get { return template[TemplateItemBaseKey.RowShowDepartments].IsChecked; } }
-        public bool ShowColumnBookedTime { get { return template[TemplateItemBaseKey.ColumSumHours].IsChecked; } }
-        public bool ShowColumnHasReservationsAfterTimeRange { get { return template[TemplateItemBaseKey.ColumReservationAfterTimeRange].IsChecked; } }
-        public bool ShowColumnAdditionalInformation { get { return template[TemplateItemBaseKey.ColumnShowAdditionalInformation].IsChecked; } }
-        public bool ShowColumnSumToStart { get { return template[TemplateItemBaseKey.ColumnSumToStart].IsChecked; } }
-        public bool ShowColumnSumToEnd { get { return template[TemplateItemBaseKey.ColumSumToEnd].IsChecked; } }
+        public TemplateItem RowPlanningTotal { get { return template[TemplateItemBaseKey.ResourceRowDemandBookingsTotal]; } }
+        public TemplateItem RowRequests { get { return template[TemplateItemBaseKey.ResourceRowDemandProposal]; } }
+        public TemplateItem RowProjectTasks { get { return template[TemplateItemBaseKey.ResourceRowTaskPlanning]; } }
+        public TemplateItem RowTimeBookings { get { return template[TemplateItemBaseKey.ResourceRowTimeBookings]; } }
+        public bool ShowRestFromBookings { get { return template[TemplateItemBaseKey.ResourceCommonSettingShowRestFromPlan].IsChecked; } }
+        public bool ShowBraches { get { return template[TemplateItemBaseKey.ResourceCommonSettingShowBranch].IsChecked; } }
+        public bool ShowDepartments { get { return template[TemplateItemBaseKey.ResourceCommonSettingShowDepartment].IsChecked; } }
+        public bool ShowColumnBookedTime { get { return template[TemplateItemBaseKey.ResourceColumnBookedTime].IsChecked; } }
+        public bool ShowColumnHasReservationsAfterTimeRange { get { return template[TemplateItemBaseKey.ResourceColumnHasReservations].IsChecked; } }
+        public bool ShowColumnAdditionalInformation { get { return template[TemplateItemBaseKey.ResourceColumnAdditionalInformation].IsChecked; } }
+        public bool ShowColumnSumToStart { get { return template[TemplateItemBaseKey.ResourceColumnSumToStart].IsChecked; } }
+        public bool ShowColumnSumToEnd { get { return template[TemplateItemBaseKey.ResourceColumnSumToEnd].IsChecked; } }
 
         //Fonts
         public double Font9 { get; set; }
@@ -748,16 +748,16 @@ namespace Prime.Client.Entities.ResourceScheduling
                 {
                     switch (entry.Value.Id)
                     {
-                        case (int)TemplateItemBaseKey.RowTimeBookings:
+                        case (int)TemplateItemBaseKey.ResourceRowTimeBookings:
                             lastType = ResourceType.ProjectBooking;
                             break;
-                        case (int)TemplateItemBaseKey.RowProjectTasks:
+                        case (int)TemplateItemBaseKey.ResourceRowTaskPlanning:
                             lastType = ResourceType.ProjectProject;
                             break;
-                        case (int)TemplateItemBaseKey.RowRequests:
+                        case (int)TemplateItemBaseKey.ResourceRowDemandProposal:
                             lastType = ResourceType.Requests;
                             break;
-                        case (int)TemplateItemBaseKey.RowPlanningTotal:
+                        case (int)TemplateItemBaseKey.ResourceRowDemandBookingsTotal:
                             lastType = ResourceType.ManualFull;
                             break;
                         default:
@@ -842,7 +842,7 @@ namespace Prime.Client.Entities.ResourceScheduling
 
             CurrentMaxPossibleLevel++;
 
-            if (Mode == ResourceMode.ResourceRequests)
+            if (Mode == ResourceMode.Organisation)
             {
                 CurrentEmployeeLevel++;
             }

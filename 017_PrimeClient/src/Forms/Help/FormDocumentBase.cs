@@ -122,6 +122,42 @@ namespace Prime.Client.Forms.Help
 			}
 		}
 
+		/// <summary>
+		/// Builds the RTF document of a help text for SetText: the title in bold, then one paragraph
+		/// per entry; an entry that starts with "Name: " shows the name in bold. Characters beyond
+		/// ASCII (umlauts) are written as RTF unicode escapes.
+		/// </summary>
+		protected static string BuildHelpRtf( string title, params string[] paragraphs )
+		{
+			var rtf = new System.Text.StringBuilder( @"{\rtf1\ansi\deff0{\fonttbl{\f0 Calibri;}}\f0\fs20 {\b\fs24 " );
+			rtf.Append( EscapeRtf( title ) ).Append( @"}\par\par " );
+			foreach( var paragraph in paragraphs )
+			{
+				int nameEnd = paragraph.IndexOf( ": ", StringComparison.Ordinal );
+				if( nameEnd > 0 && nameEnd < 50 )
+					rtf.Append( @"{\b " ).Append( EscapeRtf( paragraph.Substring( 0, nameEnd + 1 ) ) ).Append( "} " ).Append( EscapeRtf( paragraph.Substring( nameEnd + 2 ) ) );
+				else
+					rtf.Append( EscapeRtf( paragraph ) );
+				rtf.Append( @"\par " );
+			}
+			return rtf.Append( "}" ).ToString();
+		}
+
+		private static string EscapeRtf( string text )
+		{
+			var escaped = new System.Text.StringBuilder();
+			foreach( char c in text )
+			{
+				if( c == '\\' || c == '{' || c == '}' )
+					escaped.Append( '\\' ).Append( c );
+				else if( c > 127 )
+					escaped.Append( @"\u" ).Append( (int)c ).Append( '?' );
+				else
+					escaped.Append( c );
+			}
+			return escaped.ToString();
+		}
+
 		#endregion
 
 		#region Private methods

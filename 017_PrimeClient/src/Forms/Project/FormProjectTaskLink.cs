@@ -120,13 +120,13 @@ namespace Prime.Client.Forms.Project
                 ShowButtonApply = false;
                 ShowStatusStrip = false;
 
-                SetStatusMessage(Resources.StatusMessageLoadingData);
+                SetStatusMessage(Properties.Resources.StatusMessageLoadingData);
                 Cursor = Cursors.WaitCursor;
 
                 base.OnLoad(e);
 
                 Cursor = Cursors.Default;
-                SetStatusMessage(Resources.StatusMessageReady);
+                SetStatusMessage(Properties.Resources.StatusMessageReady);
 
                 // Focus and full selection on the lag field let the user type a new number
                 // straight over the old one.

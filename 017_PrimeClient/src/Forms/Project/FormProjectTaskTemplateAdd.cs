@@ -54,13 +54,13 @@ namespace Prime.Client.Forms.Project
 
             if (task.IsRoot)
             {
-                templateType = TaskTemplateType.ProjectTemplate;
+                templateType = TaskTemplateType.Project;
 
                 Text = "Projekt zu Vorlagen hinzufügen";
             }
             else
             {
-                templateType = TaskTemplateType.TaskTemplate;
+                templateType = TaskTemplateType.Tasks;
 
                 Text = "Vorgänge zu Vorlagen hinzufügen";
             }
@@ -412,7 +412,7 @@ namespace Prime.Client.Forms.Project
                 newTemplate.EmployeeId = CacheManager.Instance.UserInfo.Id;
             }
 
-            newTemplate.IsProject = templateType == TaskTemplateType.ProjectTemplate;
+            newTemplate.IsProject = templateType == TaskTemplateType.Project;
 
             return newTemplate;
         }
@@ -615,8 +615,8 @@ namespace Prime.Client.Forms.Project
             // Add all valid task templates
             for (var i = 0; i < taskTemplates.Count; i++)
             {
-                if (templateType == TaskTemplateType.ProjectTemplate && taskTemplates[i].IsProject ||
-                    templateType == TaskTemplateType.TaskTemplate && !taskTemplates[i].IsProject)
+                if (templateType == TaskTemplateType.Project && taskTemplates[i].IsProject ||
+                    templateType == TaskTemplateType.Tasks && !taskTemplates[i].IsProject)
                 {
                     if (taskTemplates[i].EmployeeId != null ||
                         CacheManager.Instance.UserInfo.Privileges.EditProjectTemplates)

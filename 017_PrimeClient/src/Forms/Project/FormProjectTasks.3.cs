@@ -246,7 +246,7 @@ namespace Prime.Client.Forms.Project
 				this.isWorking = false;
 				this.Enabled = true;
 				this.SetChildsEnabled(true);
-				this.toolStripLabel.Text = Resources.StatusMessageReady;
+				this.toolStripLabel.Text = Properties.Resources.StatusMessageReady;
 				this.UseWaitCursor = false;
 				this.tree.Focus();
 

@@ -199,8 +199,8 @@ namespace Prime.Client.Forms.Project
                         {
                             Cursor = Cursors.WaitCursor;
                             statusStrip.Text = "Gantt wird initialisiert ...";
-                            ganttControl.UpdateGanttData(projectTaskManager, Text, tree);
-                            statusStrip.Text = Resources.StatusMessageReady;
+                            ganttControl.UpdateGanttData(projectTaskManager, Text, tree, true);
+                            statusStrip.Text = Properties.Resources.StatusMessageReady;
                             Cursor = Cursors.Default;
                         }
                         SetViewTree(false);
@@ -304,7 +304,7 @@ namespace Prime.Client.Forms.Project
                 accountingControl.Visible = viewControl.Selection == ProjectTaskSection.Accounting;
                 // Accounting rounding is shown only in the Accounting view, when accounting is
                 // enabled and the employee may edit rounding in project tasks.
-                toolbars.Tools[nameof(Resources.MenuEditAccountingRounding)].SharedProps.Visible = viewControl.Selection == ProjectTaskSection.Accounting && CacheManager.Instance.PrimeSettings.UseAccounting && currentEmployee.CanEditRoundingInProjectTasks;
+                toolbars.Tools["MenuEditAccountingRounding"].SharedProps.Visible = viewControl.Selection == ProjectTaskSection.Accounting && CacheManager.Instance.PrimeSettings.UseAccounting && currentEmployee.CanEditRoundingInProjectTasks;
                 ResumeLayout();
             }
             catch (Exception exception)

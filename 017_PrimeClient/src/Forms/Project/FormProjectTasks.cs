@@ -142,7 +142,7 @@ namespace Prime.Client.Forms.Project
             {
                 Visible = false,
                 Dock = DockStyle.Fill,
-                DialogAccountingEditStatus = DialogAccountingEditStatus.ProjectTaskAccountingEditor,
+                DialogAccountingEditStatus = (int)DialogAccountingEditStatus.ProjectTaskAccountingEditor,
                 ShowCustomer = false,
                 ShowProject = false,
                 SaveOnRowChange = false
@@ -320,16 +320,16 @@ namespace Prime.Client.Forms.Project
                     {
                         if (cancelWasPressed)
                         {
-                            dialogResult = MessageBox.Show(this, Resources.MessageSaveChangesCancelPressed,
-                                                           Resources.MessageSaveChangesTitle,
+                            dialogResult = MessageBox.Show(this, Properties.Resources.MessageSaveChangesCancelPressed,
+                                                           Properties.Resources.MessageSaveChangesTitle,
                                                            MessageBoxButtons.OKCancel,
                                                            MessageBoxIcon.Question,
                                                            MessageBoxDefaultButton.Button1);
                         }
                         else
                         {
-                            dialogResult = MessageBox.Show(this, Resources.MessageSaveChanges,
-                                                           Resources.MessageSaveChangesTitle,
+                            dialogResult = MessageBox.Show(this, Properties.Resources.MessageSaveChanges,
+                                                           Properties.Resources.MessageSaveChangesTitle,
                                                            MessageBoxButtons.YesNoCancel,
                                                            MessageBoxIcon.Question,
                                                            MessageBoxDefaultButton.Button3);
@@ -368,7 +368,7 @@ namespace Prime.Client.Forms.Project
                         // A failed unlock is reported to the user but does not stop the close.
                         if (!WebServiceCache.ProjectService.UnlockProject(projectTaskManager.Project.Id, lockResult.UserId.Value).CanBeChanged)
                         {
-                            MessageBox.Show(this, Resources.TextProjectUnlockFailed, Resources.TextProjectUnlockFailedCaption, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                            MessageBox.Show(this, Properties.Resources.TextProjectUnlockFailed, Properties.Resources.TextProjectUnlockFailedCaption, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                         }
                     }
 

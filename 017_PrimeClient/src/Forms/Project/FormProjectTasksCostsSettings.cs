@@ -162,20 +162,20 @@ namespace Prime.Client.Forms.Project
 			//##### General Prices
 			this.checkBoxApplyPrices.Checked = ( this.priceCostTypePrices != PriceCostType.None );
 			this.radioButtonPriceOptionEmployeeCosts.Checked = ( this.priceCostTypePrices == PriceCostType.EmployeeCosts );
-			this.radioButtonPriceOptionFullEmployeeCosts.Checked = ( this.priceCostTypePrices == PriceCostType.EmployeeFullCosts );
+			this.radioButtonPriceOptionFullEmployeeCosts.Checked = ( this.priceCostTypePrices == PriceCostType.FullEmployeeCosts );
 			this.radioButtonPriceOptionEmployeePrice.Checked = ( this.priceCostTypePrices == PriceCostType.EmployeePrice );
 			this.radioButtonPriceOptionEmployeePrice2.Checked = ( this.priceCostTypePrices == PriceCostType.EmployeePrice2 );
 			this.radioButtonPriceOptionProjectPrice.Checked = ( this.priceCostTypePrices == PriceCostType.ProjectPrice );
 			this.radioButtonPriceOptionCustomerPrice.Checked = ( this.priceCostTypePrices == PriceCostType.CustomerPrice );
-			this.radioButtonPriceOptionFixValue.Checked = ( this.priceCostTypePrices == PriceCostType.FixedValue );
+			this.radioButtonPriceOptionFixValue.Checked = ( this.priceCostTypePrices == PriceCostType.FixValue );
 
 			this.ultraNumericEditorCostOptionFixValue.Value = this.fixedValueCosts;
 
 			//##### General Costs
 			this.checkBoxApplyCosts.Checked = ( this.priceCostTypeCosts != PriceCostType.None );
 			this.radioButtonCostOptionEmployeeCosts.Checked = ( this.priceCostTypeCosts == PriceCostType.EmployeeCosts );
-			this.radioButtonCostOptionEmployeeFullCosts.Checked = ( this.priceCostTypeCosts == PriceCostType.EmployeeFullCosts );
-			this.radioButtonCostOptionFixValue.Checked = ( this.priceCostTypeCosts == PriceCostType.FixedValue );
+			this.radioButtonCostOptionEmployeeFullCosts.Checked = ( this.priceCostTypeCosts == PriceCostType.FullEmployeeCosts );
+			this.radioButtonCostOptionFixValue.Checked = ( this.priceCostTypeCosts == PriceCostType.FixValue );
 
 			this.ultraNumericEditorPriceOptionFixValue.Value = this.fixedValuePrice;
 
@@ -189,13 +189,13 @@ namespace Prime.Client.Forms.Project
 			this.radioButtonPriceOptionCustomerPrice.Enabled = ( this.priceCostTypePrices != PriceCostType.None );
 			this.radioButtonPriceOptionFixValue.Enabled = ( this.priceCostTypePrices != PriceCostType.None );
 
-			this.ultraNumericEditorPriceOptionFixValue.Enabled = this.priceCostTypePrices == PriceCostType.FixedValue;
+			this.ultraNumericEditorPriceOptionFixValue.Enabled = this.priceCostTypePrices == PriceCostType.FixValue;
 
 			this.radioButtonCostOptionEmployeeCosts.Enabled = ( this.priceCostTypeCosts != PriceCostType.None );
 			this.radioButtonCostOptionEmployeeFullCosts.Enabled = ( this.priceCostTypeCosts != PriceCostType.None );
 			this.radioButtonCostOptionFixValue.Enabled = ( this.priceCostTypeCosts != PriceCostType.None );
 
-			this.ultraNumericEditorCostOptionFixValue.Enabled = this.priceCostTypeCosts == PriceCostType.FixedValue;
+			this.ultraNumericEditorCostOptionFixValue.Enabled = this.priceCostTypeCosts == PriceCostType.FixValue;
 
 			this.checkBoxApplyPrices.CheckedChanged += this.FormDetailsChanged;
 			this.radioButtonPriceOptionEmployeeCosts.CheckedChanged += this.FormDetailsChanged;
@@ -256,7 +256,7 @@ namespace Prime.Client.Forms.Project
 						break;
 
 					case "radioButtonPriceOptionFullEmployeeCosts":
-						this.priceCostTypePrices = PriceCostType.EmployeeFullCosts;
+						this.priceCostTypePrices = PriceCostType.FullEmployeeCosts;
 						break;
 
 					case "radioButtonPriceOptionEmployeePrice":
@@ -276,7 +276,7 @@ namespace Prime.Client.Forms.Project
 						break;
 
 					case "radioButtonPriceOptionFixValue":
-						this.priceCostTypePrices = PriceCostType.FixedValue;
+						this.priceCostTypePrices = PriceCostType.FixValue;
 						break;
 
 					case "radioButtonCostOptionEmployeeCosts":
@@ -284,11 +284,11 @@ namespace Prime.Client.Forms.Project
 						break;
 
 					case "radioButtonCostOptionEmployeeFullCosts":
-						this.priceCostTypeCosts = PriceCostType.EmployeeFullCosts;
+						this.priceCostTypeCosts = PriceCostType.FullEmployeeCosts;
 						break;
 
 					case "radioButtonCostOptionFixValue":
-						this.priceCostTypeCosts = PriceCostType.FixedValue;
+						this.priceCostTypeCosts = PriceCostType.FixValue;
 						break;
 				}
 			}

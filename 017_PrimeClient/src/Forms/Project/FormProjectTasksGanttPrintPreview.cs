@@ -337,7 +337,7 @@ namespace Prime.Client.Forms.Project
                 // inch on each side.
                 Document.DefaultPageSettings = Document.PrinterSettings.DefaultPageSettings;
                 Document.DefaultPageSettings.Landscape = true;
-                Document.DefaultPageSettings.Margins = new Margins(60, 60, 60, 60);
+                Document.DefaultPageSettings.Margins = new System.Drawing.Printing.Margins(60, 60, 60, 60);
 
                 // The new default is recorded right away, so the printer keeps it even if the
                 // window is closed without changes.

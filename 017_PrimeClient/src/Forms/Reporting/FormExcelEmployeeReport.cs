@@ -721,8 +721,8 @@ namespace Prime.Client.Forms.Reporting
 
                     this.MyController.TimeRecordReportController.Initialize(CacheManager.Instance, 
                         WebServiceCache.ProjectService,
-                        PrimeEnums.IntValues[StaticTypes.TimeRecordReportProjectState],
-                        PrimeEnums.IntValues[StaticTypes.ProjectCustomerState],
+                        PrimeEnums.IntValues[StaticTypes.AccountingState],
+                        PrimeEnums.IntValues[StaticTypes.AccountingEditState],
                         new Employee(CacheManager.Instance.EmployeeCache.Get(CacheManager.Instance.UserInfo.Id)),
                         WebServiceCache.EmployeeService);
 

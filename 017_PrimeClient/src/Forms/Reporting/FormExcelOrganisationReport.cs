@@ -547,7 +547,7 @@ namespace Prime.Client.Forms.Reporting
 
                 // The checkbox of each right group decides whether that section is exported. The
                 // checked branches, departments and employees from the tree form the scope.
-                MyController.CreateReport(explorerBarRight.IsChecked("ShowAssignment", true), explorerBarRight.IsChecked("ShowBranch", true), explorerBarRight.IsChecked("ShowDepartment", true), explorerBarRight.IsChecked("ShowEmployee", true), employeeTree.CheckedBranches, employeeTree.CheckedDepartments, employeeTree.CheckedEmployees, PrimeEnums.IntValues[StaticTypes.BookingStatus]);
+                MyController.CreateReport(explorerBarRight.IsChecked("ShowAssignment", true), explorerBarRight.IsChecked("ShowBranch", true), explorerBarRight.IsChecked("ShowDepartment", true), explorerBarRight.IsChecked("ShowEmployee", true), employeeTree.CheckedBranches, employeeTree.CheckedDepartments, employeeTree.CheckedEmployees, PrimeEnums.IntValues[StaticTypes.AccountingState]);
                 return;
             }
             catch (Exception ex)

@@ -614,10 +614,10 @@ namespace Prime.Client.Forms.Reporting
 				// TasksWithoutAssignments option), a level within the selected depth, and a task
 				// type whose option is active.
 				node.Visible = nodeContainsVisibleChild || (isEmployeePrimaryAssignmentInNode && node.Level <= (int)comboBoxDepth.SelectedValue
-				&& ((((ProjectTask)node.Tag).TaskType == ProjectTaskType.AccompanyingTask && MyController.OptionActive("ShowAccompanyingTasks"))
-				|| (((ProjectTask)node.Tag).TaskType == ProjectTaskType.ExternalTask && MyController.OptionActive("ShowExternalTasks"))
-				|| (((ProjectTask)node.Tag).TaskType == ProjectTaskType.ProjectTask && MyController.OptionActive("ShowAccompanyingTasks"))
-				|| (((ProjectTask)node.Tag).TaskType == ProjectTaskType.UserTask && MyController.OptionActive("ShowExternalTasks"))));
+				&& ((((ProjectTask)node.Tag).TaskType == ProjectTaskType.Accompanying && MyController.OptionActive("ShowAccompanyingTasks"))
+				|| (((ProjectTask)node.Tag).TaskType == ProjectTaskType.Extern && MyController.OptionActive("ShowExternalTasks"))
+				|| (((ProjectTask)node.Tag).TaskType == ProjectTaskType.Normal && MyController.OptionActive("ShowAccompanyingTasks"))
+				|| (((ProjectTask)node.Tag).TaskType == ProjectTaskType.Milestone && MyController.OptionActive("ShowExternalTasks"))));
 			}
 		}
 

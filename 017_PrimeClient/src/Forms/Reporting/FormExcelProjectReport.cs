@@ -141,7 +141,7 @@ namespace Prime.Client.Forms.Reporting
 				try
 				{
 					this.MyController.Initialize(CacheManager.Instance.PrimeSettings, CacheManager.Instance.UserInfo.Privileges, WebServiceCache.ProjectService, CacheManager.Instance);
-					this.MyController.LoadCommonData(new Entities.Employee(CacheManager.Instance.EmployeeCache.Get(CacheManager.Instance.UserInfo.Id)));
+					this.MyController.LoadCommonData(new Prime.Entities.Employee(CacheManager.Instance.EmployeeCache.Get(CacheManager.Instance.UserInfo.Id)));
 					this.MyController.LoadFormData();
 				}
 				catch (Exception exception)

@@ -60,9 +60,9 @@ namespace Prime.Client.Forms.Reporting
             buttonExport.Image = ResourceHelper.GetImage("ExcelExport16");
             checkBoxSwitchViews.Image = ResourceHelper.GetImage("ExcelSettings16");
 
-            // A None source means no preset period, so the picker falls back to today and the last
+            // An Other source means no preset period, so the picker falls back to today and the last
             // saved date type.
-            this.hasDefault = !(callingSource == RessourceReportCallSource.None);
+            this.hasDefault = !(callingSource == RessourceReportCallSource.Other);
 
             this.defaultStartDate = startDate;
             this.defaultFinishDate = finishDate;
@@ -73,7 +73,7 @@ namespace Prime.Client.Forms.Reporting
             ShowDialogButtonPanel = false;
             // For a direct call the label follows the most specific fixed level: project, then
             // customer, then category, then area; ids of -1 mean the level is not set.
-            if (this.callingSource == RessourceReportCallSource.Direct)
+            if (this.callingSource == RessourceReportCallSource.Tree)
             {
                 if (this.primeStructure.ProjectId > -1)
                 {
@@ -94,9 +94,9 @@ namespace Prime.Client.Forms.Reporting
             }
             else
             {
-                resourceLabel = this.callingSource == RessourceReportCallSource.ProjectTimes
+                resourceLabel = this.callingSource == RessourceReportCallSource.Project
                                     ? "Vom Projekt übernehmen"
-                                    : this.callingSource == RessourceReportCallSource.ProcessTimes
+                                    : this.callingSource == RessourceReportCallSource.ProjectTasks
                                           ? "Von Vorgang übernehmen"
                                           : String.Empty;
             }
@@ -241,7 +241,7 @@ namespace Prime.Client.Forms.Reporting
                 // With a fixed project path on a direct call, the period is taken from the server
                 // for the checked project ids, sent as a comma list such as "12,15,40"; a missing
                 // date becomes now.
-                if (this.primeStructure.HasFixProjectPath && this.callingSource == RessourceReportCallSource.Direct)
+                if (this.primeStructure.HasFixProjectPath && this.callingSource == RessourceReportCallSource.Tree)
                 {
                     String tmp = String.Empty;
                     foreach (int q in this.categoryCustomerProjectTree.CheckedProjects)
@@ -284,9 +284,9 @@ namespace Prime.Client.Forms.Reporting
 
                 // Only a dialog opened without a caller restores the last date type; caller-opened
                 // dialogs start on the current week before the caller's dates are set.
-                this.dateRangePicker.DateState = (DatePartEnum)(callingSource == RessourceReportCallSource.None
+                this.dateRangePicker.DateState = (DatePartEnum)(callingSource == RessourceReportCallSource.Other
                                                  ? UserSettings.Default.LastExcelRessourcesReportDateTypeSelection
-                                                 : (int)DatePartEnum.CurrentWeek);
+                                                 : (int)DatePartEnum.Week);
 
                 if (this.hasDefault)
                 {
@@ -1160,7 +1160,7 @@ namespace Prime.Client.Forms.Reporting
             this.dateRangePicker.BackColor = System.Drawing.SystemColors.Window;
             this.dateRangePicker.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.dateRangePicker.DateFrom = new System.DateTime(2010, 3, 9, 0, 0, 0, 0);
-            this.dateRangePicker.DateState = Prime.Common.DatePartEnum.CurrentWeek;
+            this.dateRangePicker.DateState = Prime.Common.DatePartEnum.Week;
             this.dateRangePicker.DateTo = new System.DateTime(2010, 3, 9, 0, 0, 0, 0);
             this.dateRangePicker.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dateRangePicker.Location = new System.Drawing.Point(0, 0);

@@ -123,7 +123,7 @@ namespace Prime.Client.Forms.Reporting
 			try
 			{
 				MyController.SetBaseData(new Employee(CacheManager.Instance.EmployeeCache.Get(CacheManager.Instance.UserInfo.Id)), CacheManager.Instance.PrimeSettings, PrimeSettingsService.GetAccountingSettings());
-				MyController.Initialize(CacheManager.Instance, ProjectService, PrimeEnums.IntValues[StaticTypes.Customer], PrimeEnums.IntValues[StaticTypes.Project], new Employee(CacheManager.Instance.EmployeeCache.Get(CacheManager.Instance.UserInfo.Id)), EmployeeService);
+				MyController.Initialize(CacheManager.Instance, ProjectService, PrimeEnums.IntValues[StaticTypes.AccountingState], PrimeEnums.IntValues[StaticTypes.AccountingEditState], new Employee(CacheManager.Instance.EmployeeCache.Get(CacheManager.Instance.UserInfo.Id)), EmployeeService);
 				// Feldliste wird noch in OnBackgroundWorkerRunCompleted gefüllt, da die Liste noch verändert wird
 				base.OnBackgroundWorkerDoWork(sender, e);
 			}
@@ -188,8 +188,8 @@ namespace Prime.Client.Forms.Reporting
                 categoryCustomerProjectTree.ActualTree.FillExplorer = true;
                 employeeTree.ActualTree.noResize = true;
 
-				employeeTree.Init(primeStructure.HasFixEmployeePath, true, true, "TimeRecordReport");
-				categoryCustomerProjectTree.Init(primeStructure.HasFixProjectPath, true, false, true, true, MyController.Employee.TimeRecordReportProjectOnlyResponsible);
+				employeeTree.Init(primeStructure.HasFixEmployeePath, true, true, "TimeRecordReport", false);
+				categoryCustomerProjectTree.Init(primeStructure.HasFixProjectPath, true, false, true, true, MyController.Employee.TimeRecordReportProjectOnlyResponsible, false);
 				dateRangePicker.DateState = (DatePartEnum)UserSettings.Default.LastExcelTimeRecordReportDateTypeSelection;
 				dateRangePicker.DateFrom = DateTime.Now;
 				dateRangePicker.DateTo = DateTime.Now;
@@ -452,9 +452,9 @@ namespace Prime.Client.Forms.Reporting
 					changecheckbox = true;
 					SetCheckState("ShowActiveEmployee", CheckState.Checked);
 				}
-				ultraTreeData.VerifyParentNodeCheckState(ultraTreeData.GetNodeByKey("ShowActiveCustomer"));
-				ultraTreeData.VerifyParentNodeCheckState(ultraTreeData.GetNodeByKey("ShowInActiveCustomer"));
-				ultraTreeData.VerifyParentNodeCheckState(ultraTreeData.GetNodeByKey("ShowActiveCustomer"));
+				ultraTreeData.VerifyParentNodeCheckState(ultraTreeData.GetNodeByKey("ShowActiveCustomer"), true);
+				ultraTreeData.VerifyParentNodeCheckState(ultraTreeData.GetNodeByKey("ShowInActiveCustomer"), true);
+				ultraTreeData.VerifyParentNodeCheckState(ultraTreeData.GetNodeByKey("ShowActiveCustomer"), true);
 				// Only data-filter, active/inactive and project-state keys change which nodes the
 				// project and employee trees show. Other keys skip the tree refresh.
 				if (changecheckbox

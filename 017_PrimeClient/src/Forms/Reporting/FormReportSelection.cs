@@ -172,7 +172,7 @@ namespace Prime.Client.Forms.Reporting
 
         private void ShowRessourceReport(object sender, EventArgs e)
         {
-            new FormExcelRessourceReport(new PrimeStructureDescription(), null, null, RessourceReportCallSource.Calculations).ShowDialog();
+            new FormExcelRessourceReport(new PrimeStructureDescription(), null, null, RessourceReportCallSource.Other).ShowDialog();
         }
 
         private void ShowTimeRecordSummary(object sender, EventArgs e)

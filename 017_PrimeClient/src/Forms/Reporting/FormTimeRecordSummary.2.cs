@@ -26,7 +26,6 @@ using System.Text.RegularExpressions;
 using Prime.ClientInterfaces;
 using Prime.Properties;
 using Prime.Exceptions;
-using TimeSpan = Prime.Common.TimeSpan;
 using Brushes = System.Windows.Media.Brushes;
 
 using Infragistics.Shared;
@@ -391,7 +390,7 @@ namespace Prime.Client.Forms.Reporting
                             {
                                 // GetNodeByKey has no null check here. An id with no node in this
                                 // tree throws, and the outer catch closes the form.
-                                EmployeeTree.ActualTree.SetCheckState(EmployeeTree.ActualTree.GetNodeByKey("Employee" + employeeId).Key, CheckState.Checked);
+                                EmployeeTree.ActualTree.SetCheckState(EmployeeTree.ActualTree.GetNodeByKey("Employee" + employeeId).Key, CheckState.Checked, true);
                             }
                         }
                     }

@@ -307,7 +307,7 @@ namespace Prime.Client.Forms.Reporting
         /// Does not rebuild the grid directly. It only records the request and lets TimerTick
         /// perform it later.
         /// </summary>
-        void UpdateGrid(bool makeReady, object sender)
+        void UpdateGrid(bool makeReady, object sender = null)
         {
             try
             {

@@ -14,7 +14,6 @@ using Prime.ClientInterfaces;
 using Prime.DataObjects;
 using Prime.Entities;
 using Button = System.Windows.Forms.Button;
-using Screen = Prime.CommonInterfaces.Screen;
 
 #endregion
 

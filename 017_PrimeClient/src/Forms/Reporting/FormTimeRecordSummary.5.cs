@@ -159,7 +159,7 @@ namespace Prime.Client.Forms.Reporting
         this.loadingPicture.Visible = true;
         this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
         this.UseWaitCursor = true;
-        SetStatusMessage(Resources.StatusMessageLoadingData);
+        SetStatusMessage(Properties.Resources.StatusMessageLoadingData);
         // DoEvents lets the overlay and the status text paint before the long load blocks the UI
         // thread.
         System.Windows.Forms.Application.DoEvents();
@@ -199,7 +199,7 @@ namespace Prime.Client.Forms.Reporting
 
               // the main form
               this.SetStatusProgress(false, 100, 100);
-              this.SetStatusMessage(Resources.StatusMessageReady);
+              this.SetStatusMessage(Properties.Resources.StatusMessageReady);
               this.ShowLoading = false;
               System.Windows.Forms.Application.DoEvents();
 

@@ -613,7 +613,7 @@ namespace Prime.Client.Forms.Reporting
             {
                 // Needs an active row, an active cell and at least one checked employee; otherwise
                 // the double click is ignored.
-                if (Grid.ActiveDataItem != null && Grid.ActiveCell != null && EmployeeTree.CheckedEmployees.Count > 0)
+                if (Grid.ActiveDataItem != null && Grid.grid.ActiveCell != null && EmployeeTree.CheckedEmployees.Count > 0)
                 {
                     var selectedDays = CurrentSelection();
                     var selected = Grid.SelectedItemsWithCells;
@@ -656,7 +656,7 @@ namespace Prime.Client.Forms.Reporting
                         // employee. The other views take it from the tag of the active cell's
                         // field, which may not be an int.
                         var employeeId = MyController.ViewState == "employee" ?
-                            (object)EmployeeTree.CheckedEmployees[0] : Grid.ActiveCell.Field.Tag;
+                            (object)EmployeeTree.CheckedEmployees[0] : Grid.grid.ActiveCell.Field.Tag;
                         if (employeeId is int id)
                         {
                             // When more than one employee is selected, the generic label is shown

@@ -103,8 +103,8 @@ namespace Prime.Client.Forms.Reporting
                 }
                 // The scroll offsets are saved here because BringCellIntoView moves the grid
                 // during the export. They are restored once the report has been created.
-                var horizontalScrollValue = Grid.ScrollInfo.HorizontalOffset;
-                var verticalScrollValue = Grid.ScrollInfo.VerticalOffset;
+                var horizontalScrollValue = Grid.grid.ScrollInfo.HorizontalOffset;
+                var verticalScrollValue = Grid.grid.ScrollInfo.VerticalOffset;
                 reportController.CreateFormats(false);
 
                 if (exportedColumns.Count > 0 && Grid.Records.Count > 0)
@@ -436,8 +436,8 @@ namespace Prime.Client.Forms.Reporting
                     // The sheet title (employee name and date description) is set only in the
                     // employee view. Other views pass an empty title.
                     reportController.CreateReport(exportedColumns, dataTable, formatTable, numFirstHeaderRows, Controller.OptionActive("FixedColumnSize"), MyController.ViewState == "employee" ? MyController.GetEmployeeName(EmployeeTree.CheckedEmployees[0]) + " " + dateRangePickerEmployee.DateDescription()?.ToString() : string.Empty, MyController.ViewState);
-                    Grid.ScrollInfo.SetHorizontalOffset(horizontalScrollValue);
-                    Grid.ScrollInfo.SetVerticalOffset(verticalScrollValue);
+                    Grid.grid.ScrollInfo.SetHorizontalOffset(horizontalScrollValue);
+                    Grid.grid.ScrollInfo.SetVerticalOffset(verticalScrollValue);
                 }
                 // EndWaiting also runs when there were no columns or records, in which case no
                 // workbook is created.

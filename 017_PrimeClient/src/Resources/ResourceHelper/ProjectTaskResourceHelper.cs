@@ -167,7 +167,7 @@ namespace Prime.Client.Resources.ResourceHelper
                 default:
                     imageKey = ImageOffsetInternal;
                     break;
-                case ProjectTaskType.External:
+                case ProjectTaskType.Extern:
                     imageKey = ImageOffsetExternal;
                     break;
                 case ProjectTaskType.Milestone:
@@ -255,7 +255,7 @@ namespace Prime.Client.Resources.ResourceHelper
                 default:
                     imageKey = ImageOffsetInternal;
                     break;
-                case ProjectTaskType.External:
+                case ProjectTaskType.Extern:
                     imageKey = ImageOffsetExternal;
                     break;
                 case ProjectTaskType.Milestone:

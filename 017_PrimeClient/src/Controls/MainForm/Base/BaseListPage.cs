@@ -148,7 +148,7 @@ namespace Prime.Client.Controls.MainForm.Base
                             continue;
                         // Conversion works on a clone, so the binding entity is built from a copy
                         // rather than from the instance GetAll returned.
-                        var entity = GetNewDataSourceEntitiyFromEntity((TReferenceData)reference.Clone());
+                        var entity = GetNewDataSourceEntitiyFromEntity((TReferenceData)((ICloneable)reference).Clone());
                         if (entity == null)
                             continue;
                         newList.Add(entity);

@@ -166,7 +166,7 @@ namespace Prime.Client.Controls.MainForm.Base
                     this.nodeTree.ClearChilds();
                     // Looks up the node in the navigation tree, including inactive nodes. If it is
                     // not found, the list stays empty.
-                    Tuple<string, TreeViewItemBase, TreeViewItemBase, bool> owner = App.MyMainWindow.GetNodeWithInActive(currentItem.Key);
+                    Tuple<string, TreeViewItemBase, TreeViewItemBase, bool> owner = App.MyMainWindow.GetNodeWithInActive(currentItem.Key, App.MyMainWindow.navigationPane.CurrentKey);
                     if (owner  != null && owner.Item2 != null)
                     {
                         // Loads the children before they are copied, so lazily loaded nodes show

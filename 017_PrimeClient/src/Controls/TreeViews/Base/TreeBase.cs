@@ -436,7 +436,7 @@ namespace Prime.Client.Controls.TreeViews.Base
         /// that resolves wins. The empty part after the trailing ':' is tried first and is passed
         /// to GetNodeDetail unchanged.
         /// </summary>
-        public Tuple<TreeViewItemBase, TreeViewItemBase> GetNode(string key, bool getParent)
+        public Tuple<TreeViewItemBase, TreeViewItemBase> GetNode(string key, bool getParent = false)
         {
             try
             {

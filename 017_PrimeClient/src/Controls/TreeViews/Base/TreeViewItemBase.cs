@@ -102,8 +102,8 @@ namespace Prime.Client.Controls.TreeViews.Base
 
                 if (ReferenceData is BranchData)
                 {
-                    CacheManager.Instance.DepartmentCacheInstance.Refresh1(ReferenceData.MyId, false);
-                    return CacheManager.Instance.DepartmentCacheInstance.GetBindableTree1(ReferenceData.MyId);
+                    CacheManager.Instance.DepartmentCacheInstance.Refresh1((int)ReferenceData.MyId, false);
+                    return CacheManager.Instance.DepartmentCacheInstance.GetBindableTree1((int)ReferenceData.MyId);
                 }
 
                 if (ReferenceData is DepartmentData)
@@ -118,8 +118,8 @@ namespace Prime.Client.Controls.TreeViews.Base
 
                 if (ReferenceData is EmployeeFolder)
                 {
-                    CacheManager.Instance.EmployeeCacheInstance.Refresh1(ReferenceData.MyId, false);
-                    return CacheManager.Instance.EmployeeCacheInstance.GetBindableTree1(ReferenceData.MyId);
+                    CacheManager.Instance.EmployeeCacheInstance.Refresh1((int)ReferenceData.MyId, false);
+                    return CacheManager.Instance.EmployeeCacheInstance.GetBindableTree1((int)ReferenceData.MyId);
                 }
 
                 if (ReferenceData is EmployeeData)
@@ -152,8 +152,8 @@ namespace Prime.Client.Controls.TreeViews.Base
                     {
                         if (CacheManager.Instance.PrimeSettings.WithIntern)
                         {
-                            CacheManager.Instance.CategoryCacheInstance.Refresh1(ReferenceData.MyId, false);
-                            return CacheManager.Instance.CategoryCacheInstance.GetBindableTree1(ReferenceData.MyId);
+                            CacheManager.Instance.CategoryCacheInstance.Refresh1((int)ReferenceData.MyId, false);
+                            return CacheManager.Instance.CategoryCacheInstance.GetBindableTree1((int)ReferenceData.MyId);
                         }
                         CacheManager.Instance.CategoryCacheInstance.Refresh3(categoryFolder.IsProduct, false);
                         return CacheManager.Instance.CategoryCacheInstance.GetBindableTree3(categoryFolder.IsProduct);
@@ -184,11 +184,11 @@ namespace Prime.Client.Controls.TreeViews.Base
                     }
                     if (customerFolder.IsProduct)
                     {
-                        CacheManager.Instance.CustomerCacheInstance.Refresh2(ReferenceData.MyId, false);
-                        return CacheManager.Instance.CustomerCacheInstance.GetBindableTree2(ReferenceData.MyId);
+                        CacheManager.Instance.CustomerCacheInstance.Refresh2((int)ReferenceData.MyId, false);
+                        return CacheManager.Instance.CustomerCacheInstance.GetBindableTree2((int)ReferenceData.MyId);
                     }
-                    CacheManager.Instance.CustomerCacheInstance.Refresh1(ReferenceData.MyId, false);
-                    return CacheManager.Instance.CustomerCacheInstance.GetBindableTree1(ReferenceData.MyId);
+                    CacheManager.Instance.CustomerCacheInstance.Refresh1((int)ReferenceData.MyId, false);
+                    return CacheManager.Instance.CustomerCacheInstance.GetBindableTree1((int)ReferenceData.MyId);
                 }
 
                 if (ReferenceData is CustomerData)
@@ -208,11 +208,11 @@ namespace Prime.Client.Controls.TreeViews.Base
                     // keyed by the folder's MyId.
                     if (baseData is CustomerData)
                     {
-                        CacheManager.Instance.ProjectCacheInstance.Refresh1(ReferenceData.MyId, false);
-                        return CacheManager.Instance.ProjectCacheInstance.GetBindableTree1(ReferenceData.MyId);
+                        CacheManager.Instance.ProjectCacheInstance.Refresh1((int)ReferenceData.MyId, false);
+                        return CacheManager.Instance.ProjectCacheInstance.GetBindableTree1((int)ReferenceData.MyId);
                     }
-                    CacheManager.Instance.ProjectCacheInstance.Refresh2(ReferenceData.MyId, false);
-                    return CacheManager.Instance.ProjectCacheInstance.GetBindableTree2(ReferenceData.MyId);
+                    CacheManager.Instance.ProjectCacheInstance.Refresh2((int)ReferenceData.MyId, false);
+                    return CacheManager.Instance.ProjectCacheInstance.GetBindableTree2((int)ReferenceData.MyId);
                 }
 
                 if (ReferenceData is ProjectData)
@@ -231,8 +231,8 @@ namespace Prime.Client.Controls.TreeViews.Base
                 }
                 if (ReferenceData is PriceListFolder)
                 {
-                    CacheManager.Instance.PriceListCacheInstance.Refresh1(ReferenceData.MyId, false);
-                    return CacheManager.Instance.PriceListCacheInstance.GetBindableTree1(ReferenceData.MyId);
+                    CacheManager.Instance.PriceListCacheInstance.Refresh1((int)ReferenceData.MyId, false);
+                    return CacheManager.Instance.PriceListCacheInstance.GetBindableTree1((int)ReferenceData.MyId);
                 }
             }
             catch (Exception ex)
@@ -249,7 +249,7 @@ namespace Prime.Client.Controls.TreeViews.Base
         /// IsChildListLoaded false so the first load replaces it. With addDummy false, the node
         /// counts as loaded and its list stays empty.
         /// </summary>
-        public TreeViewItemBase(IPrimeData primeData, bool hasChildren, bool doSort = true, bool addDummy = true)
+        public TreeViewItemBase(IPrimeData primeData, bool hasChildren = false, bool doSort = true, bool addDummy = true)
         {
             // Must be assigned first, because SortKey below reads ReferenceData.
             this.ReferenceData = primeData;
@@ -550,7 +550,7 @@ namespace Prime.Client.Controls.TreeViews.Base
         public virtual PrimeSelectionType GetPrimeSelectionType()
         {
             if (ReferenceData == null)
-                return PrimeSelectionType.Folder;
+                return PrimeSelectionType.None;
             return ReferenceData.SelectionType;
         }
 

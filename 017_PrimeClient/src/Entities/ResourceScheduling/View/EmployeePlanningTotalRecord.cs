@@ -1,3 +1,4 @@
+using Prime.Client.Entities.ResourceScheduling.Base;
 using System.Windows.Media;
 using Prime.Client.Entities.ResourceScheduling.Frontend;
 using Prime.Common.Calendars;

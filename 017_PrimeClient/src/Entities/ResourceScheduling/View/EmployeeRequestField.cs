@@ -1,3 +1,4 @@
+using Prime.Client.Entities.ResourceScheduling.Base;
 
 namespace Prime.Client.Entities.ResourceScheduling.View
 {

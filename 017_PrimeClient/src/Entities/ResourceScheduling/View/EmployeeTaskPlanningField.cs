@@ -1,3 +1,4 @@
+using Prime.Client.Entities.ResourceScheduling.Base;
 using System.Windows.Media;
 
 namespace Prime.Client.Entities.ResourceScheduling.View

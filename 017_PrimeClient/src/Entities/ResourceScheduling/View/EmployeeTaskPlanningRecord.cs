@@ -1,3 +1,4 @@
+using Prime.Client.Entities.ResourceScheduling.Base;
 using System;
 using System.Collections.Generic;
 using System.Windows.Media;

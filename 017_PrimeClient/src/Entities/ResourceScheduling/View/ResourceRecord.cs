@@ -6,6 +6,7 @@ namespace Prime.Client.Entities.ResourceScheduling.View
     using System.Windows;
     using System.Windows.Media;
 
+    using Prime.Client.Entities.ResourceScheduling.Base;
     using Prime.Client.Entities.ResourceScheduling.Frontend;
     using Prime.Common.Collections;
     using Prime.DataContracts.ResourceSchedule;
@@ -105,10 +106,10 @@ namespace Prime.Client.Entities.ResourceScheduling.View
         public virtual FontWeight FontWeight { get { return ResourceType == ResourceType.Employee ? FontWeights.Bold : FontWeights.Normal; } }
 
         /// <summary>
-        /// Relies on the order of ResourceType values: every type up to and including Board gets
+        /// Relies on the order of ResourceType values: every type up to and including Employee gets
         /// Font9, all later types Font8.
         /// </summary>
-        public virtual double FontSize { get { return ResourceType <= ResourceType.Board ? View.ViewSettings.Font9 : View.ViewSettings.Font8; } }
+        public virtual double FontSize { get { return ResourceType <= ResourceType.Employee ? View.ViewSettings.Font9 : View.ViewSettings.Font8; } }
 
         public virtual double FontSizeTime { get { return FontSize; } }
 

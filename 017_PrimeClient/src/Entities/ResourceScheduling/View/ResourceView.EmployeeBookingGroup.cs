@@ -1,3 +1,4 @@
+using Prime.Client.Entities.ResourceScheduling.Base;
 using System.Windows;
 using System.Windows.Media;
 using Prime.Client.Entities.ResourceScheduling.Frontend;

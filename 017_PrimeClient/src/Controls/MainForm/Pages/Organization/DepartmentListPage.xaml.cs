@@ -88,7 +88,7 @@ namespace Prime.Client.Controls.MainForm.Pages.Organization
         /// </summary>
         protected override List<DepartmentData> GetAll(string item)
         {
-            return CacheManager.Instance.DepartmentCache.Get(this.GetCurrentId());
+            return CacheManager.Instance.DepartmentCache.Get1(this.GetCurrentId());
         }
 
         /// <summary>
@@ -97,7 +97,7 @@ namespace Prime.Client.Controls.MainForm.Pages.Organization
         /// </summary>
         protected override void IntializeDataCache(string item)
         {
-            CacheManager.Instance.DepartmentCache.Refresh(this.GetCurrentId(), false);
+            CacheManager.Instance.DepartmentCache.Refresh1(this.GetCurrentId(), false);
         }
     }
 }

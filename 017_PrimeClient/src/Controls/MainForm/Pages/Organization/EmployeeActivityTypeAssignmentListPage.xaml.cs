@@ -96,7 +96,7 @@ namespace Prime.Client.Controls.MainForm.Pages.Organization
         /// </summary>
         protected override List<EmployeeActivityTypeAssignmentData> GetAll(string item)
         {
-            return CacheManager.Instance.EmployeeActivityTypeAssignmentCache.Get(this.GetCurrentId());
+            return CacheManager.Instance.EmployeeActivityTypeAssignmentCache.Get1(this.GetCurrentId());
         }
 
         /// <summary>
@@ -106,7 +106,7 @@ namespace Prime.Client.Controls.MainForm.Pages.Organization
         protected override void IntializeDataCache(string item)
         {
             CacheManager.Instance.ActivityTypeCache.Refresh();
-            CacheManager.Instance.EmployeeActivityTypeAssignmentCache.Refresh(this.GetCurrentId(), false);
+            CacheManager.Instance.EmployeeActivityTypeAssignmentCache.Refresh1(this.GetCurrentId(), false);
         }
 
         /// <summary>

@@ -516,7 +516,7 @@ namespace Prime.Client.Controls.MainForm.Pages.Organization
 		/// the last IntializeDataCache call.
 		/// </summary>
 		protected override List<EmployeeData> GetAll(string item) => 
-			CacheManager.Instance.EmployeeCache.Get(CurrentParentId);
+			CacheManager.Instance.EmployeeCache.Get1(CurrentParentId);
 
 		/// <summary>
 		/// Accounting settings are reloaded before the employees. ColumnPickerCheckPriviledge reads
@@ -528,7 +528,7 @@ namespace Prime.Client.Controls.MainForm.Pages.Organization
 			CacheManager.Instance.UpdateAccountingSettings();
 			// Only the employees of the current department are reloaded. Other departments keep
 			// whatever the cache already holds.
-			CacheManager.Instance.EmployeeCache.Refresh(CurrentParentId);
+			CacheManager.Instance.EmployeeCache.Refresh1(CurrentParentId);
 		}
 	}
 }

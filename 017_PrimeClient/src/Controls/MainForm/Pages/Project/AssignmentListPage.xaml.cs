@@ -40,10 +40,10 @@ namespace Prime.Client.Controls.MainForm.Pages.Project
         {
             base.InitializeLayout();
             
-            this.MyGrid.AddCombo(nameof(ProjectRefEmployeeData.BranchId), "Filiale", typeof(int), Controls.ComboBox.ReferenceComboBoxes.GetComboBoxStyle(Branch));
-            this.MyGrid.AddCombo(nameof(ProjectRefEmployeeData.DepartmentId), "Abteilung", typeof(int), Controls.ComboBox.ReferenceComboBoxes.GetComboBoxStyle(Department));
+            this.MyGrid.AddCombo(nameof(BindableProjectRefEmployeeData.BranchId), "Filiale", typeof(int), Controls.ComboBox.ReferenceComboBoxes.GetComboBoxStyle(Branch));
+            this.MyGrid.AddCombo(nameof(BindableProjectRefEmployeeData.DepartmentId), "Abteilung", typeof(int), Controls.ComboBox.ReferenceComboBoxes.GetComboBoxStyle(Department));
             this.MyGrid.AddCombo(nameof(ProjectRefEmployeeData.EmployeeId), "Mitarbeiter", typeof(int), Controls.ComboBox.ReferenceComboBoxes.GetComboBoxStyle(Employee));
-            this.MyGrid.AddCombo(nameof(ProjectRefEmployeeData.CustomerId), "Kunde", typeof(int), Controls.ComboBox.ReferenceComboBoxes.GetComboBoxStyle(Customer));
+            this.MyGrid.AddCombo(nameof(BindableProjectRefEmployeeData.CustomerId), "Kunde", typeof(int), Controls.ComboBox.ReferenceComboBoxes.GetComboBoxStyle(Customer));
             this.MyGrid.AddCombo(nameof(ProjectRefEmployeeData.ProjectId), "Projekt", typeof(int), Controls.ComboBox.ReferenceComboBoxes.GetComboBoxStyle(ReferenceCacheTypes.Project));
             this.MyGrid.AddField(nameof(ProjectRefEmployeeData.Active), "Aktiv", typeof(bool), isEditable: true );
             this.MyGrid.AddField(nameof(ProjectRefEmployeeData.IsResponsible), "Zuständig", typeof(bool), isEditable: true);
@@ -72,12 +72,12 @@ namespace Prime.Client.Controls.MainForm.Pages.Project
             {
                 case "Employee":
                     this.MyGrid.SetSorting(nameof(ProjectRefEmployeeData.EmployeeId), System.ComponentModel.ListSortDirection.Ascending, true);
-                    this.MyGrid.SetSorting(nameof(ProjectRefEmployeeData.CustomerId), System.ComponentModel.ListSortDirection.Ascending, true);
+                    this.MyGrid.SetSorting(nameof(BindableProjectRefEmployeeData.CustomerId), System.ComponentModel.ListSortDirection.Ascending, true);
                     this.MyGrid.SetSorting(nameof(ProjectRefEmployeeData.ProjectId), System.ComponentModel.ListSortDirection.Ascending);
                     break;
                 case "Project":
-                    this.MyGrid.SetSorting(nameof(ProjectRefEmployeeData.BranchId), System.ComponentModel.ListSortDirection.Ascending, true);
-                    this.MyGrid.SetSorting(nameof(ProjectRefEmployeeData.DepartmentId), System.ComponentModel.ListSortDirection.Ascending, true);
+                    this.MyGrid.SetSorting(nameof(BindableProjectRefEmployeeData.BranchId), System.ComponentModel.ListSortDirection.Ascending, true);
+                    this.MyGrid.SetSorting(nameof(BindableProjectRefEmployeeData.DepartmentId), System.ComponentModel.ListSortDirection.Ascending, true);
                     this.MyGrid.SetSorting(nameof(ProjectRefEmployeeData.EmployeeId), System.ComponentModel.ListSortDirection.Ascending);
                     break;
             }
@@ -126,7 +126,7 @@ namespace Prime.Client.Controls.MainForm.Pages.Project
         {
             if (item.ReferenceData is CustomerData)
             {
-                var project = CacheManager.Instance.GetHiddenCustomerProject(item.ReferenceData.MyId);
+                var project = CacheManager.Instance.GetHiddenCustomerProject((int)item.ReferenceData.MyId);
                 CurrentParentId = project.Id;
                 CurrentParentIsActive = item.ReferenceData.ItemActive;
             }

@@ -47,7 +47,7 @@ namespace Prime.Client.Controls.MainForm.Pages.Project
             HorizontalContentAlignment = HorizontalAlignment.Stretch;
             VerticalAlignment = VerticalAlignment.Stretch;
             VerticalContentAlignment = VerticalAlignment.Stretch;
-            Style = (Style)ResourceHelper.ResourceHelper.GetResource("FadeStyle");
+            Style = (Style)Prime.Client.Resources.ResourceHelper.ResourceHelper.GetResource("FadeStyle");
             Tag = "Show";
             this.Tag = "";
 
@@ -90,8 +90,8 @@ namespace Prime.Client.Controls.MainForm.Pages.Project
      
                 // item.ReferenceData must be ProjectData, otherwise the cast throws. The exception
                 // then goes to HandleException and the control keeps its previous controller.
-                budgetController = new BudgetController(-1, CurrentMenuItem.ReferenceData.MyId,false,CacheManager.Instance, WebServiceCache.BudgetService, WebServiceCache.ProjectService, ((ProjectData)item.ReferenceData).CustomerId);
-                budgetController.InitializeData(null);
+                budgetController = new BudgetController(-1, (int)CurrentMenuItem.ReferenceData.MyId,false,CacheManager.Instance, WebServiceCache.BudgetService, WebServiceCache.ProjectService, ((ProjectData)item.ReferenceData).CustomerId);
+                budgetController.InitializeData(null, false);
 
                 Tools.DispatchHelper.Invoke(Dispatcher, () => BudgetControl.Initialize(budgetController,false), System.Windows.Threading.DispatcherPriority.SystemIdle);
 

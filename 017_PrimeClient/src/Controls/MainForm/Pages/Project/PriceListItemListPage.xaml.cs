@@ -58,8 +58,8 @@ namespace Prime.Client.Controls.MainForm.Pages.Project
         /// </summary>
         protected override void AfterUpdateData()
         {
-            MyGrid.UpdateLabel("PriceListItemPriceCalc", "Preis " + (MainSettings.UserInterfaceSettings.Instance.DurationView == Common.DurationView.Hour ? "(Std.)" : "(PT)"));
-            MyGrid.UpdateLabel("ActivityTypePriceCalc", "La. Preis " + (MainSettings.UserInterfaceSettings.Instance.DurationView == Common.DurationView.Hour ? "(Std.)" : "(PT)"));
+            MyGrid.UpdateLabel("PriceListItemPriceCalc", "Preis " + (MainSettings.UserInterfaceSettings.Instance.DurationView == Common.DurationView.Hours ? "(Std.)" : "(PT)"));
+            MyGrid.UpdateLabel("ActivityTypePriceCalc", "La. Preis " + (MainSettings.UserInterfaceSettings.Instance.DurationView == Common.DurationView.Hours ? "(Std.)" : "(PT)"));
         }
 
         protected override void SetPrivileges()
@@ -95,7 +95,7 @@ namespace Prime.Client.Controls.MainForm.Pages.Project
 
         protected override BindablePriceListItemData GetNewDataSourceEntitiyFromEntity(PriceListItemData data)
         {
-            return BindablePriceListItemData.Create(data);
+            return BindablePriceListItemData.Create(data, null);
         }
 
         protected override List<PriceListItemData> GetAll(string item)

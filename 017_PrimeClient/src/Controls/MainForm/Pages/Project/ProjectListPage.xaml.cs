@@ -75,12 +75,12 @@ namespace Prime.Client.Controls.MainForm.Pages.Project
                 MyGrid.AddField("PspCodeStart", "PSP Code Start", typeof(int));
                 MyGrid.AddField("UseCpm", "CPM", typeof(bool));
                 MyGrid.AddField("CalculateForward", "CPM Vorwärts", typeof(bool));
-                MyGrid.AddCombo("DefaultConstraintValue", "Standard Bedingung", typeof(int), ReferenceComboBoxes.GetComboBoxStyle(StaticTypes.CPMConstraintType));
+                MyGrid.AddCombo("DefaultConstraintValue", "Standard Bedingung", typeof(int), ReferenceComboBoxes.GetComboBoxStyle(StaticTypes.ConstraintType));
                 MyGrid.AddField("AutoCalc", "Automatische Berechnung", typeof(bool));
                 MyGrid.AddNumeric("AutoCalcCosts", "Automatisch berechnete Kosten", typeof(decimal), unit: " €");
-                MyGrid.AddCombo("AutoCalcCostType", "Kostenberechnungstyp", typeof(int), ReferenceComboBoxes.GetComboBoxStyle(StaticTypes.CostType));
+                MyGrid.AddCombo("AutoCalcCostType", "Kostenberechnungstyp", typeof(int), ReferenceComboBoxes.GetComboBoxStyle(StaticTypes.PriceCostType));
                 MyGrid.AddNumeric("AutoCalcPrice", "Automatisch berechnete Preis", typeof(decimal), unit: " €");
-                MyGrid.AddCombo("AutoCalcPriceType", "Preisberechnungstyp", typeof(int), ReferenceComboBoxes.GetComboBoxStyle(StaticTypes.CostType));
+                MyGrid.AddCombo("AutoCalcPriceType", "Preisberechnungstyp", typeof(int), ReferenceComboBoxes.GetComboBoxStyle(StaticTypes.PriceCostType));
                 MyGrid.AddNumeric("BudgetPositionIncome", "Summe Eingangs Rechnungen", typeof(decimal?), unit: " €");
                 MyGrid.AddNumeric("BudgetPositionExpense", "Summe Ausgangs Rechnungen", typeof(decimal?), unit: " €");
                 MyGrid.AddNumeric("BudgetPaymentIncome", "Summe Eingangs Zahlungen", typeof(decimal?), unit: " €");

@@ -71,7 +71,7 @@ namespace Prime.Client.Controls.MainForm.Pages.Project
                 MyGrid.AddDate("FinishDateResolved", "Ende");
 
             if (!App.LayoutLimited)
-                MyGrid.AddCombo("ConstraintValue", "Bedingung", typeof(int), ReferenceComboBoxes.GetComboBoxStyle(Common.StaticTypes.Constraint));
+                MyGrid.AddCombo("ConstraintValue", "Bedingung", typeof(int), ReferenceComboBoxes.GetComboBoxStyle(Common.StaticTypes.ConstraintType));
             if (!App.LayoutLimited)
                 MyGrid.AddDate("ConstraintDate", "Bedingungs Datum");
 
@@ -246,7 +246,7 @@ namespace Prime.Client.Controls.MainForm.Pages.Project
         {
             if (da != null && da.Childs != null && da.Childs.Count > 0)
             {
-                foreach (BindableData.BindableTaskBaseData item in da.Childs)
+                foreach (BindableData.BindableProjectTaskData item in da.Childs)
                 {
                     if (item.Key == key)
                         return (BindableData.BindableProjectTaskData)item;

@@ -21,7 +21,7 @@ namespace Prime.Client.Controls.TreeViews.Nodes.OrganizationTree
         /// One calendar per employee, e.g. MyId 3 gives "EmployeeCalender_3".
         /// </summary>
         public override string Key => "EmployeeCalender_" + BaseData.MyId;
-        public override PrimeSelectionType SelectionType => PrimeSelectionType.Manual;
+        public override PrimeSelectionType SelectionType => PrimeSelectionType.EmployeeCalendar;
 
         /// <summary>
         /// Returns an empty set so no employee commands appear on the calendar node.

@@ -43,7 +43,7 @@ namespace Prime.Client.Controls.TreeViews.Nodes.ProjectTree
 
         public override PrimeSelectionType SelectionType
         {
-            get { return PrimeSelectionType.FocusTable; }
+            get { return PrimeSelectionType.Area; }
         }
     }
 }

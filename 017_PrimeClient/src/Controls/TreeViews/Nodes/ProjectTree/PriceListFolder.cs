@@ -32,6 +32,6 @@ namespace Prime.Client.Controls.TreeViews.Nodes.ProjectTree
         /// Bold marks the owning customer's default price list, compared by Guid. Both properties
         /// need a CustomerId; Value throws when it has none.
         /// </summary>
-        public override bool IsBold => CacheManager.Instance.CustomerCache.Get((BaseData as PriceListData).CustomerId.Value).DefaultPriceList == BaseData.Guid;
+        public override bool IsBold => CacheManager.Instance.CustomerCache.Get((BaseData as PriceListData).CustomerId.Value).DefaultPriceList == (BaseData as PriceListData).Guid;
     }
 }

@@ -47,6 +47,6 @@ namespace Prime.Client.Controls.TreeViews.Nodes.ProjectTree
         /// Only the internal root is selected automatically; other folders follow the project
         /// type's setting.
         /// </summary>
-        public override PrimeSelectionType SelectionType => IsRoot ? PrimeSelectionType.Automatic : base.SelectionType;
+        public override PrimeSelectionType SelectionType => IsRoot ? PrimeSelectionType.Area : base.SelectionType;
     }
 }
