@@ -32,7 +32,19 @@ namespace Infragistics.Win.UltraWinScrollBar
 		public int LargeChange { get; set; } = 10;
 		public int SmallChange { get; set; } = 1;
 		public int MaximumDragValue { get { return Math.Max(this.Minimum, this.Maximum - this.LargeChange + 1); } }
-		public int Value { get { return this.value; } set { this.value = Math.Max(this.Minimum, value); } }
+		public event EventHandler ValueChanged;
+
+		public int Value
+		{
+			get { return this.value; }
+			set
+			{
+				int newValue = Math.Max(this.Minimum, value);
+				if (newValue == this.value) return;
+				this.value = newValue;
+				this.ValueChanged?.Invoke(this, EventArgs.Empty);
+			}
+		}
 	}
 
 	/// <summary>Element of a scroll bar; found by its orientation as context.</summary>
@@ -63,7 +75,7 @@ namespace Infragistics.Win.UltraWinTabs
 
 namespace Infragistics.Win.Misc
 {
-	public enum GroupBoxBorderStyle { Default, None, Rectangular3D, RectangularInset, RectangularSolid, HeaderSolid, Rounded }
+	public enum GroupBoxBorderStyle { Default, None, Rectangular3D, RectangularInset, RectangularSolid, HeaderSolid, Rounded, Flat, FlatThick }
 	public enum GroupBoxExpansionIndicator { Default, None, Near, Far }
 	public enum GroupBoxHeaderPosition { Default, TopInsideBorder, TopOnBorder, TopCenter, BottomInsideBorder, BottomOnBorder }
 
@@ -88,6 +100,9 @@ namespace Infragistics.Win.Misc
 	{
 		public UltraLabel() { }
 		public AppearanceBase Appearance { get; set; } = new Appearance();
+		public IUIElementCreationFilter CreationFilter { get; set; }
+		public IUIElementDrawFilter DrawFilter { get; set; }
+		public bool WrapText { get; set; } = true;
 		public UIElementBorderStyle BorderStyleOuter { get; set; }
 		public void BeginInit() { }
 		public void EndInit() { }
@@ -100,6 +115,8 @@ namespace Infragistics.Win.Misc
 		public GroupBoxHeaderPosition HeaderPosition { get; set; }
 		public AppearanceBase Appearance { get; set; } = new Appearance();
 		public AppearanceBase HeaderAppearance { get; set; } = new Appearance();
+		public AppearanceBase ContentAreaAppearance { get; set; } = new Appearance();
+		internal Color BackColorInternal { get { return this.BackColor; } set { this.BackColor = value; } }
 		public void BeginInit() { }
 		public void EndInit() { }
 	}
@@ -152,6 +169,13 @@ namespace Infragistics.Win.Misc
 		public event EventHandler Closed;
 
 		public Control PopupControl { get; set; }
+
+		/// <summary>Offers the controls that can pop up: any control but a form.</summary>
+		public class PopupControlConverter : ReferenceConverter
+		{
+			public PopupControlConverter() : base(typeof(Control)) { }
+			protected override bool IsValueAllowed(ITypeDescriptorContext context, object value) { return value == null || (value is Control && !(value is Form)); }
+		}
 		public bool IsDisplayed { get { return this.popupForm != null; } }
 
 		public void Show(Control owner, Point location)
@@ -166,6 +190,7 @@ namespace Infragistics.Win.Misc
 		}
 
 		public void Show() { this.Show(null, Cursor.Position); }
+		public void Show(Point location) { this.Show(null, location); }
 
 		public void Close()
 		{
@@ -402,6 +427,8 @@ namespace Infragistics.Win.SupportDialogs.FilterUIProvider
 
 namespace Infragistics.Win.UltraWinToolTip
 {
+	using ToolTip = System.Windows.Forms.ToolTip;
+
 	public class UltraToolTipInfo
 	{
 		public UltraToolTipInfo() { }
@@ -476,6 +503,8 @@ namespace Infragistics.Win.UltraWinToolTip
 
 namespace Infragistics.Win.UltraWinSchedule
 {
+	public enum DayOfWeekEnum { Sunday, Monday, Tuesday, Wednesday, Thursday, Friday, Saturday }
+
 	public class YearInfo
 	{
 		internal YearInfo(int yearNumber) { this.YearNumber = yearNumber; }
@@ -484,15 +513,19 @@ namespace Infragistics.Win.UltraWinSchedule
 
 	public class DayOfWeekInfo
 	{
-		internal DayOfWeekInfo(System.DayOfWeek day) { this.DayOfTheWeek = day; }
-		public System.DayOfWeek DayOfTheWeek { get; }
+		internal DayOfWeekInfo(System.DayOfWeek day) { this.DayOfTheWeek = (DayOfWeekEnum)(int)day; }
+		public DayOfWeekEnum DayOfTheWeek { get; }
 	}
 
 	public class Day
 	{
+		private readonly UltraCalendarInfo calendarInfo;
 		internal Day(DateTime date) { this.Date = date.Date; }
+		internal Day(DateTime date, UltraCalendarInfo calendarInfo) : this(date) { this.calendarInfo = calendarInfo; }
 		public DateTime Date { get; }
 		public DayOfWeekInfo DayOfWeek { get { return new DayOfWeekInfo(this.Date.DayOfWeek); } }
+		/// <summary>True while the day lies in a selected range of its calendar.</summary>
+		public bool Selected { get { return this.calendarInfo != null && this.calendarInfo.SelectedDateRanges.Contains(this.Date); } }
 	}
 
 	public class Month
@@ -588,8 +621,9 @@ namespace Infragistics.Win.UltraWinSchedule
 	}
 
 	/// <summary>Calendar data shared by schedule controls: selection and months.</summary>
-	public class UltraCalendarInfo : Component
+	public class UltraCalendarInfo : Component, IUltraComponent
 	{
+		public bool DesignerChangeNotificationsEnabled { get; set; } = true;
 		public UltraCalendarInfo() { this.Init(); }
 		public UltraCalendarInfo(IContainer container) { container?.Add(this); this.Init(); }
 
@@ -609,7 +643,7 @@ namespace Infragistics.Win.UltraWinSchedule
 
 		public Month GetMonth(DateTime date) { return new Month(this, date.Month, date.Year); }
 		public Month GetMonth(int month, int year) { return new Month(this, month, year); }
-		public Day GetDay(DateTime date, bool create) { return new Day(date); }
+		public Day GetDay(DateTime date, bool create) { return new Day(date, this); }
 	}
 
 	public class UltraCalendarLook : Component
@@ -921,8 +955,14 @@ namespace Infragistics.Win.UltraWinDataSource
 	}
 
 	/// <summary>In-memory hierarchical data source: a root band schema and its rows.</summary>
-	public class UltraDataSource : Component, IListSource, ISupportInitialize
+	public class UltraDataSource : Component, IListSource, ISupportInitialize, IUltraComponent, IDataSourceDesignInfo
 	{
+		public bool DesignerChangeNotificationsEnabled { get; set; } = true;
+		bool IDataSourceDesignInfo.Initializing { get; set; }
+
+		/// <summary>Back to a single empty band without rows.</summary>
+		public void Reset() { this.Init(); this.Rows.RaiseReset(); }
+
 		public UltraDataSource() { this.Init(); }
 		public UltraDataSource(IContainer container) { container?.Add(this); this.Init(); }
 

@@ -30,6 +30,9 @@ namespace Infragistics.Shared
 		[NonSerialized] private Dictionary<SubObjectBase, SubObjectPropChangeEventHandler> hooks;
 		protected object tagValue;
 
+		/// <summary>Property paths of this object that the designer's code serializer must write as resources (kept for the serializer).</summary>
+		public string ForceApplyResources { get; set; }
+
 		public event SubObjectPropChangeEventHandler SubObjectPropChanged
 		{
 			add { this.subObjectPropChanged += value; }

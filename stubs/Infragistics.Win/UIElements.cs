@@ -44,6 +44,7 @@ namespace Infragistics.Win
 		public Color BackColor;
 		public Color BackColor2;
 		public Color BorderColor;
+		public Color BorderColor2;
 		public Color ForeColor;
 		public object Image;
 		public HAlign TextHAlign;
@@ -98,6 +99,22 @@ namespace Infragistics.Win
 		public UIElement Element { get; }
 		public Graphics Graphics { get; }
 		public Rectangle InvalidRect { get; }
+		public Rectangle ElementDrawingRect { get { return this.Element?.Rect ?? Rectangle.Empty; } }
+
+		/// <summary>Draws the element's border on the given sides in the border colour.</summary>
+		public void DrawBorders(UIElementBorderStyle borderStyle, Border3DSide sides)
+		{
+			if (this.Graphics == null || borderStyle == UIElementBorderStyle.None) return;
+			Rectangle r = this.ElementDrawingRect;
+			r.Width--; r.Height--;
+			using (Pen pen = new Pen(this.AppearanceData.BorderColor.IsEmpty ? SystemColors.ControlDark : this.AppearanceData.BorderColor))
+			{
+				if ((sides & Border3DSide.Left) != 0) this.Graphics.DrawLine(pen, r.Left, r.Top, r.Left, r.Bottom);
+				if ((sides & Border3DSide.Top) != 0) this.Graphics.DrawLine(pen, r.Left, r.Top, r.Right, r.Top);
+				if ((sides & Border3DSide.Right) != 0) this.Graphics.DrawLine(pen, r.Right, r.Top, r.Right, r.Bottom);
+				if ((sides & Border3DSide.Bottom) != 0) this.Graphics.DrawLine(pen, r.Left, r.Bottom, r.Right, r.Bottom);
+			}
+		}
 		public AppearanceData AppearanceData;
 
 		public static GlyphInfoBase Office2007CheckBoxGlyphInfo { get; } = new GlyphInfoBase("Office2007CheckBox", new Size(13, 13));
@@ -122,8 +139,26 @@ namespace Infragistics.Win
 	/// <summary>Implemented by controls that own a UI element tree.</summary>
 	public interface IUltraControl
 	{
-		IUIElementDrawFilter DrawFilter { get; set; }
-		IUIElementCreationFilter CreationFilter { get; set; }
+		IUIElementDrawFilter DrawFilter { get; }
+		IUIElementCreationFilter CreationFilter { get; }
+		IUIElementCursorFilter CursorFilter { get; }
+		ComponentRole ComponentRole { get; }
+		Cursor DefaultCursor { get; }
+		bool IsFlatMode { get; }
+		bool SupportThemes { get; }
+		ISelectionManager SelectionManager { get; }
+		void FireMouseEnterElement(UIElementEventArgs e);
+		void FireMouseLeaveElement(UIElementEventArgs e);
+	}
+
+	/// <summary>Lets a program choose the cursor shown over elements (no member is called here).</summary>
+	public interface IUIElementCursorFilter
+	{
+	}
+
+	/// <summary>Selection handling of a control's items (no member is called here).</summary>
+	public interface ISelectionManager
+	{
 	}
 
 	/// <summary>Implemented by controls that show scroll bars.</summary>
@@ -265,6 +300,8 @@ namespace Infragistics.Win
 
 		public UIElement Parent { get { return this.parent; } }
 		public object PrimaryContext { get; set; }
+		/// <summary>Supplies the tool tip shown over this element.</summary>
+		public IToolTipItem ToolTipItem { get; set; }
 		public bool Disposed { get; private set; }
 
 		public UIElementsCollection ChildElements
@@ -313,6 +350,8 @@ namespace Infragistics.Win
 		public virtual bool IsPrint { get { return this.parent != null && this.parent.IsPrint; } }
 		public virtual ColorRenderMode PrintColorMode { get { return ColorRenderMode.Default; } }
 		public virtual ComponentRole ComponentRole { get { return this.parent?.ComponentRole; } }
+		public virtual UIRole UIRole { get { return null; } }
+		internal virtual TextRenderingMode TextRenderingMode { get { return this.parent?.TextRenderingMode ?? TextRenderingMode.Default; } }
 		protected bool RectangleIsScaledDown { get { return false; } }
 		public bool IsFullyVisible { get { return this.parent == null || this.parent.ClipRect.Contains(this.rect); } }
 
@@ -385,14 +424,14 @@ namespace Infragistics.Win
 		}
 
 		/// <summary>The object of type <paramref name="type"/> this element or one of its ancestors stands for.</summary>
-		public object GetContext(Type type)
+		public object GetContext(Type type) { return this.GetContext(type, true); }
+
+		/// <summary>The object of type <paramref name="type"/> this element stands for, else (when asked) that of its nearest ancestor.</summary>
+		public virtual object GetContext(Type type, bool checkParentElementContexts)
 		{
-			for (UIElement e = this; e != null; e = e.parent)
-			{
-				object context = e.GetOwnContext(type);
-				if (context != null) return context;
-			}
-			return null;
+			object context = this.GetOwnContext(type);
+			if (context != null || !checkParentElementContexts || this.parent == null) return context;
+			return this.parent.GetContext(type, true);
 		}
 
 		protected virtual object GetOwnContext(Type type)
@@ -401,6 +440,9 @@ namespace Infragistics.Win
 		}
 
 		protected virtual bool HasContext(object context) { return Equals(this.PrimaryContext, context); }
+
+		/// <summary>As <see cref="ElementFromPoint(Point)"/>; <paramref name="ignoreDisabled"/> is accepted for callers that pass it.</summary>
+		public UIElement ElementFromPoint(Point point, bool ignoreDisabled) { return this.ElementFromPoint(point); }
 
 		/// <summary>The deepest element whose rectangle contains <paramref name="point"/>, or null.</summary>
 		public UIElement ElementFromPoint(Point point)
@@ -417,11 +459,14 @@ namespace Infragistics.Win
 		}
 
 		/// <summary>Takes the first element of type <paramref name="type"/> out of <paramref name="elements"/> for reuse.</summary>
-		public static UIElement ExtractExistingElement(UIElementsCollection elements, Type type, bool remove)
+		public static UIElement ExtractExistingElement(UIElementsCollection elements, Type type, bool remove) { return ExtractExistingElement(elements, type, remove, null); }
+
+		/// <summary>As above, taking only an element whose primary context is <paramref name="context"/> when one is given.</summary>
+		public static UIElement ExtractExistingElement(UIElementsCollection elements, Type type, bool remove, object context)
 		{
 			if (elements == null) return null;
 			foreach (UIElement element in elements)
-				if (element.GetType() == type)
+				if (element.GetType() == type && (context == null || Equals(element.PrimaryContext, context)))
 				{
 					if (remove) elements.Remove(element);
 					return element;
@@ -441,6 +486,23 @@ namespace Infragistics.Win
 		}
 
 		protected virtual void DrawBackColor(ref UIElementDrawParams drawParams) { }
+		protected virtual void DrawForeground(ref UIElementDrawParams drawParams) { }
+		protected virtual bool ClipChildren { get { return false; } }
+		public virtual Cursor Cursor { get { return null; } }
+
+		// Mouse notifications, dispatched by the control element (ProcessMouseDown/Move/Up); the base element ignores them.
+		protected internal virtual bool OnMouseDown(MouseEventArgs e, bool adjustableArea, ref UIElement captureMouseForElement) { return false; }
+		protected internal virtual bool OnMouseUp(MouseEventArgs e) { return false; }
+		protected internal virtual void OnMouseMove(MouseEventArgs e) { }
+		protected internal virtual void OnMouseEnter() { }
+		protected internal virtual void OnMouseLeave() { }
+		protected internal virtual void OnClick() { }
+		protected internal virtual void OnDoubleClick(bool adjustableArea) { }
+		protected internal virtual void OnCaptureAborted() { }
+		public virtual bool PointInAdjustableArea(Point point) { return false; }
+
+		/// <summary>The Windows hit-test code of <paramref name="point"/> in this element (client area by default).</summary>
+		public virtual int GetNonClientHitTestCode(Point point) { return NativeWindowMethods.HTCLIENT; }
 		protected virtual void DrawImageBackground(ref UIElementDrawParams drawParams) { }
 		protected virtual bool DrawTheme(ref UIElementDrawParams drawParams) { return false; }
 
@@ -500,6 +562,53 @@ namespace Infragistics.Win
 		public override RightToLeft RightToLeft { get { return this.control.RightToLeft; } }
 		public override ComponentRole ComponentRole { get { return null; } }
 		public UIElement ElementWithMouseCapture { get; protected set; }
+		private UIElement elementUnderMouse;
+
+		public void CaptureMouseForElement(UIElement element) { this.ElementWithMouseCapture = element; }
+
+		/// <summary>Releases the mouse capture (without notifying the element).</summary>
+		public void TerminateCapture() { this.ElementWithMouseCapture = null; }
+
+		/// <summary>Gives a mouse press to the element under the mouse; it may take the capture.</summary>
+		public void ProcessMouseDown(MouseEventArgs e)
+		{
+			UIElement target = this.ElementFromPoint(e.Location) ?? this;
+			UIElement capture = null;
+			target.OnMouseDown(e, target.PointInAdjustableArea(e.Location), ref capture);
+			if (capture != null) this.CaptureMouseForElement(capture);
+		}
+
+		/// <summary>Moves the mouse: enter/leave for the element under it, then the move for the capturing element or that one.</summary>
+		public void ProcessMouseMove(MouseEventArgs e)
+		{
+			UIElement under = this.ElementFromPoint(e.Location);
+			if (under != this.elementUnderMouse)
+			{
+				UIElement left = this.elementUnderMouse;
+				left?.OnMouseLeave();
+				if (left != null) this.UltraControl?.FireMouseLeaveElement(new UIElementEventArgs(left));
+				this.elementUnderMouse = under;
+				under?.OnMouseEnter();
+				if (under != null) this.UltraControl?.FireMouseEnterElement(new UIElementEventArgs(under));
+			}
+			(this.ElementWithMouseCapture ?? under)?.OnMouseMove(e);
+		}
+
+		public void ProcessMouseUp(MouseEventArgs e)
+		{
+			UIElement target = this.ElementWithMouseCapture ?? this.ElementFromPoint(e.Location);
+			target?.OnMouseUp(e);
+			if (this.ElementWithMouseCapture != null && this.TerminateCaptureOnMouseUp) this.TerminateCapture();
+		}
+
+		/// <summary>The control lost the focus: an element holding the capture is told its capture was aborted.</summary>
+		public void ProcessLostFocus()
+		{
+			UIElement capture = this.ElementWithMouseCapture;
+			if (capture == null || !this.TerminateCaptureOnLostFocus) return;
+			this.TerminateCapture();
+			capture.OnCaptureAborted();
+		}
 
 		protected virtual bool OnPreMouseDown(ref MouseMessageInfo msgInfo) { return false; }
 		protected virtual KeyActionMappingsBase KeyActionMappings { get { return null; } }
@@ -580,10 +689,36 @@ namespace Infragistics.Win
 		public EditorButtonUIElement(UIElement parent) : base(parent) { }
 	}
 
+	/// <summary>Base of the button elements; keeps its pressed/hot state.</summary>
+	public class ButtonUIElementBase : UIElement
+	{
+		public ButtonUIElementBase(UIElement parent) : base(parent) { }
+		public UIElementButtonState ButtonState { get; set; }
+	}
+
+	public class EditorWithTextBaseDropDownButtonUIElement : ButtonUIElementBase
+	{
+		public EditorWithTextBaseDropDownButtonUIElement(UIElement parent) : base(parent) { }
+	}
+
+	/// <summary>Colour picker editor shown in a cell or control: a colour box and a drop-down button.</summary>
+	public class EmbeddableColorPickerUIElement : UIElement
+	{
+		public EmbeddableColorPickerUIElement(UIElement parent) : base(parent) { }
+		public Color Color { get; set; }
+	}
+
+	public class ColorBoxUIElement : UIElement
+	{
+		public ColorBoxUIElement(UIElement parent) : base(parent) { }
+		public Color Color { get; set; }
+	}
+
 	public class EditorWithTextDisplayTextUIElement : UIElement
 	{
 		public EditorWithTextDisplayTextUIElement(UIElement parent) : base(parent) { }
 		public string Text { get; set; }
+		public Rectangle TextArea { get { return this.RectInsideBorders; } }
 	}
 
 	public class ImageAndTextUIElement : UIElement
@@ -594,6 +729,7 @@ namespace Infragistics.Win
 		{
 			public ImageAndTextDependentTextUIElement(UIElement parent) : base(parent) { }
 			public string Text { get; set; }
+			public TextOrientationInfo TextOrientation { get; set; }
 		}
 	}
 
@@ -615,6 +751,37 @@ namespace Infragistics.Win
 		public static Graphics GetCachedGraphics(Control control) { return control.CreateGraphics(); }
 		public static void ReleaseCachedGraphics(Graphics graphics) { graphics.Dispose(); }
 		public static SizeF MeasureString(Graphics graphics, string text, Font font) { return graphics.MeasureString(text, font); }
+
+		/// <summary>Size of the text's bounding box once turned to its orientation.</summary>
+		public static SizeF MeasureString(ref DrawStringParameters p)
+		{
+			SizeF size = p.Graphics != null ? p.Graphics.MeasureString(p.Text ?? string.Empty, p.Font, PointF.Empty, p.StringFormat) : TextRenderer.MeasureText(p.Text ?? string.Empty, p.Font);
+			double angle = (p.TextOrientation ?? TextOrientationInfo.Horizontal).AngleInDegrees * Math.PI / 180;
+			float cos = (float)Math.Abs(Math.Cos(angle)), sin = (float)Math.Abs(Math.Sin(angle));
+			return new SizeF(size.Width * cos + size.Height * sin, size.Width * sin + size.Height * cos);
+		}
+
+		/// <summary>Writes the text turned to its orientation, at the layout location or else in the layout bounds.</summary>
+		public static void DrawString(ref DrawStringParameters p)
+		{
+			if (p.Graphics == null || string.IsNullOrEmpty(p.Text)) return;
+			System.Drawing.Drawing2D.GraphicsState state = p.Graphics.Save();
+			try
+			{
+				PointF origin = p.LayoutBounds.IsEmpty ? p.LayoutLocation : new PointF(p.LayoutBounds.X + p.LayoutBounds.Width / 2, p.LayoutBounds.Y + p.LayoutBounds.Height / 2);
+				p.Graphics.TranslateTransform(origin.X, origin.Y);
+				p.Graphics.RotateTransform(-(p.TextOrientation ?? TextOrientationInfo.Horizontal).AngleInDegrees);
+				StringFormat format = p.StringFormat ?? StringFormat.GenericDefault;
+				if (p.LayoutBounds.IsEmpty)
+					p.Graphics.DrawString(p.Text, p.Font, p.Brush ?? Brushes.Black, PointF.Empty, format);
+				else
+				{
+					SizeF size = p.Graphics.MeasureString(p.Text, p.Font);
+					p.Graphics.DrawString(p.Text, p.Font, p.Brush ?? Brushes.Black, -size.Width / 2, -size.Height / 2, format);
+				}
+			}
+			finally { p.Graphics.Restore(state); }
+		}
 
 		public static void AdjustHAlign(HAlign align, ref Rectangle rect, Rectangle container)
 		{

@@ -331,10 +331,13 @@ namespace Infragistics.Win.UltraWinExplorerBar
 			return !args.Cancel;
 		}
 
-		public void EnsureActiveControlInView()
+		public void EnsureActiveControlInView() { this.EnsureActiveControlInView(false); }
+
+		/// <summary>With <paramref name="evenWithoutFocus"/> the form's active control is scrolled into view even when the bar holds no focus.</summary>
+		public void EnsureActiveControlInView(bool evenWithoutFocus)
 		{
-			Control active = this.ContainsFocus ? this.FindForm()?.ActiveControl : null;
-			if (active != null) this.ScrollControlIntoView(active);
+			Control active = this.ContainsFocus || evenWithoutFocus ? this.FindForm()?.ActiveControl : null;
+			if (active != null && this.Contains(active)) this.ScrollControlIntoView(active);
 		}
 
 		public void ScrollControlIntoView(Control control) { this.PerformLayout(); }

@@ -20,7 +20,7 @@ namespace Infragistics.Win.UltraWinGrid
 	public enum CellClickAction { Default, Edit, RowSelect, CellSelect, EditAndSelectText }
 	public enum ColScrollAction { LineLeft, LineRight, PageLeft, PageRight, Left, Right }
 	public enum ColumnAutoSizeMode { Default, None, VisibleRows, AllRowsInBand, AllRows, SmartHeaderAndData }
-	public enum ColumnStyle { Default, Edit, EditButton, CheckBox, TriStateCheckBox, DropDown, DropDownList, DropDownValidate, Button, DropDownCalendar, Date, DateTime, Time, Double, DoubleNonNegative, DoublePositive, Integer, IntegerNonNegative, IntegerPositive, Currency, CurrencyNonNegative, Color, Image }
+	public enum ColumnStyle { Default, Edit, EditButton, CheckBox, TriStateCheckBox, DropDown, DropDownList, DropDownValidate, Button, DropDownCalendar, Date, DateTime, Time, Double, DoubleNonNegative, DoublePositive, Integer, IntegerNonNegative, IntegerPositive, Currency, CurrencyNonNegative, Color, Image, URL, IntegerWithSpin, ButtonAction, MaskedEdit }
 	public enum ExcludeFromColumnChooser { Default, True, False }
 	public enum FilterComparisionOperator { Equals, NotEquals, LessThan, LessThanOrEqualTo, GreaterThan, GreaterThanOrEqualTo, Like, NotLike, Match, DoesNotMatch, StartsWith, DoesNotStartWith, EndsWith, DoesNotEndWith, Contains, DoesNotContain, Custom }
 	public enum FilterLogicalOperator { And, Or }
@@ -1087,7 +1087,12 @@ namespace Infragistics.Win.UltraWinGrid
 		public string Description { get; set; }
 		public object Tag { get; set; }
 		public bool IsActiveRow { get { return this.Grid.ActiveRow == this; } }
-		public bool Activated { get { return this.IsActiveRow; } }
+		/// <summary>Setting true makes this the grid's active row; false deactivates it when it is.</summary>
+		public bool Activated
+		{
+			get { return this.IsActiveRow; }
+			set { if (value) this.Grid.ActiveRow = this; else if (this.IsActiveRow) this.Grid.ActiveRow = null; }
+		}
 		public AppearanceBase Appearance { get { return this.appearance ?? (this.appearance = new Appearance()); } set { this.appearance = value; } }
 		public AppearanceBase CellAppearance { get { return this.cellAppearance ?? (this.cellAppearance = new Appearance()); } set { this.cellAppearance = value; } }
 		public AppearanceBase RowSelectorAppearance { get { return this.rowSelectorAppearance ?? (this.rowSelectorAppearance = new Appearance()); } set { this.rowSelectorAppearance = value; } }
@@ -1729,6 +1734,13 @@ namespace Infragistics.Win.UltraWinGrid
 
 		public bool PerformAction(UltraGridAction action) { return this.PerformAction(action, false, false); }
 
+		/// <summary>Ends editing and writes the active row to its data source.</summary>
+		public void UpdateData()
+		{
+			if (this.ExitEditMode(false))
+				this.activeRow?.Update();
+		}
+
 		/// <summary>Carries out a keyboard action on the active cell or row.</summary>
 		public bool PerformAction(UltraGridAction action, bool shiftKeyDown, bool ctlKeyDown)
 		{
@@ -2083,6 +2095,8 @@ namespace Infragistics.Win.UltraWinGrid
 		public int MaxDropDownItems { get; set; } = 8;
 		public bool IsDroppedDown { get; private set; }
 		public CheckedListSettings CheckedListSettings { get; } = new CheckedListSettings();
+		/// <summary>Space between the text and the edge of the combo's edit portion.</summary>
+		public new Size Padding { get; set; }
 
 		public UltraGridRow SelectedRow
 		{
@@ -2163,6 +2177,35 @@ namespace Infragistics.Win.UltraWinGrid
 			index = -1;
 			return null;
 		}
+
+		// Drop-down side of IValueList: the list is the combo's rows, the selected item its selected row.
+		private IValueListOwner valueListOwner;
+		void IValueList.Activate(IValueListOwner owner) { this.valueListOwner = owner; }
+		bool IValueList.DropDown(Rectangle exclusionRect, int selectedIndex, string text) { this.DroppedDown = true; return this.IsDroppedDown; }
+
+		void IValueList.CloseUp()
+		{
+			if (!this.IsDroppedDown) return;
+			this.DroppedDown = false;
+			this.valueListOwner?.OnCloseUp();
+		}
+
+		int IValueList.SelectedItemIndex
+		{
+			get { return this.selectedRow == null ? -1 : this.Rows.IndexOf(this.selectedRow); }
+			set { this.SelectedRow = value >= 0 && value < this.Rows.Count ? this.Rows[value] : null; }
+		}
+
+		private void MoveSelection(int delta, bool absolute)
+		{
+			if (this.Rows.Count == 0) return;
+			int index = absolute ? delta : ((IValueList)this).SelectedItemIndex + delta;
+			((IValueList)this).SelectedItemIndex = Math.Max(0, Math.Min(this.Rows.Count - 1, index));
+		}
+
+		void IValueList.MoveNextItemPreviousItem(bool previous) { this.MoveSelection(previous ? -1 : 1, false); }
+		void IValueList.ScrollPageUpPageDown(bool pageUp) { this.MoveSelection(pageUp ? -this.MaxDropDownItems : this.MaxDropDownItems, false); }
+		void IValueList.MoveFirstItemLastItem(bool last) { this.MoveSelection(last ? this.Rows.Count - 1 : 0, true); }
 	}
 
 	public class CheckedListSettings

@@ -89,7 +89,7 @@ namespace Infragistics.Win.UltraWinToolbars
 	/// A tool. The tools in the manager's Tools collection are the root tools; the tools on toolbars
 	/// and menus are instances that share the root tool of the same key (its SharedProps and state).
 	/// </summary>
-	public abstract class ToolBase : KeyedSubObjectBase
+	public abstract partial class ToolBase : KeyedSubObjectBase
 	{
 		private SharedProps sharedPropsInternal = new SharedProps();
 
@@ -419,7 +419,7 @@ namespace Infragistics.Win.UltraWinToolbars
 	/// Holds a form's tools, toolbars and option sets; raises ToolClick for clicked tools and shows
 	/// popup menus (also as context menus of controls).
 	/// </summary>
-	public class UltraToolbarsManager : Component, ISupportInitialize
+	public partial class UltraToolbarsManager : Component, ISupportInitialize
 	{
 		private readonly Dictionary<Control, string> contextMenus = new Dictionary<Control, string>();
 		private ContextMenuStrip openMenu;

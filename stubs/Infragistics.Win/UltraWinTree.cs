@@ -70,7 +70,8 @@ namespace Infragistics.Win.UltraWinTree
 	public class BeforeCheckEventArgs : CancelableNodeEventArgs
 	{
 		public BeforeCheckEventArgs(UltraTreeNode node, CheckState newValue) : base(node) { this.NewValue = newValue; }
-		public CheckState NewValue { get; }
+		/// <summary>The state the node gets; a handler may change it.</summary>
+		public CheckState NewValue { get; set; }
 	}
 
 	public class SelectEventArgs : EventArgs
@@ -125,8 +126,18 @@ namespace Infragistics.Win.UltraWinTree
 		public AppearanceBase SelectedNodeAppearance { get; set; } = new Appearance();
 		public AppearanceBase ActiveNodeAppearance { get; set; } = new Appearance();
 		public AppearanceBase ExpandedNodeAppearance { get; set; } = new Appearance();
-		public UltraTreeColumnSet ColumnSet { get; set; }
 		public AllowCellEdit CellClickAction { get; set; }
+
+		private UltraTreeColumnSet columnSet;
+
+		/// <summary>The tree whose override this is; a column set given to it belongs to that tree.</summary>
+		internal UltraTree Tree { get; set; }
+
+		public UltraTreeColumnSet ColumnSet
+		{
+			get { return this.columnSet; }
+			set { this.columnSet = value; if (value != null && this.Tree != null) value.Tree = this.Tree; }
+		}
 	}
 
 	/// <summary>Overrides per node level, created on first access.</summary>
@@ -210,6 +221,9 @@ namespace Infragistics.Win.UltraWinTree
 		public UltraTreeNodeLayoutInfo LayoutInfo { get; } = new UltraTreeNodeLayoutInfo();
 		public UltraTreeColumnSet ColumnSet { get; internal set; }
 		public int Index { get { return this.ColumnSet == null ? -1 : this.ColumnSet.Columns.IndexOf(this); } }
+
+		/// <summary>The tree that shows the column; null while its column set belongs to none.</summary>
+		public UltraTree Control { get { return this.ColumnSet == null ? null : this.ColumnSet.Tree; } }
 	}
 
 	public class TreeColumnsCollection : KeyedSubObjectsCollectionBase<UltraTreeNodeColumn>
@@ -278,6 +292,9 @@ namespace Infragistics.Win.UltraWinTree
 		public UltraTreeNodeColumn NodeTextColumn { get; set; }
 		public AllowCellEdit AllowCellEdit { get; set; }
 		public ColumnSetLayoutManager LayoutManager { get; }
+
+		/// <summary>The tree that shows this column set (set when it becomes the tree's root or override column set).</summary>
+		internal UltraTree Tree { get; set; }
 	}
 
 	public class UltraTreeColumnSetsCollection : KeyedSubObjectsCollectionBase<UltraTreeColumnSet>
@@ -325,7 +342,10 @@ namespace Infragistics.Win.UltraWinTree
 			{
 				this.rootColumnSet = value;
 				if (value != null)
+				{
+					value.Tree = this.Tree;
 					this.ColumnSets.Add(value);
+				}
 			}
 		}
 	}
@@ -418,6 +438,8 @@ namespace Infragistics.Win.UltraWinTree
 
 		public TreeNodesCollection Nodes { get; }
 		public UltraTreeNodeCellsCollection Cells { get; }
+		/// <summary>Images shown left of the node's text, in order.</summary>
+		public List<System.Drawing.Image> LeftImages { get; } = new List<System.Drawing.Image>();
 		public TreeNodesCollection ParentNodesCollection { get; internal set; }
 		public UltraTreeNode Parent { get { return this.ParentNodesCollection?.ParentNode; } }
 		public UltraTree Control { get { return this.ParentNodesCollection?.Control; } }
@@ -479,7 +501,7 @@ namespace Infragistics.Win.UltraWinTree
 			{
 				if (this.checkedState == value) return;
 				UltraTree tree = this.Control;
-				if (tree != null && !tree.RaiseBeforeCheck(this, value)) return;
+				if (tree != null && !tree.RaiseBeforeCheck(this, ref value)) return;
 				this.checkedState = value;
 				if (tree == null) return;
 				tree.Invalidate();
@@ -832,6 +854,7 @@ namespace Infragistics.Win.UltraWinTree
 			this.Nodes = new TreeNodesCollection(this);
 			this.SelectedNodes = new SelectedNodesCollection(this);
 			this.ColumnSettings = new UltraTreeColumnSettings(this);
+			this.treeOverride.Tree = this;
 			this.ScrollbarControl = new TreeScrollbarControl(this);
 			this.VisibleNodesManager = new VisibleNodesManager(this);
 			this.SetStyle(ControlStyles.Selectable, true);
@@ -882,7 +905,7 @@ namespace Infragistics.Win.UltraWinTree
 		public Override Override
 		{
 			get { return this.treeOverride; }
-			set { this.treeOverride = value ?? new Override(); this.DirtyLayout(); }
+			set { this.treeOverride = value ?? new Override(); this.treeOverride.Tree = this; if (this.treeOverride.ColumnSet != null) this.treeOverride.ColumnSet.Tree = this; this.DirtyLayout(); }
 		}
 
 		public UltraTreeUIElement UIElement
@@ -1057,11 +1080,12 @@ namespace Infragistics.Win.UltraWinTree
 				(expanded ? this.AfterExpand : this.AfterCollapse)?.Invoke(this, new NodeEventArgs(node));
 		}
 
-		internal bool RaiseBeforeCheck(UltraTreeNode node, CheckState newValue)
+		internal bool RaiseBeforeCheck(UltraTreeNode node, ref CheckState newValue)
 		{
 			if (!this.EventManager.IsEnabled(EventGroups.BeforeEvents)) return true;
 			BeforeCheckEventArgs args = new BeforeCheckEventArgs(node, newValue);
 			this.BeforeCheck?.Invoke(this, args);
+			newValue = args.NewValue;
 			return !args.Cancel;
 		}
 

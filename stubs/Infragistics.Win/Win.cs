@@ -162,6 +162,9 @@ namespace Infragistics.Win
 
 		public bool HasFontData { get { return this.FontData.ShouldSerialize(); } }
 
+		/// <summary>The font this appearance makes of <paramref name="baseFont"/>, or null when it sets no font data.</summary>
+		public Font CreateFont(Font baseFont) { return this.HasFontData ? this.FontData.CreateFont(baseFont) : null; }
+
 		/// <summary>Sets every property back to its default.</summary>
 		public virtual void Reset()
 		{
@@ -200,6 +203,16 @@ namespace Infragistics.Win
 	{
 		string GetText(object dataValue, ref int index);
 		object GetValue(string text, ref int index);
+
+		// The drop-down side, used by the owners that show the list (editors, the SQL editor's auto-complete).
+		void Activate(IValueListOwner owner);
+		bool DropDown(Rectangle exclusionRect, int selectedIndex, string text);
+		void CloseUp();
+		bool IsDroppedDown { get; }
+		int SelectedItemIndex { get; set; }
+		void MoveNextItemPreviousItem(bool previous);
+		void ScrollPageUpPageDown(bool pageUp);
+		void MoveFirstItemLastItem(bool last);
 	}
 
 	[Serializable]
@@ -243,7 +256,7 @@ namespace Infragistics.Win
 
 	/// <summary>List of value/text pairs used as the drop-down of editors, tools and grid columns.</summary>
 	[Serializable]
-	public class ValueList : KeyedSubObjectBase, IValueList
+	public partial class ValueList : KeyedSubObjectBase, IValueList
 	{
 		public ValueList() { this.ValueListItems = new ValueListItemsCollection(this); }
 		public ValueList(int contextId) : this() { }
@@ -340,6 +353,24 @@ namespace Infragistics.Win
 		public bool IsInEditMode { get; internal set; }
 		public bool IsDroppedDown { get; private set; }
 		public virtual bool IsValid { get { return true; } }
+		public EmbeddableUIElementBase ElementBeingEdited { get; private set; }
+
+		/// <summary>Starts editing in <paramref name="element"/>; false when already editing.</summary>
+		public virtual bool EnterEditMode(EmbeddableUIElementBase element)
+		{
+			if (this.IsInEditMode) return false;
+			this.ElementBeingEdited = element;
+			this.IsInEditMode = true;
+			return true;
+		}
+
+		public virtual bool ExitEditMode(bool forceExit, bool applyChanges)
+		{
+			if (!this.IsInEditMode) return true;
+			this.IsInEditMode = false;
+			this.ElementBeingEdited = null;
+			return true;
+		}
 
 		public void SelectAll() { this.SelectionStart = 0; this.SelectionLength = this.TextLength; }
 
@@ -386,10 +417,36 @@ namespace Infragistics.Win
 	}
 
 	/// <summary>Base of the suite's controls: update batching and initialization.</summary>
-	public abstract class UltraControlBase : Control, ISupportInitialize
+	public abstract class UltraControlBase : Control, ISupportInitialize, IUltraControl
 	{
 		private int updateCount;
 		private bool initializing;
+
+		/// <summary>Raised by <see cref="NotifyPropChange"/> with the name of the property id that changed.</summary>
+		public event PropertyChangedEventHandler PropertyChanged;
+
+		protected void NotifyPropChange(Enum propId) { this.OnPropertyChanged(new PropertyChangedEventArgs(propId.ToString())); }
+		protected virtual void OnPropertyChanged(PropertyChangedEventArgs e) { this.PropertyChanged?.Invoke(this, e); }
+
+		/// <summary>The root of the control's element tree, for controls that have one.</summary>
+		protected virtual ControlUIElementBase ControlUIElement { get { return null; } }
+		public bool UseOsThemesResolved { get { return this.UseOsThemes != DefaultableBoolean.False; } }
+		public bool UseFlatModeResolved { get { return this.UseFlatMode == DefaultableBoolean.True; } }
+
+		// Defaults for the controls that implement IUltraControl through this base (those declaring it again use their own DrawFilter/CreationFilter).
+		IUIElementDrawFilter IUltraControl.DrawFilter { get { return null; } }
+		IUIElementCreationFilter IUltraControl.CreationFilter { get { return null; } }
+		IUIElementCursorFilter IUltraControl.CursorFilter { get { return null; } }
+		AppStyling.ComponentRole IUltraControl.ComponentRole { get { return null; } }
+		Cursor IUltraControl.DefaultCursor { get { return this.DefaultCursor; } }
+		bool IUltraControl.IsFlatMode { get { return this.UseFlatModeResolved; } }
+		bool IUltraControl.SupportThemes { get { return this.UseOsThemesResolved; } }
+		ISelectionManager IUltraControl.SelectionManager { get { return null; } }
+		void IUltraControl.FireMouseEnterElement(UIElementEventArgs e) { this.MouseEnterElement?.Invoke(this, e); }
+		void IUltraControl.FireMouseLeaveElement(UIElementEventArgs e) { this.MouseLeaveElement?.Invoke(this, e); }
+
+		public event UIElementEventHandler MouseEnterElement;
+		public event UIElementEventHandler MouseLeaveElement;
 
 		public bool IsUpdating { get { return this.updateCount > 0; } }
 		protected bool Initializing { get { return this.initializing; } }
@@ -405,12 +462,23 @@ namespace Infragistics.Win
 				this.OnEndUpdate();
 		}
 
+		/// <summary>Ends one update level; <paramref name="invalidate"/> false skips the repaint at the end.</summary>
+		public void EndUpdate(bool invalidate)
+		{
+			if (this.updateCount == 0) return;
+			this.updateCount--;
+			if (this.updateCount == 0 && invalidate)
+				this.OnEndUpdate();
+		}
+
 		protected virtual void OnEndUpdate() { this.Invalidate(); }
 
 		public virtual void BeginInit() { this.initializing = true; }
 		public virtual void EndInit() { this.initializing = false; }
 
 		public DefaultableBoolean UseOsThemes { get; set; }
+		/// <summary>Set by designers while they change many properties at once, so the control does not report each change to the designer.</summary>
+		public bool DesignerChangeNotificationsDisabled { get; set; }
 		public DefaultableBoolean UseFlatMode { get; set; }
 		public bool IsDesignMode { get { return this.DesignMode; } }
 	}
