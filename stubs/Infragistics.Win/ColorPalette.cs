@@ -209,7 +209,7 @@ namespace Infragistics.Win.UltraColorPalette
 			this.Columns.SubObjectPropChanged += p => this.OnPropertyChanged("Columns");
 		}
 
-		public event PropertyChangedEventHandler PropertyChanged;
+		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
 		public GridPaletteRowsCollection Rows { get; }
 		public GridPaletteColumnsCollection Columns { get; }
@@ -246,7 +246,7 @@ namespace Infragistics.Win.UltraColorPalette
 			this.OnPropertyChanged(name);
 		}
 
-		protected virtual void OnPropertyChanged(string name) { this.PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(name)); }
+		protected virtual void OnPropertyChanged(string name) { this.PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(name)); }
 
 		private static readonly Color[] BaseColors =
 		{
@@ -345,11 +345,11 @@ namespace Infragistics.Win.UltraColorPalette
 				if (this.paletteInfo != null) this.paletteInfo.PropertyChanged -= this.OnPaletteInfoChanged;
 				this.paletteInfo = value;
 				if (value != null) value.PropertyChanged += this.OnPaletteInfoChanged;
-				this.OnPaletteInfoChanged(this, new PropertyChangedEventArgs(nameof(this.PaletteInfo)));
+				this.OnPaletteInfoChanged(this, new System.ComponentModel.PropertyChangedEventArgs(nameof(this.PaletteInfo)));
 			}
 		}
 
-		private void OnPaletteInfoChanged(object sender, PropertyChangedEventArgs e)
+		private void OnPaletteInfoChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
 		{
 			this.Metrics.Dirty();
 			this.element?.DirtyChildElements();

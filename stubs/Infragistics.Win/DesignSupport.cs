@@ -31,6 +31,8 @@ namespace Infragistics.Shared
 			IUIService ui = this.GetService(typeof(IUIService)) as IUIService;
 			return ui != null ? ui.ShowDialog(form) : form.ShowDialog(owner);
 		}
+
+		protected DialogResult ShowDialog(Form form) { return this.ShowDialog(form, null); }
 	}
 
 	/// <summary>Property grid used on the designers' pages; shows the object it is given.</summary>
@@ -65,8 +67,19 @@ namespace Infragistics.Shared
 		public virtual object GetEditor(Type editorBaseType) { return TypeDescriptor.GetEditor(this.Source, editorBaseType); }
 		public virtual EventDescriptorCollection GetEvents() { return TypeDescriptor.GetEvents(this.Source); }
 		public virtual EventDescriptorCollection GetEvents(Attribute[] attributes) { return TypeDescriptor.GetEvents(this.Source, attributes); }
-		public virtual PropertyDescriptorCollection GetProperties() { return TypeDescriptor.GetProperties(this.Source); }
-		public virtual PropertyDescriptorCollection GetProperties(Attribute[] attributes) { return TypeDescriptor.GetProperties(this.Source, attributes); }
+		public virtual PropertyDescriptorCollection GetProperties() { return this.GetProperties(null); }
+
+		/// <summary>The source's properties that <see cref="ShouldIncludeProperty"/> lets through.</summary>
+		public virtual PropertyDescriptorCollection GetProperties(Attribute[] attributes)
+		{
+			PropertyDescriptorCollection all = attributes == null ? TypeDescriptor.GetProperties(this.Source) : TypeDescriptor.GetProperties(this.Source, attributes);
+			List<PropertyDescriptor> kept = new List<PropertyDescriptor>();
+			foreach (PropertyDescriptor property in all)
+				if (this.ShouldIncludeProperty(property, attributes)) kept.Add(property);
+			return new PropertyDescriptorCollection(kept.ToArray());
+		}
+
+		protected virtual bool ShouldIncludeProperty(PropertyDescriptor propertyDescriptor, Attribute[] attributes) { return true; }
 		public virtual object GetPropertyOwner(PropertyDescriptor pd) { return this.Source; }
 	}
 }
@@ -195,6 +208,9 @@ namespace Infragistics.Win.Design
 		protected UltraActionListBase(T product) : base(product as IComponent) { this.Product = product; }
 
 		public T Product { get; }
+
+		/// <summary>The designer of the product in its designer host.</summary>
+		protected IDesigner Designer { get { return (this.GetService(typeof(IDesignerHost)) as IDesignerHost)?.GetDesigner(this.Component); } }
 
 		protected abstract void CreateActionItems(DesignerActionItemCollection actionItems);
 

@@ -20,6 +20,15 @@ namespace Infragistics.Shared
 		public object Source { get; }
 		public Enum PropId { get; }
 		public PropChangeInfo Trigger { get; }
+
+		/// <summary>The first link of the chain whose source is <paramref name="source"/>; with null the last link, the change that started it.</summary>
+		public PropChangeInfo FindTrigger(object source)
+		{
+			PropChangeInfo info = this;
+			while (info != null && source != null && info.Source != source) info = info.Trigger;
+			while (source == null && info.Trigger != null) info = info.Trigger;
+			return info;
+		}
 	}
 
 	/// <summary>Base of the objects that report property changes to their owner.</summary>
@@ -39,10 +48,13 @@ namespace Infragistics.Shared
 			remove { this.subObjectPropChanged -= value; }
 		}
 
+		/// <summary>Property ids of the members every sub-object has.</summary>
+		public enum NotifyId { Tag }
+
 		public object Tag
 		{
 			get { return this.tagValue; }
-			set { this.tagValue = value; }
+			set { if (Equals(this.tagValue, value)) return; this.tagValue = value; this.NotifyPropChange(NotifyId.Tag); }
 		}
 
 		public bool ShouldSerializeTag() { return this.tagValue != null; }

@@ -54,7 +54,7 @@ namespace Infragistics.Win.UltraWinToolbars
 	}
 
 	/// <summary>The ribbon of a toolbars manager: tabs, contextual tab groups, the selected tab.</summary>
-	public class Ribbon
+	public partial class Ribbon
 	{
 		internal Ribbon(UltraToolbarsManager manager) { this.ToolbarsManager = manager; }
 

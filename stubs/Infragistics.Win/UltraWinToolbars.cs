@@ -356,6 +356,9 @@ namespace Infragistics.Win.UltraWinToolbars
 
 		protected override void OnItemAdded(ToolBase item) { item.RootCollection = this; }
 		protected override void OnItemRemoved(ToolBase item) { item.RootCollection = null; }
+
+		/// <summary>True when a tool needs the Office 2007 view style (a gallery tool).</summary>
+		public bool ContainsOffice2007Tool() { foreach (ToolBase tool in this) if (tool is PopupGalleryTool) return true; return false; }
 	}
 
 	public class ToolbarSettings
@@ -444,7 +447,7 @@ namespace Infragistics.Win.UltraWinToolbars
 		public UltraToolbarsCollection Toolbars { get; }
 		public OptionSetCollection OptionSets { get; } = new OptionSetCollection();
 		public ToolbarSettings ToolbarSettings { get; } = new ToolbarSettings();
-		public Control DockWithinContainer { get; set; }
+		public Control DockWithinContainer { get { return this.dockWithinContainer; } set { if (this.dockWithinContainer == value) return; this.dockWithinContainer = value; this.NotifyPropChange(PropertyIds.DockWithinContainer); } }
 		public Type DockWithinContainerBaseType { get; set; }
 		public int DesignerFlags { get; set; }
 		public int ShowFullMenusDelay { get; set; }

@@ -422,10 +422,11 @@ namespace Infragistics.Win
 		private int updateCount;
 		private bool initializing;
 
-		/// <summary>Raised by <see cref="NotifyPropChange"/> with the name of the property id that changed.</summary>
+		/// <summary>Raised by <see cref="NotifyPropChange(Enum)"/> with the change chain (its PropertyName is the name of the property id).</summary>
 		public event PropertyChangedEventHandler PropertyChanged;
 
-		protected void NotifyPropChange(Enum propId) { this.OnPropertyChanged(new PropertyChangedEventArgs(propId.ToString())); }
+		protected void NotifyPropChange(Enum propId) { this.NotifyPropChange(propId, null); }
+		protected void NotifyPropChange(Enum propId, PropChangeInfo trigger) { this.OnPropertyChanged(new PropertyChangedEventArgs(new PropChangeInfo(this, propId, trigger))); }
 		protected virtual void OnPropertyChanged(PropertyChangedEventArgs e) { this.PropertyChanged?.Invoke(this, e); }
 
 		/// <summary>The root of the control's element tree, for controls that have one.</summary>

@@ -127,7 +127,7 @@ namespace Infragistics.Windows.DataPresenter
         protected DataPresenterBase()
         {
             fieldLayouts = new FieldLayoutCollection(this);
-            recordCollection = new RecordCollection(records);
+            recordCollection = new RecordCollection(records, this);
         }
 
         public IEnumerable DataSource { get { return (IEnumerable)GetValue(DataSourceProperty); } set { SetValue(DataSourceProperty, value); } }
@@ -148,6 +148,20 @@ namespace Infragistics.Windows.DataPresenter
         }
 
         public Record ActiveRecord { get; set; }
+
+        private Cell activeCell;
+
+        /// <summary>The cell with the focus; setting it activates its record.</summary>
+        public Cell ActiveCell
+        {
+            get { return activeCell; }
+            set { activeCell = value; if (value != null) ActiveRecord = value.Record; }
+        }
+
+        private readonly DataPresenterScrollInfo scrollInfo = new DataPresenterScrollInfo();
+
+        /// <summary>The scroll offsets of the records area.</summary>
+        public DataPresenterScrollInfo ScrollInfo { get { return scrollInfo; } }
 
         public event EventHandler<InitializeRecordEventArgs> InitializeRecord;
         public event EventHandler<CellChangedEventArgs> CellChanged;
@@ -191,6 +205,21 @@ namespace Infragistics.Windows.DataPresenter
         {
             return cell != null && cell.Record.DataPresenter == this;
         }
+
+        /// <summary>True when the record belongs to this presenter (there is no viewport to scroll here).</summary>
+        public bool BringRecordIntoView(Record record)
+        {
+            return record != null && record.DataPresenter == this;
+        }
+
+        /// <summary>The selected records, in the order shown.</summary>
+        public SelectedItemHolder SelectedItems
+        {
+            get { return new SelectedItemHolder(new SelectedRecordCollection(records.Where(r => r.IsSelected).ToList())); }
+        }
+
+        /// <summary>The records of the data source in their sort order and the add record.</summary>
+        public RecordManager RecordManager { get { return new RecordManager(this, records); } }
 
         public void ClearCustomizations(CustomizationType customizations)
         {
@@ -265,7 +294,7 @@ namespace Infragistics.Windows.DataPresenter
         }
 
         /// <summary>Builds the records from the data source, keeping the records of items already shown, in the layout's sort order.</summary>
-        private void RefreshRecords()
+        internal void RefreshRecords()
         {
             var items = DataSource != null ? DataSource.Cast<object>().ToList() : new List<object>();
             var layout = DefaultFieldLayout;
@@ -318,6 +347,15 @@ namespace Infragistics.Windows.DataPresenter
 
     public class XamDataPresenter : DataPresenterBase { }
 
+    /// <summary>Horizontal and vertical scroll offsets of a presenter; an offset is never negative.</summary>
+    public class DataPresenterScrollInfo
+    {
+        public double HorizontalOffset { get; private set; }
+        public double VerticalOffset { get; private set; }
+        public void SetHorizontalOffset(double offset) { HorizontalOffset = Math.Max(0, offset); }
+        public void SetVerticalOffset(double offset) { VerticalOffset = Math.Max(0, offset); }
+    }
+
     /// <summary>Lets the user choose which fields of a presenter are shown.</summary>
     public class FieldChooser : Control
     {
@@ -328,7 +366,47 @@ namespace Infragistics.Windows.DataPresenter
 
     public class RecordCollection : ReadOnlyCollection<Record>
     {
-        internal RecordCollection(IList<Record> list) : base(list) { }
+        private readonly DataPresenterBase presenter;
+
+        internal RecordCollection(IList<Record> list, DataPresenterBase presenter) : base(list) { this.presenter = presenter; }
+
+        /// <summary>Sorts the records again by the layout's sort order (after values changed).</summary>
+        public void RefreshSort() { presenter.RefreshRecords(); }
+    }
+
+    public class SelectedRecordCollection : ReadOnlyCollection<Record>
+    {
+        public SelectedRecordCollection(IList<Record> list) : base(list) { }
+    }
+
+    public class SelectedItemHolder
+    {
+        internal SelectedItemHolder(SelectedRecordCollection records) { Records = records; }
+        public SelectedRecordCollection Records { get; private set; }
+    }
+
+    /// <summary>Access to the data records: Sorted in view order; CommitAddRecord ends an entry in the add record.</summary>
+    public class RecordManager
+    {
+        private readonly DataPresenterBase presenter;
+        private readonly IList<Record> records;
+
+        internal RecordManager(DataPresenterBase presenter, IList<Record> records)
+        {
+            this.presenter = presenter;
+            this.records = records;
+        }
+
+        public IEnumerable<DataRecord> Sorted { get { return records.OfType<DataRecord>().Where(r => !r.IsAddRecord).ToList(); } }
+
+        public DataRecord CurrentAddRecord { get { return records.OfType<DataRecord>().FirstOrDefault(r => r.IsAddRecord); } }
+
+        /// <summary>Adds the values entered in the add record to the data source as a new item.</summary>
+        public void CommitAddRecord()
+        {
+            var addRecord = CurrentAddRecord;
+            if (addRecord != null) addRecord.Update();
+        }
     }
 
     public class DataRecordList : ReadOnlyCollection<DataRecord>

@@ -138,8 +138,27 @@ namespace Infragistics.Windows.DataPresenter
         public int ColumnSpan { get; set; }
         public FieldSettings Settings { get { return settings ?? (settings = new FieldSettings()); } set { settings = value; } }
 
+        private Type dataType;
+
+        /// <summary>The type of the field's values: as set, else the type of the data items' property of the field's name.</summary>
+        public Type DataType
+        {
+            get
+            {
+                if (dataType != null) return dataType;
+                var presenter = Owner != null ? Owner.DataPresenter : null;
+                var item = presenter == null ? null : presenter.Records.OfType<DataRecord>().Select(r => r.DataItem).FirstOrDefault(i => i != null);
+                var property = item == null || Name == null ? null : item.GetType().GetProperty(Name);
+                return property != null ? property.PropertyType : typeof(object);
+            }
+            set { dataType = value; }
+        }
+
         /// <summary>The editor style of the field's settings.</summary>
         public Style EditorStyle { get { return Settings.EditorStyle; } set { Settings.EditorStyle = value; } }
+
+        /// <summary>Whether the field's cells can be edited (the AllowEdit of its settings).</summary>
+        public bool? AllowEdit { get { return Settings.AllowEdit; } set { Settings.AllowEdit = value; } }
 
         public FieldPosition ActualPosition
         {
@@ -202,7 +221,23 @@ namespace Infragistics.Windows.DataPresenter
     {
         private readonly FieldLayout owner;
 
+        private int updateCount;
+
         internal FieldCollection(FieldLayout owner) { this.owner = owner; }
+
+        /// <summary>Between BeginUpdate and EndUpdate changes are not announced; EndUpdate announces them once.</summary>
+        public void BeginUpdate() { updateCount++; }
+
+        public void EndUpdate()
+        {
+            if (updateCount == 0) return;
+            if (--updateCount == 0) OnCollectionChanged(new System.Collections.Specialized.NotifyCollectionChangedEventArgs(System.Collections.Specialized.NotifyCollectionChangedAction.Reset));
+        }
+
+        protected override void OnCollectionChanged(System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
+        {
+            if (updateCount == 0) base.OnCollectionChanged(e);
+        }
 
         public Field this[string name]
         {

@@ -1,3 +1,4 @@
+// Written from this repository's callers: the first commit defines no EnumWrapper.
 using System;
 
 namespace Prime.Common

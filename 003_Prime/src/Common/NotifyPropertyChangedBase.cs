@@ -1,3 +1,4 @@
+// Written from this repository's callers: the first commit defines no NotifyPropertyChangedBase.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,3 +1,4 @@
+// Written from this repository's callers: the first commit defines no PrimeEnums.
 using System.Collections.Generic;
 using Prime.Common.Cpm;
 

@@ -1,3 +1,4 @@
+// Written from this repository's callers: the first commit defines no PrimeComboBoxItem.
 namespace Prime.Entities
 {
     /// <summary>

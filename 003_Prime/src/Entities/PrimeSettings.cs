@@ -918,7 +918,7 @@ namespace Prime.Entities
         /// Computes the finish limit as it will be after FinishAlarmLimit more weekdays, so that
         /// warnings can go out before a day drops out of range.
         /// </summary>
-        public DateTime SendFinishLimitStart(DateTime? timerecordsStart)
+        public DateTime SendFinishLimitStart(DateTime? timerecordsStart = null)
         {
             var now = DateTime.Now;
 
@@ -954,7 +954,7 @@ namespace Prime.Entities
         /// weekdays. The loop also stops once it passes the current time, so the result lies at
         /// most one day beyond now.
         /// </summary>
-        public DateTime SendEditLimitStart(DateTime? timerecordsStart)
+        public DateTime SendEditLimitStart(DateTime? timerecordsStart = null)
         {
             var date = EditDateFrom(timerecordsStart);
             if (date > FinishDateFrom(timerecordsStart))
@@ -973,7 +973,7 @@ namespace Prime.Entities
             return (timerecordsStart.HasValue && date < timerecordsStart.Value) ? timerecordsStart.Value : date;
         }
 
-        public DateTime EditDateFrom(DateTime? timerecordsStart) { return GetEditDateFrom(DateTime.Now, timerecordsStart); }
+        public DateTime EditDateFrom(DateTime? timerecordsStart = null) { return GetEditDateFrom(DateTime.Now, timerecordsStart); }
 
         /// <summary>
         /// Returns the earliest date that time bookings may still be edited, as seen from the given
@@ -1066,7 +1066,7 @@ namespace Prime.Entities
             return (timerecordsStart.HasValue && timerecordsStart.Value > date) ? timerecordsStart.Value : date;
         }
 
-        public DateTime FinishDateFrom(DateTime? timerecordsStart) { return GetFinishDateFrom(DateTime.Now, timerecordsStart); }
+        public DateTime FinishDateFrom(DateTime? timerecordsStart = null) { return GetFinishDateFrom(DateTime.Now, timerecordsStart); }
 
         /// <summary>
         /// Returns the date from which bookings must still be finished, as seen from the given

@@ -90,7 +90,8 @@ namespace Prime.Client.Controller
     public void RefreshInvalidPositions()
     {
       // The service takes the two flags in this order: ignored entries, then successful ones.
-      Fill(WebServiceCache.BlueAntSyncService.GetBlueAntTimeEntries(IgnoreLoaded, OkLoaded));
+      List<BlueAntTimeEntryListData> data = WebServiceCache.BlueAntSyncService.GetBlueAntTimeEntries(IgnoreLoaded, OkLoaded);
+      Fill(data);
     }
 
     /// <summary>

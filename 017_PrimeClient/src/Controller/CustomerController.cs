@@ -212,4 +212,19 @@ namespace Prime.Client.Controller
                 UpdateEvent();
         }
     }
+
+    /// <summary>
+    /// What FormCustomer does with a customer it has just saved.
+    /// </summary>
+    public static class Vorgaben255PrimeHelper
+    {
+        /// <summary>
+        /// The saved state becomes the unchanged state, so the customer asks for no further save.
+        /// </summary>
+        public static void EAUpdateNoSaveRequirement(Customer customer)
+        {
+            if (customer != null)
+                customer.AcceptChanges();
+        }
+    }
 }

@@ -865,7 +865,7 @@ namespace Prime.Client.Controls
 		/// New nodes start Unchecked with the column set for offset, which is the depth. The
 		/// title's width is measured once and cached.
 		/// </summary>
-		public UltraTreeNode GetNewNode(string name, string title, object tag, int offset)
+		public UltraTreeNode GetNewNode(string name, string title, object tag = null, int offset = 0)
 		{
 			try
 			{

@@ -42,15 +42,16 @@ namespace Prime.Client.Controls
             get { return this.comboBoxState.SelectedItem != null ? ((KeyValuePair<int, string>)this.comboBoxState.SelectedItem).Key : -1; }
             set
             {
-                this.comboBoxState.SelectedIndex = -1;
+                int index = -1;
                 for (int i = 0; i < this.comboBoxState.Items.Count; i++)
                 {
                     if (((KeyValuePair<int, string>)this.comboBoxState.Items[i]).Key == value)
                     {
-                        this.comboBoxState.SelectedIndex = i;
+                        index = i;
                         break;
                     }
                 }
+                this.comboBoxState.SelectedIndex = index;
             }
         }
 

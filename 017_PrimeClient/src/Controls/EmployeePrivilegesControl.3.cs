@@ -2,6 +2,7 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTree;
 using System;
+using Prime.Common;
 using System.Windows.Forms;
 using Prime;
 namespace Prime.Client.Controls

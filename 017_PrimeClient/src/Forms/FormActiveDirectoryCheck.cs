@@ -168,7 +168,7 @@ namespace Prime.Client.Forms
 				nameColumn.Header.VisiblePosition = 2;
 
 				var valueColumn = gridEmployeeMergeData.AddColumn("OldValue", "Alt", typeof(string), false);
-				valueColumn.Style = ColumnStyle.DropDownValidate;
+				valueColumn.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownValidate;
 				valueColumn.CellActivation = Activation.ActivateOnly;
 				valueColumn.AllowRowFiltering = Infragistics.Win.DefaultableBoolean.False;
 				valueColumn.AutoSizeMode = ColumnAutoSizeMode.AllRowsInBand;
@@ -176,7 +176,7 @@ namespace Prime.Client.Forms
 				valueColumn.Header.VisiblePosition = 3;
 
 				var addressColumn = gridEmployeeMergeData.AddColumn("NewValue", "Neu", typeof(string), false);
-				addressColumn.Style = ColumnStyle.DropDownValidate;
+				addressColumn.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownValidate;
 				addressColumn.CellActivation = Activation.ActivateOnly;
 				addressColumn.AllowRowFiltering = Infragistics.Win.DefaultableBoolean.False;
 				addressColumn.AutoSizeMode = ColumnAutoSizeMode.AllRowsInBand;

@@ -198,8 +198,8 @@ namespace Prime.Client.Forms
         UltraGridColumn columnDelete = this.gridEmployeeFields.Grid.DisplayLayout.Bands[0].Columns.Add("Delete", string.Empty);
         columnDelete.CellAppearance.ForegroundAlpha = Infragistics.Win.Alpha.Transparent;
         columnDelete.Header.VisiblePosition = 0;
-        columnDelete.ButtonDisplayStyle = ButtonDisplayStyle.Always;
-        columnDelete.Style = ColumnStyle.ButtonAction;
+        columnDelete.ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle.Always;
+        columnDelete.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.ButtonAction;
         this.gridEmployeeFields.Grid.DisplayLayout.Override.CellButtonAppearance.Image = ResourceHelper.GetImage("Delete16");
         this.gridEmployeeFields.Grid.DisplayLayout.Override.CellButtonAppearance.ImageVAlign = VAlign.Middle;
         this.gridEmployeeFields.Grid.DisplayLayout.Override.CellButtonAppearance.ImageHAlign = HAlign.Center;
@@ -212,7 +212,7 @@ namespace Prime.Client.Forms
 
         columnDelete = this.gridEmployeeFields.AddColumn("DestinationField", "Ziel", typeof(string), false);
         columnDelete.CellActivation = Activation.AllowEdit;
-        columnDelete.Style = ColumnStyle.DropDownValidate;
+        columnDelete.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownValidate;
         columnDelete.ValueList = this.gridEmployeeFields.Grid.DisplayLayout.ValueLists["DestinationFieldList"];
         columnDelete.AllowRowFiltering = DefaultableBoolean.True;
         columnDelete.AutoSizeMode = ColumnAutoSizeMode.SmartHeaderAndData;
@@ -220,7 +220,7 @@ namespace Prime.Client.Forms
         columnDelete.Header.VisiblePosition = 2;
 
         columnDelete = this.gridEmployeeFields.AddColumn("SourceField", "Quelle", typeof(string), false);
-        columnDelete.Style = ColumnStyle.DropDownValidate;
+        columnDelete.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownValidate;
         columnDelete.ValueList = this.gridEmployeeFields.Grid.DisplayLayout.ValueLists["SourceFieldList"];
         columnDelete.CellActivation = Activation.AllowEdit;
         columnDelete.AllowRowFiltering = DefaultableBoolean.True;

@@ -186,8 +186,8 @@ namespace Prime.Client.Forms
 				{
 					// The label shows the user name with a CN= prefix; the id stored is the
 					// separate ActiveDirectoryId column.
-					label1.Text = "CN=" + ( (EmployeeRecord)gridSynPreview.ActiveDataItem ).Data["EmployeeUserNameData"];
-					SelectedId = ( (EmployeeRecord)gridSynPreview.ActiveDataItem ).Data["ActiveDirectoryId"];
+					label1.Text = "CN=" + ( (bs)gridSynPreview.ActiveDataItem ).Data["EmployeeUserNameData"];
+					SelectedId = ( (bs)gridSynPreview.ActiveDataItem ).Data["ActiveDirectoryId"];
 				}
 				UpdateDialogButtons();
 			}
@@ -266,7 +266,7 @@ namespace Prime.Client.Forms
 					{
 						foreach( Record r1 in gridSynPreview.Records )
 						{
-							EmployeeRecord r2 = (EmployeeRecord)( (DataRecord)r1 ).DataItem;
+							bs r2 = (bs)( (DataRecord)r1 ).DataItem;
 							if( r2 != null && r2.Data["ActiveDirectoryId"] == SelectedId )
 							{
 								r1.IsSelected = true;

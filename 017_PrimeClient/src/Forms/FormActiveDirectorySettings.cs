@@ -183,7 +183,7 @@ namespace Prime.Client.Forms
                 columnX.Header.VisiblePosition = 2;
 
                 columnX = gridEmployeeFields.AddColumn("SourceField", "Quelle", typeof(string), false);
-                columnX.Style = ColumnStyle.DropDownList;
+                columnX.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
                 // Users can only pick a source attribute from the names the last successful search
                 // found.
                 columnX.ValueList = gridEmployeeFields.Grid.DisplayLayout.ValueLists["SourceFieldList"];

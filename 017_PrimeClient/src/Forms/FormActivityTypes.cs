@@ -13,6 +13,7 @@ using Prime.Client.Controls;
 using Prime.Client.Properties;
 using Prime.Client.Resources.ResourceHelper;
 using Prime.Client.WebService;
+using Prime.Common;
 using Prime.Entities;
 using Prime.Messaging;
 using Prime.Messaging.Binary;
@@ -595,7 +596,7 @@ namespace Prime.Client.Forms
             UltraGridColumn redmineColumn = grid.AddColumn("RedMineId", "RedMine Id",
                                        typeof(int?), CacheManager.Instance.PrimeSettings.ModuleRedMine == false,
                                        70, 70, 70);
-            redmineColumn.Style = ColumnStyle.MaskedEdit;
+            redmineColumn.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.MaskedEdit;
             redmineColumn.CellAppearance.TextHAlign = HAlign.Right;
             redmineColumn.MaskInput = "nnnnnnn";
             redmineColumn.PromptChar = ' ';

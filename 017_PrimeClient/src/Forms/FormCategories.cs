@@ -173,14 +173,14 @@ namespace Prime.Client.Forms
                     column.CellActivation = Activation.AllowEdit;
 
                     column = this.ActualGrid.AddColumn("IsAccountableDefaultApply", string.Empty, typeof(string), !CacheManager.Instance.PrimeSettings.EntryService || !CacheManager.Instance.PrimeSettings.UseAccounting || !this.currentEmployee.CanSetGlobalIsAccountableDefault);
-                    column.Style = ColumnStyle.Button;
-                    column.ButtonDisplayStyle = ButtonDisplayStyle.Always;
+                    column.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Button;
+                    column.ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle.Always;
                     column.CellAppearance.ForegroundAlpha = Alpha.UseAlphaLevel;
                     this.ActualGrid.Grid.ClickCellButton -= this.ApplyIsAccountingDefault;
                     this.ActualGrid.Grid.ClickCellButton += this.ApplyIsAccountingDefault;
                     this.ActualGrid.AllowDelete = DefaultableBoolean.False;
-                    column.ButtonDisplayStyle = ButtonDisplayStyle.Always;
-                    column.Style = ColumnStyle.Button;
+                    column.ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle.Always;
+                    column.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Button;
                     this.ActualGrid.Grid.DisplayLayout.Override.CellButtonAppearance.Image = ResourceHelper.GetImage("Execute16");
                     this.ActualGrid.Grid.DisplayLayout.Override.CellButtonAppearance.ImageVAlign = VAlign.Middle;
                     this.ActualGrid.Grid.DisplayLayout.Override.CellButtonAppearance.ImageHAlign = HAlign.Center;

@@ -641,7 +641,7 @@ namespace Prime.Client.Forms
         {
             try
             {
-                if (MessageBox.Show("Möchten Sie wirklich die Farben vom Kalender auf alle anderen übertragen?", "Farben übertragen?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, DialogResult.Yes) == DialogResult.Yes)
+                if (MessageBox.Show("Möchten Sie wirklich die Farben vom Kalender auf alle anderen übertragen?", "Farben übertragen?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxResult.Yes) == MessageBoxResult.Yes)
                 {
                     // The values are read from the working copy, not the pickers, which already
                     // match it after the last change event.
@@ -660,7 +660,7 @@ namespace Prime.Client.Forms
         {
             try
             {
-                if (MessageBox.Show("Möchten Sie wirklich die Farben von der Buchungsübersicht auf alle anderen übertragen?", "Farben übertragen?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, DialogResult.Yes) == DialogResult.Yes)
+                if (MessageBox.Show("Möchten Sie wirklich die Farben von der Buchungsübersicht auf alle anderen übertragen?", "Farben übertragen?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxResult.Yes) == MessageBoxResult.Yes)
                 {
                     this.ApplyColors(this.internalColorDefinition, this.internalColorDefinition.AdminBookingBold, this.internalColorDefinition.AdminBookingBackColor, this.internalColorDefinition.AdminBookingForeColor, this.internalColorDefinition.AdminBookingBorderColor);
                     this.UpdateControls(null);
@@ -677,7 +677,7 @@ namespace Prime.Client.Forms
         {
             try
             {
-                if (MessageBox.Show("Möchten Sie wirklich die Farben vom Web auf alle anderen übertragen?", "Farben übertragen?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, DialogResult.Yes) == DialogResult.Yes)
+                if (MessageBox.Show("Möchten Sie wirklich die Farben vom Web auf alle anderen übertragen?", "Farben übertragen?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxResult.Yes) == MessageBoxResult.Yes)
                 {
                     this.ApplyColors(this.internalColorDefinition, this.internalColorDefinition.WebBold, this.internalColorDefinition.WebBackColor, this.internalColorDefinition.WebForeColor, this.internalColorDefinition.WebBorderColor);
                     this.UpdateControls(null);
@@ -694,7 +694,7 @@ namespace Prime.Client.Forms
         {
             try
             {
-                if (MessageBox.Show("Möchten Sie wirklich die Farben vom Abwesenheitsbericht auf alle anderen übertragen?", "Farben übertragen?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, DialogResult.Yes) == DialogResult.Yes)
+                if (MessageBox.Show("Möchten Sie wirklich die Farben vom Abwesenheitsbericht auf alle anderen übertragen?", "Farben übertragen?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxResult.Yes) == MessageBoxResult.Yes)
                 {
                     this.ApplyColors(this.internalColorDefinition, this.internalColorDefinition.ReportBold, this.internalColorDefinition.AdminReportBackColor, this.internalColorDefinition.AdminReportForeColor, this.internalColorDefinition.AdminReportBorderColor);
                     this.UpdateControls(null);

@@ -251,18 +251,18 @@ namespace Prime.Client.Forms
 
                         // The absence control is reset only when the service reports actual
                         // changes.
-                        if (result == GlobalVacationInsertResult.Changes && this.HasChanges)
+                        if (result == GlobalVacationInsertResult.Success && this.HasChanges)
                         {
                             this.absenceControl.HasChanges = false;
                             this.UpdateDialogButtons();
                         }
 
-                        if (result == GlobalVacationInsertResult.Conflict)
+                        if (result == GlobalVacationInsertResult.MustReload)
                         {
                             MessageBox.Show(this, "Es wurden Änderungen an den Abwesenheiten für den von Ihnen gewählten Zeitraum vorgenommen, während Sie in diesem Formular gerarbeitet haben!" + Environment.NewLine + "Es wurden keine Änderungen gespeichert!" + Environment.NewLine + Environment.NewLine + "Die Daten werden aktualisiert, damit Sie diese erneut validieren können!", "Abwesenheiten wurden verändert!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         }
 
-                        if (result == GlobalVacationInsertResult.Changes)
+                        if (result == GlobalVacationInsertResult.Success)
                         {
                             MessageBox.Show(this, "Erfolgreich gespeichert!", "Speichern", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
@@ -270,7 +270,7 @@ namespace Prime.Client.Forms
                         // Both Changes and Conflict reload the data and re-mark the tree, so the
                         // user revalidates against current server state. NoChanges leaves the view
                         // untouched.
-                        if (result != GlobalVacationInsertResult.NoChanges)
+                        if (result != GlobalVacationInsertResult.Error)
                         {
                             this.RefreshControl();
                         }
@@ -335,19 +335,19 @@ namespace Prime.Client.Forms
                             false
                             );
 
-                        if (result == GlobalVacationInsertResult.Conflict)
+                        if (result == GlobalVacationInsertResult.MustReload)
                         {
                             MessageBox.Show(this, "Es wurden Änderungen an den Abwesenheiten für den von Ihnen gewählten Zeitraum vorgenommen, während Sie in diesem Formular gerarbeitet haben!" + Environment.NewLine + "Es wurden keine Änderungen gespeichert!" + Environment.NewLine + Environment.NewLine + "Die Daten werden aktualisiert, damit Sie diese erneut validieren können!", "Abwesenheiten wurden verändert!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         }
 
-                        if (result == GlobalVacationInsertResult.Changes)
+                        if (result == GlobalVacationInsertResult.Success)
                         {
                             MessageBox.Show(this, "Erfolgreich gelöscht!", "Speichern", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
 
                         // Same rule as in Save: reload after Changes or Conflict, not after
                         // NoChanges.
-                        if (result != GlobalVacationInsertResult.NoChanges)
+                        if (result != GlobalVacationInsertResult.Error)
                         {
                             this.RefreshControl();
                         }

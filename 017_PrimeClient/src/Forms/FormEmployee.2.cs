@@ -59,7 +59,7 @@ namespace Prime.Client.Forms
 					textBoxMaterialNumber.Text = controller.Employee.TravelMaterialNumber;
 					// The handler is attached after the text is assigned, so loading the stored
 					// value does not count as an edit.
-					textBoxMaterialNumber.TextChanged += ActumDataChanged;
+					textBoxMaterialNumber.TextChanged += JalvetixDataChanged;
 				}
 
 				buttonUpdateActiveDirectoryData.Click += ButtonUpdateActiveDirectoryDataClick;

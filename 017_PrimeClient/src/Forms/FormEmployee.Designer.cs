@@ -134,7 +134,7 @@ namespace Prime.Client.Forms
             }
           }
 
-          if (WebServiceCache.EmployeeService.CheckName(controller.Employee.State == EntityState.Added ? -1 : controller.Employee.Id, controller.Employee.FirstName, controller.Employee.LastName) == true)
+          if (WebServiceCache.EmployeeService.CheckName(controller.Employee.State == EntityState.New ? -1 : controller.Employee.Id, controller.Employee.FirstName, controller.Employee.LastName) == true)
           {
             MessageBox.Show(this,
               "Achtung!\nDer angegebene Vorname sowie Nachname wird bereits verwendet.", "Doppelte Namen",
@@ -488,7 +488,7 @@ MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
 
     private void OnRadionButtonEmployeeTypeRegularEmployeeChange(object sender, EventArgs e)
     {
-      this.controller.Employee.EmployeeType = radioButtonEmployeeTypeRegularEmployee.Checked ? (byte)EmployeeType.RegularEmployee : (this.radioButtonEmployeeTypeExternalEmployee.Checked ? (byte)EmployeeType.ExternalEmployee : (byte)EmployeeType.SuperUser);
+      this.controller.Employee.EmployeeType = radioButtonEmployeeTypeRegularEmployee.Checked ? (byte)EmployeeType.RegularEmployee : (this.radioButtonEmployeeTypeExternalEmployee.Checked ? (byte)EmployeeType.ExternalEmployee : (byte)EmployeeType.SupportEmployee);
 
       RefreshControlStates();
     }

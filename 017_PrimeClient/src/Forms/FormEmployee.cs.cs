@@ -8,6 +8,7 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Prime.Client.Caching;
+using Prime.Common;
 using Prime.DataObjects;
 using Prime.Entities;
 using Prime.Security;

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Prime.Controller;
+using Prime.Common;
 using Prime.Entities;
 using Infragistics.Win.UltraWinEditors;
 using Prime.DataObjects;

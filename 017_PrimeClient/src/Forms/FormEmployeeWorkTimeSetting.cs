@@ -285,7 +285,7 @@ namespace Prime.Client.Forms
 			get { return internalEmployeeWorkTimeSettings.State != EntityState.Unchanged; }
 		}
 
-		private void InternalEmployeeWorkTimeSettingsPropertyChanged(object sender, PropertyChangedEventArgs e)
+		private void InternalEmployeeWorkTimeSettingsPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
 		{
 			try
 			{

@@ -77,7 +77,7 @@ namespace Prime.Client.Forms
                 // The list is reloaded after a successful save so that corrected positions drop
                 // out. DoEvents lets the status text paint before the refresh blocks the UI
                 // thread.
-                SetStatusMessage(Resources.StatusMessageLoadingData);
+                SetStatusMessage(Properties.Resources.StatusMessageLoadingData);
                 Application.DoEvents();
 
                 controller.RefreshInvalidPositions();
@@ -94,7 +94,7 @@ namespace Prime.Client.Forms
             {
                 Cursor = Cursors.Default;
                 panelMain.Enabled = true;
-                SetStatusMessage(Resources.StatusMessageReady);
+                SetStatusMessage(Properties.Resources.StatusMessageReady);
             }
         }
 
@@ -140,14 +140,14 @@ namespace Prime.Client.Forms
                 if (save)
                     controller.Save();
 
-                SetStatusMessage(Resources.StatusMessageLoadingData);
+                SetStatusMessage(Properties.Resources.StatusMessageLoadingData);
                 controller.ShowIgnoredPositions(checkBoxShowIgnored.Checked);
             }
             finally
             {
                 Cursor = Cursors.Default;
                 panelMain.Enabled = true;
-                SetStatusMessage(Resources.StatusMessageReady);
+                SetStatusMessage(Properties.Resources.StatusMessageReady);
             }
         }
 

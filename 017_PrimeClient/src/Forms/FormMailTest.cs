@@ -114,7 +114,7 @@ namespace Prime.Client.Forms
                 base.OnBackgroundWorkerRunCompleted(sender, e);
                 Enabled = true;
                 Cursor = Cursors.Default;
-                SetStatusMessage(Resources.StatusMessageReady);
+                SetStatusMessage(Properties.Resources.StatusMessageReady);
             }
             catch (Exception ex)
             {

@@ -289,7 +289,7 @@ namespace Prime.Client.Forms
         {
             // Import-Status
             buttonStartManual.Enabled = !controller.LatestStatus.HasValue ||
-                                        controller.LatestStatus.Value == NavisionSyncStatus.ImportFinished;
+                                        controller.LatestStatus.Value == NavisionSyncStatus.Success;
 
             labelStatusValue.Text = controller.LatestStatusString;
         }

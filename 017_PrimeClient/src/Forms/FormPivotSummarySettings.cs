@@ -117,10 +117,10 @@ namespace Prime.Client.Forms
                 // Every position except Table is one of the outline variants, which the two check
                 // boxes below break down.
                 this.radioButtonPivotElementPositionOutline.Checked = this.MyColumn.PivotElementPosition != PivotElementPosition.Table;
-                this.checkBoxPivotElementPositionSameColumn.Checked = this.MyColumn.PivotElementPosition == PivotElementPosition.OutlineSameColumn ||
-                                                                      this.MyColumn.PivotElementPosition == PivotElementPosition.OutlineSameColumnAndSubTotals;
-                this.checkBoxPivotElementPositionSubTotals.Checked = this.MyColumn.PivotElementPosition == PivotElementPosition.OutlineSameColumnAndSubTotals ||
-                                                                     this.MyColumn.PivotElementPosition == PivotElementPosition.OutlineSubTotals;
+                this.checkBoxPivotElementPositionSameColumn.Checked = this.MyColumn.PivotElementPosition == PivotElementPosition.OutlineSameColumnNoSubTotals ||
+                                                                      this.MyColumn.PivotElementPosition == PivotElementPosition.OutlineSameColumnSubTotals;
+                this.checkBoxPivotElementPositionSubTotals.Checked = this.MyColumn.PivotElementPosition == PivotElementPosition.OutlineSameColumnSubTotals ||
+                                                                     this.MyColumn.PivotElementPosition == PivotElementPosition.OutlineNoSameColumnSubTotals;
                 this.radioButtonPivotElementPositionTable.Checked = this.MyColumn.PivotElementPosition == PivotElementPosition.Table;
                 this.checkBoxPivotRepeatElementNames.Checked = this.MyColumn.PivotRepeatElementNames;
                 this.checkBoxPivotInsertEmptyRowAfterElementName.Checked = this.MyColumn.PivotInsertEmptyRowAfterElementName;
@@ -255,8 +255,8 @@ namespace Prime.Client.Forms
                 if (this.radioButtonPivotElementPositionOutline.Checked)
                 {
                     this.MyColumn.PivotElementPosition = this.checkBoxPivotElementPositionSameColumn.Checked
-                        ? (this.checkBoxPivotElementPositionSubTotals.Checked ? PivotElementPosition.OutlineSameColumnAndSubTotals : PivotElementPosition.OutlineSameColumn)
-                        : (this.checkBoxPivotElementPositionSubTotals.Checked ? PivotElementPosition.OutlineSubTotals : PivotElementPosition.OutlineNormal);
+                        ? (this.checkBoxPivotElementPositionSubTotals.Checked ? PivotElementPosition.OutlineSameColumnSubTotals : PivotElementPosition.OutlineSameColumnNoSubTotals)
+                        : (this.checkBoxPivotElementPositionSubTotals.Checked ? PivotElementPosition.OutlineNoSameColumnSubTotals : PivotElementPosition.OutlineNoSameColumnNoSubTotals);
                 }
                 if (this.radioButtonPivotElementPositionTable.Checked)
                 {

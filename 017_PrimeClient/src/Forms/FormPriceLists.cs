@@ -962,7 +962,7 @@ namespace Prime.Client.Forms
 			this.priceListGrid.Grid.KeyActionMappings[13].ActionCode = UltraGridAction.NextCellByTab;
 			this.priceListGrid.Grid.KeyActionMappings[17].StateDisallowed = UltraGridState.Row;
 			//Hide the space char and enable it to edit the column.
-			this.priceListGrid.Grid.DisplayLayout.Bands[0].Columns[2].Style = ColumnStyle.Double;
+			this.priceListGrid.Grid.DisplayLayout.Bands[0].Columns[2].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Double;
 			// A space prompt char hides the mask placeholders in the numeric price column.
 			this.priceListGrid.Grid.DisplayLayout.Bands[0].Columns[2].PromptChar = ' ';
 
@@ -974,7 +974,7 @@ namespace Prime.Client.Forms
 
 			this.priceListGrid.Grid.DisplayLayout.Bands[1].Columns[0].Header.Caption = "Leistungsarten";
 			this.priceListGrid.Grid.DisplayLayout.Bands[1].Columns[1].Header.Caption = "Standard Preis";
-			this.priceListGrid.Grid.DisplayLayout.Bands[1].Columns[1].Style = ColumnStyle.Double;
+			this.priceListGrid.Grid.DisplayLayout.Bands[1].Columns[1].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Double;
 			this.priceListGrid.Grid.DisplayLayout.Bands[1].Columns[1].PromptChar = ' ';
 			this.priceListGrid.Grid.DisplayLayout.Bands[1].Columns[1].CellAppearance.TextHAlign = HAlign.Right;
 

@@ -134,7 +134,7 @@ namespace Prime.Client.Forms
                 return;
 
             if (LatestChangeSet == null)
-                this.labelCurrentProcess.Text = SyncronizationAction.Nothing.ToString();
+                this.labelCurrentProcess.Text = SyncronizationAction.None.ToString();
             else
             {
                 this.labelCurrentProcess.Text = TextHelper.GetSyncronizationStatusDescription(LatestChangeSet.Status);
@@ -153,7 +153,7 @@ namespace Prime.Client.Forms
             {
                 // Service faults are turned into an UnexpectedError result with a fresh Guid so
                 // the caller shows an error box instead of the generic exception handler.
-                return new SynchronisationResult(Guid.NewGuid(), SynchronisationError.UnexpectedError, StaticStrings.ExceptionEvalutaion(fex, true));
+                return new SynchronisationResult(Guid.NewGuid(), SynchronisationError.Error, StaticStrings.ExceptionEvalutaion(fex, true));
             }
         }
 
@@ -165,7 +165,7 @@ namespace Prime.Client.Forms
             }
             catch (FaultException fex)
             {
-                return new SynchronisationResult(Guid.NewGuid(), SynchronisationError.UnexpectedError, StaticStrings.ExceptionEvalutaion(fex, true));
+                return new SynchronisationResult(Guid.NewGuid(), SynchronisationError.Error, StaticStrings.ExceptionEvalutaion(fex, true));
             }
         }
 
@@ -229,11 +229,11 @@ namespace Prime.Client.Forms
                                 throw new ArgumentException(string.Format("Invalid sync option {0}", syncOptions.Item2));
                         }
 
-                        if (result.SyncResult == SynchronisationError.SyncJobInProgess)
+                        if (result.SyncResult == SynchronisationError.InProgress)
                             ShowMessageBoxSyncInProgess();
-                        else if (result.SyncResult == SynchronisationError.UnexpectedError)
+                        else if (result.SyncResult == SynchronisationError.Error)
                             ShowMessageBoxSyncError(result);
-                        else if (result.SyncResult == SynchronisationError.ProjektNotFound)
+                        else if (result.SyncResult == SynchronisationError.ProjectNotFound)
                             ShowMessageProjectNotFound();
 
                         // Refreshed even when the sync was rejected, so the label reflects

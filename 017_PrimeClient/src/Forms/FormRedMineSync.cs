@@ -355,7 +355,7 @@ namespace Prime.Client.Forms
                 this.panelMain.Enabled = false;
                 this.controller.Save();
 
-                this.SetStatusMessage(Resources.StatusMessageLoadingData);
+                this.SetStatusMessage(Properties.Resources.StatusMessageLoadingData);
                 // DoEvents lets the status strip repaint the loading message before the blocking
                 // reload starts.
                 System.Windows.Forms.Application.DoEvents();
@@ -374,7 +374,7 @@ namespace Prime.Client.Forms
                 this.Cursor = Cursors.Default;
 
                 this.panelMain.Enabled = true;
-                this.SetStatusMessage(Resources.StatusMessageReady);
+                this.SetStatusMessage(Properties.Resources.StatusMessageReady);
             }
         }
 

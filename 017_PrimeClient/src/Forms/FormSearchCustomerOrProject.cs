@@ -158,7 +158,7 @@ namespace Prime.Client.Forms
         case SearchActive.Inactive:
           RadioButtonInactive.Checked = true;
           break;
-        case SearchActive.All:
+        case SearchActive.Both:
           RadioButtonAll.Checked = true;
           break;
       }
@@ -527,7 +527,7 @@ namespace Prime.Client.Forms
         // A customer search ignores the project number, even if it was typed before the customer
         // field was disabled.
         controller.ProjectNumberSearchString = ultraTextEditorCustomer.Text.Length > 0 ? string.Empty: ultraTextEditorProjectNumber.Text;
-        controller.SearchActive = RadioButtonActive.Checked ? SearchActive.Active : RadioButtonInactive.Checked ? SearchActive.Inactive : SearchActive.All;
+        controller.SearchActive = RadioButtonActive.Checked ? SearchActive.Active : RadioButtonInactive.Checked ? SearchActive.Inactive : SearchActive.Both;
         buttonOK.Enabled = ListViewSearchResults.SelectedItems.Count > 0;
 
         SetStatusMessageReady();

@@ -191,14 +191,14 @@ namespace Prime.Client.Forms
             this.SuspendLayout();
             {
                 this.ultraTabControlSettngs.Tabs["invisibles"].Visible = false;
-                // add constraints to combobox for all 3 constraint types
+                // add constraints to combobox for all 3 constraint types that need no date (a default has none)
                 var wrapper = new EnumWrapper();
 
                 // Adds one entry for each of the three constraint types. The items are added on
                 // every completed run, so running the worker a second time would add duplicates.
-                this.dropDownConstraintType1.AddItem(new EnumWrapper(ConstraintType.SummaryTask));
-                this.dropDownConstraintType1.AddItem(new EnumWrapper(ConstraintType.TimeEntryAllowed));
-                this.dropDownConstraintType1.AddItem(new EnumWrapper(ConstraintType.TimeEntryProhibited));
+                this.dropDownConstraintType1.AddItem(new EnumWrapper(ConstraintType.AsSoonAsPossible));
+                this.dropDownConstraintType1.AddItem(new EnumWrapper(ConstraintType.AsLateAsPossible));
+                this.dropDownConstraintType1.AddItem(new EnumWrapper(ConstraintType.None));
 
                 FillControls();
                 RegisterEvents();

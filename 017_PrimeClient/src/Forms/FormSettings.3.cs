@@ -49,7 +49,7 @@ namespace Prime.Client.Forms
                 {
                     // Only these three property names are written. Any other property change from
                     // the control falls through the switch without touching the settings.
-                    switch (((PropertyChangedEventArgs)args).PropertyName)
+                    switch (((System.ComponentModel.PropertyChangedEventArgs)args).PropertyName)
                     {
                         case "DelayUnitIndex":
                             // PaymentLagUnit and PaymentLagBasis are also written by the combo box
@@ -763,9 +763,9 @@ namespace Prime.Client.Forms
                     }
                 }
 
-                if (sender is ComboBox)
+                if (sender is System.Windows.Forms.ComboBox)
                 {
-                    var cbo = sender as ComboBox;
+                    var cbo = sender as System.Windows.Forms.ComboBox;
                     switch (cbo.Name)
                     {
                         case "comboBoxBookingChangeAccountStateLimit":

@@ -48,7 +48,7 @@ namespace Prime.Client.Forms
 			this.ultraTabSharedControlResources.Location = new Point(-10000, -10000);
 			this.ultraTabSharedControlResources.Name = "ultraTabSharedControlResources";
 			this.ultraTabSharedControlResources.Size = new Size(414, 550);
-			Appearance appearance1 = new Appearance();
+			Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
 			appearance1.TextHAlignAsString = "Left";
 			appearance1.TextVAlignAsString = "Middle";
 			UltraTab ultraTab1 = new UltraTab();
@@ -57,7 +57,7 @@ namespace Prime.Client.Forms
 			ultraTab1.Key = "Defaults";
 			ultraTab1.TabPage = this.ultraTabPageControlDefaults;
 			ultraTab1.Text = "System";
-			Appearance appearance2 = new Appearance();
+			Infragistics.Win.Appearance appearance2 = new Infragistics.Win.Appearance();
 			appearance2.TextHAlignAsString = "Left";
 			appearance2.TextVAlignAsString = "Middle";
 			UltraTab ultraTab2 = new UltraTab();
@@ -66,7 +66,7 @@ namespace Prime.Client.Forms
 			ultraTab2.Key = "Login";
 			ultraTab2.TabPage = this.ultraTabPageControlLogin;
 			ultraTab2.Text = "Anmeldungsregeln";
-			Appearance appearance3 = new Appearance();
+			Infragistics.Win.Appearance appearance3 = new Infragistics.Win.Appearance();
 			appearance3.TextHAlignAsString = "Left";
 			appearance3.TextVAlignAsString = "Middle";
 			UltraTab ultraTab3 = new UltraTab();
@@ -75,7 +75,7 @@ namespace Prime.Client.Forms
 			ultraTab3.Key = "bookings";
 			ultraTab3.TabPage = this.ultraTabPageControl5;
 			ultraTab3.Text = "Buchungsregeln";
-			Appearance appearance4 = new Appearance();
+			Infragistics.Win.Appearance appearance4 = new Infragistics.Win.Appearance();
 			appearance4.TextHAlignAsString = "Left";
 			appearance4.TextVAlignAsString = "Middle";
 			UltraTab ultraTab4 = new UltraTab();
@@ -84,7 +84,7 @@ namespace Prime.Client.Forms
 			ultraTab4.Key = "EMail";
 			ultraTab4.TabPage = this.ultraTabPageControlEMail;
 			ultraTab4.Text = "Mailing";
-			Appearance appearance5 = new Appearance();
+			Infragistics.Win.Appearance appearance5 = new Infragistics.Win.Appearance();
 			appearance5.TextHAlignAsString = "Left";
 			appearance5.TextVAlignAsString = "Middle";
 			UltraTab ultraTab5 = new UltraTab();
@@ -92,7 +92,7 @@ namespace Prime.Client.Forms
 			ultraTab5.FixedWidth = 28;
 			ultraTab5.TabPage = this.ultraTabPageControl7;
 			ultraTab5.Text = "Benachrichtigungen";
-			Appearance appearance6 = new Appearance();
+			Infragistics.Win.Appearance appearance6 = new Infragistics.Win.Appearance();
 			appearance6.TextHAlignAsString = "Left";
 			appearance6.TextVAlignAsString = "Middle";
 			UltraTab ultraTab6 = new UltraTab();
@@ -101,7 +101,7 @@ namespace Prime.Client.Forms
 			ultraTab6.Key = "Web";
 			ultraTab6.TabPage = this.ultraTabPageControlWeb;
 			ultraTab6.Text = "Mitarbeiterstandards";
-			Appearance appearance7 = new Appearance();
+			Infragistics.Win.Appearance appearance7 = new Infragistics.Win.Appearance();
 			appearance7.TextHAlignAsString = "Left";
 			appearance7.TextVAlignAsString = "Middle";
 			UltraTab ultraTab7 = new UltraTab();
@@ -110,7 +110,7 @@ namespace Prime.Client.Forms
 			ultraTab7.Key = "Assignments";
 			ultraTab7.TabPage = this.ultraTabPageControlAssignments;
 			ultraTab7.Text = "Zuweisungen";
-			Appearance appearance8 = new Appearance();
+			Infragistics.Win.Appearance appearance8 = new Infragistics.Win.Appearance();
 			appearance8.TextHAlignAsString = "Left";
 			appearance8.TextVAlignAsString = "Middle";
 			UltraTab ultraTab8 = new UltraTab();
@@ -119,7 +119,7 @@ namespace Prime.Client.Forms
 			ultraTab8.Key = "Project";
 			ultraTab8.TabPage = this.ultraTabPageControlProject;
 			ultraTab8.Text = "Projektplanung";
-			Appearance appearance9 = new Appearance();
+			Infragistics.Win.Appearance appearance9 = new Infragistics.Win.Appearance();
 			appearance9.TextHAlignAsString = "Left";
 			appearance9.TextVAlignAsString = "Middle";
 			UltraTab ultraTab9 = new UltraTab();
@@ -128,7 +128,7 @@ namespace Prime.Client.Forms
 			ultraTab9.Key = "FGR";
 			ultraTab9.TabPage = this.ultraTabPageControl1;
 			ultraTab9.Text = "FGR";
-			Appearance appearance10 = new Appearance();
+			Infragistics.Win.Appearance appearance10 = new Infragistics.Win.Appearance();
 			appearance10.TextHAlignAsString = "Left";
 			appearance10.TextVAlignAsString = "Middle";
 			UltraTab ultraTab10 = new UltraTab();
@@ -137,7 +137,7 @@ namespace Prime.Client.Forms
 			ultraTab10.Key = "ProjectNumbers";
 			ultraTab10.TabPage = this.ultraTabPageControl3;
 			ultraTab10.Text = "Nummerung";
-			Appearance appearance11 = new Appearance();
+			Infragistics.Win.Appearance appearance11 = new Infragistics.Win.Appearance();
 			appearance11.TextHAlignAsString = "Left";
 			appearance11.TextVAlignAsString = "Middle";
 			UltraTab ultraTab11 = new UltraTab();
@@ -145,7 +145,7 @@ namespace Prime.Client.Forms
 			ultraTab11.FixedWidth = 28;
 			ultraTab11.TabPage = this.ultraTabPageControl6;
 			ultraTab11.Text = "Zusatzfelder";
-			Appearance appearance12 = new Appearance();
+			Infragistics.Win.Appearance appearance12 = new Infragistics.Win.Appearance();
 			appearance12.TextHAlignAsString = "Left";
 			appearance12.TextVAlignAsString = "Middle";
 			UltraTab ultraTab12 = new UltraTab();
@@ -155,10 +155,10 @@ namespace Prime.Client.Forms
 			ultraTab12.TabPage = this.ultraTabPageControl2;
 			ultraTab12.Text = "Ressourcen";
 			ultraTab12.Visible = false;
-			Appearance appearance13 = new Appearance();
+			Infragistics.Win.Appearance appearance13 = new Infragistics.Win.Appearance();
 			appearance13.TextHAlignAsString = "Left";
 			appearance13.TextVAlignAsString = "Middle";
-			Appearance appearance14 = new Appearance();
+			Infragistics.Win.Appearance appearance14 = new Infragistics.Win.Appearance();
 			appearance14.TextHAlignAsString = "Left";
 			appearance14.TextVAlignAsString = "Middle";
 			UltraTab ultraTab13 = new UltraTab();
@@ -168,7 +168,7 @@ namespace Prime.Client.Forms
 			ultraTab13.TabPage = this.ultraTabPageControl8;
 			ultraTab13.Text = "Invisbles";
 			ultraTab13.Visible = false;
-			Appearance appearance15 = new Appearance();
+			Infragistics.Win.Appearance appearance15 = new Infragistics.Win.Appearance();
 			appearance15.TextHAlignAsString = "Left";
 			appearance15.TextVAlignAsString = "Middle";
 			UltraTab ultraTab14 = new UltraTab();
@@ -177,7 +177,7 @@ namespace Prime.Client.Forms
 			ultraTab14.TabPage = this.ultraTabPageControl9;
 			ultraTab14.Text = "Abrechnung";
 			ultraTab14.Visible = false;
-			Appearance appearance16 = new Appearance();
+			Infragistics.Win.Appearance appearance16 = new Infragistics.Win.Appearance();
 			appearance16.TextHAlignAsString = "Left";
 			appearance16.TextVAlignAsString = "Middle";
 			UltraTab ultraTab15 = new UltraTab();
@@ -186,7 +186,7 @@ namespace Prime.Client.Forms
 			ultraTab15.TabPage = this.ultraTabPageControl10;
 			ultraTab15.Text = "Garritix";
 			ultraTab15.Visible = false;
-			Appearance appearance17 = new Appearance();
+			Infragistics.Win.Appearance appearance17 = new Infragistics.Win.Appearance();
 			appearance17.TextHAlignAsString = "Left";
 			appearance17.TextVAlignAsString = "Middle";
 			UltraTab ultraTab16 = new UltraTab();
@@ -194,7 +194,7 @@ namespace Prime.Client.Forms
 			ultraTab16.Key = "budget";
 			ultraTab16.TabPage = this.ultraTabPageControl14;
 			ultraTab16.Text = "Zahlungen";
-			Appearance appearance18 = new Appearance();
+			Infragistics.Win.Appearance appearance18 = new Infragistics.Win.Appearance();
 			appearance18.TextHAlignAsString = "Left";
 			appearance18.TextVAlignAsString = "Middle";
 			UltraTab ultraTab17 = new UltraTab();

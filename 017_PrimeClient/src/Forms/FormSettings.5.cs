@@ -66,7 +66,7 @@ namespace Prime.Client.Forms
                 // Each accounting state appears both as an item of the booking-change limit combo
                 // box and as a row in the grid, so both lists share one order and the combo index
                 // used below lines up with this enumeration.
-                foreach (KeyValuePair<int, string> enumString in PrimeEnums.IntValues[StaticTypes.AccountingStateNames])
+                foreach (KeyValuePair<int, string> enumString in PrimeEnums.IntValues[StaticTypes.AccountingState])
                 {
                     this.comboBoxBookingChangeAccountStateLimit.Items.Add(enumString.Value);
 

@@ -446,7 +446,7 @@ namespace Prime.Client.Forms
                     // settings, so unsaved edits are what gets written. The enum is cast to int
                     // because the service takes the customer kind as a number. Every internal
                     // project and task is affected, not only new ones.
-                    WebServiceCache.CustomerService.UpdateIsAccountableDefault((int)Customer.Intern, checkBoxIsAccountableDefaultIntern.Checked);
+                    WebServiceCache.CustomerService.UpdateIsAccountableDefault(Prime.DataObjects.CategoryData.Types.Intern, checkBoxIsAccountableDefaultIntern.Checked);
                     MakeReady();
                 }
             }

@@ -80,7 +80,7 @@ namespace Prime.Client.Forms {
       try {
         // The data is loaded before the base handler runs; an exception here is caught and the
         // dialog is closed.
-        timeEntriesController.LoadData(DateFrom, DateTo, Employees);
+        timeEntriesController.LoadData(DateFrom, DateTo, Employees, new List<Guid>());
 
         base.OnBackgroundWorkerDoWork(sender, e);
       }

@@ -60,19 +60,19 @@ namespace Prime.Client.Forms
             // empty, not null.
             SelectedDays = new List<Days>();
             if (checkBoxMonday.Checked)
-                SelectedDays.Add(Days.Mon);
+                SelectedDays.Add(Days.Monday);
             if (checkBoxTuesday.Checked)
-                SelectedDays.Add(Days.Tue);
+                SelectedDays.Add(Days.Tuesday);
             if (checkBoxWednesday.Checked)
-                SelectedDays.Add(Days.Wed);
+                SelectedDays.Add(Days.Wednesday);
             if (checkBoxThursday.Checked)
-                SelectedDays.Add(Days.Thu);
+                SelectedDays.Add(Days.Thursday);
             if (checkBoxFriday.Checked)
-                SelectedDays.Add(Days.Fri);
+                SelectedDays.Add(Days.Friday);
             if (checkBoxSaturday.Checked)
-                SelectedDays.Add(Days.Sat);
+                SelectedDays.Add(Days.Saturday);
             if (checkBoxSunday.Checked)
-                SelectedDays.Add(Days.Sun);
+                SelectedDays.Add(Days.Sunday);
 
             return base.OnSave();
         }

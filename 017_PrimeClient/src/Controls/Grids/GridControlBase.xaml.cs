@@ -784,6 +784,12 @@ namespace Prime.Client.Controls.Grids
             }
         }
 
+        /// <summary>The data item of the active record (same as ActiveDataItem).</summary>
+        public object ActiveItem
+        {
+            get { return ActiveDataItem; }
+        }
+
         public Record ActiveRecord
         {
             get { return grid.ActiveRecord; }

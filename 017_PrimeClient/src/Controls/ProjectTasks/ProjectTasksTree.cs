@@ -132,10 +132,23 @@ namespace Prime.Client.Controls.ProjectTasks
             get { return this.CanCopyNode && this.SelectedTask.CanDelete; }
         }
 
-        /// <summary>A copied or cut task can be put behind the selected task (not behind itself or the root).</summary>
+        /// <summary>A copied or cut task can be put behind the selected task (not behind the root; a cut task not behind itself).</summary>
         public bool CanPasteNode
         {
-            get { return this.clipboardTask != null && this.SelectedTask != null && this.SelectedTask != this.clipboardTask && !this.SelectedTask.IsRoot; }
+            get { return this.clipboardTask != null && this.SelectedTask != null && !this.SelectedTask.IsRoot && (!this.clipboardIsCut || !IsSelfOrBelow(this.SelectedTask, this.clipboardTask)); }
+        }
+
+        /// <summary>True when task is ancestor itself or lies below it.</summary>
+        private static bool IsSelfOrBelow(ProjectTask task, ProjectTask ancestor)
+        {
+            for (ProjectTask current = task; current != null; current = current.Parent)
+            {
+                if (current == ancestor)
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         /// <summary>Shows the tasks of the controller and follows its changes.</summary>

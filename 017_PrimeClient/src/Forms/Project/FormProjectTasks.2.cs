@@ -204,8 +204,8 @@ namespace Prime.Client.Forms.Project
                             {
                                 pos = this.splitterPositions[section.ToString()];
                             }
-                            // Each section is written as "NAME:pos;", for example "GANTT:150;" for
-                            // a section named GANTT. The VIEW section is always left out, and the
+                            // Each section is written as "NAME:pos;", for example "Gantt:150;" for
+                            // the Gantt section. None (no section) is always left out, and the
                             // string keeps the order of the enum values.
                             positions += section.ToString() + ":" + pos.ToString() + ";";
                         }

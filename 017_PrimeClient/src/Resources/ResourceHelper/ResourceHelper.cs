@@ -489,7 +489,7 @@ namespace Prime.Client.Resources.ResourceHelper
             return new DrawingImage(drawingGroup);
         }
 
-        public static void SetAppearance(SharedProps props, String key)
+        public static void SetAppearance(this SharedProps props, String key)
         {
             if (props.AppearancesSmall.Appearance == null)
             {

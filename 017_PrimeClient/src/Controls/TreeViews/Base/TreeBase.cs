@@ -30,6 +30,9 @@ namespace Prime.Client.Controls.TreeViews.Base
 
         public bool CanExecute { get; set; }
 
+        /// <summary>Nodes show their text only, without the icon of their data (set before Init).</summary>
+        public bool HideIcons { get; set; }
+
         public delegate void TreeViewItemSelectedDelegate(TreeViewItemBase item1, TreeViewItemBase item2);
         public event TreeViewItemSelectedDelegate SelectedNodeChanged;
 
@@ -74,6 +77,9 @@ namespace Prime.Client.Controls.TreeViews.Base
                 BindRowBoldToTrigger("IsBold", true);
                 BindRowForegroundToTrigger("ItemActive", false);
 
+                if (!HideIcons)
+                    ShowIcons("Text");
+
                 ShowRecordSelectors = false;
 
                 SetTreeView(false, "Text");
@@ -85,6 +91,28 @@ namespace Prime.Client.Controls.TreeViews.Base
                     this.ContextMenu = App.MyMainWindow.MenuManager.GetContextMenu("Main");
             }
             catch (Exception ex) { Globals.HandleException(ex); }
+        }
+
+        /// <summary>
+        /// Shows each node's icon (TreeViewItemBase.ImageSource) before its text in the field,
+        /// keeping the row triggers of the grid.
+        /// </summary>
+        private void ShowIcons(string fieldName)
+        {
+            var panel = new FrameworkElementFactory(typeof(System.Windows.Controls.StackPanel));
+            panel.SetValue(System.Windows.Controls.StackPanel.OrientationProperty, System.Windows.Controls.Orientation.Horizontal);
+            var image = new FrameworkElementFactory(typeof(System.Windows.Controls.Image));
+            image.SetBinding(System.Windows.Controls.Image.SourceProperty, new Binding("DataItem.ImageSource"));
+            image.SetValue(FrameworkElement.WidthProperty, 16.0);
+            image.SetValue(FrameworkElement.HeightProperty, 16.0);
+            image.SetValue(FrameworkElement.MarginProperty, new Thickness(0, 0, 4, 0));
+            var text = new FrameworkElementFactory(typeof(System.Windows.Controls.TextBlock));
+            text.SetBinding(System.Windows.Controls.TextBlock.TextProperty, new Binding("DataItem." + fieldName));
+            panel.AppendChild(image);
+            panel.AppendChild(text);
+            var style = new Style(typeof(CellValuePresenter), grid.FieldSettings.CellValuePresenterStyle);
+            style.Setters.Add(new Setter(System.Windows.Controls.Control.TemplateProperty, new System.Windows.Controls.ControlTemplate(typeof(CellValuePresenter)) { VisualTree = panel }));
+            Fields.First(f => f.Name == fieldName).Settings.CellValuePresenterStyle = style;
         }
 
         public void RegisterActualEvents(bool register)

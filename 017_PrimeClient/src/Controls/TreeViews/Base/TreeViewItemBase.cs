@@ -360,6 +360,12 @@ namespace Prime.Client.Controls.TreeViews.Base
             }
         }
 
+        /// <summary>The icon named by Image; null without one.</summary>
+        public System.Windows.Media.ImageSource ImageSource
+        {
+            get { return string.IsNullOrEmpty(Image) ? null : Prime.Client.Resources.ResourceHelper.ResourceHelper.GetImageResource(Image); }
+        }
+
         public virtual string DisplayType { get; set; }
 
         public virtual IPrimeData ReferenceData { get; set; }
