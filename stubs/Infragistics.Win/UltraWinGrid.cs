@@ -395,6 +395,41 @@ namespace Infragistics.Win.UltraWinGrid
 		public UltraGridUIElement UIElement { get { return this.Grid.GridElement; } }
 		public RowsCollection Rows { get { return this.Grid.Rows; } }
 		internal void DirtyElements() { this.Grid.GridElement.DirtyChildElements(); }
+
+		/// <summary>Takes the bands the designer wrote in code: their column settings go to the layout's bands of the same index.</summary>
+		public BandsSerializer BandsSerializer { get { return new BandsSerializer(this); } }
+
+		public void PerformAutoResizeColumns(bool sizeHiddenColumns, PerformAutoSizeType autoSizeType, AutoResizeColumnWidthOptions options)
+		{
+			foreach (UltraGridBand band in this.Bands)
+				foreach (UltraGridColumn column in band.Columns)
+					if (sizeHiddenColumns || !column.Hidden)
+						column.PerformAutoResize(autoSizeType, options);
+		}
+	}
+
+	/// <summary>Applies designer-written bands to a layout: each column gets (or keeps) a column of that key in the layout's band with its width, visibility, caption and position.</summary>
+	public class BandsSerializer
+	{
+		private readonly UltraGridLayout layout;
+		internal BandsSerializer(UltraGridLayout layout) { this.layout = layout; }
+
+		public void Add(UltraGridBand band)
+		{
+			int index = band.SerializedIndex;
+			while (this.layout.Bands.Count <= index)
+				this.layout.Bands.Add("Band " + this.layout.Bands.Count, this.layout.Bands[this.layout.Bands.Count - 1]);
+			UltraGridBand target = this.layout.Bands[index];
+			target.Hidden = band.Hidden;
+			foreach (UltraGridColumn column in band.Columns)
+			{
+				UltraGridColumn copy = target.Columns.Exists(column.Key) ? target.Columns[column.Key] : target.Columns.Add(column.Key, column.Header.Caption ?? column.Key);
+				copy.Width = column.Width;
+				copy.Hidden = column.Hidden;
+				if (column.Header.Caption != null) copy.Header.Caption = column.Header.Caption;
+				copy.Header.VisiblePosition = column.Header.VisiblePosition;
+			}
+		}
 	}
 
 	/// <summary>Bands of a layout; band 0 holds the root rows.</summary>
@@ -421,6 +456,11 @@ namespace Infragistics.Win.UltraWinGrid
 			this.Summaries = new SummarySettingsCollection(this);
 		}
 
+		/// <summary>A band written by the designer: its key and the index of its parent band (-1 for the root band); see <see cref="BandsSerializer"/>.</summary>
+		public UltraGridBand(string key, int parentIndex) : this(null, key, null) { this.SerializedParentIndex = parentIndex; }
+
+		internal int SerializedParentIndex { get; } = -1;
+		internal int SerializedIndex { get { return this.SerializedParentIndex + 1; } }
 		public UltraGridLayout Layout { get; }
 		public UltraGridBand ParentBand { get; }
 		public ColumnsCollection Columns { get; }
@@ -481,7 +521,7 @@ namespace Infragistics.Win.UltraWinGrid
 			{
 				if (this.visiblePosition == value) return;
 				this.visiblePosition = value;
-				this.Column.Band?.Layout.Grid.OnColumnMoved(this);
+				this.Column.Band?.Layout?.Grid.OnColumnMoved(this);
 			}
 		}
 	}
@@ -495,13 +535,18 @@ namespace Infragistics.Win.UltraWinGrid
 
 		internal UltraGridColumn(UltraGridBand band, string key, PropertyDescriptor property) : base(key)
 		{
-			this.Band = band;
+			this.band = band;
 			this.PropertyDescriptor = property;
 			this.Header = new ColumnHeader(this);
 			if (property != null) this.DataType = property.PropertyType;
 		}
 
-		public UltraGridBand Band { get; }
+		/// <summary>A column written by the designer, before it is added to a band.</summary>
+		public UltraGridColumn(string key) : this(null, key, null) { }
+
+		public UltraGridBand Band { get { return this.band; } }
+		private UltraGridBand band;
+
 		public ColumnHeader Header { get; }
 		public PropertyDescriptor PropertyDescriptor { get; internal set; }
 		public bool IsBound { get { return this.PropertyDescriptor != null; } }
@@ -544,7 +589,7 @@ namespace Infragistics.Win.UltraWinGrid
 		public bool Hidden
 		{
 			get { return this.hidden; }
-			set { if (this.hidden == value) return; this.hidden = value; this.Band.Layout.DirtyElements(); }
+			set { if (this.hidden == value) return; this.hidden = value; this.Band?.Layout?.DirtyElements(); }
 		}
 
 		public int Width
@@ -556,7 +601,7 @@ namespace Infragistics.Win.UltraWinGrid
 				if (this.MaxWidth > 0) w = Math.Min(this.MaxWidth, w);
 				if (this.width == w) return;
 				this.width = w;
-				this.Band.Layout.DirtyElements();
+				this.Band?.Layout?.DirtyElements();
 			}
 		}
 
@@ -579,6 +624,12 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 
 		internal void SetSortIndicatorSilently(SortIndicator value) { this.sortIndicator = value; }
+
+		internal void SetBand(UltraGridBand owner)
+		{
+			if (this.band != null && this.band != owner) throw new InvalidOperationException("The column already belongs to a band.");
+			this.band = owner;
+		}
 
 		public void PerformAutoResize() { this.PerformAutoResize(PerformAutoSizeType.VisibleRows); }
 
@@ -612,6 +663,16 @@ namespace Infragistics.Win.UltraWinGrid
 		internal ColumnsCollection(UltraGridBand band) { this.band = band; }
 
 		public UltraGridBand Band { get { return this.band; } }
+
+		/// <summary>Adds columns written by the designer (made with the key-only constructor).</summary>
+		public void AddRange(object[] columns)
+		{
+			foreach (UltraGridColumn column in columns)
+			{
+				column.SetBand(this.band);
+				this.AddKeyed(column);
+			}
+		}
 
 		/// <summary>Adds an unbound column.</summary>
 		public UltraGridColumn Add(string key) { return this.Add(key, key); }
@@ -1083,6 +1144,11 @@ namespace Infragistics.Win.UltraWinGrid
 		public virtual bool IsGroupByRow { get { return false; } }
 		public bool IsAddRow { get; internal set; }
 		public bool IsTemplateAddRow { get; internal set; }
+		/// <summary>A template add row the user has not typed into yet.</summary>
+		public bool IsUnmodifiedTemplateAddRow { get { return this.IsTemplateAddRow && this.ListObject == null; } }
+		public bool IsFilterRow { get { return false; } }
+		/// <summary>Position among the visible rows of its collection, -1 when hidden.</summary>
+		public int VisibleIndex { get { return this.ParentCollection.VisibleIndexOf(this); } }
 		public bool Fixed { get; set; }
 		public string Description { get; set; }
 		public object Tag { get; set; }
@@ -1187,7 +1253,11 @@ namespace Infragistics.Win.UltraWinGrid
 			return grid.RaiseRowUpdate(this);
 		}
 
-		public void CancelUpdate() { (this.ListObject as IEditableObject)?.CancelEdit(); }
+		public void CancelUpdate()
+		{
+			(this.ListObject as IEditableObject)?.CancelEdit();
+			this.Grid.RaiseAfterRowCancelUpdate(this);
+		}
 
 		public bool Delete() { return this.Delete(true); }
 
@@ -1278,6 +1348,29 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 
 		internal void InsertRow(int index, UltraGridRow row) { this.rows.Insert(Math.Min(index, this.rows.Count), row); }
+
+		internal int VisibleIndexOf(UltraGridRow row)
+		{
+			if (row.Hidden || row.IsFilteredOut) return -1;
+			int index = 0;
+			foreach (UltraGridRow r in this.rows)
+			{
+				if (r == row) return index;
+				if (!r.Hidden && !r.IsFilteredOut) index++;
+			}
+			return -1;
+		}
+
+		/// <summary>Moves <paramref name="row"/> to the visible position <paramref name="newVisibleIndex"/>.</summary>
+		public void Move(UltraGridRow row, int newVisibleIndex)
+		{
+			if (!this.rows.Contains(row)) throw new ArgumentException("The row is not in this collection.", nameof(row));
+			List<UltraGridRow> visible = this.rows.Where(r => !r.Hidden && !r.IsFilteredOut && r != row).ToList();
+			if (newVisibleIndex < 0 || newVisibleIndex > visible.Count) throw new ArgumentOutOfRangeException(nameof(newVisibleIndex));
+			this.rows.Remove(row);
+			this.rows.Insert(newVisibleIndex == visible.Count ? this.rows.Count : this.rows.IndexOf(visible[newVisibleIndex]), row);
+			this.Band.Layout.DirtyElements();
+		}
 		internal bool RemoveRow(UltraGridRow row) { return this.rows.Remove(row); }
 		internal void Reorder(IEnumerable<UltraGridRow> ordered) { List<UltraGridRow> copy = ordered.ToList(); this.rows.Clear(); this.rows.AddRange(copy); }
 
@@ -1412,6 +1505,11 @@ namespace Infragistics.Win.UltraWinGrid
 		public event EventHandler AfterExitEditMode;
 		public event CancelableRowEventHandler BeforeRowUpdate;
 		public event RowEventHandler AfterRowUpdate;
+		public event RowEventHandler AfterRowInsert;
+		public event RowEventHandler AfterRowCancelUpdate;
+		/// <summary>After a delete, make the currency manager's position follow the grid's active row.</summary>
+		public bool SyncWithCurrencyManagerAfterRowDeletion { get; set; }
+		internal void RaiseAfterRowCancelUpdate(UltraGridRow row) { this.AfterRowCancelUpdate?.Invoke(this, new RowEventArgs(row)); }
 		public event BeforeRowsDeletedEventHandler BeforeRowsDeleted;
 		public event EventHandler AfterRowsDeleted;
 		public event AfterRowFilterChangedEventHandler AfterRowFilterChanged;
@@ -1510,6 +1608,7 @@ namespace Infragistics.Win.UltraWinGrid
 						root.InsertRow(e.NewIndex, row);
 						this.RaiseInitializeRow(row, false);
 						this.SortRows(root);
+						this.AfterRowInsert?.Invoke(this, new RowEventArgs(row));
 					}
 					break;
 				case ListChangedType.ItemDeleted:
@@ -1628,12 +1727,13 @@ namespace Infragistics.Win.UltraWinGrid
 			CellDataErrorEventArgs args = new CellDataErrorEventArgs(cell, error);
 			this.CellDataError?.Invoke(this, args);
 			if (args.RestoreOriginalValue && cell.IsInEditMode) cell.Value = cell.OriginalValue;
-			if (args.RaiseErrorEvent) this.OnError(error);
+			if (args.RaiseErrorEvent) this.OnError(new ErrorEventArgs(error, ErrorType.Data, new DataErrorInfo(cell, error)));
 			if (!args.StayInEditMode) this.ExitEditMode(true);
 		}
 
-		public event EventHandler<GridErrorEventArgs> Error;
-		protected virtual void OnError(Exception error) { this.Error?.Invoke(this, new GridErrorEventArgs(error)); }
+		public event ErrorEventHandler Error;
+		protected virtual void OnError(Exception error) { this.OnError(new ErrorEventArgs(error, ErrorType.Generic, null)); }
+		protected virtual void OnError(ErrorEventArgs e) { this.Error?.Invoke(this, e); }
 
 		internal bool RaiseRowUpdate(UltraGridRow row)
 		{
@@ -1983,10 +2083,35 @@ namespace Infragistics.Win.UltraWinGrid
 
 	public delegate void InitializeLayoutEventHandler(object sender, InitializeLayoutEventArgs e);
 
-	public class GridErrorEventArgs : EventArgs
+	public enum ErrorType { Generic, Data }
+
+	/// <summary>The cell and the error of a data error.</summary>
+	public class DataErrorInfo
 	{
-		public GridErrorEventArgs(Exception error) { this.Error = error; }
+		public DataErrorInfo(UltraGridCell cell, Exception exception) { this.Cell = cell; this.Exception = exception; }
+		public UltraGridCell Cell { get; }
+		public UltraGridRow Row { get { return this.Cell?.Row; } }
+		public Exception Exception { get; }
+	}
+
+	public delegate void ErrorEventHandler(object sender, ErrorEventArgs e);
+
+	/// <summary>An error of the grid; <see cref="ErrorText"/> is the message shown, which a handler may change.</summary>
+	public class ErrorEventArgs : EventArgs
+	{
+		public ErrorEventArgs(Exception error, ErrorType errorType, DataErrorInfo dataErrorInfo)
+		{
+			this.Error = error;
+			this.ErrorType = errorType;
+			this.DataErrorInfo = dataErrorInfo;
+			this.ErrorText = error?.Message;
+		}
+
 		public Exception Error { get; }
+		public ErrorType ErrorType { get; }
+		public DataErrorInfo DataErrorInfo { get; }
+		public string ErrorText { get; set; }
+		public bool Cancel { get; set; }
 	}
 
 	/// <summary>Grid of the rows of a list and its child lists.</summary>

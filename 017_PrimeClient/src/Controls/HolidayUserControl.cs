@@ -47,22 +47,25 @@ namespace Prime.Client.Controls
         public List<AbsenceData> SelectedVacations { get; private set; }
 
         /// <summary>
-        /// Loads the employee's days and absences and shows them (once; SetUser loads again).
+        /// Loads the employee's days and absences and shows them; the child controls are joined
+        /// to the controller on the first call only.
         /// </summary>
         public void InitFrontend()
         {
             this.LoadController();
+            if (this.frontendInitialized)
+            {
+                this.ApplyData();
+                return;
+            }
+            this.frontendInitialized = true;
             this.holidayCalendar.Initialize(this.controller);
             this.holidayListViewSummary.Initialize(this.controller);
             this.holidayListViewItems.Initialize(this.controller);
             this.holidayCalendar.SelectDate(this.controller.CurrentDateFrom);
-            if (!this.frontendInitialized)
-            {
-                this.frontendInitialized = true;
-                this.holidayCalendar.SelectionChanged += this.OnVacationsSelected;
-                this.holidayListViewItems.SelectionChanged += this.OnVacationsSelected;
-                this.holidayCalendar.RefreshEvent += this.ApplyData;
-            }
+            this.holidayCalendar.SelectionChanged += this.OnVacationsSelected;
+            this.holidayListViewItems.SelectionChanged += this.OnVacationsSelected;
+            this.holidayCalendar.RefreshEvent += this.ApplyData;
         }
 
         /// <summary>Shows another employee (with or without work free days and absences).</summary>

@@ -539,7 +539,8 @@ namespace Prime.Client.Controls.Grids
             ShowRecordSelectors = showRecordSelectors;
             if (expandAll)
                 InitialyExpand = true;
-            searchBox.Visibility = showSearch && searchBox.Visibility == Visibility.Visible ? Visibility.Visible : Visibility.Collapsed;
+            if (!showSearch)
+                searchBox.Visibility = Visibility.Collapsed;
         }
 
         public void UpdateLabel(string name, string label)
