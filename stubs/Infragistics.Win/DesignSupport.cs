@@ -42,7 +42,14 @@ namespace Infragistics.Shared
 		public UltraPropPagePropertyGrid(object owner) { this.Owner = owner; }
 
 		/// <summary>The object (control, dialog) the grid belongs to.</summary>
-		public object Owner { get; }
+		public object Owner { get; private set; }
+
+		/// <summary>Gives the grid the object it works for (null: none) and clears what it showed.</summary>
+		public void Initialize(object owner)
+		{
+			this.Owner = owner;
+			this.SelectedObject = null;
+		}
 	}
 
 	/// <summary>Collection editor of keyed sub-object collections.</summary>

@@ -905,9 +905,17 @@ namespace Infragistics.Win.DataVisualization
 
 namespace Infragistics.Win.DataVisualization.DataChart
 {
-	/// <summary>Chart control; its series and axes are not modelled here.</summary>
-	public class UltraDataChart : DVBaseControl
+	/// <summary>Chart control: its axes and series (not drawn here).</summary>
+	public class UltraDataChart : SeriesViewer
 	{
+		public UltraDataChart()
+		{
+			this.Axes = new AxesCollection(this);
+			this.Series = new SeriesCollection(this);
+		}
+
+		public AxesCollection Axes { get; }
+		public SeriesCollection Series { get; }
 	}
 }
 
@@ -951,12 +959,7 @@ namespace Infragistics.Olap.FlatData.Adapters
 		public ColumnDescriptor AddColumn(string name, Type dataType) { ColumnDescriptor c = new ColumnDescriptor(this, name, dataType); this.columns.Add(c); return c; }
 	}
 
-	/// <summary>Reads a flat data source's schema from a database.</summary>
-	public abstract class FlatDataSourceAdapterBase
-	{
-		public string ConnectionString { get; set; }
-		public abstract IEnumerable<TableDescriptor> GetTables();
-	}
+	// FlatDataSourceAdapterBase: see Olap.cs.
 }
 
 namespace Infragistics.Win.IGControls

@@ -17,17 +17,17 @@ namespace Infragistics.Win
 
 namespace Infragistics.Win.UltraWinLiveTileView
 {
-	public enum ResolutionScale { Scale100, Scale140, Scale180 }
+	public enum ResolutionScale { Scale100, Scale140, Scale180, Scale80 }
 
 	/// <summary>Control showing groups of live tiles.</summary>
-	public class UltraLiveTileView : UltraControlBase
+	public partial class UltraLiveTileView : UltraControlBase
 	{
 		public UltraLiveTileView() { this.Groups = new TileGroupsCollection(this); }
 		public TileGroupsCollection Groups { get; }
 		public ResolutionScale ResolutionScale { get; set; }
 	}
 
-	public class TileGroupsCollection : KeyedSubObjectsCollectionBase<TileGroup>
+	public partial class TileGroupsCollection : KeyedSubObjectsCollectionBase<TileGroup>
 	{
 		private readonly UltraLiveTileView owner;
 
@@ -38,14 +38,14 @@ namespace Infragistics.Win.UltraWinLiveTileView
 	}
 
 	/// <summary>A named group of tiles.</summary>
-	public class TileGroup : KeyedSubObjectBase
+	public partial class TileGroup : KeyedSubObjectBase
 	{
 		public TileGroup(string key) : base(key) { this.Tiles = new TilesCollection(this); }
 		public UltraLiveTileView Control { get; internal set; }
 		public TilesCollection Tiles { get; }
 	}
 
-	public class TilesCollection : KeyedSubObjectsCollectionBase<TileBase>
+	public partial class TilesCollection : KeyedSubObjectsCollectionBase<TileBase>
 	{
 		private readonly TileGroup group;
 
@@ -55,14 +55,14 @@ namespace Infragistics.Win.UltraWinLiveTileView
 		protected override void OnItemRemoved(TileBase item) { item.Group = null; }
 	}
 
-	public abstract class TileBase : KeyedSubObjectBase
+	public abstract partial class TileBase : KeyedSubObjectBase
 	{
 		protected TileBase(string key) : base(key) { }
 		public TileGroup Group { get; internal set; }
 	}
 
 	/// <summary>Tile whose face shows contents that change over time.</summary>
-	public class LiveTile : TileBase
+	public partial class LiveTile : TileBase
 	{
 		public LiveTile(string key) : base(key) { }
 		public UltraLiveTileView Control { get { return this.Group?.Control; } }
@@ -79,12 +79,12 @@ namespace Infragistics.Win.UltraWinLiveTileView
 	public enum LiveTileContentPropertyIds { Elements, Bounds, Text, Image }
 
 	/// <summary>Content of a tile: its elements; a change of an element is reported as a change of the content.</summary>
-	public class LiveTileContentBase : SubObjectBase, ITileContent
+	public partial class LiveTileContentBase : SubObjectBase, ITileContent
 	{
 		private readonly List<LiveTileContentElementBase> elements = new List<LiveTileContentElementBase>();
 
 		public LiveTileContentBase(TileBase tile) { this.Tile = tile; }
-		public TileBase Tile { get; }
+		public TileBase Tile { get; internal set; }
 		public IEnumerable<LiveTileContentElementBase> Elements { get { return this.elements; } }
 
 		public void Add(LiveTileContentElementBase element)
@@ -104,7 +104,7 @@ namespace Infragistics.Win.UltraWinLiveTileView
 	}
 
 	/// <summary>An element placed on a tile face.</summary>
-	public abstract class LiveTileContentElementBase : SubObjectBase
+	public abstract partial class LiveTileContentElementBase : SubObjectBase
 	{
 		private Rectangle bounds;
 
@@ -126,7 +126,7 @@ namespace Infragistics.Win.UltraWinLiveTileView
 		}
 	}
 
-	public class LiveTileContentTextElement : LiveTileContentElementBase
+	public partial class LiveTileContentTextElement : LiveTileContentElementBase
 	{
 		private string text;
 
@@ -142,36 +142,16 @@ namespace Infragistics.Win.UltraWinLiveTileView
 		}
 	}
 
-	public class LiveTileContentImageElement : LiveTileContentElementBase
+	public partial class LiveTileContentImageElement : LiveTileContentElementBase
 	{
-		public TileImageSet Image { get; } = new TileImageSet();
+		public MultiResolutionTileImageSet Image { get; } = new MultiResolutionTileImageSet();
 	}
 
 	/// <summary>An image of a tile for one resolution scale.</summary>
 	public class TileImage
 	{
 		public TileImage(System.Drawing.Image image) { this.Image = image; }
-		public System.Drawing.Image Image { get; }
-	}
-
-	/// <summary>The images of an element per resolution scale; a missing scale falls back to the 100% image.</summary>
-	public class TileImageSet
-	{
-		private readonly Dictionary<ResolutionScale, TileImage> images = new Dictionary<ResolutionScale, TileImage>();
-
-		public TileImage this[ResolutionScale scale]
-		{
-			get
-			{
-				TileImage image;
-				return this.images.TryGetValue(scale, out image) || this.images.TryGetValue(ResolutionScale.Scale100, out image) ? image : null;
-			}
-			set
-			{
-				if (value == null) this.images.Remove(scale);
-				else this.images[scale] = value;
-			}
-		}
+		public System.Drawing.Image Image { get; set; }
 	}
 
 	/// <summary>Design surface on which the elements of a tile content are placed on a grid and moved or sized with the mouse.</summary>

@@ -71,12 +71,14 @@ namespace Infragistics.Win.UltraWinTabs
 	public enum TabOrientation { Default, TopLeft, TopRight, BottomLeft, BottomRight, LeftTop, LeftBottom, RightTop, RightBottom }
 	public enum TabScrollButtons { Default, None, Always, Automatic, NextPrevious, FirstLast }
 	public enum TextOrientation { Default, Horizontal, VerticalLeftFacing, VerticalRightFacing }
+	public enum TabStyle { Default, Flat, PropertyPage, SquareOverlapped, Office2003, VisualStudio2005 }
 }
 
 namespace Infragistics.Win.Misc
 {
 	public enum GroupBoxBorderStyle { Default, None, Rectangular3D, RectangularInset, RectangularSolid, HeaderSolid, Rounded, Flat, FlatThick }
-	public enum GroupBoxExpansionIndicator { Default, None, Near, Far }
+	public enum GroupBoxExpansionIndicator { Default, None, Near, Far, CheckBox }
+	public enum GroupBoxViewStyle { Default, Standard, XP, XPThemed, Office2003, Office2007 }
 	public enum GroupBoxHeaderPosition { Default, TopInsideBorder, TopOnBorder, TopCenter, BottomInsideBorder, BottomOnBorder }
 
 	public static class Resources
@@ -92,6 +94,10 @@ namespace Infragistics.Win.Misc
 		public bool ShowOutline { get; set; } = true;
 		public DefaultableBoolean UseOsThemes { get; set; }
 		public UIElementButtonStyle ButtonStyle { get; set; }
+		public AppearanceBase HotTrackAppearance { get; set; } = new Appearance();
+		public DefaultableBoolean UseFlatMode { get; set; }
+		public DefaultableBoolean UseHotTracking { get; set; }
+		public Size ImageSize { get; set; } = new Size(16, 16);
 		public void BeginInit() { }
 		public void EndInit() { }
 	}
@@ -100,6 +106,7 @@ namespace Infragistics.Win.Misc
 	{
 		public UltraLabel() { }
 		public AppearanceBase Appearance { get; set; } = new Appearance();
+		public Size ImageSize { get; set; } = new Size(16, 16);
 		public IUIElementCreationFilter CreationFilter { get; set; }
 		public IUIElementDrawFilter DrawFilter { get; set; }
 		public bool WrapText { get; set; } = true;
@@ -134,6 +141,9 @@ namespace Infragistics.Win.Misc
 		public event EventHandler ExpandedStateChanged;
 
 		public GroupBoxExpansionIndicator ExpansionIndicator { get; set; }
+		public GroupBoxViewStyle ViewStyle { get; set; }
+		public bool SupportThemes { get; set; } = true;
+		public bool WrapText { get; set; } = true;
 
 		public Size ExpandedSize
 		{
@@ -730,6 +740,7 @@ namespace Infragistics.Win.UltraWinDataSource
 		public UltraDataColumn(string key) : base(key) { }
 		public Type DataType { get; set; } = typeof(string);
 		public object DefaultValue { get; set; }
+		public DefaultableBoolean AllowDBNull { get; set; }
 		public UltraDataBand Band { get; internal set; }
 	}
 
@@ -776,9 +787,25 @@ namespace Infragistics.Win.UltraWinDataSource
 		private readonly Dictionary<UltraDataColumn, object> values = new Dictionary<UltraDataColumn, object>();
 		private readonly Dictionary<UltraDataBand, UltraDataRowsCollection> childRows = new Dictionary<UltraDataBand, UltraDataRowsCollection>();
 
+		private object[] pendingValues;
+
 		internal UltraDataRow(UltraDataRowsCollection parentCollection) { this.ParentCollection = parentCollection; }
 
-		public UltraDataRowsCollection ParentCollection { get; }
+		/// <summary>A row written by the designer: column keys and values in turn; it takes them when added to a rows collection.</summary>
+		public UltraDataRow(object[] keysAndValues) { this.pendingValues = keysAndValues; }
+
+		public UltraDataRowsCollection ParentCollection { get; private set; }
+
+		internal void Attach(UltraDataRowsCollection parentCollection)
+		{
+			if (this.ParentCollection != null) throw new InvalidOperationException("The row already belongs to a rows collection.");
+			this.ParentCollection = parentCollection;
+			object[] pending = this.pendingValues;
+			this.pendingValues = null;
+			if (pending != null)
+				for (int i = 0; i + 1 < pending.Length; i += 2)
+					this.values[this.Band.Columns[(string)pending[i]]] = pending[i + 1];
+		}
 		public UltraDataBand Band { get { return this.ParentCollection.Band; } }
 		public UltraDataRow ParentRow { get { return this.ParentCollection.ParentRow; } }
 		public int Index { get { return this.ParentCollection.IndexOf(this); } }
@@ -793,6 +820,8 @@ namespace Infragistics.Win.UltraWinDataSource
 			object value;
 			return this.values.TryGetValue(column, out value) ? value : column.DefaultValue;
 		}
+
+		internal void SetCellValueSilently(UltraDataColumn column, object value) { this.values[column] = value; }
 
 		public void SetCellValue(UltraDataColumn column, object value)
 		{
@@ -837,6 +866,27 @@ namespace Infragistics.Win.UltraWinDataSource
 
 		public UltraDataRow Add() { return this.Insert(this.rows.Count, null); }
 		public UltraDataRow Add(object[] cellValues) { return this.Insert(this.rows.Count, cellValues); }
+
+		/// <summary>Adds a row; with <paramref name="suppressNotification"/> the bound controls are not told.</summary>
+		public UltraDataRow Add(bool suppressNotification, object[] cellValues)
+		{
+			if (!suppressNotification) return this.Add(cellValues);
+			UltraDataRow row = new UltraDataRow(this);
+			this.rows.Add(row);
+			for (int i = 0; i < cellValues.Length && i < this.Band.Columns.Count; i++) row.SetCellValueSilently(this.Band.Columns[i], cellValues[i]);
+			return row;
+		}
+
+		/// <summary>Adds rows made with the designer's row constructor.</summary>
+		public void AddRange(object[] rows)
+		{
+			foreach (UltraDataRow row in rows)
+			{
+				row.Attach(this);
+				this.rows.Add(row);
+			}
+			this.Raise(ListChangedType.Reset, -1);
+		}
 
 		public UltraDataRow Insert(int index, object[] cellValues)
 		{

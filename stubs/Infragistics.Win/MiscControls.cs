@@ -42,6 +42,8 @@ namespace Infragistics.Win.Misc
 	public class UltraSplitter : Splitter
 	{
 		public CollapseUIType CollapseUIType { get; set; }
+		/// <summary>Size the collapsed control gets back when restored (0: the size it had).</summary>
+		public int RestoreExtent { get; set; }
 		public UIElementButtonStyle ButtonStyle { get; set; }
 		public DefaultableBoolean UseOsThemes { get; set; }
 	}

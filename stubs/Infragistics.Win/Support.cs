@@ -417,6 +417,9 @@ namespace Infragistics.Shared
 			return global::ResourceCustomizerLocator.Customizer.GetCustomizedString(name) ?? name;
 		}
 
+		/// <summary>The string in <paramref name="culture"/> (null: the current UI culture); the customized strings do not depend on it.</summary>
+		public static string GetString(System.Globalization.CultureInfo culture, string name, params object[] args) { return GetString(name, args); }
+
 		public static string GetString(string name, params object[] args)
 		{
 			string format = GetString(name);
@@ -460,6 +463,17 @@ namespace Infragistics.Shared.Serialization
 			if (value is IConvertible && typeof(IConvertible).IsAssignableFrom(typeof(T)))
 				return (T)Convert.ChangeType(value, typeof(T), System.Globalization.CultureInfo.InvariantCulture);
 			return defaultValue;
+		}
+
+		/// <summary><paramref name="value"/> converted to <paramref name="destinationType"/> in <paramref name="culture"/> (type converters, then IConvertible); throws when it can't.</summary>
+		public static object ConvertValue(object value, Type destinationType, System.Globalization.CultureInfo culture)
+		{
+			if (value == null || destinationType.IsInstanceOfType(value)) return value;
+			System.ComponentModel.TypeConverter from = System.ComponentModel.TypeDescriptor.GetConverter(value);
+			if (from.CanConvertTo(destinationType)) return from.ConvertTo(null, culture, value, destinationType);
+			System.ComponentModel.TypeConverter to = System.ComponentModel.TypeDescriptor.GetConverter(destinationType);
+			if (to.CanConvertFrom(value.GetType())) return to.ConvertFrom(null, culture, value);
+			return Convert.ChangeType(value, destinationType, culture);
 		}
 	}
 }

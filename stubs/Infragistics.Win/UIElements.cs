@@ -24,6 +24,9 @@ namespace Infragistics.Win
 		BeforeDrawChildElements = 0x200,
 		AfterDrawChildElements = 0x400,
 		AfterDrawElement = 0x800,
+		BeforeDrawText = 0x1000,
+		AfterDrawText = 0x2000,
+		AfterDrawElementForeground = 0x4000,
 	}
 
 	public enum GlyphType { CheckBox, RadioButton, ExpansionIndicator, DropDownArrow }
@@ -117,6 +120,8 @@ namespace Infragistics.Win
 		}
 		public AppearanceData AppearanceData;
 
+		public void DrawFocusRectangle(Rectangle rect) { if (this.Graphics != null) ControlPaint.DrawFocusRectangle(this.Graphics, rect); }
+
 		public static GlyphInfoBase Office2007CheckBoxGlyphInfo { get; } = new GlyphInfoBase("Office2007CheckBox", new Size(13, 13));
 		public static GlyphInfoBase Office2007RadioButtonGlyphInfo { get; } = new GlyphInfoBase("Office2007RadioButton", new Size(13, 13));
 		public static GlyphInfoBase ScenicRibbonCheckBoxGlyphInfo { get; } = new GlyphInfoBase("ScenicRibbonCheckBox", new Size(13, 13));
@@ -157,9 +162,49 @@ namespace Infragistics.Win
 	}
 
 	/// <summary>Selection handling of a control's items (no member is called here).</summary>
+	/// <summary>Selection and drag-selection of a control's items (nodes, rows, ...), driven by the mouse.</summary>
 	public interface ISelectionManager
 	{
+		Control GetControl();
+		bool SelectItem(ISelectableItem item, bool forceToggle);
+		bool UnselectItem(ISelectableItem item, bool forceToggle);
+		bool SelectRange(ISelectableItem item, bool forceToggle);
+		bool UnselectRange(ISelectableItem item, bool forceToggle);
+		bool ActivateItem(ISelectableItem item);
+		ISelectableItem ItemNearestPoint(Point point, ISelectableItem item);
+		bool IsItemSelectableWithCurrentSelection(ISelectableItem item);
+		bool IsMaxSelectedItemsExceeded(ISelectableItem item);
+		void TranslateItem(ref ISelectableItem item);
+		ISelectableItem GetPivotItem(ISelectableItem item);
+		void SetPivotItem(ISelectableItem item, bool isRangeSelect);
+		void SetInitialSelection(ISelectableItem item);
+		void ClearInitialSelection();
+		void EnterSnakingMode(ISelectableItem item);
+		ISelectionStrategy GetSelectionStrategy(ISelectableItem item);
+		bool OnDragStart(ISelectableItem item, Point mousePosition);
+		void OnDragMove(ref MouseMessageInfo msginfo);
+		void OnDragEnd(bool cancelled);
+		void OnMouseUp(ref MouseMessageInfo msginfo);
+		bool DoesDragNeedScrollVertical(Point mouseLocation, ref int timerInterval);
+		bool DoesDragNeedScrollHorizontal(Point mouseLocation, ref int timerInterval);
+		void DoDragScrollVertical(int timerInterval);
+		void DoDragScrollHorizontal(int timerInterval);
 	}
+
+	/// <summary>An item a selection manager selects.</summary>
+	public interface ISelectableItem
+	{
+		bool IsSelected { get; }
+	}
+
+	/// <summary>How a selection manager selects an item's kind (single, extended, ...).</summary>
+	public interface ISelectionStrategy
+	{
+		bool IsMultiSelect { get; }
+	}
+
+	/// <summary>What an element lookup is for; resize areas only count for the adjustable-area lookups.</summary>
+	public enum UIElementInputType { Mouse, MouseMove, MouseAdjustableArea, DoubleClick }
 
 	/// <summary>Implemented by controls that show scroll bars.</summary>
 	public interface IScrollableControl
@@ -383,6 +428,15 @@ namespace Infragistics.Win
 					child.VerifyChildElements();
 		}
 
+		/// <summary>With <paramref name="recursive"/> false only this element's children are laid out.</summary>
+		public void VerifyChildElements(bool recursive)
+		{
+			if (recursive) { this.VerifyChildElements(); return; }
+			if (!this.childElementsDirty) return;
+			this.childElementsDirty = false;
+			this.PositionChildElements();
+		}
+
 		public void DirtyChildElements() { this.DirtyChildElements(true); }
 
 		public void DirtyChildElements(bool invalidate)
@@ -443,6 +497,18 @@ namespace Infragistics.Win
 
 		/// <summary>As <see cref="ElementFromPoint(Point)"/>; <paramref name="ignoreDisabled"/> is accepted for callers that pass it.</summary>
 		public UIElement ElementFromPoint(Point point, bool ignoreDisabled) { return this.ElementFromPoint(point); }
+		public UIElement ElementFromPoint(Point point, bool ignoreDisabled, UIElementInputType inputType) { return this.ElementFromPoint(point); }
+
+		/// <summary>Whether the element can be resized by dragging its edge.</summary>
+		public virtual bool Adjustable { get { return false; } }
+
+		/// <summary>The adjustable element (or ancestor) at <paramref name="point"/>, or null.</summary>
+		public UIElement AdjustableElementFromPoint(Point point, UIElementInputType inputType)
+		{
+			for (UIElement e = this.ElementFromPoint(point); e != null; e = e.Parent)
+				if (e.Adjustable) return e;
+			return null;
+		}
 
 		/// <summary>The deepest element whose rectangle contains <paramref name="point"/>, or null.</summary>
 		public UIElement ElementFromPoint(Point point)
@@ -694,6 +760,10 @@ namespace Infragistics.Win
 	{
 		public ButtonUIElementBase(UIElement parent) : base(parent) { }
 		public UIElementButtonState ButtonState { get; set; }
+		/// <summary>How the button is drawn.</summary>
+		public virtual UIElementButtonStyle ButtonStyle { get { return UIElementButtonStyle.Default; } }
+		/// <summary>Whether the button style reacts to the mouse (hot tracking, pressing).</summary>
+		protected virtual bool IsButtonStyleMouseActive { get { return false; } }
 	}
 
 	public class EditorWithTextBaseDropDownButtonUIElement : ButtonUIElementBase

@@ -26,6 +26,7 @@ namespace Infragistics.Win.UltraWinEditors
 		public string Text { get; set; }
 		public bool Visible { get; set; } = true;
 		public bool Enabled { get; set; } = true;
+		public UIElementButtonStyle ButtonStyle { get; set; }
 	}
 
 	public class EditorButtonsCollection : KeyedSubObjectsCollectionBase<EditorButton>
@@ -170,8 +171,20 @@ namespace Infragistics.Win.UltraWinEditors
 
 		public event EditorButtonEventHandler EditorButtonClick;
 		public event EventHandler ValueChanged;
+		/// <summary>Raised before a drop-down editor button opens; cancelable.</summary>
+		public event BeforeEditorButtonDropDownEventHandler BeforeEditorButtonDropDown;
 
+		/// <summary>Whether the editor's value may be empty (null).</summary>
+		public bool Nullable { get; set; } = true;
 		public EmbeddableEditorBase Editor { get; }
+
+		/// <summary>Asks the BeforeEditorButtonDropDown handlers whether <paramref name="button"/> may drop down.</summary>
+		public bool RaiseBeforeEditorButtonDropDown(EditorButton button)
+		{
+			BeforeEditorButtonDropDownEventArgs e = new BeforeEditorButtonDropDownEventArgs(button);
+			this.BeforeEditorButtonDropDown?.Invoke(this, e);
+			return !e.Cancel;
+		}
 		public AppearanceBase Appearance { get; set; } = new Appearance();
 		public AppearanceBase NullTextAppearance { get; set; } = new Appearance();
 		public string NullText { get; set; } = string.Empty;
@@ -468,6 +481,10 @@ namespace Infragistics.Win.UltraWinEditors
 		public ValueListItemsCollection Items { get { return this.ValueList.ValueListItems; } }
 		public int ItemSpacingVertical { get; set; }
 		public int ItemSpacingHorizontal { get; set; }
+		/// <summary>Appearance of the items (option buttons and texts).</summary>
+		public AppearanceBase ItemAppearance { get; set; } = new Appearance();
+		/// <summary>Offset of the first item from the control's top left corner.</summary>
+		public Point ItemOrigin { get; set; }
 		public ValueListItem CheckedItem { get { return this.checkedIndex >= 0 && this.checkedIndex < this.Items.Count ? this.Items[this.checkedIndex] : null; } set { this.CheckedIndex = value == null ? -1 : this.Items.IndexOf(value); } }
 
 		public int CheckedIndex

@@ -363,7 +363,7 @@ namespace Infragistics.Win.UltraWinGrid
 	}
 
 	/// <summary>Everything about how a grid looks and its bands; the grid's DisplayLayout.</summary>
-	public class UltraGridLayout : SubObjectBase
+	public partial class UltraGridLayout : SubObjectBase
 	{
 		internal UltraGridLayout(UltraGridBase grid)
 		{
@@ -679,11 +679,14 @@ namespace Infragistics.Win.UltraWinGrid
 
 		public UltraGridColumn Add(string key, string caption)
 		{
-			UltraGridColumn column = this.AddKeyed(new UltraGridColumn(this.band, key, null));
+			UltraGridColumn column = this.AddUnbound(key);
 			column.Header.Caption = caption;
-			this.band.Layout.Grid.OnColumnAdded(column);
+			this.band.Layout?.Grid?.OnColumnAdded(column);
 			return column;
 		}
+
+		/// <summary>Adds an unbound column without telling the grid (for layouts being loaded).</summary>
+		internal UltraGridColumn AddUnbound(string key) { return this.AddKeyed(new UltraGridColumn(this.band, key, null)); }
 
 		internal UltraGridColumn AddBound(PropertyDescriptor property)
 		{
@@ -1470,7 +1473,7 @@ namespace Infragistics.Win.UltraWinGrid
 	/// Common part of UltraGrid and UltraCombo: binding to a list (band per list level, column per
 	/// property, row per item), sorting, filtering, selection, activation and cell editing.
 	/// </summary>
-	public abstract class UltraGridBase : UltraControlBase, IUltraControl
+	public abstract partial class UltraGridBase : UltraControlBase, IUltraControl
 	{
 		private object dataSource;
 		private string dataMember;

@@ -335,6 +335,13 @@ namespace Infragistics.Win.UltraWinListView
 		public event ItemCheckStateChangedEventHandler ItemCheckStateChanged;
 		public event ItemSelectionChangedEventHandler ItemSelectionChanged;
 		public event ItemActivatedEventHandler ItemActivated;
+		public event ItemDoubleClickEventHandler ItemDoubleClick;
+
+		protected override void OnMouseDoubleClick(MouseEventArgs e)
+		{
+			base.OnMouseDoubleClick(e);
+			if (this.ActiveItem != null) this.ItemDoubleClick?.Invoke(this, new ItemDoubleClickEventArgs(this.ActiveItem));
+		}
 
 		public UltraListViewItemsCollection Items { get; }
 		public UltraListViewSubItemColumnsCollection SubItemColumns { get; }

@@ -126,7 +126,7 @@ namespace Infragistics.Win.UltraWinRadialMenu
 	{
 		public NumericGaugeToolTickmark(double value) { this.Value = value; }
 		public double Value { get; set; }
-		public bool Visible { get; set; } = true;
+		public bool ShowLabel { get; set; } = true;
 	}
 
 	public class NumericGaugeToolTickmarksCollection : List<NumericGaugeToolTickmark>
@@ -144,7 +144,7 @@ namespace Infragistics.Win.UltraWinRadialMenu
 		protected override void CopyFrom(RadialMenuTool source)
 		{
 			base.CopyFrom(source);
-			foreach (NumericGaugeToolTickmark t in ((RadialMenuNumericGaugeTool)source).Tickmarks) this.Tickmarks.Add(t.Value).Visible = t.Visible;
+			foreach (NumericGaugeToolTickmark t in ((RadialMenuNumericGaugeTool)source).Tickmarks) this.Tickmarks.Add(t.Value).ShowLabel = t.ShowLabel;
 		}
 	}
 
@@ -409,7 +409,7 @@ namespace Infragistics.Win.UltraWinRadialMenu
 				{
 					writer.WriteStartElement("Tickmark");
 					writer.WriteAttributeString("Value", XmlConvert.ToString(t.Value));
-					writer.WriteAttributeString("Visible", XmlConvert.ToString(t.Visible));
+					writer.WriteAttributeString("ShowLabel", XmlConvert.ToString(t.ShowLabel));
 					writer.WriteEndElement();
 				}
 			if (tool is RadialMenuListTool list && !(tool is RadialMenuFontListTool) && list.ValueList != null)
@@ -445,7 +445,7 @@ namespace Infragistics.Win.UltraWinRadialMenu
 			{
 				if (child.Name == "Tool") tool.Tools.Add(ReadTool(child));
 				else if (child.Name == "Tickmark" && tool is RadialMenuNumericGaugeTool gauge)
-					gauge.Tickmarks.Add(XmlConvert.ToDouble(child.GetAttribute("Value"))).Visible = XmlConvert.ToBoolean(child.GetAttribute("Visible"));
+					gauge.Tickmarks.Add(XmlConvert.ToDouble(child.GetAttribute("Value"))).ShowLabel = XmlConvert.ToBoolean(child.GetAttribute("ShowLabel"));
 			}
 			return tool;
 		}

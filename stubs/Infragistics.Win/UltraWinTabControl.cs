@@ -9,7 +9,7 @@ using Infragistics.Win.UltraWinTabs;
 
 namespace Infragistics.Win.UltraWinTabControl
 {
-	public enum UltraTabControlStyle { Default, Flat, PropertyPage, Office2003, Office2007Ribbon, StateButtons, Excel, VisualStudio2005 }
+	public enum UltraTabControlStyle { Default, Flat, PropertyPage, Office2003, Office2007Ribbon, StateButtons, Excel, VisualStudio2005, Wizard }
 
 	public class SelectedTabChangedEventArgs : EventArgs
 	{
@@ -280,6 +280,8 @@ namespace Infragistics.Win.UltraWinTabControl
 		public UltraTabControl() { }
 
 		public ElementMargins TabPageMargins { get; } = new ElementMargins();
+		/// <summary>Colour drawn transparent in the tab images.</summary>
+		public Color ImageTransparentColor { get; set; }
 		public Size TabPageSize { get { return this.PageArea.Size; } }
 
 		internal override void ArrangePages()

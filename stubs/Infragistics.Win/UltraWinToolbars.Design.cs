@@ -1,4 +1,4 @@
-// Stand-in for the design-time side of Infragistics.Win.UltraWinToolbars (customize mode, customizers, designer dialogs, manager state the designer reads), written from this repository's callers (fragment 004).
+// Stand-in for the design-time side of Infragistics.Win.UltraWinToolbars (customize mode, customizers, designer dialogs, manager state the designer reads, list tools, event manager), written from this repository's callers (fragment 004).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -30,14 +30,59 @@ namespace Infragistics.Win.UltraWinToolbars
 		void CloseToolContextMenus();
 	}
 
+	public enum ToolbarEventIds { ToolClick, ToolValueChanged, BeforeToolDropdown, AfterToolCloseup }
+
+	/// <summary>Turns the manager's events off and on.</summary>
+	public class ToolbarEventManager
+	{
+		private readonly HashSet<ToolbarEventIds> disabled = new HashSet<ToolbarEventIds>();
+		public bool IsEnabled(ToolbarEventIds id) { return !this.disabled.Contains(id); }
+		public void SetEnabled(ToolbarEventIds id, bool enabled) { if (enabled) this.disabled.Remove(id); else this.disabled.Add(id); }
+	}
+
+	public class BeforeToolDropdownEventArgs : ToolDropdownEventArgs
+	{
+		public BeforeToolDropdownEventArgs(ToolBase tool, bool fromKeyboard) : base(tool, fromKeyboard) { }
+		public bool Cancel { get; set; }
+	}
+
+	public delegate void BeforeToolDropdownEventHandler(object sender, BeforeToolDropdownEventArgs e);
+
+	public class ListToolItemsCollection : List<ListToolItem>
+	{
+		public ListToolItem Add(string key, string text) { ListToolItem item = new ListToolItem(key, text) { Collection = this }; base.Add(item); return item; }
+	}
+
+	/// <summary>Tool showing a list of items, one of them selected; the items and selection belong to the root tool of its key.</summary>
+	public class ListTool : ToolBase
+	{
+		private readonly ListToolItemsCollection items = new ListToolItemsCollection();
+		private int selectedItemIndex = -1;
+
+		public ListTool(string key) : base(key) { }
+		public ListToolItemsCollection ListToolItems { get { return ((ListTool)this.Root).items; } }
+		/// <summary>Index of the selected item, -1 for none.</summary>
+		public int SelectedItemIndex { get { return ((ListTool)this.Root).selectedItemIndex; } set { ((ListTool)this.Root).selectedItemIndex = value; } }
+		public ListToolItem SelectedItem { get { return this.SelectedItemIndex >= 0 && this.SelectedItemIndex < this.ListToolItems.Count ? this.ListToolItems[this.SelectedItemIndex] : null; } }
+	}
+
+	public partial class ToolBase
+	{
+		public bool OwnerIsMenu { get { return this.OwningMenu != null; } }
+	}
+
 	public partial class UltraToolbarsManager
 	{
 		private Control dockWithinContainer;
+
+		public ToolbarEventManager EventManager { get; } = new ToolbarEventManager();
 		private bool hasRibbon, hideToolbars;
 
 		public event PropertyChangedEventHandler PropertyChanged;
 
 		public MenuAnimationStyle MenuAnimationStyle { get; set; }
+		/// <summary>Colour drawn transparent in the tool images.</summary>
+		public System.Drawing.Color ImageTransparentColor { get; set; }
 		public bool DesignModeBeginInitCalled { get; set; }
 		public bool ForceDrawCaptionAsActive { get; set; }
 		public bool SupportsOffice2007ViewStyle { get; set; } = true;

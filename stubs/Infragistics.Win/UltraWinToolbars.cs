@@ -22,7 +22,17 @@ namespace Infragistics.Win.UltraWinToolbars
 		public ListToolItem ListToolItem { get; }
 	}
 
-	public class ListToolItem { }
+	/// <summary>An item of a list tool.</summary>
+	public class ListToolItem
+	{
+		public ListToolItem(string key, string text) { this.Key = key; this.Text = text; }
+		public string Key { get; }
+		public string Text { get; set; }
+		public bool Enabled { get; set; } = true;
+		public object Tag { get; set; }
+		public int Index { get { return this.Collection?.IndexOf(this) ?? -1; } }
+		internal ListToolItemsCollection Collection { get; set; }
+	}
 
 	public class ToolEventArgs : EventArgs
 	{
@@ -311,6 +321,9 @@ namespace Infragistics.Win.UltraWinToolbars
 		}
 
 		public void ClosePopup() { this.ToolbarsManager?.ClosePopup(this); }
+
+		/// <summary>Shows this menu at the screen point <paramref name="location"/>.</summary>
+		public void ShowPopup(Point location, Control owner) { this.ToolbarsManager?.ShowPopup(this.Key, owner, location); }
 	}
 
 	/// <summary>Tools of a toolbar or menu: instances of the manager's root tools.</summary>
@@ -440,7 +453,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
 		public event ToolClickEventHandler ToolClick;
 		public event ToolEventHandler ToolValueChanged;
-		public event ToolDropdownEventHandler BeforeToolDropdown;
+		public event BeforeToolDropdownEventHandler BeforeToolDropdown;
 		public event ToolDropdownEventHandler AfterToolCloseup;
 
 		public RootToolsCollection Tools { get; }
@@ -474,9 +487,10 @@ namespace Infragistics.Win.UltraWinToolbars
 
 		internal void RaiseToolClick(ToolBase tool)
 		{
+			if (!this.EventManager.IsEnabled(ToolbarEventIds.ToolClick)) return;
 			ToolBase previous = this.ActiveTool;
 			this.ActiveTool = tool;
-			try { this.ToolClick?.Invoke(this, new ToolClickEventArgs(tool, null)); }
+			try { this.ToolClick?.Invoke(this, new ToolClickEventArgs(tool, (tool as ListTool)?.SelectedItem)); }
 			finally { this.ActiveTool = previous; }
 		}
 
@@ -485,12 +499,15 @@ namespace Infragistics.Win.UltraWinToolbars
 		/// <summary>Shows the popup menu tool <paramref name="key"/> at the mouse position.</summary>
 		public void ShowPopup(string key) { this.ShowPopup(key, null); }
 
-		public void ShowPopup(string key, Control owner)
+		public void ShowPopup(string key, Control owner) { this.ShowPopup(key, owner, Cursor.Position); }
+
+		/// <summary>Shows the popup menu tool <paramref name="key"/> at the screen point <paramref name="location"/>.</summary>
+		public void ShowPopup(string key, Control owner, Point location)
 		{
 			PopupMenuTool menu = this.Tools[key] as PopupMenuTool;
 			if (menu == null) throw new ArgumentException("No popup menu tool with key " + key, nameof(key));
 			this.ClosePopup(this.openPopup);
-			this.BeforeToolDropdown?.Invoke(this, new ToolDropdownEventArgs(menu, false));
+			this.BeforeToolDropdown?.Invoke(this, new BeforeToolDropdownEventArgs(menu, false));
 			ContextMenuStrip strip = new ContextMenuStrip();
 			this.Fill(strip.Items, menu);
 			strip.Closed += (s, e) => this.ClosePopup(menu);
@@ -498,7 +515,7 @@ namespace Infragistics.Win.UltraWinToolbars
 			this.openPopup = menu;
 			this.ActiveTool = menu;
 			menu.SetOpen(true);
-			strip.Show(Cursor.Position);
+			strip.Show(location);
 		}
 
 		internal void ClosePopup(PopupMenuTool menu)

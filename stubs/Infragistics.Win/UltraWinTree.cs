@@ -27,7 +27,7 @@ namespace Infragistics.Win.UltraWinTree
 	public enum SortType { Default, None, Ascending, Descending }
 	public enum UltraTreeDisplayStyle { Default, Standard, WindowsVista }
 	public enum ViewStyle { Default, Standard, Grid, OutlookExpress, FreeForm }
-	public enum PropertyIds { Nodes, Columns, ColumnSets, LayoutInfo, PreferredLabelSize, PreferredCellSize, MinimumCellSize, CellInsets, Origin, Span, Visible, Text, Key, Width, Override, Appearance, Value }
+	public enum PropertyIds { Nodes, Columns, ColumnSets, LayoutInfo, PreferredLabelSize, PreferredCellSize, MinimumCellSize, CellInsets, Origin, Span, Visible, Text, Key, Width, Override, Appearance, Value, CheckedState, ColumnSettings }
 
 	public enum UltraTreeAction
 	{
@@ -108,7 +108,7 @@ namespace Infragistics.Win.UltraWinTree
 	}
 
 	/// <summary>Settings of nodes, for the whole tree, a level or one node.</summary>
-	public class Override : SubObjectBase
+	public partial class Override : SubObjectBase
 	{
 		public SelectType SelectionType { get; set; }
 		public NodeStyle NodeStyle { get; set; }
@@ -141,7 +141,7 @@ namespace Infragistics.Win.UltraWinTree
 	}
 
 	/// <summary>Overrides per node level, created on first access.</summary>
-	public class NodeLevelOverridesCollection
+	public partial class NodeLevelOverridesCollection
 	{
 		private readonly List<Override> overrides = new List<Override>();
 
@@ -170,7 +170,7 @@ namespace Infragistics.Win.UltraWinTree
 	public class TreeKeyActionMappingsCollection : KeyActionMappingsBase<TreeKeyActionMapping> { }
 
 	/// <summary>Cell layout of a column: position, span and sizes.</summary>
-	public class UltraTreeNodeLayoutInfo : SubObjectBase
+	public partial class UltraTreeNodeLayoutInfo : SubObjectBase
 	{
 		private Size preferredLabelSize, preferredCellSize, minimumCellSize;
 		private int originX = -1, originY = -1, spanX = 2, spanY = 2;
@@ -199,7 +199,7 @@ namespace Infragistics.Win.UltraWinTree
 		protected UltraTreeColumnDefinition(string key) : base(key) { }
 	}
 
-	public class UltraTreeNodeColumn : UltraTreeColumnDefinition
+	public partial class UltraTreeNodeColumn : UltraTreeColumnDefinition
 	{
 		private bool visible = true;
 		private string text;
@@ -233,6 +233,7 @@ namespace Infragistics.Win.UltraWinTree
 		internal TreeColumnsCollection(UltraTreeColumnSet owner) { this.owner = owner; }
 
 		protected override Enum ItemsPropId { get { return PropertyIds.Columns; } }
+		public object[] All { get { return this.List.ToArray(); } }
 		public UltraTreeNodeColumn Add(string key) { return this.AddKeyed(new UltraTreeNodeColumn(key)); }
 		public UltraTreeNodeColumn Add(string key, string text) { UltraTreeNodeColumn column = this.Add(key); column.Text = text; return column; }
 		public UltraTreeNodeColumn Add(UltraTreeNodeColumn column) { return this.AddKeyed(column); }
@@ -273,7 +274,7 @@ namespace Infragistics.Win.UltraWinTree
 	}
 
 	/// <summary>A set of columns whose cells nodes show.</summary>
-	public class UltraTreeColumnSet : KeyedSubObjectBase
+	public partial class UltraTreeColumnSet : KeyedSubObjectBase
 	{
 		public UltraTreeColumnSet() : this(null) { }
 
@@ -297,8 +298,11 @@ namespace Infragistics.Win.UltraWinTree
 		internal UltraTree Tree { get; set; }
 	}
 
-	public class UltraTreeColumnSetsCollection : KeyedSubObjectsCollectionBase<UltraTreeColumnSet>
+	public class ColumnSetsCollection : KeyedSubObjectsCollectionBase<UltraTreeColumnSet>
 	{
+		/// <summary>The tree whose column sets these are.</summary>
+		public UltraTree Control { get; internal set; }
+
 		public UltraTreeColumnSet Add() { return this.InternalAdd(new UltraTreeColumnSet()); }
 		public UltraTreeColumnSet Add(string key) { return this.AddKeyed(new UltraTreeColumnSet(key)); }
 		public UltraTreeColumnSet Add(UltraTreeColumnSet columnSet) { return this.Contains(columnSet) ? columnSet : this.InternalAdd(columnSet); }
@@ -312,19 +316,20 @@ namespace Infragistics.Win.UltraWinTree
 	}
 
 	/// <summary>Column sets of the tree and the editing and sizing rules of their cells.</summary>
-	public class UltraTreeColumnSettings : SubObjectBase
+	public partial class UltraTreeColumnSettings : SubObjectBase
 	{
 		private UltraTreeColumnSet rootColumnSet;
 
 		internal UltraTreeColumnSettings(UltraTree tree)
 		{
 			this.Tree = tree;
+			this.ColumnSets.Control = tree;
 			this.SettingsResolved = new UltraTreeColumnSettingsResolved(this);
 			this.HookChild(this.ColumnSets, PropertyIds.ColumnSets);
 		}
 
 		internal UltraTree Tree { get; }
-		public UltraTreeColumnSetsCollection ColumnSets { get; } = new UltraTreeColumnSetsCollection();
+		public ColumnSetsCollection ColumnSets { get; } = new ColumnSetsCollection();
 		public UltraTreeColumnSettingsResolved SettingsResolved { get; }
 		public AllowCellEdit AllowCellEdit { get; set; }
 		public LayoutSizing AllowCellSizing { get; set; }
@@ -419,7 +424,7 @@ namespace Infragistics.Win.UltraWinTree
 	}
 
 	/// <summary>A node of the tree: text, cells, check state, expansion and child nodes.</summary>
-	public class UltraTreeNode : KeyedSubObjectBase
+	public partial class UltraTreeNode : KeyedSubObjectBase, ISelectableItem
 	{
 		private string text;
 		private bool expanded, visible = true, enabled = true, selected;
@@ -434,6 +439,8 @@ namespace Infragistics.Win.UltraWinTree
 			this.text = text;
 			this.Nodes = new TreeNodesCollection(this);
 			this.Cells = new UltraTreeNodeCellsCollection(this);
+			this.HookChild(this.Nodes, PropertyIds.Nodes);
+			this.SubObjectPropChanged += this.OnObjectPropChanged;
 		}
 
 		public TreeNodesCollection Nodes { get; }
@@ -453,7 +460,7 @@ namespace Infragistics.Win.UltraWinTree
 		public object ListObject { get; set; }
 		public string FullPath { get { return this.Parent == null ? this.Text : this.Parent.FullPath + "\\" + this.Text; } }
 
-		public string Text
+		public virtual string Text
 		{
 			get { return this.text ?? string.Empty; }
 			set
@@ -503,6 +510,7 @@ namespace Infragistics.Win.UltraWinTree
 				UltraTree tree = this.Control;
 				if (tree != null && !tree.RaiseBeforeCheck(this, ref value)) return;
 				this.checkedState = value;
+				this.NotifyPropChange(PropertyIds.CheckedState);
 				if (tree == null) return;
 				tree.Invalidate();
 				tree.RaiseAfterCheck(this);
@@ -643,7 +651,7 @@ namespace Infragistics.Win.UltraWinTree
 	}
 
 	/// <summary>Child nodes of the tree or of a node.</summary>
-	public class TreeNodesCollection : KeyedSubObjectsCollectionBase<UltraTreeNode>
+	public partial class TreeNodesCollection : KeyedSubObjectsCollectionBase<UltraTreeNode>
 	{
 		private readonly UltraTree tree;
 
@@ -730,6 +738,7 @@ namespace Infragistics.Win.UltraWinTree
 		{
 			if (this.Contains(node)) return;
 			if (this.tree.SelectionTypeResolved == SelectType.None) return;
+			if (!this.tree.RaiseBeforeSelect(node)) return;
 			if (this.tree.SelectionTypeResolved != SelectType.Extended && this.tree.SelectionTypeResolved != SelectType.ExtendedAutoDrag)
 				this.ClearSilently();
 			this.InternalAdd(node);
@@ -840,7 +849,7 @@ namespace Infragistics.Win.UltraWinTree
 	}
 
 	/// <summary>Hierarchical tree control with optional columns per node.</summary>
-	public class UltraTree : UltraControlBase, IUltraControl, IScrollableControl
+	public partial class UltraTree : UltraControlBase, IUltraControl, IScrollableControl, ISelectionManager, ITreeDesignInfo
 	{
 		private UltraTreeNode activeNode;
 		private UltraTreeNode topNode;
@@ -854,6 +863,7 @@ namespace Infragistics.Win.UltraWinTree
 			this.Nodes = new TreeNodesCollection(this);
 			this.SelectedNodes = new SelectedNodesCollection(this);
 			this.ColumnSettings = new UltraTreeColumnSettings(this);
+			this.ColumnSettings.SubObjectPropChanged += this.OnColumnSettingsPropChanged;
 			this.treeOverride.Tree = this;
 			this.ScrollbarControl = new TreeScrollbarControl(this);
 			this.VisibleNodesManager = new VisibleNodesManager(this);

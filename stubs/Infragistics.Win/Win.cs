@@ -26,10 +26,10 @@ namespace Infragistics.Win
 	[Flags] public enum SpecialKeys { None = 0, Shift = 1, Ctrl = 2, Alt = 4, ShiftCtrl = 3, ShiftAlt = 5, CtrlAlt = 6, All = 7 }
 	public enum TextRenderingMode { Default, GDI, GDIPlus }
 	public enum TextTrimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
-	public enum ToolTipDisplayStyle { Default, Standard, BalloonTip, Office2007 }
+	public enum ToolTipDisplayStyle { Default, Standard, BalloonTip, Office2007, Office2013 }
 	public enum ToolTipImage { Default, None, Info, Warning, Error, Custom }
 	public enum UIElementBorderStyle { Default, None, Solid, Dotted, Dashed, Raised, RaisedSoft, Inset, InsetSoft, Etched, Rounded1, Rounded4, TwoColor, WindowsVista }
-	public enum UIElementButtonStyle { Default, Flat, FlatBorderless, Button, Button3D, Borderless, Office2007ScrollbarButton, WindowsVistaButton }
+	public enum UIElementButtonStyle { Default, Flat, FlatBorderless, Button, Button3D, Borderless, Office2007ScrollbarButton, WindowsVistaButton, ButtonSoft, WindowsXPCommandButton, ButtonSoftFill }
 	public enum ValueListDisplayStyle { Default, DisplayText, DataValue, DisplayTextAndPicture, DataValueAndPicture, Picture, FormattedValue }
 
 	/// <summary>An integer that can also be "not set".</summary>
@@ -54,6 +54,9 @@ namespace Infragistics.Win
 		public int Top { get; set; }
 		public int Right { get; set; }
 		public int Bottom { get; set; }
+
+		public void Initialize(int left, int top, int right, int bottom) { this.Left = left; this.Top = top; this.Right = right; this.Bottom = bottom; }
+		public void Reset() { this.Initialize(0, 0, 0, 0); }
 	}
 
 	[Serializable]
@@ -139,6 +142,7 @@ namespace Infragistics.Win
 		/// <summary>An <see cref="System.Drawing.Image"/>, or an index or key into the owner's image list.</summary>
 		public object Image { get; set; }
 		public Image ImageBackground { get; set; }
+		public Image ImageBackgroundDisabled { get; set; }
 		public ImageBackgroundStyle ImageBackgroundStyle { get; set; }
 		public HAlign ImageHAlign { get; set; }
 		public VAlign ImageVAlign { get; set; }
@@ -162,6 +166,18 @@ namespace Infragistics.Win
 
 		public bool HasFontData { get { return this.FontData.ShouldSerialize(); } }
 
+		/// <summary>The image: <see cref="Image"/> itself, or the image of that index or key in <paramref name="imageList"/>.</summary>
+		public Image GetImage(ImageList imageList)
+		{
+			switch (this.Image)
+			{
+				case Image image: return image;
+				case int index when imageList != null && index >= 0 && index < imageList.Images.Count: return imageList.Images[index];
+				case string key when imageList != null && imageList.Images.ContainsKey(key): return imageList.Images[key];
+				default: return null;
+			}
+		}
+
 		/// <summary>The font this appearance makes of <paramref name="baseFont"/>, or null when it sets no font data.</summary>
 		public Font CreateFont(Font baseFont) { return this.HasFontData ? this.FontData.CreateFont(baseFont) : null; }
 
@@ -175,6 +191,7 @@ namespace Infragistics.Win
 			this.Cursor = null;
 			this.Image = null;
 			this.ImageBackground = null;
+			this.ImageBackgroundDisabled = null;
 			this.ImageBackgroundStyle = ImageBackgroundStyle.Default;
 			this.ImageHAlign = this.TextHAlign = HAlign.Default;
 			this.ImageVAlign = this.TextVAlign = VAlign.Default;
@@ -482,11 +499,13 @@ namespace Infragistics.Win
 		public bool DesignerChangeNotificationsDisabled { get; set; }
 		public DefaultableBoolean UseFlatMode { get; set; }
 		public bool IsDesignMode { get { return this.DesignMode; } }
+		/// <summary>The loaded style library whose styles the control takes (empty: the application's).</summary>
+		public string StyleLibraryName { get; set; }
 	}
 }
 
 namespace Infragistics.Win.Layout
 {
-	public enum GridBagLayoutAllowMoving { Default, None, AllowAll, AllowOnlyWithinGroup }
-	public enum GridBagLayoutAllowSpanSizing { Default, None, AllowAll, AllowOnlyWithinGroup }
+	public enum GridBagLayoutAllowMoving { Default, None, AllowAll, AllowOnlyWithinGroup, Horizontal, Vertical }
+	public enum GridBagLayoutAllowSpanSizing { Default, None, AllowAll, AllowOnlyWithinGroup, Horizontal, Vertical }
 }

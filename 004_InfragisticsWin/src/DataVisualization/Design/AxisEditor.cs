@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing.Design;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
+using Infragistics.Win.DataVisualization.DataChart;
 
 namespace Infragistics.Win.DataVisualization.Design
 {

@@ -9,7 +9,6 @@ using System.Windows.Forms.Design;
 using Infragistics.Win.UltraImageEditor;
 using Infragistics.Shared;
 using Infragistics.Win.UltraWinTabControl;
-using Infragistics.Win.UltraWinListBar;
 
 namespace Infragistics.Win.DataVisualization.Design
 {

@@ -5,7 +5,7 @@ using Infragistics.Win.UltraWinLiveTileView;
 namespace Infragistics.Win.Design.LiveTileView
 {
     [System.Security.Permissions.PermissionSet(System.Security.Permissions.SecurityAction.InheritanceDemand, Name = "FullTrust"), System.Security.Permissions.PermissionSet(System.Security.Permissions.SecurityAction.LinkDemand, Name = "FullTrust")]
-    public class CultureSpecificLiveTileViewsCollectionEditor : Infragistics.Win.Design.KeyedCollectionEditorBase<CultureSpecificLiveTileViewsCollection, CultureSpecificLiveTileView>
+    public class CultureSpecificLiveTileViewsCollectionEditor : KeyedCollectionEditorBase<CultureSpecificLiveTileViewsCollection, CultureSpecificLiveTileView>
     {
         public CultureSpecificLiveTileViewsCollectionEditor(Type type)
             : base(type)

@@ -5,7 +5,6 @@ using System.Drawing.Design;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using Infragistics.Win;
-using Infragistics.Win.Utilities;
 using Infragistics.Shared;
 
 namespace Infragistics.Win.Design.LiveTileView

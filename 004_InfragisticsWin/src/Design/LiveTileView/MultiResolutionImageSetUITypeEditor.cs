@@ -7,7 +7,6 @@ using System.Windows.Forms.Design;
 using Infragistics.Win;
 using Infragistics.Shared;
 using Infragistics.Win.UltraWinLiveTileView;
-using Infragistics.Win.Utilities;
 using Infragistics.Win.Misc;
 using Infragistics.Win.AppStyling;
 

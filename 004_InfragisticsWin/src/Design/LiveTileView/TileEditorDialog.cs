@@ -1,6 +1,5 @@
 using Infragistics.Shared;
 using Infragistics.Win;
-using Infragistics.Win.UIActionNotification;
 using Infragistics.Win.UltraMessageBox;
 using Infragistics.Win.UltraWinDock;
 using Infragistics.Win.UltraWinEditors;

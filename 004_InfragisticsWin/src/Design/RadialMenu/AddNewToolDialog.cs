@@ -289,10 +289,10 @@ namespace Infragistics.Win.Design.RadialMenu
 		private void HookEvents( bool hook )
 		{
 			if ( hook ) {
-				this.numericGaugeToolEditor.PropertyChanged += AddNewToolDialog_PropertyChanged;
+				((INotifyPropertyChanged)this.numericGaugeToolEditor).PropertyChanged += AddNewToolDialog_PropertyChanged;
 			}
 			else {
-				this.numericGaugeToolEditor.PropertyChanged -= AddNewToolDialog_PropertyChanged;
+				((INotifyPropertyChanged)this.numericGaugeToolEditor).PropertyChanged -= AddNewToolDialog_PropertyChanged;
 			}
 		}
 
@@ -473,7 +473,7 @@ namespace Infragistics.Win.Design.RadialMenu
 
 		private void chkColorCategories_CheckedChanged( object sender, EventArgs e ) { this.VerifyAddButtonEnabled(); }
 
-		private void AddNewToolDialog_PropertyChanged( object sender, PropertyChangedEventArgs e ) { this.VerifyAddButtonEnabled(); }
+		private void AddNewToolDialog_PropertyChanged( object sender, System.ComponentModel.PropertyChangedEventArgs e ) { this.VerifyAddButtonEnabled(); }
 
 		private void btnEditListItems_Click( object sender, EventArgs e )
 		{

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Infragistics.Win.Design.AppStyling;
 using System.ComponentModel.Design;
 using Infragistics.Win.UltraWinGrid;
 using System.ComponentModel;
@@ -87,7 +86,7 @@ namespace Infragistics.Win.Design.RadialMenu
 
         protected virtual void OnPropertyChanged(System.ComponentModel.PropertyChangedEventArgs e)
         {
-            PropertyChangedEventHandler eventHandler = (PropertyChangedEventHandler)Events[NumericToolEditor.EVENT_PropertyChanged];
+            System.ComponentModel.PropertyChangedEventHandler eventHandler = (System.ComponentModel.PropertyChangedEventHandler)Events[NumericToolEditor.EVENT_PropertyChanged];
             if (eventHandler != null)
                 eventHandler(this, e);
         }
@@ -253,7 +252,7 @@ namespace Infragistics.Win.Design.RadialMenu
         /// Implemented explicitly, so handlers can be attached only through an
         /// INotifyPropertyChanged reference.
         /// </summary>
-        event PropertyChangedEventHandler INotifyPropertyChanged.PropertyChanged
+        event System.ComponentModel.PropertyChangedEventHandler INotifyPropertyChanged.PropertyChanged
         {
             add
             {

@@ -20,6 +20,16 @@ namespace Infragistics.Win.Design.WinPivotGrid
         OkButton = 128,
         ResetButton = 256,
         /// <summary>
+        /// The connection fields (URL, user name, password) with the connect button: typing a URL
+        /// or a failed connection makes connecting possible again.
+        /// </summary>
+        UrlUsernamePassword = Connection | ConnectButton,
+        /// <summary>
+        /// Same sections as UrlUsernamePassword, used after a failed connection when the URL is
+        /// kept.
+        /// </summary>
+        UsernamePassword = Connection | ConnectButton,
+        /// <summary>
         /// Every section except OkButton, 383 in all (1+2+4+8+16+32+64+256). It differs from All
         /// only by the 128 bit.
         /// </summary>

@@ -15,7 +15,6 @@ using Infragistics.Shared.Serialization;
 using Infragistics.Win.UltraWinEditors;
 using System.ComponentModel.Design.Serialization;
 
-using Infragistics.Controls.Grids.Design;
 
 namespace Infragistics.Win.UltraWinGrid.Design
 {

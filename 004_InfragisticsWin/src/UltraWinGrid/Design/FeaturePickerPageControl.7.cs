@@ -16,9 +16,6 @@ namespace Infragistics.Win.UltraWinGrid.Design
 {
 	internal partial class FeaturePickerPageControl : System.Windows.Forms.UserControl, IToolTipItem
 	{
-		private Infragistics.Win.UltraLabelEx lblFeatureDescriptionTitle;
-		private UltraLabelEx lblFeatureDescription;
-
 		#region ValueFeaturePanel
 		/// <summary>
 		/// Shows the title of the nearest ancestor that is not a value node, but the description of

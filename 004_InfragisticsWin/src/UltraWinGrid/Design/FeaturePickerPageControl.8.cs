@@ -10,7 +10,6 @@ using Infragistics.Designers;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UIElementDrawFilters;
 using Infragistics.Win.UltraWinTree;
 #endregion //Using directives
 

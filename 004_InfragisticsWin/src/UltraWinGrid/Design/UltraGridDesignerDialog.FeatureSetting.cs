@@ -8,13 +8,10 @@ using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.Misc;
 using Infragistics.Shared;
-using Infragistics.Designers.Shared;
-using Infragistics.Designers.Shared.VsDesigner;
 
 
 namespace Infragistics.Win.UltraWinGrid.Design
 {
-    [ToolboxItem(false)]
     partial class FeaturePickerPageControl : System.Windows.Forms.UserControl, Infragistics.Win.IToolTipItem
     {
         #region member declarations

@@ -17,7 +17,6 @@ namespace Infragistics.Win.UltraWinGrid.Design
     using Infragistics.Win.UltraWinTabControl;
     using Infragistics.Win.Design;
     using Microsoft.Win32;
-    using Infragistics.Win.UltraWinTabbedMdi;
 
 
 	

@@ -10,7 +10,6 @@ namespace Infragistics.Win.UltraWinTree.Design
     using Infragistics.Shared;	
     using Infragistics.Win;
     using Infragistics.Win.Design;
-    using Infragistics.Win.Serialization;
     using Infragistics.Win.Layout;
     using Infragistics.Win.UltraWinToolbars;
     using Infragistics.Win.UltraWinDock;
