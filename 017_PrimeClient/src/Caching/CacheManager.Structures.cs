@@ -148,9 +148,7 @@ namespace Prime.Client.Caching
 		/// </summary>
 		public bool IsEmployeeResponsibleForProject(int employeeId, int? projectId)
 		{
-			List<int> employees;
-			var responsibles = WebServiceCache.ProjectService.GetAllResponsibleEmployees() ?? new Dictionary<int, List<int>>();
-			return projectId.HasValue && responsibles.TryGetValue(projectId.Value, out employees) && employees != null && employees.Contains(employeeId);
+			return projectId.HasValue && IsResponsible(GetResponsibleEmployees(), employeeId, projectId.Value);
 		}
 
 		/// <summary>
@@ -159,7 +157,26 @@ namespace Prime.Client.Caching
 		/// </summary>
 		public bool IsEmployeeResponsibleForCustomer(int employeeId, int? customerId)
 		{
-			return customerId.HasValue && ProjectCache.GetAll().Any(p => p.IsHidden && p.CustomerId == customerId.Value && IsEmployeeResponsibleForProject(employeeId, p.Id));
+			if (!customerId.HasValue)
+			{
+				return false;
+			}
+			var responsibles = GetResponsibleEmployees();
+			return ProjectCache.GetAll().Any(p => p.IsHidden && p.CustomerId == customerId.Value && IsResponsible(responsibles, employeeId, p.Id));
+		}
+
+		/// <summary>
+		/// Each project's responsible employees, as the server holds them.
+		/// </summary>
+		private static Dictionary<int, List<int>> GetResponsibleEmployees()
+		{
+			return WebServiceCache.ProjectService.GetAllResponsibleEmployees() ?? new Dictionary<int, List<int>>();
+		}
+
+		private static bool IsResponsible(Dictionary<int, List<int>> responsibles, int employeeId, int projectId)
+		{
+			List<int> employees;
+			return responsibles.TryGetValue(projectId, out employees) && employees != null && employees.Contains(employeeId);
 		}
 
 		/// <summary>
@@ -171,11 +188,10 @@ namespace Prime.Client.Caching
 		{
 			responsibleProjects = new List<int>();
 			responsibleCustomers = new List<int>();
-			var responsibles = WebServiceCache.ProjectService.GetAllResponsibleEmployees() ?? new Dictionary<int, List<int>>();
+			var responsibles = GetResponsibleEmployees();
 			foreach (var project in projects)
 			{
-				List<int> employees;
-				if (!responsibles.TryGetValue(project.Id, out employees) || employees == null || !employees.Contains(UserInfo.Id))
+				if (!IsResponsible(responsibles, UserInfo.Id, project.Id))
 				{
 					continue;
 				}
