@@ -12,7 +12,7 @@ using Prime.Messaging.Binary;
 
 namespace PrimeServer
 {
-    public class Logic
+    public partial class Logic
     {
         readonly DataStore store;
         readonly GenericOperations generic;
