@@ -164,6 +164,13 @@ namespace PrimeServer
             lock (Sync) return Table(type).RemoveAll(i => Equals(p.GetValue(i), key)) > 0;
         }
 
+        /// <summary>Sets all rows of a type whose rows neither key nor references tell apart (the planned time of a
+        /// day, the directory field mappings).</summary>
+        public void Replace<T>(IEnumerable<T> rows)
+        {
+            lock (Sync) tables[typeof(T)] = rows.Cast<object>().ToList();
+        }
+
         /// <summary>A list of the contract's list type (BinarySerializableList&lt;T&gt;, List&lt;T&gt;, ...) holding <paramref name="items"/>.</summary>
         public static object MakeList(Type listType, IEnumerable items)
         {
