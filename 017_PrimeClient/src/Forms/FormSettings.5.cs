@@ -308,10 +308,8 @@ namespace Prime.Client.Forms
                 this.checkBoxShowTimeWarning.Checked = this.controller.PrimeSettings.ShowTimeWarning;
 
                 this.checkBoxIsAccountableDefaultCustomer.Checked = this.controller.PrimeSettings.IsAccountableDefaultCustomer;
-                // The intern box is filled from the product setting and the product box from the
-                // intern setting.
-                this.checkBoxIsAccountableDefaultIntern.Checked = this.controller.PrimeSettings.IsAccountableDefaultProduct;
-                this.checkBoxIsAccountableDefaultProduct.Checked = this.controller.PrimeSettings.IsAccountableDefaultIntern;
+                this.checkBoxIsAccountableDefaultIntern.Checked = this.controller.PrimeSettings.IsAccountableDefaultIntern;
+                this.checkBoxIsAccountableDefaultProduct.Checked = this.controller.PrimeSettings.IsAccountableDefaultProduct;
 
                 this.checkBoxUseActiveDirectorySync.Checked = this.controller.PrimeSettings.UseActiveDirectorySync;
 
