@@ -445,11 +445,7 @@ namespace Prime.Client.Forms
                         case "checkBoxWebCanHideFullPercentWarning":
                             controller.PrimeWebSettings.CanHideFullPercentWarning = checkBoxWebCanHideFullPercentWarning.Checked;
                             break;
-                        case "checkBoxWebCanHideOverBookWarning":
-                            // The case label reads "checkBoxWebCanHideOverBookWarning", but the
-                            // value is read from the field checkBoxWebCanHideOverBookedWarning.
-                            // This case only runs when a control's Name equals the label string
-                            // exactly.
+                        case "checkBoxWebCanHideOverBookedWarning":
                             controller.PrimeWebSettings.CanHideOverBookedWarning = checkBoxWebCanHideOverBookedWarning.Checked;
                             break;
                         case "checkBoxWebCanHideHadRunningTimerWarning":
