@@ -423,6 +423,9 @@ namespace Prime.Client.Forms
             textBoxSharePointLogin.TextChanged += ApplyControlValues;
             textBoxSharePointPassword.TextChanged += ApplyControlValues;
 
+            companyDivisionsGrid.RecordsDeleting += CompanyDivisionsGridRecordsDeleting;
+            companyDivisionsGrid.EditModeEnding += GridEditModeEnding;
+            companyDivisionsGrid.CellChanged += CompanyDivisionsGridCellChanged;
 
             // The grids wire their own events only after all form-level handlers are attached.
             availableAccountingStatesGrid.RegisterEvents(true);
