@@ -298,8 +298,8 @@ namespace Prime.Client.Forms
 					}
 					DialogEnabled(true);
 					// The same digit-length check as for customers, using
-					// CustomerNumberDetailsData.PadCharIndex.
-					if (controller.CustomerNumberDetailsData.PadCharIndex < updateResult.NewIndex.ToString().Length && !updateResult.Success)
+					// EmployeeNumberDetailsData.PadCharIndex.
+					if (controller.EmployeeNumberDetailsData.PadCharIndex < updateResult.NewIndex.ToString().Length && !updateResult.Success)
 					{
 						MessageBox.Show(this,
 							"Update wurde nicht ausgeführt!" + Environment.NewLine + "Der Index würde bei " + (updateResult.NewIndex - 1).ToString() +
@@ -366,7 +366,7 @@ namespace Prime.Client.Forms
 
 					// The same digit-length check as for customers. Here the dialog is re-enabled
 					// and number details reloaded after the message, on every non-cancel path.
-					if (controller.CustomerNumberDetailsData.PadCharIndex < updateResult.NewIndex.ToString().Length && !updateResult.Success)
+					if (controller.ProjectNumberDetailsData.PadCharIndex < updateResult.NewIndex.ToString().Length && !updateResult.Success)
 					{
 						MessageBox.Show(this,
 							"Update wurde nicht ausgeführt!" + Environment.NewLine + "Der Index würde bei " + (updateResult.NewIndex - 1).ToString() +
