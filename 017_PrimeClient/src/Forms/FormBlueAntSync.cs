@@ -407,6 +407,7 @@ namespace Prime.Client.Forms
         // Lets the status message paint before the blocking reload.
         Application.DoEvents();
         controller.RefreshInvalidPositions();
+        ApplyData();
         return true;
       }
       catch (Exception ex)

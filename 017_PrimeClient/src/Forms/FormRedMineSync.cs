@@ -361,6 +361,7 @@ namespace Prime.Client.Forms
                 System.Windows.Forms.Application.DoEvents();
 
                 this.controller.RefreshInvalidPositions();
+                this.ApplyData();
 
                 return true;
             }
