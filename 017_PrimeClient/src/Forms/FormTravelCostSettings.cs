@@ -102,7 +102,7 @@ namespace Prime.Client.Forms
 
                 this.UpdateDialogButtons();
 
-                return base.OnSave();
+                return result;
             }
             catch (Exception exc)
             {
