@@ -321,6 +321,18 @@ namespace Prime.Client.Forms
                         case "checkBoxWebForceDescription":
                             controller.PrimeWebSettings.ForceDescription = checkBoxWebForceDescription.Checked;
                             break;
+                        case "checkBoxWebCanHideFullPercentWarning":
+                            controller.PrimeWebSettings.CanHideFullPercentWarning = checkBoxWebCanHideFullPercentWarning.Checked;
+                            break;
+                        case "checkBoxWebCanHideOverBookedWarning":
+                            controller.PrimeWebSettings.CanHideOverBookedWarning = checkBoxWebCanHideOverBookedWarning.Checked;
+                            break;
+                        case "checkBoxWebCanHideHadRunningTimerWarning":
+                            controller.PrimeWebSettings.CanHideHadRunningTimerWarning = checkBoxWebCanHideHadRunningTimerWarning.Checked;
+                            break;
+                        case "checkBoxWebCanHideSplitOldRunningTimerQuestion":
+                            controller.PrimeWebSettings.CanHideSplitOldRunningTimerQuestion = checkBoxWebCanHideSplitOldRunningTimerQuestion.Checked;
+                            break;
                         case "checkBoxUseComeLeaveAutoSettings":
                             controller.PrimeWebSettings.UseComeLeaveAutoSettings = checkBoxUseComeLeaveAutoSettings.Checked;
                             break;
