@@ -1357,8 +1357,8 @@ namespace Prime.Controller
             // built from accData unchanged.
             controller.AccountingSettings = new AccountingSettings((AccountingSettingsData)accData.Clone());
             var archiveLimit = initializedArchiveService.ArchiveSettingsGet();
-            // ArchiveLimit is DateTime.MinValue when the archive settings have no schedule date.
-            controller.ArchiveLimit = archiveLimit.ScheduleDate.HasValue ? archiveLimit.Current.Value : DateTime.MinValue;
+            // ArchiveLimit is DateTime.MinValue when the archive settings have no current limit.
+            controller.ArchiveLimit = archiveLimit.Current.HasValue ? archiveLimit.Current.Value : DateTime.MinValue;
             WebSettingsData webSettingsData = controller.SettingsService.GetWebSettingsDefault();
             controller.primeWebSettings = new WebSettings(webSettingsData);
             // Same separation for the web settings: the snapshot gets a clone and the editable
