@@ -670,7 +670,7 @@ namespace Prime.Controller
                         // are keyed by project id. The snapshot is then refreshed so the next save
                         // does not resend the same counter.
                         this.projectId = insertResult.NewData.Id;
-                        this.genericsController.Save(this.projectId);
+                        result = this.genericsController.Save(this.projectId) ? InsertResultType.Success : InsertResultType.Error;
                         this.originalProjectNumberDetailsData = (ProjectNumberDetailsData)this.ProjectNumberDetailsData.Clone();
                         // The cache is updated before LoadProject, which reads the project back
                         // from that cache.
