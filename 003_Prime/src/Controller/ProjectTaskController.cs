@@ -407,6 +407,13 @@ namespace Prime.Controller
             // marked and a later Save can send them again.
             Tuple<int, ProjectInsertResult> response = this.ProjectTaskService.Update(request);
 
+            // 1 means the service refused the request and stored nothing, the budget changes in
+            // it included, so nothing is reset and a later Save sends the changes again.
+            if (response.Item1 == 1)
+            {
+                return response;
+            }
+
             if (this.BudgetController != null)
             {
                 // The budget controller is told about the save only after the service update has
