@@ -227,7 +227,8 @@ namespace PrimeServer
         }
 
         /// <summary>A value of <paramref name="type"/> reporting the outcome: the stored objects in the members of their
-        /// type, Success/true for the result members, the created ids in a BatchUpdateResult.</summary>
+        /// type, Success/true for the result members (also an UpdateInformation the response's constructor preset to
+        /// Error: BranchUpdateResponse, DepartmentUpdateResult), the created ids in a BatchUpdateResult.</summary>
         public object Respond(Type type, object main, List<object> saved, bool success, List<int> created)
         {
             if (type == typeof(void)) return null;
@@ -261,7 +262,7 @@ namespace PrimeServer
                 var memberType = MemberType(member);
                 if (memberType == typeof(InsertResultType) || (memberType == typeof(bool) && (member.Name.Contains("Success") || member.Name == "Result"))
                     || (main != null && memberType.IsInstanceOfType(main)) || saved.Any(memberType.IsInstanceOfType)
-                    || ((memberType == typeof(UpdateInformation) || memberType == typeof(ChangeInformation)) && Get(member, response) == null))
+                    || memberType == typeof(UpdateInformation) || (memberType == typeof(ChangeInformation) && Get(member, response) == null))
                     Set(member, response, Respond(memberType, main, saved, success, created));
             }
             return response;
