@@ -129,27 +129,18 @@ namespace PrimeServer
             return store.All<BudgetPaymentData>().Where(b => b.ProjectId == id).ToList();
         }
 
-        // --- time records (ZeitEintragData), listed and edited as TimeRecordReferenceData. An edit comes in two calls:
-        // ...Init names the change and gets its Guid, the second call with that Guid applies it.
+        // --- time records (ZeitEintragData), listed and edited as TimeRecordReferenceData. An edit comes in batches:
+        // ...Init names the change, applies it to the first batch and returns its Guid, the later calls with that Guid
+        // apply it to the next batches.
 
         BinarySerializableList<TimeRecordReferenceData> TimeRecords(DateTime from, DateTime to, Func<ZeitEintragData, bool> where,
             BinarySerializableListBase<int> employees, BinarySerializableListBase<Guid> activityTypes)
         {
-            var references = typeof(TimeRecordReferenceData).GetProperties().Where(p => p.CanWrite).ToList();
             return store.All<ZeitEintragData>()
                 .Where(z => z.Datum.Date >= from.Date && z.Datum.Date <= to.Date && where(z)
                     && (employees == null || employees.Count == 0 || employees.Contains(z.MitarbeiterId))
                     && (activityTypes == null || activityTypes.Count == 0 || (z.ActivityTypeGuid != null && activityTypes.Contains(z.ActivityTypeGuid.Value))))
-                .Select(z =>
-                {
-                    var reference = new TimeRecordReferenceData();
-                    foreach (var p in references)
-                    {
-                        var source = typeof(ZeitEintragData).GetProperty(p.Name);
-                        if (source != null && source.PropertyType == p.PropertyType) p.SetValue(reference, source.GetValue(z));
-                    }
-                    return reference;
-                }).ToList();
+                .Select(Reference).ToList();
         }
 
         public BinarySerializableList<TimeRecordReferenceData> TimeRecordEditService_GetTimeRecordsbyEmployees(DateTime dateStart, DateTime dateEnd,
@@ -177,35 +168,42 @@ namespace PrimeServer
                 && (projectTasks == null || projectTasks.Count == 0 || projectTasks.Contains(z.VorgangId)), employees, activityTypes);
         }
 
+        // The assignment an Init call opens is kept for the undo (Logic.TimeRecords.cs).
+
         public Guid TimeRecordEditService_DeleteTimeRecordsInit(int userId, string name, string description, BinarySerializableListBase<int> timeRecordIds)
         {
-            return Guid.NewGuid();
+            var guid = Assignment(userId, name, description);
+            TimeRecordEditService_DeleteTimeRecords(guid, timeRecordIds);
+            return guid;
         }
 
         public void TimeRecordEditService_DeleteTimeRecords(Guid zuordnungGuid, BinarySerializableListBase<int> timeRecordIds)
         {
-            foreach (var id in timeRecordIds ?? new BinarySerializableListBase<int>()) store.Delete(typeof(ZeitEintragData), id);
+            foreach (var id in (List<int>)timeRecordIds) DeleteKept(zuordnungGuid, id);
         }
 
         public Guid TimeRecordEditService_MoveTimeRecordsInit(int userId, string name, string description, List<TimeRecordReferenceData> timerecords, int? newCustomerId, int? newProjectId, int? newTaskId)
         {
-            return Guid.NewGuid();
+            var guid = Assignment(userId, name, description);
+            TimeRecordEditService_MoveTimeRecords(guid, timerecords, newCustomerId, newProjectId, newTaskId);
+            return guid;
         }
 
         public void TimeRecordEditService_MoveTimeRecords(Guid assignmentGuid, List<TimeRecordReferenceData> timerecords, int? newCustomerId, int? newProjectId, int? newTaskId)
         {
             foreach (var record in timerecords ?? new List<TimeRecordReferenceData>())
             {
-                var stored = store.Find<ZeitEintragData>(record.Id) ?? throw new ArgumentException("No time record " + record.Id);
-                if (newCustomerId != null) stored.KundeId = newCustomerId.Value;
-                if (newProjectId != null) stored.ProjektId = newProjectId.Value;
-                if (newTaskId != null) stored.VorgangId = newTaskId.Value;
+                var stored = Keep(assignmentGuid, record.Id);
+                ChangeEdited(stored, record);
+                MoveTo(stored, newCustomerId, newProjectId, newTaskId);
             }
         }
 
         public Guid TimeRecordEditService_TimeRecordEditChangeInit(int userId, string name, string description, List<TimeRecordReferenceData> timeRecords, int? newCustomerId, int? newProjectId, int? newProjectTaskId)
         {
-            return Guid.NewGuid();
+            var guid = Assignment(userId, name, description);
+            TimeRecordEditService_TimeRecordEditChange(guid, timeRecords, newCustomerId, newProjectId, newProjectTaskId);
+            return guid;
         }
 
         public void TimeRecordEditService_TimeRecordEditChange(Guid zuordnungGuid, List<TimeRecordReferenceData> timeRecords, int? newCustomerId, int? newProjectId, int? newProjectTaskId)
