@@ -14,10 +14,10 @@ namespace PrimeServer
 {
     public partial class Logic
     {
-        // --- archive: records up to ArchiveSettingsData.Current (inclusive) are kept as ZeitEintragArchivData. The
-        // client moves the limit one day per call: archiving a day moves the records up to it into the archive,
-        // restoring a day moves the records after it back. A moved record keeps its id unless another has taken it
-        // meanwhile. Planned and ScheduleDate are the saved schedule.
+        // --- archive: records before ArchiveSettingsData.Current (DayController: "days before this date are archived")
+        // are kept as ZeitEintragArchivData. The client moves the limit one day per call: archiving or restoring a day
+        // makes it the limit and moves the records before it into the archive, those from it on back. A moved record
+        // keeps its id unless another has taken it meanwhile. Planned and ScheduleDate are the saved schedule.
 
         ArchiveSettingsData Archive
         {
@@ -47,8 +47,8 @@ namespace PrimeServer
         {
             var current = Archive.Current;
             return current == null || newArchiveDate.Date > current.Value.Date
-                ? store.All<ZeitEintragData>().Count(z => z.Datum.Date <= newArchiveDate.Date)
-                : store.All<ZeitEintragArchivData>().Count(z => z.Datum.Date > newArchiveDate.Date);
+                ? store.All<ZeitEintragData>().Count(z => z.Datum.Date < newArchiveDate.Date)
+                : store.All<ZeitEintragArchivData>().Count(z => z.Datum.Date >= newArchiveDate.Date);
         }
 
         public DateTime ArchiveSettingsService_ArchiveGetMinTimeRecordDate()
@@ -61,7 +61,7 @@ namespace PrimeServer
         public bool ArchiveSettingsService_ArchiveArchiveTimeRecords(DateTime newArchiveDate)
         {
             if (newArchiveDate.Date >= DateTime.Today) return false;
-            foreach (var record in store.All<ZeitEintragData>().Where(z => z.Datum.Date <= newArchiveDate.Date))
+            foreach (var record in store.All<ZeitEintragData>().Where(z => z.Datum.Date < newArchiveDate.Date))
             {
                 var archived = new ZeitEintragArchivData();
                 CopyValues(record, archived);
@@ -75,7 +75,7 @@ namespace PrimeServer
 
         public bool ArchiveSettingsService_ArchiveRestoreTimeRecords(DateTime newArchiveDate)
         {
-            foreach (var archived in store.All<ZeitEintragArchivData>().Where(z => z.Datum.Date > newArchiveDate.Date))
+            foreach (var archived in store.All<ZeitEintragArchivData>().Where(z => z.Datum.Date >= newArchiveDate.Date))
             {
                 var record = new ZeitEintragData();
                 CopyValues(archived, record);

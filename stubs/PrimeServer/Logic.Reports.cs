@@ -34,6 +34,11 @@ namespace PrimeServer
             return new TimeRecordDayDescription { EmployeeId = minutes.Key.Item1, Date = minutes.Key.Item2, WorkedTime = minutes.Sum(m => (decimal)m), RecordCount = minutes.Count() };
         }
 
+        static List<FinishedDescription> Days(IEnumerable<Tuple<int, DateTime>> days, Func<int, DateTime, bool> wanted)
+        {
+            return days.Where(d => wanted(d.Item1, d.Item2)).Select(d => new FinishedDescription { EmployeeId = d.Item1, Date = d.Item2.Date }).ToList();
+        }
+
         // --- day summaries (DayController)
 
         /// <summary>Per employee and day of the period what each load flag asks for.</summary>
@@ -59,12 +64,9 @@ namespace PrimeServer
             if (loadWorkFree)
                 result.WorkFreeDays = store.All<WorkFreeDayData>().Where(w => wanted(w.MitarbeiterId, w.Datum)).GroupBy(w => w.MitarbeiterId)
                     .Select(g => new EmployeeDays { EmployeeId = g.Key, Days = g.Select(w => w.Datum.Date).ToList() }).ToList();
-            if (loadFinished)
-                result.Finished = store.All<FinishedBookingDaysData>().Where(f => wanted(f.EmployeeId, f.Day)).Select(f => new FinishedDescription { EmployeeId = f.EmployeeId, Date = f.Day.Date }).ToList();
-            if (loadValid)
-                result.ValidDays = store.All<ValidBookingDaysData>().Where(v => wanted(v.EmployeeId, v.Day)).Select(v => new FinishedDescription { EmployeeId = v.EmployeeId, Date = v.Day.Date }).ToList();
-            if (loadNoWarning)
-                result.NoWarningDays = store.All<NoWarningBookingDaysData>().Where(n => wanted(n.EmployeeId, n.Day)).Select(n => new FinishedDescription { EmployeeId = n.EmployeeId, Date = n.Day.Date }).ToList();
+            if (loadFinished) result.Finished = Days(store.All<FinishedBookingDaysData>().Select(f => Tuple.Create(f.EmployeeId, f.Day)), wanted);
+            if (loadValid) result.ValidDays = Days(store.All<ValidBookingDaysData>().Select(v => Tuple.Create(v.EmployeeId, v.Day)), wanted);
+            if (loadNoWarning) result.NoWarningDays = Days(store.All<NoWarningBookingDaysData>().Select(n => Tuple.Create(n.EmployeeId, n.Day)), wanted);
             if (loadWorkTime)
                 result.WorkTime = store.All<WorkTimesData>().Where(w => wanted(w.EmployeeId, w.WorkDate))
                     .Select(w => new ComeLeaveDescription { EmployeeId = w.EmployeeId, Date = w.WorkDate.Date, Come = w.ArrivedAtWork, Leave = w.LeftWork, Break = w.BreakDuringWork }).ToList();
@@ -79,7 +81,8 @@ namespace PrimeServer
             return new GlobalTimeRecordSummaryDescription
             {
                 TempTimeRecords = temp.Where(t => t.OriginalId == null).GroupBy(t => Tuple.Create(t.MitarbeiterId, t.Datum.Date), t => t.ZeitDauer).Select(Day).ToList(),
-                TimeRecordsOverriden = temp.Where(t => t.OriginalId != null).Select(t => new { Temp = t, Original = store.Find<ZeitEintragData>(t.OriginalId.Value) }).Where(o => o.Original != null)
+                TimeRecordsOverriden = temp.Where(t => t.OriginalId != null).Select(t => new { Temp = t, Original = store.Find<ZeitEintragData>(t.OriginalId.Value) })
+                    .Where(o => o.Original != null)
                     .Select(o => new TimeRecordDifferenceDescription
                     {
                         EmployeeId = o.Temp.MitarbeiterId, OriginalDate = o.Original.Datum.Date, TempDate = o.Temp.Datum.Date, Duration = o.Original.ZeitDauer, TempDuration = o.Temp.ZeitDauer,
@@ -98,7 +101,8 @@ namespace PrimeServer
         }
 
         /// <summary>Per calendar week, employee and project.</summary>
-        public List<GarritixReportMessageData> TimeRecordListService_GetGarritixReport4Data(DateTime dateFrom, DateTime dateTo, BinarySerializableListBase<int> employees, BinarySerializableListBase<int> projects,
+        public List<GarritixReportMessageData> TimeRecordListService_GetGarritixReport4Data(DateTime dateFrom, DateTime dateTo, BinarySerializableListBase<int> employees,
+            BinarySerializableListBase<int> projects,
             BinarySerializableListBase<int> accountStates, BinarySerializableListBase<int> accountProcesses, bool billed, bool unBilled, bool onlyFinished)
         {
             return GarritixRecords(dateFrom, dateTo, employees, projects, accountStates, accountProcesses, billed, unBilled, onlyFinished)
@@ -108,7 +112,8 @@ namespace PrimeServer
         }
 
         /// <summary>Per project.</summary>
-        public List<GarritixReport2MessageData> TimeRecordListService_GetGarritixReportData(DateTime dateFrom, DateTime dateTo, BinarySerializableListBase<int> employees, BinarySerializableListBase<int> projects,
+        public List<GarritixReport2MessageData> TimeRecordListService_GetGarritixReportData(DateTime dateFrom, DateTime dateTo, BinarySerializableListBase<int> employees,
+            BinarySerializableListBase<int> projects,
             BinarySerializableListBase<int> accountStates, BinarySerializableListBase<int> accountProcesses, bool billed, bool unBilled, bool onlyFinished)
         {
             return GarritixRecords(dateFrom, dateTo, employees, projects, accountStates, accountProcesses, billed, unBilled, onlyFinished)
@@ -253,8 +258,9 @@ namespace PrimeServer
             bool replaceOriginalRecords, BinarySerializableListBase<int> accountStates, BinarySerializableListBase<int> processStates, bool limitByAccounting)
         {
             Func<object, ZeitEintragData> regular = r => { var z = new ZeitEintragData(); CopyValues(r, z); return z; };
-            Func<ZeitEintragData, bool> wanted = z => InReport(z, projects, employees, limitByTime, activeTypes, inActiveTypes, limitByStates, states, onlyWithPlanned, dateFrom, dateTo, withDirect,
-                accountStates, processStates, limitByAccounting);
+            Func<ZeitEintragData, bool> wanted = z => InReport(z, projects, employees, limitByTime, activeTypes, inActiveTypes, limitByStates, states, onlyWithPlanned, dateFrom, dateTo,
+                withDirect, accountStates, processStates, limitByAccounting);
+            Func<int, DateTime, bool> finished = (id, day) => In(employees, id) && (!limitByTime || (day.Date >= dateFrom.Date && day.Date <= dateTo.Date));
             var temp = withTemp ? store.All<TempZeiteintragData>() : new List<TempZeiteintragData>();
             var replaced = replaceOriginalRecords ? temp.Where(t => t.OriginalId != null).Select(t => t.OriginalId.Value).ToList() : new List<int>();
             List<int> types = assignmentTypes;
@@ -263,8 +269,8 @@ namespace PrimeServer
                 Regular = withRegular ? store.All<ZeitEintragData>().Where(z => !replaced.Contains(z.Id) && wanted(z)).ToList() : new List<ZeitEintragData>(),
                 Archive = withArchive ? store.All<ZeitEintragArchivData>().Select(regular).Where(wanted).ToList() : new List<ZeitEintragData>(),
                 Temp = temp.Select(regular).Where(wanted).ToList(),
-                Finished = store.All<FinishedBookingDaysData>().Where(f => In(employees, f.EmployeeId) && (!limitByTime || (f.Day.Date >= dateFrom.Date && f.Day.Date <= dateTo.Date))).ToList(),
-                FinishedArchive = store.All<FinishedBookingDaysArchiveData>().Where(f => In(employees, f.EmployeeId) && (!limitByTime || (f.Day.Date >= dateFrom.Date && f.Day.Date <= dateTo.Date))).ToList()
+                Finished = store.All<FinishedBookingDaysData>().Where(f => finished(f.EmployeeId, f.Day)).ToList(),
+                FinishedArchive = store.All<FinishedBookingDaysArchiveData>().Where(f => finished(f.EmployeeId, f.Day)).ToList()
             };
             if (withAssignment)
                 result.Assignments = store.All<ProjectRefEmployeeData>().Where(a => !a.Deleted && In(projects, a.ProjektId) && In(employees, a.MitarbeiterId)

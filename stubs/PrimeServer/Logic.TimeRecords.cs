@@ -45,6 +45,11 @@ namespace PrimeServer
             return list == null || list.Count == 0 || list.Contains(value);
         }
 
+        static bool HasType(BinarySerializableListBase<Guid> activityTypes, Guid? activityType)
+        {
+            return activityTypes == null || activityTypes.Count == 0 || (activityType != null && activityTypes.Contains(activityType.Value));
+        }
+
         IEnumerable<ZeitEintragData> Records(DateTime from, DateTime to, BinarySerializableListBase<int> employees)
         {
             return store.All<ZeitEintragData>().Where(z => z.Datum.Date >= from.Date && z.Datum.Date <= to.Date && In(employees, z.MitarbeiterId));
@@ -150,7 +155,8 @@ namespace PrimeServer
             foreach (var record in timerecords ?? new List<TimeRecordReferenceData>()) ChangeEdited(Keep(assignmentGuid, record.Id), record);
         }
 
-        public Guid TimeRecordEditService_ChangeTimeRecordsActivityTypeInit(int userId, string name, string description, List<TimeRecordReferenceData> timeRecords, bool applyChanges, Guid newActivityTypeGuid)
+        public Guid TimeRecordEditService_ChangeTimeRecordsActivityTypeInit(int userId, string name, string description, List<TimeRecordReferenceData> timeRecords, bool applyChanges,
+            Guid newActivityTypeGuid)
         {
             var guid = Assignment(userId, name, description);
             TimeRecordEditService_ChangeTimeRecordsActivityType(guid, timeRecords, applyChanges, newActivityTypeGuid);
@@ -186,7 +192,7 @@ namespace PrimeServer
             {
                 var record = store.Find<ZeitEintragData>(k.EintragId);
                 if (record == null ? deleted.All(r => r.Id != k.EintragId) : record.ZuordnungsId != guid) return TimeRecordsUpdateResult.HasAllReadyChanges;
-                if (limit != null && k.Datum.Date <= limit.Value.Date) return TimeRecordsUpdateResult.BeyondArchiveLimit;
+                if (limit != null && k.Datum.Date < limit.Value.Date) return TimeRecordsUpdateResult.BeyondArchiveLimit;
                 if (store.Find<EmployeeData>(k.MitarbeiterId) == null || store.Find<CustomerData>(k.KundeId) == null || store.Find<ProjectData>(k.ProjektId) == null
                     || (k.VorgangId != 0 && store.Find<ProjectTaskData>(k.VorgangId) == null)
                     || (k.AbteilungId != 0 && store.Find<DepartmentData>(k.AbteilungId) == null) || (k.FilialeId != 0 && store.Find<BranchData>(k.FilialeId) == null))
@@ -271,9 +277,11 @@ namespace PrimeServer
 
         // --- what FormEditTimeRecords offers for its filters
 
-        public BinarySerializableListBase<Guid> TimeRecordEditService_GetActivityTypesInTimeSpan(DateTime minDate, DateTime maxDate, int? customerId, int? projectId, BinarySerializableListBase<int> employees)
+        public BinarySerializableListBase<Guid> TimeRecordEditService_GetActivityTypesInTimeSpan(DateTime minDate, DateTime maxDate, int? customerId, int? projectId,
+            BinarySerializableListBase<int> employees)
         {
-            return Records(minDate, maxDate, employees).Where(z => (customerId == null || z.KundeId == customerId) && (projectId == null || z.ProjektId == projectId) && z.ActivityTypeGuid != null)
+            return Records(minDate, maxDate, employees).Where(z => (customerId == null || z.KundeId == customerId) && (projectId == null || z.ProjektId == projectId)
+                && z.ActivityTypeGuid != null)
                 .Select(z => z.ActivityTypeGuid.Value).Distinct().ToList();
         }
 
@@ -297,21 +305,22 @@ namespace PrimeServer
         public List<DateTime?> TimeRecordEditService_GetTimeSpan(int? customerId, int? projectId, BinarySerializableListBase<int> employeeIds, BinarySerializableListBase<Guid> activityTypes)
         {
             var dates = Records(DateTime.MinValue, DateTime.MaxValue, employeeIds).Where(z => (customerId == null || z.KundeId == customerId) && (projectId == null || z.ProjektId == projectId)
-                && (activityTypes == null || activityTypes.Count == 0 || (z.ActivityTypeGuid != null && activityTypes.Contains(z.ActivityTypeGuid.Value)))).Select(z => (DateTime?)z.Datum.Date).ToList();
+                && HasType(activityTypes, z.ActivityTypeGuid)).Select(z => (DateTime?)z.Datum.Date).ToList();
             return new List<DateTime?> { dates.Min(), dates.Max() };
         }
 
-        public BinarySerializableList<TimeRecordReferenceData> TimeRecordEditService_GetTempTimeRecordsbyEmployees(DateTime dateStart, DateTime dateEnd, BinarySerializableListBase<int> employees, BinarySerializableListBase<Guid> activityTypes)
+        public BinarySerializableList<TimeRecordReferenceData> TimeRecordEditService_GetTempTimeRecordsbyEmployees(DateTime dateStart, DateTime dateEnd, BinarySerializableListBase<int> employees,
+            BinarySerializableListBase<Guid> activityTypes)
         {
             return store.All<TempZeiteintragData>().Where(z => z.Datum.Date >= dateStart.Date && z.Datum.Date <= dateEnd.Date && In(employees, z.MitarbeiterId)
-                && (activityTypes == null || activityTypes.Count == 0 || (z.ActivityTypeGuid != null && activityTypes.Contains(z.ActivityTypeGuid.Value)))).Select(Reference).ToList();
+                && HasType(activityTypes, z.ActivityTypeGuid)).Select(Reference).ToList();
         }
 
         // --- accounting (TimeEntryAccountingControl): the records as loaded come back with the edited ones; a record that
         // was changed since it was loaded is a conflict and is not written.
 
-        public BinarySerializableList<TimeRecordReferenceData> TimeEntryAccountingService_GetFiltered(BinarySerializableListBase<int> projectFilter, BinarySerializableListBase<int> employeeFilter,
-            DateTime dateFrom, DateTime dateTo, bool onlyFinished)
+        public BinarySerializableList<TimeRecordReferenceData> TimeEntryAccountingService_GetFiltered(BinarySerializableListBase<int> projectFilter,
+            BinarySerializableListBase<int> employeeFilter, DateTime dateFrom, DateTime dateTo, bool onlyFinished)
         {
             var finished = store.All<FinishedBookingDaysData>();
             return Records(dateFrom, dateTo, employeeFilter).Where(z => In(projectFilter, z.ProjektId)
@@ -333,13 +342,15 @@ namespace PrimeServer
             }).Select(edited => edited.Id).ToList();
         }
 
-        public BinarySerializableListBase<int> TimeEntryAccountingService_CheckForChanges(BinarySerializableList<TimeRecordReferenceData> originalData, BinarySerializableList<TimeRecordReferenceData> data, bool checkState)
+        public BinarySerializableListBase<int> TimeEntryAccountingService_CheckForChanges(BinarySerializableList<TimeRecordReferenceData> originalData,
+            BinarySerializableList<TimeRecordReferenceData> data, bool checkState)
         {
             return Conflicts(originalData, data, checkState);
         }
 
         /// <summary>Writes state, process, accounting time and billable flag of the edited records without conflict.</summary>
-        public BinarySerializableListBase<int> TimeEntryAccountingService_Update(BinarySerializableList<TimeRecordReferenceData> originalData, BinarySerializableList<TimeRecordReferenceData> data)
+        public BinarySerializableListBase<int> TimeEntryAccountingService_Update(BinarySerializableList<TimeRecordReferenceData> originalData,
+            BinarySerializableList<TimeRecordReferenceData> data)
         {
             var conflicts = Conflicts(originalData, data, true);
             foreach (var edited in ((List<TimeRecordReferenceData>)data).Where(e => !conflicts.Contains(e.Id)))
