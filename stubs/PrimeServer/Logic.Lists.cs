@@ -19,23 +19,24 @@ namespace PrimeServer
         // --- lists
 
         /// <summary>
-        /// The time record edits (TimeRecordAssignmentListData, one per edit: Guid, Date, FromUser, ShortDescription =
-        /// name, LongDescription) since the date. An edit whose records were edited again later (a
-        /// ZeiteintragsZuordnungenData row with LetzteZuordnungsId = its Guid) has assignments: ActualAssignmentId is
-        /// that later edit.
+        /// The time record edits not undone since the date (ZuordnungenData, stored by Logic.TimeRecords), one
+        /// TimeRecordAssignmentListData each. An edit whose records were edited again later (a kept
+        /// ZeiteintragsZuordnungenData row of a later edit with LetzteZuordnungsId = its Guid) has assignments:
+        /// ActualAssignmentId is that later edit.
         /// </summary>
         public List<TimeRecordAssignmentListData> ListService_GetAlTimeRecordAssignmentFromDate(DateTime dateFrom)
         {
-            var snapshots = store.All<ZeiteintragsZuordnungenData>();
-            var edits = store.All<TimeRecordAssignmentListData>().Where(a => a.Date >= dateFrom).ToList();
-            foreach (var edit in edits)
+            var assignments = store.All<ZuordnungenData>().Where(a => !a.Deleted).ToList();
+            var snapshots = store.All<ZeiteintragsZuordnungenData>().Where(z => assignments.Any(a => a.ZuordnungsId == z.AktuelleZuordnungsId)).ToList();
+            return assignments.Where(a => a.Datum >= dateFrom).Select(a =>
             {
-                var later = snapshots.FirstOrDefault(z => z.LetzteZuordnungsId == edit.Guid);
-                if (later == null) continue;
-                edit.HasAssignments = true;
-                edit.ActualAssignmentId = later.AktuelleZuordnungsId;
-            }
-            return edits;
+                var later = snapshots.FirstOrDefault(z => z.LetzteZuordnungsId == a.ZuordnungsId);
+                return new TimeRecordAssignmentListData
+                {
+                    Guid = a.ZuordnungsId, Date = a.Datum, FromUser = a.CreatedBy ?? 0, ShortDescription = a.KurzBez, LongDescription = a.LangBez,
+                    HasAssignments = later != null, ActualAssignmentId = later?.AktuelleZuordnungsId
+                };
+            }).ToList();
         }
 
         public List<TimeRecordReferenceData> ListService_GetTimeEntryListByProjectId(int projectId)

@@ -129,6 +129,7 @@ namespace PrimeServer
                 CopyValues(record, kept);
                 kept.AktuelleZuordnungsId = assignment;
                 kept.EintragId = id;
+                kept.LetzteZuordnungsId = record.ZuordnungsId;
                 store.Insert(kept);
             }
             record.ZuordnungsId = assignment;
@@ -206,10 +207,8 @@ namespace PrimeServer
                 record.ZeitDauer = (short)k.Minuten;
                 record.Prozent = (byte?)k.Prozent;
                 record.MittagMin = k.Mittag;
-                // The record is again as the assignment before found it: last changed by the one that kept it before.
-                record.ZuordnungsId = store.All<ZuordnungenData>().Where(a => !a.Deleted && a.ZuordnungsId != guid && a.Datum <= assignment.Datum
-                    && store.All<ZeiteintragsZuordnungenData>().Any(o => o.AktuelleZuordnungsId == a.ZuordnungsId && o.EintragId == k.EintragId))
-                    .OrderBy(a => a.Datum).LastOrDefault()?.ZuordnungsId;
+                // The record is again as the assignment found it: last changed by the one before.
+                record.ZuordnungsId = k.LetzteZuordnungsId;
             }
             assignment.Deleted = true;
             deletedByAssignment.Remove(guid);
