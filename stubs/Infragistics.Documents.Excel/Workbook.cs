@@ -32,10 +32,6 @@ namespace Infragistics.Documents.Excel
 				x.SaveAs(stream);
 			}
 		}
-		public void Save(string fileName)
-		{
-			using (var s = File.Create(fileName)) Save(s);
-		}
 	}
 
 	public class WorksheetCollection : IEnumerable<Worksheet>

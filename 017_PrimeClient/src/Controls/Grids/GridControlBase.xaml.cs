@@ -4,8 +4,6 @@ namespace Prime.Client.Controls.Grids
     using System.Collections;
     using System.Collections.Generic;
     using System.ComponentModel;
-    using System.Diagnostics;
-    using System.IO;
     using System.Linq;
     using System.Windows;
     using System.Windows.Controls;
@@ -13,13 +11,12 @@ namespace Prime.Client.Controls.Grids
     using System.Windows.Input;
     using System.Windows.Media;
     using System.Windows.Threading;
-    using Infragistics.Documents.Excel;
     using Infragistics.Windows.Controls;
     using Infragistics.Windows.DataPresenter;
     using Infragistics.Windows.DataPresenter.Events;
-    using Infragistics.Windows.DataPresenter.ExcelExporter;
     using Infragistics.Windows.Editors;
     using Prime.Client.Windows;
+    using Prime.Client.WpfExcel;
 
     /// <summary>
     /// The product's wrapper over the WPF data grid: the list pages, trees and edit grids add
@@ -943,15 +940,10 @@ namespace Prime.Client.Controls.Grids
             }
         }
 
-        /// <summary>Writes the records in view to an Excel file in the temp folder and opens it.</summary>
-        public string ExcelExport(string fileName)
+        /// <summary>Exports the records in view to Excel (008): asks where to save and offers to open the file.</summary>
+        public void ExcelExport(string fileName)
         {
-            var workbook = new Workbook();
-            new DataPresenterExcelExporter().Export(grid, workbook);
-            var path = Path.Combine(Path.GetTempPath(), Path.ChangeExtension(fileName, ".xlsx"));
-            workbook.Save(path);
-            Process.Start(path);
-            return path;
+            grid.ExportToExcel(fileName);
         }
 
         /// <summary>Shows the grid in the print preview window.</summary>

@@ -23,6 +23,7 @@ using Prime.Controller;
 using Prime.Client.Caching;
 using Prime.Client.Extensions;
 using Prime.Client.Settings;
+using Prime.Client.WpfExcel;
 
 namespace Prime.Client.Forms.Project
 {
