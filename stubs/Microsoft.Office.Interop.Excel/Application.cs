@@ -128,11 +128,12 @@ namespace Microsoft.Office.Interop.Excel
 			Console.WriteLine("Excel workbook written: " + path);
 			Trace.WriteLine("Excel workbook written: " + path);
 		}
-		/// <summary>Writes the worksheets in tab order; chart sheets have no place in the file.</summary>
+		/// <summary>Writes the worksheets in tab order with their pivot tables; chart sheets have no place in the file.</summary>
 		internal void SaveTo(string path)
 		{
 			int p = 1;
 			foreach (var ws in Order.OfType<Worksheet>()) ws.X.Position = p++;
+			foreach (var pt in Order.OfType<Worksheet>().SelectMany(w => w.Pivots)) pt.Write();
 			if (ActiveSheet is Worksheet a) a.X.SetTabActive();
 			X.SaveAs(path);
 			FullName = path;

@@ -1,9 +1,13 @@
 // Stand-in for Excel's pivot tables (PivotTable, PivotField, PivotItem, PivotCaches, PivotCache), written from this
-// repository's callers (002's ExcelSheet). ClosedXML 0.95 is not used for them: a pivot table keeps every setting the
-// report puts into it as state, and is not written to the file.
+// repository's callers (002's ExcelSheet). A pivot table keeps every setting the report puts into it as state; when the
+// workbook is saved, it is written as a ClosedXML 0.95 pivot table over its cache's source range, with its row, column
+// and filter fields and its data fields (function, caption, number format). Its other settings (calculations, layout,
+// subtotals, options) are not written.
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
+using ClosedXML.Excel;
 
 namespace Microsoft.Office.Interop.Excel
 {
@@ -36,6 +40,34 @@ namespace Microsoft.Office.Interop.Excel
 		}
 		public PivotCache PivotCache() => cache;
 		public void ChangePivotCache(object PivotCache) => cache = (PivotCache)PivotCache;
+
+		/// <summary>Writes the table into its sheet's ClosedXML worksheet, in place of the one written before.</summary>
+		internal void Write()
+		{
+			var x = Parent.X;
+			if (x.PivotTables.Contains(Name)) x.PivotTables.Delete(Name);
+			var pt = x.PivotTables.Add(Name, x.Cell(Location.R1, Location.C1), cache.Source(Parent.Book).X);
+			foreach (var f in fields.Values)
+				switch (f.Orientation)
+				{
+					case XlPivotFieldOrientation.xlRowField: pt.RowLabels.Add(f.Name, f.Caption); break;
+					case XlPivotFieldOrientation.xlColumnField: pt.ColumnLabels.Add(f.Name, f.Caption); break;
+					case XlPivotFieldOrientation.xlPageField: pt.ReportFilters.Add(f.Name, f.Caption); break;
+					case XlPivotFieldOrientation.xlDataField:
+						var v = pt.Values.Add(f.Name, f.Caption).SetSummaryFormula(Summaries[f.Function]);
+						if (f.NumberFormat is string format && format != "General") v.NumberFormat.SetFormat(format);
+						break;
+				}
+		}
+		static readonly Dictionary<XlConsolidationFunction, XLPivotSummary> Summaries = new Dictionary<XlConsolidationFunction, XLPivotSummary>
+		{
+			{ XlConsolidationFunction.xlSum, XLPivotSummary.Sum }, { XlConsolidationFunction.xlCount, XLPivotSummary.Count },
+			{ XlConsolidationFunction.xlAverage, XLPivotSummary.Average }, { XlConsolidationFunction.xlMax, XLPivotSummary.Maximum },
+			{ XlConsolidationFunction.xlMin, XLPivotSummary.Minimum }, { XlConsolidationFunction.xlProduct, XLPivotSummary.Product },
+			{ XlConsolidationFunction.xlCountNums, XLPivotSummary.CountNumbers }, { XlConsolidationFunction.xlStDev, XLPivotSummary.StandardDeviation },
+			{ XlConsolidationFunction.xlStDevP, XLPivotSummary.PopulationStandardDeviation }, { XlConsolidationFunction.xlVar, XLPivotSummary.Variance },
+			{ XlConsolidationFunction.xlVarP, XLPivotSummary.PopulationVariance }
+		};
 
 		public bool ManualUpdate { get; set; }
 		public bool MergeLabels { get; set; }
@@ -122,5 +154,14 @@ namespace Microsoft.Office.Interop.Excel
 		public object SourceData { get; }
 		public bool RefreshOnFileOpen { get; set; }
 		public XlPivotTableMissingItems MissingItemsLimit { get; set; } = XlPivotTableMissingItems.xlMissingItemsDefault;
+		/// <summary>The source range: a Range, or an address with its sheet ("'Daten'!R5C1:R9C6") in the given workbook.</summary>
+		internal Range Source(Workbook book)
+		{
+			if (SourceData is Range r) return r;
+			var s = Convert.ToString(SourceData);
+			var i = s.LastIndexOf('!');
+			var name = s.Substring(0, i).Trim('\'').Replace("''", "'");
+			return book.Order.OfType<Worksheet>().First(w => w.Name == name).Range[s.Substring(i + 1)];
+		}
 	}
 }

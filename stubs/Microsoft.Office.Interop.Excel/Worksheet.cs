@@ -1,5 +1,5 @@
 // Stand-in for Excel's Worksheet and Outline, written from this repository's callers (002's ExcelApp and ExcelSheet).
-// Cells live in a ClosedXML worksheet; pivot tables are kept as state only.
+// Cells live in a ClosedXML worksheet; pivot tables keep their state and are written when the workbook is saved.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,0 +1,83 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using ClosedXML.Excel;
+using Prime.CacheInterfaces;
+using Prime.Common;
+using Prime.DataContracts;
+using Prime.DataObjects;
+using Prime.Entities;
+using Prime.GenericReporting.Controller;
+using Prime.ServiceContracts;
+using Xunit;
+using static Prime.Tests.Reporting.ReportTestHelper;
+
+namespace Prime.Tests.Reporting
+{
+	[Collection(ReportTestHelper.Collection)]
+	public class TimeRecordReportPivotTests
+	{
+		public TimeRecordReportPivotTests()
+		{
+			UseGermanCulture();
+		}
+
+		/// <summary>
+		/// The time record report with its option ShowPivot: the template puts the employee in the
+		/// rows, the project in the columns and the maximum of the hours in the data; the pivot page
+		/// holds that table over the booking sheet's table.
+		/// </summary>
+		[Fact]
+		public void ShowPivotWritesThePivotTableOfTheTemplateOverTheBookings()
+		{
+			var anna = Employee(1, "Anna", "Alt", 10);
+			var ben = Employee(2, "Ben", "Berg", 10);
+			var cache = CacheManager(Settings(), anna, new[] { anna, ben }, new[] { new DepartmentData { Id = 10, Bezeichnung = "Technik", FilialeId = 1 } }, new[] { new BranchData { Id = 1, Bezeichnung = "Nord" } });
+			cache.On("get_ProjectCache", Cache<ICacheBase9<int, int, int, int, int, int, Guid, int, int, int, ProjectData>, int, ProjectData>(p => p.Id, new ProjectData { Id = 7, Number = "P-7", Name = "Pumpe", CustomerId = 3 }));
+			cache.On("get_CustomerCache", Cache<ICacheBase6<int, int, int, Guid, int, int, bool, CustomerData>, int, CustomerData>(c => c.Id, new CustomerData { Id = 3, Bezeichnung = "Stadtwerke" }));
+			cache.On("get_ProjectTaskCache", new Fake<ICacheBase3<Guid, int, Guid, Guid, ProjectTaskData>>().Object);
+			cache.On("get_PriceListCache", new Fake<ICacheBase1<Guid, int, PriceListData>>().Object);
+			cache.On("get_PriceListItemCache", new Fake<ICacheBase1<Guid, Guid, PriceListItemData>>().Object);
+			cache.On("get_PriceListItemAssignmentCache", new Fake<ICacheBase2<string, Guid, Guid, PriceListItemAssignmentData>>().Object);
+			cache.On("GetPriceListFromCache", new PriceList());
+			var bookings = new TimeRecordReportMessageData();
+			bookings.Regular.data.AddRange(new[]
+			{
+				new ZeitEintragData { Id = 1, MitarbeiterId = 2, KundeId = 3, ProjektId = 7, Datum = new DateTime(2024, 1, 30), ZeitDauer = 90, Bezeichnung = "Wartung" },
+				new ZeitEintragData { Id = 2, MitarbeiterId = 1, KundeId = 3, ProjektId = 7, Datum = new DateTime(2024, 1, 29), ZeitDauer = 480, Bezeichnung = "Montage" }
+			});
+			var projectService = new Fake<IProjectService>().On("GetTimeRecordReportData", bookings);
+
+			var template = new ExcelTimeRecordReportTemplateData();
+			Column(template, "Bookings", "BookingDate", "Datum");
+			Column(template, "Bookings", "EmployeeName", "Mitarbeiter");
+			template.ColumnViews.Last().PivotFieldType = (int)PivotFieldType.RowCaption;
+			Column(template, "Bookings", "ProjectName", "Projekt");
+			template.ColumnViews.Last().PivotFieldType = (int)PivotFieldType.ColumnCaption;
+			Column(template, "Bookings", "TimeRecordBookedHours", "Stunden");
+			template.ColumnViews.Last().PivotFieldType = (int)PivotFieldType.Value;
+			template.ColumnViews.Last().PivotFunctionType = 3;
+			Column(template, "", "ShowRegular", option: true);
+			Column(template, "", "ShowUnFinishedDays", option: true);
+			Column(template, "", "ShowPivot", option: true);
+
+			var controller = new TimeRecordReportController(Settings().FirstQuarterDate);
+			controller.SetBaseData(new Employee(anna), Settings(), new AccountingSettingsData());
+			controller.Initialize(cache.Object, projectService.Object, new Dictionary<int, string>(), new Dictionary<int, string>(), new Employee(anna), new Fake<IEmployeeService>().Object);
+			controller.Template = template;
+			controller.CreateExcelTimeRecordReportColumnsByTemplate(true);
+			controller.Employees = new List<int> { 1, 2 };
+			controller.Projects = new List<int> { 7 };
+			controller.Customers = new List<int> { 3 };
+			controller.CreateReport(new List<int>(), new DateTime(2024, 1, 29), new DateTime(2024, 2, 4), false, true, true);
+
+			var pivot = Workbook(controller).Worksheet("Buchungen - Pivot").PivotTable("Buchungen - Pivot");
+			Assert.Equal("Buchungen!A1:D3", pivot.SourceRange.RangeAddress.ToStringRelative(true));
+			Assert.Equal(new[] { "Mitarbeiter" }, pivot.RowLabels.Select(f => f.SourceName));
+			Assert.Equal(new[] { "Projekt" }, pivot.ColumnLabels.Select(f => f.SourceName));
+			var value = Assert.Single(pivot.Values);
+			Assert.Equal(new[] { "Stunden", "Max von Stunden" }, new[] { value.SourceName, value.CustomName });
+			Assert.Equal(XLPivotSummary.Maximum, value.SummaryFormula);
+		}
+	}
+}
