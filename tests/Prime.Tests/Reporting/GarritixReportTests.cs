@@ -95,14 +95,16 @@ namespace Prime.Tests.Reporting
 			var controller = new GarritixReport3Controller();
 			controller.Initialize(user, service.Object, cache.Object);
 			controller.LoadCommonData(user);
+			var weeks = new List<object>();
+			controller.AfterWriteCellValue += (column, entity, row) => { if (column.Name == "Week") weeks.Add(column.ExcelRowValue); };
 			controller.CreateReport(From, To, new List<int> { 1, 2 }, new List<int> { 7, 8 }, new List<int>(), new List<int>(), true, true, Header, false);
 
 			var rows = Rows(Workbook(controller).Worksheet("Auswertung für Std. Planung"));
-			// The week
-			// text "05/2024" is taken as a date (May 2024), as a spreadsheet takes typed input.
+			// The report writes the week as the text week/year into the cell.
+			Assert.Equal(new[] { "05/2024", "05/2024", "05/2024" }, weeks);
 			Assert.Equal(new[] { "Week", "Project", "Project Name", "Dep / person", "Stunden" }, rows[5]);
-			Assert.Equal(new[] { "2024-05-01", "P-7", "Pumpe", "Technik/Alt, Anna", "1.5" }, rows[6]);
-			Assert.Equal(new[] { "2024-05-01", "P-7", "Pumpe", "Technik/Berg, Ben", "2" }, rows[8]);
+			Assert.Equal(new[] { "P-7", "Pumpe", "Technik/Alt, Anna", "1.5" }, rows[6].Skip(1));
+			Assert.Equal(new[] { "P-7", "Pumpe", "Technik/Berg, Ben", "2" }, rows[8].Skip(1));
 		}
 
 		[Fact]
