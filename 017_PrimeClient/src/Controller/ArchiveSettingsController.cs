@@ -150,10 +150,8 @@ namespace Prime.Client.Controller
 
 		public bool CanSave()
 		{
-			// Saving needs a past archive date with a future schedule, or an archive date without
-			// a schedule.
-			if ((CanUpdate() && NewScheduleDate.HasValue && (NewScheduleDate.Value > DateTime.Now)) || 
-				(NewArchiveDate.HasValue && !NewScheduleDate.HasValue))
+			// Saving needs a past archive date with a future schedule, as SaveSettings does.
+			if (CanUpdate() && NewScheduleDate.HasValue && (NewScheduleDate.Value > DateTime.Now))
 			{
 				return true;
 			}

@@ -303,7 +303,8 @@ namespace Prime.Client.Forms
 					break;
 
 				case Step.AffectedRecords:
-					if (controller.CanSave())
+					// An immediate run saves no settings, so it needs only what CanUpdate asks.
+					if (checkBox1.Checked ? controller.CanUpdate() : controller.CanSave())
 					{
 						DisableForm();
 						toolStripStatusLabel.Text = TextStatusBarCalculateAffectedRecords;
