@@ -16,7 +16,7 @@ namespace Prime.Client.Controller
 
 		public delegate void InitializationCompleteDelegate();
 
-		public delegate void UpdateCompletedDelagate();
+		public delegate void UpdateCompletedDelagate(bool succeeded);
 
 		public delegate void UpdateProcessDelagate(int percentComplete);
 
@@ -34,6 +34,7 @@ namespace Prime.Client.Controller
 		private DateTime moveProcessStartDate;
 		private DateTime? newArchiveDate;
 		private DateTime? newScheduleDate;
+		private bool recordsMoved;
 
 		public ArchiveSettingsController()
 		{
@@ -255,7 +256,7 @@ namespace Prime.Client.Controller
 			return fullDaySpan.TotalDays != 0 ? 100 * (int)currentSpan.TotalDays / (int)fullDaySpan.TotalDays : 100;
 		}
 
-		private void MoveRecords()
+		private bool MoveRecords()
 		{
 			// Throws if NewArchiveDate is null. Progress is reported through the worker, so this
 			// should run on the worker thread.
@@ -282,7 +283,7 @@ namespace Prime.Client.Controller
 					if (!WebService.WebServiceCache.ArchiveSettingsService.ArchiveArchiveTimeRecords(moveProcessCurrentDate))
 					{
 						// A failed day stops the run and leaves the schedule in place.
-						return;
+						return false;
 					}
 
 					moveProcessCurrentDate = moveProcessCurrentDate.AddDays(1);
@@ -296,7 +297,7 @@ namespace Prime.Client.Controller
 					BackgroundWorker.ReportProgress(GetPercentageComplete());
 					if (!WebService.WebServiceCache.ArchiveSettingsService.ArchiveRestoreTimeRecords(moveProcessCurrentDate))
 					{
-						return;
+						return false;
 					}
 
 					moveProcessCurrentDate = moveProcessCurrentDate.AddDays(-1);
@@ -305,6 +306,7 @@ namespace Prime.Client.Controller
 
 			// Delete archive settings only if we did all records
 			WebService.WebServiceCache.ArchiveSettingsService.ArchiveSettingsDeleteSchedule();
+			return true;
 		}
 
 		private void OnBackGroundWorkerDoWork(object sender, DoWorkEventArgs e)
@@ -321,7 +323,7 @@ namespace Prime.Client.Controller
 						WebService.WebServiceCache.ArchiveSettingsService.ArchiveSettingsGetAffectedRecords(newArchiveDate.Value) : 0;
 					break;
 				case WorkerProcess.MoveRecords:
-					MoveRecords();
+					recordsMoved = MoveRecords();
 					break;
 			}
 
@@ -348,7 +350,7 @@ namespace Prime.Client.Controller
 					RaiseCalculateAffectedRecordsComplete(affectedRecordsInternal);
 					break;
 				case WorkerProcess.MoveRecords:
-					RaiseUpdateCompleted();
+					RaiseUpdateCompleted(recordsMoved);
 					break;
 			}
 		}
@@ -369,11 +371,11 @@ namespace Prime.Client.Controller
 			}
 		}
 
-		private void RaiseUpdateCompleted()
+		private void RaiseUpdateCompleted(bool succeeded)
 		{
 			if (UpdateCompleted != null)
 			{
-				UpdateCompleted();
+				UpdateCompleted(succeeded);
 			}
 		}
 

@@ -42,6 +42,8 @@ namespace Prime.Client.Forms
 
 		const string TextStatusBarSave = "Die Einstellungen werden gespeichert ...";
 
+		const string TextUpdateFailed = "Die Buchungen konnten nicht vollständig verschoben werden.";
+
 		private readonly ArchiveSettingsController controller;
 
 		private readonly System.Globalization.CultureInfo cultureInfo;
@@ -220,10 +222,16 @@ namespace Prime.Client.Forms
 			checkBox1.Checked = true;
 		}
 
-		private void ControllerUpdateCompleted()
+		private void ControllerUpdateCompleted(bool succeeded)
 		{
 			EnableForm();
 			toolStripStatusLabel.Text = TextStatusBarReady;
+			// A failed run stays on the progress page and says so.
+			if (!succeeded)
+			{
+				labelProgressCaption.Text = TextUpdateFailed;
+				return;
+			}
 			CurrentStep = Step.UpdateComplete;
 		}
 

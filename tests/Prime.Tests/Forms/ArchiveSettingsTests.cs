@@ -1,7 +1,9 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
+using Prime.Client.Controller;
 using Prime.Client.Forms;
 using Xunit;
 
@@ -26,6 +28,23 @@ namespace Prime.Tests.Forms
 
 				Find<UltraDateTimeEditor>(form, "dateSchedule").Value = DateTime.Today.AddDays(2);
 				Assert.True(next.Enabled);
+			}
+		}
+
+		[Fact]
+		public void FailedArchiveRunIsNotReportedAsDone()
+		{
+			using (var form = new FormArchiveSettings())
+			{
+				const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Instance;
+				var controller = typeof(FormArchiveSettings).GetField("controller", Hidden).GetValue(form);
+
+				// What the worker hands on when the server refused a day of the run.
+				typeof(ArchiveSettingsController).GetMethod("RaiseUpdateCompleted", Hidden).Invoke(controller, new object[] { false });
+
+				Assert.Equal("Die Buchungen konnten nicht vollständig verschoben werden.", Find<Label>(form, "labelProgressCaption").Text);
+				Assert.Equal("...", Find<Label>(form, "labelUpdateComplete").Text);
+				Assert.Equal("Abbrechen", Find<Button>(form, "buttonCancel").Text);
 			}
 		}
 
