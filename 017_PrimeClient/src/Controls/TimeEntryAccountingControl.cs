@@ -780,7 +780,7 @@ namespace Prime.Client.Controls
                             AccountingStatusId = entry.AccountingStatusId,
                             AccountingProcessId = this.DialogAccountingEditStatus,
                             AccountingTime = (short)entry.Accountingtime.TotalMinutes,
-                            IsService = entry.IsBillable == false
+                            IsService = entry.IsBillable
 
                         });
                     }
@@ -825,7 +825,7 @@ namespace Prime.Client.Controls
                             AccountingStatusId = entry.AccountingStatusId,
                             AccountingProcessId = this.DialogAccountingEditStatus,
                             AccountingTime = (short)entry.Accountingtime.TotalMinutes,
-                            IsService = entry.IsBillable == false
+                            IsService = entry.IsBillable
                         });
                     }
                 }
