@@ -100,7 +100,7 @@ namespace Prime.Client.Forms.Project
             {
                 Cursor = Cursors.WaitCursor;
                 Enabled = false;
-                // OK is set first; a failed split replaces it with Abort before the dialog closes.
+                // OK is set first; a refused save replaces it with Abort before the dialog closes.
                 DialogResult = DialogResult.OK;
 
                 if (Split)
@@ -116,6 +116,7 @@ namespace Prime.Client.Forms.Project
             {
                 Cursor = Cursors.Default;
                 Enabled = true;
+                DialogResult = DialogResult.Abort;
                 Globals.HandleException(exception, "", false);
             }
 
@@ -151,12 +152,17 @@ namespace Prime.Client.Forms.Project
             // of this single entry are saved.
             if (newProjectTask != null && newProjectTask.Guid != timeRecord.TaskGuid)
             {
-                WebServiceCache.TimeRecordEditService.ChangeTimeRecordDetailsAndTask(
+                if (!WebServiceCache.TimeRecordEditService.ChangeTimeRecordDetailsAndTask(
                     timeRecord.Id,
                     timeRecordEditControlNew.Description,
                     timeRecordEditControlNew.IsBillable,
                     newProjectTask.Guid,
-                    timeRecordEditControlNew.FreeField1);
+                    timeRecordEditControlNew.FreeField1))
+                {
+                    MessageBox.Show("Der Buchung konnte nicht geändert werden.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    DialogResult = DialogResult.Abort;
+                    return;
+                }
 
                 // The local entry is updated only after the service call returns, so an exception
                 // leaves it as it was.
@@ -216,7 +222,7 @@ namespace Prime.Client.Forms.Project
                 DialogResult = DialogResult.Abort;
                 return;
             }
-            if (timeRecordId == -2)
+            if (timeRecordId == -3)
             {
                 MessageBox.Show("Der Buchung kann nicht auf einen Sammelvorgang verschoben werden", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 DialogResult = DialogResult.Abort;
