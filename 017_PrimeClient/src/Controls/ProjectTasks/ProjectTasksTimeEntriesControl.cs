@@ -365,15 +365,17 @@ namespace Prime.Client.Controls.ProjectTasks
 				// wenn ein neuer Task gesetzt ist, dann erst einmal die Zeit ummerbuchen
 				if (newTask != null)
 				{
+					// After a split only the new record moves; the old record stays on its task.
+					var movedMinutes = result.Item2 ? result.Item3.Minutes : timeEntryInfo.Minutes;
 					// neuen Task aktualisieren
-					newTask.UpdateBookedTime(newTask.BookedTime + timeEntryInfo.Minutes, newTask.BookedCount + 1);
+					newTask.UpdateBookedTime(newTask.BookedTime + movedMinutes, newTask.BookedCount + 1);
 
 					// alten Task aktualisieren
 					var oldTask = this.projectTask.Controller.GetTaskByGuid(taskGuid);
 					// The old task can be missing, e.g. for entries whose task was not in the
 					// cache and so carry Guid.Empty. Then only the new task is updated.
 					if (oldTask != null)
-						oldTask.UpdateBookedTime(oldTask.BookedTime - timeEntryInfo.Minutes, oldTask.BookedCount - 1);
+						oldTask.UpdateBookedTime(oldTask.BookedTime - movedMinutes, oldTask.BookedCount - (result.Item2 ? 0 : 1));
 
 					newTask.Controller.RecalcAll();
 				}
