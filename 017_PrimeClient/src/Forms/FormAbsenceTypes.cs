@@ -463,9 +463,8 @@ namespace Prime.Client.Forms
 		{
 			if (absenceGrid.Grid.SelectedItem is AbsenceType && ((AbsenceType)absenceGrid.Grid.SelectedItem).Editable)
 			{
-				// Only editable types open a details window, and it opens through colorGrid rather
-				// than absenceGrid.
-				colorGrid.ShowDetails(absenceGrid.Grid.SelectedItem);
+				// Only editable types open a details window.
+				absenceGrid.ShowDetails(absenceGrid.Grid.SelectedItem);
 			}
 		}
 
