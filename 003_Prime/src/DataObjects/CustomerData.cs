@@ -169,9 +169,9 @@ namespace Prime.DataObjects
 
         public string TravelDiscountNumber { get; set; }
 
-        public DateTime? AngelegtAm { get; set; }
+        public DateTime? CreatedAt { get; set; }
 
-        public DateTime? GeaendertAm { get; set; }
+        public DateTime? ChangedAt { get; set; }
 
         public int CreatedBy { get; set; }
 
@@ -220,8 +220,8 @@ namespace Prime.DataObjects
             obj.DefaultPriceList = this.DefaultPriceList;
             obj.TravelCustomerNumber = this.TravelCustomerNumber;
             obj.TravelDiscountNumber = this.TravelDiscountNumber;
-            obj.AngelegtAm = this.AngelegtAm;
-            obj.GeaendertAm = this.GeaendertAm;
+            obj.CreatedAt = this.CreatedAt;
+            obj.ChangedAt = this.ChangedAt;
             obj.CreatedBy = this.CreatedBy;
             obj.ChangedBy = this.ChangedBy;
             return obj;
@@ -263,8 +263,8 @@ namespace Prime.DataObjects
             if (this.DefaultPriceList != other.DefaultPriceList) return false;
             if (this.TravelCustomerNumber != other.TravelCustomerNumber) return false;
             if (this.TravelDiscountNumber != other.TravelDiscountNumber) return false;
-            if (this.AngelegtAm != other.AngelegtAm) return false;
-            if (this.GeaendertAm != other.GeaendertAm) return false;
+            if (this.CreatedAt != other.CreatedAt) return false;
+            if (this.ChangedAt != other.ChangedAt) return false;
             if (this.CreatedBy != other.CreatedBy) return false;
             if (this.ChangedBy != other.ChangedBy) return false;
             return true;
@@ -308,8 +308,8 @@ namespace Prime.DataObjects
             this.DefaultPriceList = item.DefaultPriceList;
             this.TravelCustomerNumber = item.TravelCustomerNumber;
             this.TravelDiscountNumber = item.TravelDiscountNumber;
-            this.AngelegtAm = item.AngelegtAm;
-            this.GeaendertAm = item.GeaendertAm;
+            this.CreatedAt = item.CreatedAt;
+            this.ChangedAt = item.ChangedAt;
             this.CreatedBy = item.CreatedBy;
             this.ChangedBy = item.ChangedBy;
         }
@@ -352,8 +352,8 @@ namespace Prime.DataObjects
             this.DefaultPriceList = reader.ReadBoolean() ? new Guid(reader.ReadBytes(16)) : (Guid?)null;
             this.TravelCustomerNumber = reader.ReadString();
             this.TravelDiscountNumber = reader.ReadString();
-            this.AngelegtAm = reader.ReadBoolean() ? DateTime.FromBinary(reader.ReadInt64()) : (DateTime?)null;
-            this.GeaendertAm = reader.ReadBoolean() ? DateTime.FromBinary(reader.ReadInt64()) : (DateTime?)null;
+            this.CreatedAt = reader.ReadBoolean() ? DateTime.FromBinary(reader.ReadInt64()) : (DateTime?)null;
+            this.ChangedAt = reader.ReadBoolean() ? DateTime.FromBinary(reader.ReadInt64()) : (DateTime?)null;
             this.CreatedBy = reader.ReadInt32();
             this.ChangedBy = reader.ReadInt32();
         }
@@ -425,15 +425,15 @@ namespace Prime.DataObjects
             }
             writer.Write(this.TravelCustomerNumber ?? string.Empty);
             writer.Write(this.TravelDiscountNumber ?? string.Empty);
-            writer.Write(this.AngelegtAm != null);
-            if (this.AngelegtAm != null)
+            writer.Write(this.CreatedAt != null);
+            if (this.CreatedAt != null)
             {
-                writer.Write(this.AngelegtAm.GetValueOrDefault().ToBinary());
+                writer.Write(this.CreatedAt.GetValueOrDefault().ToBinary());
             }
-            writer.Write(this.GeaendertAm != null);
-            if (this.GeaendertAm != null)
+            writer.Write(this.ChangedAt != null);
+            if (this.ChangedAt != null)
             {
-                writer.Write(this.GeaendertAm.GetValueOrDefault().ToBinary());
+                writer.Write(this.ChangedAt.GetValueOrDefault().ToBinary());
             }
             writer.Write(this.CreatedBy);
             writer.Write(this.ChangedBy);

@@ -44,7 +44,7 @@ namespace Prime.Entities
 		{
 			get
 			{
-				return FormatDate(data.AngelegtAm);
+				return FormatDate(data.CreatedAt);
 			}
 		}
 
@@ -219,7 +219,7 @@ namespace Prime.Entities
 		{
 			get
 			{
-				return FormatDate(data.GeaendertAm);
+				return FormatDate(data.ChangedAt);
 			}
 		}
 

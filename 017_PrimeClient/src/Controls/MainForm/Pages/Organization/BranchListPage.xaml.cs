@@ -45,7 +45,7 @@ namespace Prime.Client.Controls.MainForm.Pages.Organization
                 this.MyGrid.AddField("EmailTimeExceeded", "EmailTimeExceeded", typeof(string), null, true, null, null, 0, null, 0, 5, true, "", true, false, false, null, null, null, true);
                 this.MyGrid.AddField("EmailTimeLack", "EmailTimeLack", typeof(string), null, true, null, null, 0, null, 0, 5, true, "", true, false, false, null, null, null, true);
                 // Nullable decimal, so a branch without costs shows an empty cell instead of zero.
-                this.MyGrid.AddNumeric("Costs", "Kosten", typeof(decimal?), 2, 5, true, " €");
+                this.MyGrid.AddNumeric("Kosten", "Kosten", typeof(decimal?), 2, 5, true, " €");
                 this.MyGrid.AddField("CostDescription", "KostenNotiz", typeof(string), null, true, null, null, 0, null, 0, 5, true, "", true, false, false, null, null, null, true);
                 this.MyGrid.AddField("Note", "Notiz", typeof(string), null, true, null, null, 0, null, 0, 5, true, "", true, false, false, null, null, null, true);
                 this.MyGrid.AddField("ActiveDirectoryId", "Active Directory Id", typeof(string), null, true, null, null, 0, null, 0, 5, true, "", true, false, false, null, null, null, true);
@@ -72,7 +72,7 @@ namespace Prime.Client.Controls.MainForm.Pages.Organization
             {
                 case "ActiveDirectoryId":
                     return PrimeClientSettings.Instance.UseActiveDirectory && CacheManager.Instance.UserInfo.ActiveDirectorySync;
-                case "Costs":
+                case "Kosten":
                     // This check reads ViewCosts from UserInfo.Privileges, while the assignment
                     // page reads ViewCosts directly from UserInfo.
                     return CacheManager.Instance.UserInfo.Privileges.ViewCosts;

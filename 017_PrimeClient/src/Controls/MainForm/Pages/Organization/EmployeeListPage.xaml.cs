@@ -50,9 +50,9 @@ namespace Prime.Client.Controls.MainForm.Pages.Organization
 			{
 				// Everything from here to the end of the block exists only when the layout is not
 				// limited. The picker cases for these keys are then never asked about.
-				MyGrid.AddField("AddressCity", "Stadt", typeof(string), isReadOnly: true);
-				MyGrid.AddField("AddressStreet", "Strasse", typeof(string), isReadOnly: true);
-				MyGrid.AddField("AddressZipCode", "PlZ", typeof(string), isReadOnly: true);
+				MyGrid.AddField("Ort", "Stadt", typeof(string), isReadOnly: true);
+				MyGrid.AddField("Strasse", "Strasse", typeof(string), isReadOnly: true);
+				MyGrid.AddField("PLZ", "PlZ", typeof(string), isReadOnly: true);
 				MyGrid.AddDate("TimeRecordsStart", "Zeiteinträge ab");
                 MyGrid.AddDate("VacationStart", "Urlaubsplanung ab");
 
@@ -187,7 +187,7 @@ namespace Prime.Client.Controls.MainForm.Pages.Organization
                 MyGrid.AddField("CanAlterPublicOrganisationReportTemplate", "Organisationsbericht gobale Vorlage ändern", typeof(bool), isReadOnly: true);
 
                 MyGrid.AddField("CanSeeAccounting", "Abrechnung sehen", typeof(bool), isReadOnly: true);
-                MyGrid.AddCombo("AccountingVisibleEmployees", "Abrechnung sichtbare Mitarbeiter", typeof(int), ReferenceComboBoxes.GetComboBoxStyle(StaticTypes.EmployeeAssignmentType));
+                MyGrid.AddCombo("AccoutingVisibleEmployees", "Abrechnung sichtbare Mitarbeiter", typeof(int), ReferenceComboBoxes.GetComboBoxStyle(StaticTypes.EmployeeAssignmentType));
                 
                 MyGrid.AddField("AccountingProjectOnlyResponsible", "Abrechnung Nur Projekte/Kunden eigener Zuständigkeit", typeof(bool), isReadOnly: true);
                 
@@ -301,10 +301,10 @@ namespace Prime.Client.Controls.MainForm.Pages.Organization
                 case "UserName":
                 case "Number":
                 case "PositionToken":
-                case "AddressStreet":
+                case "Strasse":
                 case "Phone":
-                case "AddressCity":
-                case "AddressZipCode":
+                case "Ort":
+                case "PLZ":
                 case "LastModifyDate":
                 case "LastModifiedFrom":
                 case "ResponsibleEmployeeForAbsence":
@@ -401,7 +401,7 @@ namespace Prime.Client.Controls.MainForm.Pages.Organization
 
                 case "CanSeeAccounting":
                 case "AccountStatesValues":
-                case "AccountingVisibleEmployees":
+                case "AccoutingVisibleEmployees":
                 case "AccountingProjectOnlyResponsible":
                 case "CanEditAccountingInProjectTasks":
                 case "CanSetGlobalIsAccountableDefault":

@@ -70,12 +70,12 @@ namespace Prime.Client.Controls.MainForm.Pages.Project
                 MyGrid.AddField("TaskWarnThreshHold", "Vorgang Warung ab (%)", typeof(int));
                 MyGrid.AddField("OverbookAlarm", "Vorgang deaktivieren bei Überbuchung", typeof(bool));
                 MyGrid.AddField("HasProjectTasks", "Hat Vorgänge", typeof(bool));
-                MyGrid.AddField("PspCode", "PSP Code");
-                MyGrid.AddField("PspCodePrefix", "PSP Code Prefix");
-                MyGrid.AddField("PspCodeStart", "PSP Code Start", typeof(int));
-                MyGrid.AddField("UseCpm", "CPM", typeof(bool));
+                MyGrid.AddField("PSPCode", "PSP Code");
+                MyGrid.AddField("PSPCodePrefix", "PSP Code Prefix");
+                MyGrid.AddField("PSPCodeStart", "PSP Code Start", typeof(int));
+                MyGrid.AddField("UseCPM", "CPM", typeof(bool));
                 MyGrid.AddField("CalculateForward", "CPM Vorwärts", typeof(bool));
-                MyGrid.AddCombo("DefaultConstraintValue", "Standard Bedingung", typeof(int), ReferenceComboBoxes.GetComboBoxStyle(StaticTypes.ConstraintType));
+                MyGrid.AddCombo("DefaultConstraint", "Standard Bedingung", typeof(int), ReferenceComboBoxes.GetComboBoxStyle(StaticTypes.ConstraintType));
                 MyGrid.AddField("AutoCalc", "Automatische Berechnung", typeof(bool));
                 MyGrid.AddNumeric("AutoCalcCosts", "Automatisch berechnete Kosten", typeof(decimal), unit: " €");
                 MyGrid.AddCombo("AutoCalcCostType", "Kostenberechnungstyp", typeof(int), ReferenceComboBoxes.GetComboBoxStyle(StaticTypes.PriceCostType));

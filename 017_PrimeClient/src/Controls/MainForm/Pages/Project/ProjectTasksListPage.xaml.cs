@@ -56,10 +56,10 @@ namespace Prime.Client.Controls.MainForm.Pages.Project
                 MyGrid.AddField("EffortEstimated", "Aufwand Geschätzt", typeof(Prime.Common.DefaultableBooleans));
 
             if (!App.LayoutLimited)
-                MyGrid.AddNumeric("PriorityValue", "Priorität", typeof(int), 0);
+                MyGrid.AddNumeric("Priority", "Priorität", typeof(int), 0);
 
             if (!App.LayoutLimited)
-                MyGrid.AddNumeric("ProbabilityValue", "Wahrscheinlichkeit", typeof(int), 0, 5, true, " %");
+                MyGrid.AddNumeric("Probability", "Wahrscheinlichkeit", typeof(int), 0, 5, true, " %");
 
             if (!App.LayoutLimited)
                 MyGrid.AddField("PspCode", "PspCode", typeof(string));
@@ -71,14 +71,14 @@ namespace Prime.Client.Controls.MainForm.Pages.Project
                 MyGrid.AddDate("FinishDateResolved", "Ende");
 
             if (!App.LayoutLimited)
-                MyGrid.AddCombo("ConstraintValue", "Bedingung", typeof(int), ReferenceComboBoxes.GetComboBoxStyle(Common.StaticTypes.ConstraintType));
+                MyGrid.AddCombo("ConstraintType", "Bedingung", typeof(string), ReferenceComboBoxes.GetComboBoxStyle(Common.StaticTypes.ConstraintType));
             if (!App.LayoutLimited)
                 MyGrid.AddDate("ConstraintDate", "Bedingungs Datum");
 
             if (!App.LayoutLimited)
                 MyGrid.AddNumeric("Duration", "Dauer", typeof(int), 0);
             if (!App.LayoutLimited)
-                MyGrid.AddField("DurationUnitValue", "DauerTyp", typeof(string));
+                MyGrid.AddField("DurationUnit", "DauerTyp", typeof(string));
             if (!App.LayoutLimited)
                 MyGrid.AddField("WarnOverBooked", "Warnung bei Überbuchungen", typeof(Prime.Common.DefaultableBooleans));
 
@@ -121,10 +121,10 @@ namespace Prime.Client.Controls.MainForm.Pages.Project
             if (!App.LayoutLimited)
                 MyGrid.AddField("AutoCalc", "Kosten/Preis Automatisch berechnen ", typeof(short));
             if (!App.LayoutLimited)
-                MyGrid.AddNumeric("BudgetExpenseSum", "Ausgaben", typeof(decimal), 2, 5, true, " €");
+                MyGrid.AddNumeric("BudgetCostsSum", "Ausgaben", typeof(decimal), 2, 5, true, " €");
 
             if (!App.LayoutLimited)
-                MyGrid.AddNumeric("BudgetIncomeSum", "Einnahmen", typeof(decimal), 2, 5, true, " €");
+                MyGrid.AddNumeric("BudgetIncomSum", "Einnahmen", typeof(decimal), 2, 5, true, " €");
 
             if (!App.LayoutLimited)
                 MyGrid.AddField("IsAccountableDefault", "Abrechenbar", typeof(Prime.Common.DefaultableBooleans));
@@ -187,8 +187,8 @@ namespace Prime.Client.Controls.MainForm.Pages.Project
                     // Shown when cost/price is enabled and the user may see costs or may not see
                     // prices.
                     return Caching.CacheManager.Instance.PrimeSettings.TasksUseCostsPrize && (Caching.CacheManager.Instance.UserInfo.Privileges.ViewCosts || !Caching.CacheManager.Instance.UserInfo.Privileges.ViewPrices);
-                case "BudgetExpenseSum":
-                case "BudgetIncomeSum":
+                case "BudgetCostsSum":
+                case "BudgetIncomSum":
                     return Caching.CacheManager.Instance.PrimeSettings.BudgetTasks;
                 case "IsAccountableDefault":
                     return Caching.CacheManager.Instance.PrimeSettings.UseAccounting;
