@@ -28,15 +28,13 @@ namespace Prime.Common.Calendars
         public WeekSchedule(EmployeeWorkTimesData data)
             : this()
         {
-            worktime[0] = (float)data.HoursSunday;
-            worktime[1] = (float)data.HoursMonday;
-            worktime[2] = (float)data.HoursTuesday;
-            worktime[3] = (float)data.HoursWednesday;
-            worktime[4] = (float)data.HoursThursday;
-            worktime[5] = (float)data.HoursFriday;
-            worktime[6] = (float)data.HoursSaturday;
-            // Only totalTime is recomputed here; the two prefix arrays are filled only through the
-            // indexer setter.
+            this[0] = (float)data.HoursSunday;
+            this[1] = (float)data.HoursMonday;
+            this[2] = (float)data.HoursTuesday;
+            this[3] = (float)data.HoursWednesday;
+            this[4] = (float)data.HoursThursday;
+            this[5] = (float)data.HoursFriday;
+            this[6] = (float)data.HoursSaturday;
             UpdateTotalTime();
         }
         
