@@ -489,12 +489,14 @@ namespace Prime.Controller
 
         /// <summary>
         /// Copies the state of another controller into this one. Projects and Employees get new
-        /// dictionaries but hold the same entries, while assignments are cloned and re-owned by
-        /// this controller.
+        /// dictionaries but hold the same entries, the settings and contracts are shared, while
+        /// assignments are cloned and re-owned by this controller.
         /// </summary>
         public void UpdateByNewController(ProjectAssignmentsController newController)
         {
             ProjectTaskController = newController.ProjectTaskController;
+            primeSettings = newController.primeSettings;
+            employeeContracts = newController.employeeContracts;
             Projects = new Dictionary<int, Project>();
             foreach (KeyValuePair<int, Project> element in newController.Projects)
             {
