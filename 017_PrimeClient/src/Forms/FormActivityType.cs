@@ -39,7 +39,7 @@ namespace Prime.Client.Forms
                 // compares equal to the stored hourly values. A cleared rate editor reads as 0.
                 return (textBoxName.Text != activityType.Name
                         || textBoxCode.Text != activityType.Code
-                        || textBoxBlueAntID.Text != activityType.BlueAntId
+                        || textBoxBlueAntID.Text != (activityType.BlueAntId ?? string.Empty)
                         || Cost != activityType.Cost
                         || Price != activityType.Price
                         || (checkBoxActive.Checked != activityType.Active)

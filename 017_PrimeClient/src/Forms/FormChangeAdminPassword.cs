@@ -116,11 +116,17 @@ namespace Prime.Client.Forms
               
                 // Only the hash is stored in the settings; the plain text goes to the connection
                 // settings below.
+                string currentPassword = settingsController.PrimeSettings.Password;
                 settingsController.PrimeSettings.Password = HashProvider.HashString(textBoxPassword.Text);
                 settingsController.PrimeSettings.AutoLogin = checkBoxAutoLogOn.Checked;
                 // Settings must be saved before the service cache is reset, because the save goes
-                // through the services the reset discards.
-                settingsController.SaveSettings(CacheManager.Instance.UserInfo.Id);
+                // through the services the reset discards. A refused save puts the stored hash
+                // back, so the next try is checked against it.
+                if (!settingsController.SaveSettings(CacheManager.Instance.UserInfo.Id))
+                {
+                    settingsController.PrimeSettings.Password = currentPassword;
+                    return false;
+                }
 
                 this.PasswordChanged = !string.IsNullOrEmpty(settingsController.PrimeSettings.Password);
 
@@ -205,9 +211,9 @@ namespace Prime.Client.Forms
                     }
                 }
 
-                // Whenever a history count above zero is configured, this message is always added
-                // without comparing old passwords, so saving then always fails.
-                if (settingsController.PrimeSettings.PwdCount > 0)
+                // The settings hold only the current password's hash, so with a history count set
+                // the new password must differ from the current one.
+                if (settingsController.PrimeSettings.PwdCount > 0 && HashProvider.HashString(this.textBoxPassword.Text) == settingsController.PrimeSettings.Password)
                 {
                     passwordText += "Die zu letzt verwendeten Passwörter können nicht wieder verwendet werden.";
                 }

@@ -417,8 +417,14 @@ namespace Prime.Client.Forms
                 Active = false;
                 WithRecalc = false;
             }
-            else if (radioButtonProjectRemoveEmpRef.Checked == true && MessageBox.Show("Sind Sie sicher, dass Sie die Mitarbeiterzuweisungen entfernen wollen ?","Mitarbeiterzuweisungen entfernen ?",MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            else if (radioButtonProjectRemoveEmpRef.Checked == true)
             {
+                // No keeps the dialog open without a result.
+                if (MessageBox.Show("Sind Sie sicher, dass Sie die Mitarbeiterzuweisungen entfernen wollen ?","Mitarbeiterzuweisungen entfernen ?",MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                {
+                    this.DialogResult = DialogResult.None;
+                    return;
+                }
                 Remove = true;
                 if(mustUpdateResult.Item2)
                 {
