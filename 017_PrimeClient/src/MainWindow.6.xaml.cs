@@ -120,10 +120,8 @@ namespace Prime.Client
                 {
                     fSearchActiveDirectory.PreSelectedSearch = employee.UserName;
                 }
-                // ShowForm is called first and ShowDialog is called after it on the same form. The
-                // OK check reads the result of the second call.
                 this.ShowForm(fSearchActiveDirectory, "EditActiveDirectory16");
-                if (fSearchActiveDirectory.ShowDialog() == System.Windows.Forms.DialogResult.OK &&
+                if (fSearchActiveDirectory.DialogResult == System.Windows.Forms.DialogResult.OK &&
                     fSearchActiveDirectory.SelectedId != employee.ActiveDirectoryId)
                 {
                     employee.ActiveDirectoryId = fSearchActiveDirectory.SelectedId;
