@@ -137,9 +137,15 @@ namespace Prime.Client.Forms
 										  MessageBoxIcon.Error);
 					return false;
 				}
-				// With no changes or a failed CanSave nothing is written and the method returns
-				// true, so closing still proceeds.
-				if (HasChanges && customerController.CanSave() == InsertResultType.Success)
+				// With no changes nothing is written and the method returns true, so closing still
+				// proceeds; a save the server refuses is reported and keeps the dialog open.
+				InsertResultType canSave = HasChanges ? customerController.CanSave() : InsertResultType.Success;
+				if (canSave != InsertResultType.Success)
+				{
+					MessageBox.Show(this, canSave == InsertResultType.NameConflict ? "Es existiert bereits ein Kunde mit diesem Namen!" : "Es trat ein unbekannter Fehler beim Speichern auf!", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+					return false;
+				}
+				if (HasChanges)
 				{
 					// Only an existing record whose number differs from the one loaded or last
 					// saved triggers this warning; new records never do.
