@@ -98,8 +98,9 @@ namespace Prime.Client.Controller
         // Event ansdchreiben entfernen.
         payScale.PropertyChanged -= PayScaleControllerPropertyChanged;
 
-        // Only scales whose state is not Unchanged are sent, together with the full cached list.
-        if (payScale.State != EntityState.Unchanged)
+        // Every scale that is not deleted is sent, together with the full cached list; the cache
+        // marks each cached scale missing from what is sent as deleted.
+        if (payScale.State != EntityState.Deleted)
           {
           updatedPayScaleData.Add(payScale.InternalData);
           }
