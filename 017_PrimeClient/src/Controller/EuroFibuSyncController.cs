@@ -59,7 +59,7 @@ namespace Prime.Client.Controller
 
     public void RefreshInvalidPositions()
       {
-      var positions = new List<InvalidEuroFibuPosition>();
+      var positions = WebServiceCache.EuroFibuService.GetAllInvalid(showIgnored).ConvertAll(position => new InvalidEuroFibuPosition(position));
 
       // Reinitializing the position controller drops any local edits, so the changed flag is
       // cleared right after it.

@@ -107,6 +107,10 @@ namespace Prime.Client.Controller
     public void RefreshInvalidPositions()
       {
       var positions = new List<InvalidNavisionPosition>();
+      foreach (NavisionPositionData position in WebServiceCache.NavisionService.GetInvalidNavisionPositions(showIgnored))
+        {
+        positions.Add(new InvalidNavisionPosition(position));
+        }
 
       // Reinitializing drops local edits, so the changed flag is cleared right after it.
       invalidPositionController.Initialize(positions);
