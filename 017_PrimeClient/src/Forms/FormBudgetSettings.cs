@@ -81,7 +81,8 @@ namespace Prime.Client.Forms
         }
 
         /// <summary>
-        /// Returns false when an exception was handled, so the base save step is not reached.
+        /// Returns false when the server refuses the batch or an exception was handled, so the base
+        /// save step is not reached.
         /// </summary>
         protected override bool OnSave()
         {
@@ -89,16 +90,15 @@ namespace Prime.Client.Forms
             {
                 bool result = this.controller.Save();
 
-                if (result == true)
-                {
-                    this.controller.Save();
-
-                    this.UpdateDialogButtons();
-                }
+                // Save loads new lists into the controller, so the grids are bound to them again.
+                this.budgetReferenceDataControl.CostAccountGrid.SetDataSource(this.controller.EditedCostAccount);
+                this.budgetReferenceDataControl.CostCentreGrid.SetDataSource(this.controller.EditedCostCentre);
+                this.budgetReferenceDataControl.CostUnitGrid.SetDataSource(this.controller.EditedCostUnit);
+                this.budgetReferenceDataControl.CostTypeGrid.SetDataSource(this.controller.EditedCostType);
 
                 this.UpdateDialogButtons();
 
-                return base.OnSave();
+                return result && base.OnSave();
             }
             catch (Exception exc)
             {

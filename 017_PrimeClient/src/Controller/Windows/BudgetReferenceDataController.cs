@@ -294,7 +294,8 @@ namespace Prime.Client.Controller.Windows
 			#pragma warning restore 612, 618
 
 			// The cache is updated only if the server accepts the batch.
-			if (WebServiceCache.BudgetService.BatchUpdateReferenceData(referenceDataMessage))
+			bool saved = WebServiceCache.BudgetService.BatchUpdateReferenceData(referenceDataMessage);
+			if (saved)
 			{
 				Prime.Client.Caching.CacheManager.Instance.BatchUpdateBudgetReferenceData(referenceDataMessage);
 			}
@@ -305,8 +306,7 @@ namespace Prime.Client.Controller.Windows
 
 			hasChanges = false;
 			InvokePropertyChanged(this, new PropertyChangedEventArgs("saved"));
-			// Returns true even when the server rejects the batch.
-			return true;
+			return saved;
 		}
 
 		public bool HasChanges
