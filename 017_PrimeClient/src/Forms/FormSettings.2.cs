@@ -326,9 +326,7 @@ namespace Prime.Client.Forms
                 }
             }
 
-            // The change test here uses the customer start index, not the project one. The project
-            // warning therefore depends on whether the customer start index was edited.
-            if (controller.ProjectNumberDetailsData.StartIndex < controller.ProjectNumberDetailsData.CurrentIndex && controller.CustomerNumberDetailsData.StartIndex != controller.OriginalCustomerNumberDetailsData.StartIndex)
+            if (controller.ProjectNumberDetailsData.StartIndex < controller.ProjectNumberDetailsData.CurrentIndex && controller.ProjectNumberDetailsData.StartIndex != controller.OriginalProjectNumberDetailsData.StartIndex)
             {
                 DialogResult result = MessageBox.Show(this, "Achtung der neue Startindex für Projekte ist kleiner als der aktuelle Index!" + Environment.NewLine
                                                             + "Dies kann zu doppelten Nummern führen." + Environment.NewLine + "Sind Sie sicher, dass Sie diese Änderungen speichern möchten?", "Mögliche Doppelte Nummern!", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
