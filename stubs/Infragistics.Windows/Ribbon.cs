@@ -3,6 +3,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Input;
 
 namespace Infragistics.Windows
 {
@@ -98,8 +99,22 @@ namespace Infragistics.Windows.Ribbon
         protected override DependencyObject GetContainerForItemOverride() { return new ApplicationMenu2010Item(); }
     }
 
-    /// <summary>A page of the application menu; its content is shown while it is the selected page.</summary>
-    public class ApplicationMenu2010Item : TabItem { }
+    /// <summary>A page of the application menu; its content is shown while it is the selected page. A click runs its
+    /// Command; an item without content is a button: it closes the menu first and doesn't become the selected page.</summary>
+    public class ApplicationMenu2010Item : TabItem
+    {
+        public static readonly DependencyProperty CommandProperty = Dp.Register<ApplicationMenu2010Item>("Command", typeof(ICommand));
+
+        public ICommand Command { get { return (ICommand)GetValue(CommandProperty); } set { SetValue(CommandProperty, value); } }
+
+        protected override void OnMouseLeftButtonDown(MouseButtonEventArgs e)
+        {
+            if (Content != null) base.OnMouseLeftButtonDown(e);
+            else if (ItemsControl.ItemsControlFromItemContainer(this) is ApplicationMenu2010 menu) menu.IsOpen = false;
+            if (Command != null && Command.CanExecute(null)) Command.Execute(null);
+            e.Handled = true;
+        }
+    }
 
     public class ApplicationMenu2010Separator : Separator { }
 
