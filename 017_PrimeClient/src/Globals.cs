@@ -92,7 +92,6 @@ namespace Prime.Client
             // and no second dialog appears.
             sendonly = sendonly | ExceptionHandlerWindow.IsOpen;
             sendonly = sendonly | ForceSendOnly;
-            ExceptionHandlerWindow.IsOpen = true;
             // The handler is created before the try block so the catch block always has something
             // to send.
             ExceptionHandler exceptionHandler = new ExceptionHandler(exception, null, "", "", "");
@@ -199,6 +198,7 @@ namespace Prime.Client
                                                         stack == null ? new List<StackTrace>() : new List<StackTrace> {stack},actualTraceList,true, AdditionalExceptions);
                 if (!sendonly)
                 {
+                    ExceptionHandlerWindow.IsOpen = true;
                     ExceptionHandlerWindow dialog = null;
                     DispatchHelper.Invoke(CurrentDispatcher,
                         new Action(() => dialog = new ExceptionHandlerWindow()), DispatcherPriority.SystemIdle);
