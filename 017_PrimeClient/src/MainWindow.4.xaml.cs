@@ -607,6 +607,8 @@ namespace Prime.Client
                 MenuManager.MenuItems[MenusLayoutCommands.ArchiveTimeEntries].ToolTip = "Zeitbuchungen archivieren:\nZeiteinträge werden archiviert und fallen damit per Default aus vielen Berichten weg (Performance-Feature) für extrem große Datenbanken und Beständen die sich über viele Jahre angesammelt haben";
                 MenuManager.MenuItems[MenusLayoutCommands.Navision].Visible = MainSettings.PrimeClientSettings.Instance.UseNavision;
                 MenuManager.MenuItems[MenusLayoutCommands.Navision].ToolTip = "Navision Synchronisation öffnen";
+                MenuManager.MenuItems[MenusLayoutCommands.EuroFibu].Visible = MainSettings.PrimeClientSettings.Instance.UseNavision;
+                MenuManager.MenuItems[MenusLayoutCommands.EuroFibu].ToolTip = "EuroFibu Importe öffnen";
                 MenuManager.MenuItems[MenusLayoutCommands.Primavera].Visible = MainSettings.PrimeClientSettings.Instance.UsePrimavera;
                 MenuManager.MenuItems[MenusLayoutCommands.Primavera].ToolTip = "Primavera Synchronisation öffnen";
                 MenuManager.MenuItems[MenusLayoutCommands.RedMine].Visible = MainSettings.PrimeClientSettings.Instance.UseRedMine;
@@ -615,6 +617,8 @@ namespace Prime.Client
                 MenuManager.MenuItems[MenusLayoutCommands.BlueAnt].ToolTip = "BlueAnt Synchronisation öffnen";
                 MenuManager.MenuItems[MenusLayoutCommands.ActiveDirectorySettings].Visible = MainSettings.PrimeClientSettings.Instance.UseActiveDirectory;
                 MenuManager.MenuItems[MenusLayoutCommands.ActiveDirectorySettings].ToolTip = "Active Directory Synchronisation öffnen";
+                MenuManager.MenuItems[MenusLayoutCommands.ActiveDirectoryMassSync].Visible = MainSettings.PrimeClientSettings.Instance.UseActiveDirectory;
+                MenuManager.MenuItems[MenusLayoutCommands.ActiveDirectoryMassSync].ToolTip = "Active Directory Mitarbeiter abgleichen";
                 MenuManager.MenuItems[MenusLayoutCommands.Resources].Visible = MainSettings.PrimeClientSettings.Instance.UseResources;
                 MenuManager.MenuItems[MenusLayoutCommands.Resources].ToolTip = "Ressourcen bearbeiten";
                 MenuManager.MenuItems[MenusLayoutCommands.EditTeams].Visible = MainSettings.PrimeClientSettings.Instance.CanEditTeams;

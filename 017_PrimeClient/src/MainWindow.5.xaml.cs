@@ -153,6 +153,9 @@ namespace Prime.Client
                     case "Navision":
                         form = new FormNavisionSync();
                         break;
+                    case "EuroFibu":
+                        form = new FormEuroFibuSync();
+                        break;
                     case "About":
                         form = new FormAbout();
                         break;

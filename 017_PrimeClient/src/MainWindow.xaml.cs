@@ -422,8 +422,10 @@ namespace Prime.Client
                     MenuManager.AddApplicationMenu(MenuManager.AddSeperator("ExtrasSeperator1"));
                     
                     MenuManager.AddApplicationMenu("ActiveDirectorySettings", "_ActiveDirectory", "SettingsActiveDirectory");
+                    MenuManager.AddApplicationMenu("ActiveDirectoryMassSync", "ActiveDirectory _Synchronisation", "ActiveDirectoryMassSync");
                     MenuManager.AddApplicationMenu("BlueAnt", "_BlueAnt", "Blueant");
                     MenuManager.AddApplicationMenu("Navision", "_Navision", "Navision");
+                    MenuManager.AddApplicationMenu("EuroFibu", "_EuroFibu", "EuroFibu");
                     MenuManager.AddApplicationMenu("Primavera", "_Primavera", "Primavera");
                     MenuManager.AddApplicationMenu("RedMine", "_RedMine", "RedMine");
                     MenuManager.AddApplicationMenu("TravelCostSettings", "Reise_kosten", "SettingsTravel");

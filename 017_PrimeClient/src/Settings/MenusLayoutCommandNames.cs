@@ -13,6 +13,7 @@ namespace Prime.CacheProxies
         public static class MenusLayoutCommandNames
         {
             public const string AbsenceTypeReport = "AbsenceTypeReport";
+            public const string ActiveDirectoryMassSync = "ActiveDirectoryMassSync";
             public const string ActiveDirectorySettings = "ActiveDirectorySettings";
             public const string ArchiveTimeEntries = "ArchiveTimeEntries";
             public const string BlueAnt = "BlueAnt";
@@ -54,6 +55,7 @@ namespace Prime.CacheProxies
             public const string EditTeams = "EditTeams";
             public const string EditTimeEntries = "EditTimeEntries";
             public const string EmployeeReport = "EmployeeReport";
+            public const string EuroFibu = "EuroFibu";
             public const string ExcelQuickReport = "ExcelQuickReport";
             public const string ExcelReport = "ExcelReport";
             public const string ExportAbsenceTypeReport = "ExportAbsenceTypeReport";
