@@ -18,12 +18,17 @@ namespace Prime.Common
 
         /// <summary>
         /// Address of the application server, without the "/Service/..." part. A trailing slash is
-        /// dropped, so "http://host/Prime/" and "http://host/Prime" name the same server.
+        /// dropped, so "http://host/Prime/" and "http://host/Prime" name the same server. An address
+        /// without a scheme is kept with "http://", the form LoginController.IsValidUrl checks.
         /// </summary>
         public string WebServiceUrl
         {
             get { return webServiceUrl; }
-            set { webServiceUrl = (value ?? string.Empty).Trim().TrimEnd('/'); }
+            set
+            {
+                webServiceUrl = (value ?? string.Empty).Trim().TrimEnd('/');
+                if (webServiceUrl.Length > 0 && !webServiceUrl.Contains("://")) webServiceUrl = System.Uri.UriSchemeHttp + "://" + webServiceUrl;
+            }
         }
 
         public string Username { get; set; } = string.Empty;
