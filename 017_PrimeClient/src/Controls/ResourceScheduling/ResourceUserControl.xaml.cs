@@ -146,8 +146,37 @@ namespace Prime.Client.Controls.ResourceScheduling
         {
         }
 
+        /// <summary>
+        /// Builds the tools the control reads by name: the hours/days and bookings/reservations
+        /// pairs and the four level tools, checked as the view settings stand.
+        /// </summary>
         public void CreateMenu(MenuManager manager)
         {
+            try
+            {
+                mainToolBar = new Toolbar(manager, "ResourceToolBar");
+
+                AddTool(manager, "ShowHours", "_Stunden", "ViewHour", ViewSettings.ShowHours);
+                AddTool(manager, "ShowDays", "_Tage", "ViewDay", !ViewSettings.ShowHours);
+                AddTool(manager, "BookingSourceBookings", "_Buchungen", null, ViewSettings.BookingMode == ResourceBookingsMode.Bookings);
+                AddTool(manager, "BookingSourceReservations", "_Reservierungen", null, ViewSettings.BookingMode == ResourceBookingsMode.Reservations);
+                AddTool(manager, "Level1", "Ebene _1", null, ViewSettings.CurrentMaxLevel >= 0);
+                AddTool(manager, "Level2", "Ebene _2", null, ViewSettings.CurrentMaxLevel >= 1);
+                AddTool(manager, "Level3", "Ebene _3", null, ViewSettings.CurrentMaxLevel >= 2);
+                AddTool(manager, "Level4", "_Alle Ebenen", null, ViewSettings.CurrentMaxLevel.HasValue && ViewSettings.CurrentMaxLevel == ViewSettings.CurrentMaxPossibleLevel);
+            }
+            catch (Exception ex)
+            {
+                Globals.HandleException(ex);
+            }
+        }
+
+        private void AddTool(MenuManager manager, string name, string header, string image, bool isChecked)
+        {
+            var tool = manager.AddMenuItem(name, header, image);
+            tool.IsCheckable = true;
+            tool.IsChecked = isChecked;
+            mainToolBar.AddItem(tool);
         }
 
         /// <summary>
