@@ -17,7 +17,7 @@ using Prime.ServiceContracts;
 namespace Prime.Client.Entities.ResourceScheduling.View
 {
     /// <summary>
-    /// The resource plan of one project: loads the planning data of the selected employees through
+    /// The resource plan: loads the planning data of the selected employees and projects through
     /// the resource cache, builds the rows (branch, department or company division, employee with
     /// its detail rows) for the date range of the settings and saves the edited days.
     /// </summary>
@@ -74,8 +74,8 @@ namespace Prime.Client.Entities.ResourceScheduling.View
         }
 
         /// <summary>
-        /// Loads the data of the settings' employees for its first project and date range on a
-        /// worker thread, then puts the rows in Records on the calling thread.
+        /// Loads the data of the settings (see Load) on a worker thread, then puts the rows in
+        /// Records on the calling thread.
         /// </summary>
         public void BeginLoad(ResourceViewSettings viewSettings)
         {
@@ -99,13 +99,19 @@ namespace Prime.Client.Entities.ResourceScheduling.View
             });
         }
 
-        /// <summary>Loads the data of the current settings into the cache (synchronous).</summary>
+        /// <summary>
+        /// Loads the data of the current settings into the cache (synchronous): in organisation mode
+        /// every selected project for each selected employee, in project mode the first project.
+        /// </summary>
         public void Load()
         {
             MinDate = ViewSettings.StartDate.Date;
             MaxDate = ViewSettings.FinishDate.Date < MinDate ? MinDate : ViewSettings.FinishDate.Date;
             CurrentProjectid = ViewSettings.Projects != null && ViewSettings.Projects.Count > 0 ? ViewSettings.Projects[0] : 0;
-            Cache.LoadProjectResources(CurrentProjectid, ViewSettings.Employees ?? new List<int>(), ViewSettings, MinDate, MaxDate);
+            if (ViewSettings.Mode == ResourceMode.Organisation)
+                Cache.LoadOrganisationResources((ViewSettings.Employees ?? new List<int>()).ToDictionary(employeeId => employeeId, employeeId => ViewSettings.Projects ?? new List<int>()), ViewSettings, MinDate, MaxDate);
+            else
+                Cache.LoadProjectResources(CurrentProjectid, ViewSettings.Employees ?? new List<int>(), ViewSettings, MinDate, MaxDate);
         }
 
         /// <summary>
