@@ -20,11 +20,7 @@ namespace PrimeServer
         static T SyncRow<T>(object source) where T : new()
         {
             var copy = new T();
-            foreach (var p in typeof(T).GetProperties().Where(p => p.CanWrite && p.GetIndexParameters().Length == 0))
-            {
-                var from = source.GetType().GetProperty(p.Name);
-                if (from != null && from.CanRead && from.PropertyType == p.PropertyType) p.SetValue(copy, from.GetValue(source));
-            }
+            CopyValues(source, copy);
             return copy;
         }
 

@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using ClosedXML.Excel;
 using Prime.CacheInterfaces;
+using Prime.Common;
 using Prime.DataContracts;
 using Prime.DataObjects;
 using Prime.Entities;
@@ -28,6 +31,60 @@ namespace Prime.Tests.Reporting
 		[Fact]
 		public void ListsTheBookingsByDateWithEmployeeProjectAndHours()
 		{
+			var template = new ExcelTimeRecordReportTemplateData();
+			Column(template, "Bookings", "BookingDate", "Datum");
+			Column(template, "Bookings", "EmployeeName", "Mitarbeiter");
+			Column(template, "Bookings", "CustomerName", "Kunde");
+			Column(template, "Bookings", "ProjectName", "Projekt");
+			Column(template, "Bookings", "TimeRecordBookedHours", "Stunden");
+			Column(template, "Bookings", "TimeRecordDescription", "Tätigkeit");
+			Column(template, "", "ShowRegular", option: true);
+			Column(template, "", "ShowUnFinishedDays", option: true);
+
+			var rows = Rows(Workbook(CreateReport(template)).Worksheet("Buchungen"));
+			Assert.Equal(new[] { "Datum", "Mitarbeiter", "Kunde", "Projekt", "Stunden", "Tätigkeit" }, rows[0]);
+			Assert.Equal(new[] { "2024-01-29", "Alt, Anna", "Stadtwerke", "Pumpe", "8", "Montage" }, rows[1]);
+			Assert.Equal(new[] { "2024-01-30", "Berg, Ben", "Stadtwerke", "Pumpe", "1.5", "Wartung" }, rows[2]);
+			Assert.Equal(new[] { "2024-01-31", "Alt, Anna", "Stadtwerke", "Pumpe", "0.75", "Abnahme" }, rows[3]);
+			Assert.Equal(4, rows.Count);
+		}
+
+		/// <summary>
+		/// With its option ShowPivot: the template puts the employee in the rows, the project in the
+		/// columns and the maximum of the hours in the data; the pivot page holds that table over the
+		/// booking sheet's table.
+		/// </summary>
+		[Fact]
+		public void ShowPivotWritesThePivotTableOfTheTemplateOverTheBookings()
+		{
+			var template = new ExcelTimeRecordReportTemplateData();
+			Column(template, "Bookings", "BookingDate", "Datum");
+			Column(template, "Bookings", "EmployeeName", "Mitarbeiter");
+			template.ColumnViews.Last().PivotFieldType = (int)PivotFieldType.RowCaption;
+			Column(template, "Bookings", "ProjectName", "Projekt");
+			template.ColumnViews.Last().PivotFieldType = (int)PivotFieldType.ColumnCaption;
+			Column(template, "Bookings", "TimeRecordBookedHours", "Stunden");
+			template.ColumnViews.Last().PivotFieldType = (int)PivotFieldType.Value;
+			template.ColumnViews.Last().PivotFunctionType = 3;
+			Column(template, "", "ShowRegular", option: true);
+			Column(template, "", "ShowUnFinishedDays", option: true);
+			Column(template, "", "ShowPivot", option: true);
+
+			var pivot = Workbook(CreateReport(template)).Worksheet("Buchungen - Pivot").PivotTable("Buchungen - Pivot");
+			Assert.Equal("Buchungen!A1:D4", pivot.SourceRange.RangeAddress.ToStringRelative(true));
+			Assert.Equal(new[] { "Mitarbeiter" }, pivot.RowLabels.Select(f => f.SourceName));
+			Assert.Equal(new[] { "Projekt" }, pivot.ColumnLabels.Select(f => f.SourceName));
+			var value = Assert.Single(pivot.Values);
+			Assert.Equal(new[] { "Stunden", "Max von Stunden" }, new[] { value.SourceName, value.CustomName });
+			Assert.Equal(XLPivotSummary.Maximum, value.SummaryFormula);
+		}
+
+		/// <summary>
+		/// Three bookings of Anna and Ben on one project, the template's columns, the checked
+		/// employees, projects and customers.
+		/// </summary>
+		static TimeRecordReportController CreateReport(ExcelTimeRecordReportTemplateData template)
+		{
 			var anna = Employee(1, "Anna", "Alt", 10);
 			var ben = Employee(2, "Ben", "Berg", 10);
 			var cache = CacheManager(Settings(), anna, new[] { anna, ben }, new[] { new DepartmentData { Id = 10, Bezeichnung = "Technik", FilialeId = 1 } }, new[] { new BranchData { Id = 1, Bezeichnung = "Nord" } });
@@ -47,16 +104,6 @@ namespace Prime.Tests.Reporting
 			});
 			var projectService = new Fake<IProjectService>().On("GetTimeRecordReportData", bookings);
 
-			var template = new ExcelTimeRecordReportTemplateData();
-			Column(template, "Bookings", "BookingDate", "Datum");
-			Column(template, "Bookings", "EmployeeName", "Mitarbeiter");
-			Column(template, "Bookings", "CustomerName", "Kunde");
-			Column(template, "Bookings", "ProjectName", "Projekt");
-			Column(template, "Bookings", "TimeRecordBookedHours", "Stunden");
-			Column(template, "Bookings", "TimeRecordDescription", "Tätigkeit");
-			Column(template, "", "ShowRegular", option: true);
-			Column(template, "", "ShowUnFinishedDays", option: true);
-
 			var controller = new TimeRecordReportController(Settings().FirstQuarterDate);
 			controller.SetBaseData(new Employee(anna), Settings(), new AccountingSettingsData());
 			controller.Initialize(cache.Object, projectService.Object, new Dictionary<int, string>(), new Dictionary<int, string>(), new Employee(anna), new Fake<IEmployeeService>().Object);
@@ -66,13 +113,7 @@ namespace Prime.Tests.Reporting
 			controller.Projects = new List<int> { 7 };
 			controller.Customers = new List<int> { 3 };
 			controller.CreateReport(new List<int>(), new DateTime(2024, 1, 29), new DateTime(2024, 2, 4), false, true, true);
-
-			var rows = Rows(Workbook(controller).Worksheet("Buchungen"));
-			Assert.Equal(new[] { "Datum", "Mitarbeiter", "Kunde", "Projekt", "Stunden", "Tätigkeit" }, rows[0]);
-			Assert.Equal(new[] { "2024-01-29", "Alt, Anna", "Stadtwerke", "Pumpe", "8", "Montage" }, rows[1]);
-			Assert.Equal(new[] { "2024-01-30", "Berg, Ben", "Stadtwerke", "Pumpe", "1.5", "Wartung" }, rows[2]);
-			Assert.Equal(new[] { "2024-01-31", "Alt, Anna", "Stadtwerke", "Pumpe", "0.75", "Abnahme" }, rows[3]);
-			Assert.Equal(4, rows.Count);
+			return controller;
 		}
 	}
 }
