@@ -124,7 +124,18 @@ namespace PrimeServer
             return true;
         }
 
+        /// <summary>The stored positions that aren't valid; ignored ones only when asked for.</summary>
+        public BinarySerializableList<NavisionPositionData> NavisionService_GetInvalidNavisionPositions(bool includeIgnored)
+        {
+            return store.All<NavisionPositionData>().Where(p => !p.IsValid && (includeIgnored || !p.IsIgnored)).ToList();
+        }
+
         // --- EuroFibu: the invalid positions the user marked.
+
+        public List<EuroFibuPositionData> EuroFibuService_GetAllInvalid(bool includeIgnored)
+        {
+            return store.All<EuroFibuPositionData>().Where(p => !p.IsValid && (includeIgnored || !p.IsIgnored)).ToList();
+        }
 
         public void EuroFibuService_EuroFibuPositionUpdateInvalid(BatchUpdateRequestBinarySerializable<EuroFibuPositionData> euroFibuPositionUpdateMessage)
         {
