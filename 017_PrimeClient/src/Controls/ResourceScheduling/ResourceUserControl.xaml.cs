@@ -148,18 +148,22 @@ namespace Prime.Client.Controls.ResourceScheduling
 
         /// <summary>
         /// Builds the tools the control reads by name: the hours/days and bookings/reservations
-        /// pairs and the four level tools, checked as the view settings stand.
+        /// pairs and the four level tools, checked as the view settings stand. The view switches
+        /// that ExecuteMenuCommand handles are also put on a ribbon tab of the manager.
         /// </summary>
         public void CreateMenu(MenuManager manager)
         {
             try
             {
                 mainToolBar = new Toolbar(manager, "ResourceToolBar");
+                MenuItem menuView = manager.AddMainMenu("MenuResourceView", "_Ansicht");
 
-                AddTool(manager, "ShowHours", "_Stunden", "ViewHour", ViewSettings.ShowHours);
-                AddTool(manager, "ShowDays", "_Tage", "ViewDay", !ViewSettings.ShowHours);
-                AddTool(manager, "BookingSourceBookings", "_Buchungen", null, ViewSettings.BookingMode == ResourceBookingsMode.Bookings);
-                AddTool(manager, "BookingSourceReservations", "_Reservierungen", null, ViewSettings.BookingMode == ResourceBookingsMode.Reservations);
+                menuView.AddChild(AddTool(manager, "ShowHours", "_Stunden", "ViewHour", ViewSettings.ShowHours));
+                menuView.AddChild(AddTool(manager, "ShowDays", "_Tage", "ViewDay", !ViewSettings.ShowHours));
+                menuView.AddChild(AddTool(manager, "BookingSourceBookings", "_Buchungen", null, ViewSettings.BookingMode == ResourceBookingsMode.Bookings));
+                menuView.AddChild(AddTool(manager, "BookingSourceReservations", "_Reservierungen", null, ViewSettings.BookingMode == ResourceBookingsMode.Reservations));
+                menuView.AddChild(AddTool(manager, "ShowOverbooked", "_Überbuchungen rot", null, ViewSettings.ShowOverBookingsRed));
+                menuView.AddChild(AddTool(manager, "ShowUnderBooked", "_Unterbuchungen grün", null, ViewSettings.ShowUnderBookingsGreen));
                 AddTool(manager, "Level1", "Ebene _1", null, ViewSettings.CurrentMaxLevel >= 0);
                 AddTool(manager, "Level2", "Ebene _2", null, ViewSettings.CurrentMaxLevel >= 1);
                 AddTool(manager, "Level3", "Ebene _3", null, ViewSettings.CurrentMaxLevel >= 2);
@@ -171,12 +175,13 @@ namespace Prime.Client.Controls.ResourceScheduling
             }
         }
 
-        private void AddTool(MenuManager manager, string name, string header, string image, bool isChecked)
+        private MenuItem AddTool(MenuManager manager, string name, string header, string image, bool isChecked)
         {
             var tool = manager.AddMenuItem(name, header, image);
             tool.IsCheckable = true;
             tool.IsChecked = isChecked;
             mainToolBar.AddItem(tool);
+            return tool;
         }
 
         /// <summary>
