@@ -337,6 +337,27 @@ namespace Prime.Client
             }
         }
 
+        /// <summary>
+        /// The dialog adds the checked templates as projects on the server, so after OK the
+        /// customer's projects are loaded again to bring the new ones into the tree.
+        /// </summary>
+        public void ShowFormCustomerAddProjectTemplates(int customerId, string imageSrc)
+        {
+            try
+            {
+                var templatesForm = new FormCustomerAddProjectTemplates(customerId);
+                this.ShowForm(templatesForm, imageSrc);
+                if (templatesForm.DialogResult == System.Windows.Forms.DialogResult.OK)
+                {
+                    CacheManager.Instance.ProjectCacheInstance.Refresh1(customerId, true);
+                }
+            }
+            catch(Exception ex)
+            {
+                Globals.HandleException(ex);
+            }
+        }
+
         public void ShowFormPriceList(bool isNew, int id, Guid? priceListGuid, string imageSrc)
         {
             try
