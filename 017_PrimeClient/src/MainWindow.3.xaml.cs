@@ -346,6 +346,9 @@ namespace Prime.Client {
                     case "NewProject":
                         ShowFormProject(null, actualStructureItem.CustomerId, actualStructureItem.CategoryId, menuItem.ImageSrc);
                         break;
+                    case "AddProjectTemplates":
+                        ShowFormCustomerAddProjectTemplates(actualStructureItem.CustomerId, menuItem.ImageSrc);
+                        break;
                     case "EditProject":
                         // Editing passes 0 and null for customer and category, so the form relies
                         // on the project id alone.

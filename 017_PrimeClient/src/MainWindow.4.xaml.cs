@@ -225,6 +225,13 @@ namespace Prime.Client
                 MenuManager.MenuItems[MenusLayoutCommands.NewProject].ToolTip = MenuManager.MenuItems[MenusLayoutCommands.NewProject].Enabled ? "Neues " + the_project + sidePosTree + "' anlegen" :
                     (currentItem.IsIntern || currentItem.CustomerActive) ? "Sie haben unzureichende Rechte um ein neues " + the_project + sidePosTree + "' anzulegen" : customer + kunde + ": '" + currentItem.CustomerName + "' ist deaktiviert, daher kann keine neues " + the_project + sidePosTree + " angelegt werden!";
                 MenuManager.MenuItems[MenusLayoutCommands.NewProject].SetImage("NewProject");
+                // Templates are added to a customer only, with the rights a new project needs, so
+                // this must run after the NewProject lines above.
+                MenuManager.MenuItems[MenusLayoutCommands.AddProjectTemplates].Visible = !currentItem.IsIntern && currentItem.CustomerId != -1 && PrimeCache.Instance.UserInfo.Privileges.EditProjects;
+                MenuManager.MenuItems[MenusLayoutCommands.AddProjectTemplates].Enabled = MenuManager.MenuItems[MenusLayoutCommands.AddProjectTemplates].Visible && MenuManager.MenuItems[MenusLayoutCommands.NewProject].Enabled;
+                MenuManager.MenuItems[MenusLayoutCommands.AddProjectTemplates].ToolTip = MenuManager.MenuItems[MenusLayoutCommands.AddProjectTemplates].Enabled ? "Projektvorlagen" + sidePosTree + " hinzufügen" :
+                    currentItem.CustomerActive ? "Sie haben unzureichende Rechte um Projektvorlagen" + sidePosTree + " hinzuzufügen" : customer + kunde + ": '" + currentItem.CustomerName + "' ist deaktiviert, daher können keine Projektvorlagen hinzugefügt werden!";
+                MenuManager.MenuItems[MenusLayoutCommands.AddProjectTemplates].SetImage("NewProject");
                 // CreateProjects alone grants full rights. Otherwise the user needs EditProjects
                 // plus responsibility for the project or for its customer.
                 var fullProjectRights = PrimeCache.Instance.UserInfo.Privileges.CreateProjects || (PrimeCache.Instance.UserInfo.Privileges.EditProjects &&

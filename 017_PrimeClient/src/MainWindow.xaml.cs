@@ -306,6 +306,7 @@ namespace Prime.Client
                                 
                             var menuMenuNew = menuNew.AddChild(MenuManager.AddMenuItem("New", "_neu", captionImageKey: "New"));
                                     menuMenuNew.AddChild(MenuManager.AddMenuItem("NewProject", "Neues Projekt anlegen", captionImageKey: "New"));
+                                    menuMenuNew.AddChild(MenuManager.AddMenuItem("AddProjectTemplates", "Projekt_vorlagen hinzufügen", captionImageKey: "New"));
                                     menuMenuNew.AddChild(MenuManager.AddMenuItem("NewPriceList", "Neue Pre_islite anlegen", captionImageKey: "New"));
                                     menuMenuNew.AddChild(MenuManager.AddMenuItem("NewCustomer", "Neuen _Kunde anlegen", captionImageKey: "Customer"));
                                     menuMenuNew.AddChild(MenuManager.AddMenuItem("NewEmployee", "Neuen _Mitarbeiter anlegen", captionImageKey: "New"));

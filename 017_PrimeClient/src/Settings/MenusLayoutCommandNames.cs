@@ -15,6 +15,7 @@ namespace Prime.CacheProxies
             public const string AbsenceTypeReport = "AbsenceTypeReport";
             public const string ActiveDirectoryMassSync = "ActiveDirectoryMassSync";
             public const string ActiveDirectorySettings = "ActiveDirectorySettings";
+            public const string AddProjectTemplates = "AddProjectTemplates";
             public const string ArchiveTimeEntries = "ArchiveTimeEntries";
             public const string BlueAnt = "BlueAnt";
             public const string Close = "Close";
