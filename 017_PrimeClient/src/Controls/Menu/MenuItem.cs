@@ -446,7 +446,9 @@ namespace Prime.Client.Controls.Menu
         public void Execute(object parameter)
         {
             GlobalsBase.Debug("MenuItem Click " + Name, 2);
-            // The parameter is ignored, and the manager decides what the click does.
+            // The parameter is ignored, and the manager decides what the click does. A checkable
+            // item's tool is a plain button, so the click flips its state before the handlers read it.
+            if (IsCheckable) IsChecked = !IsChecked;
             manager.RaiseMenuClick(this, false);
         }
 

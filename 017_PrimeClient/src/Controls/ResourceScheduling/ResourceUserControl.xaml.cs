@@ -156,7 +156,7 @@ namespace Prime.Client.Controls.ResourceScheduling
             try
             {
                 mainToolBar = new Toolbar(manager, "ResourceToolBar");
-                MenuItem menuView = manager.AddMainMenu("MenuResourceView", "_Ansicht");
+                MenuItem menuView = manager.AddMainSubGroup(manager.AddMainMenu("MenuResourceView", "_Ansicht"), "MenuResourceView_Group_View", "Ansicht");
 
                 menuView.AddChild(AddTool(manager, "ShowHours", "_Stunden", "ViewHour", ViewSettings.ShowHours));
                 menuView.AddChild(AddTool(manager, "ShowDays", "_Tage", "ViewDay", !ViewSettings.ShowHours));
@@ -164,6 +164,8 @@ namespace Prime.Client.Controls.ResourceScheduling
                 menuView.AddChild(AddTool(manager, "BookingSourceReservations", "_Reservierungen", null, ViewSettings.BookingMode == ResourceBookingsMode.Reservations));
                 menuView.AddChild(AddTool(manager, "ShowOverbooked", "_Überbuchungen rot", null, ViewSettings.ShowOverBookingsRed));
                 menuView.AddChild(AddTool(manager, "ShowUnderBooked", "_Unterbuchungen grün", null, ViewSettings.ShowUnderBookingsGreen));
+                // Only the main window's SetCurrentItem builds group tools, so the group builds its own here.
+                menuView.MyGroup.ItemsSource = manager.GenerateContextMenuChildren(menuView.Children, false);
                 AddTool(manager, "Level1", "Ebene _1", null, ViewSettings.CurrentMaxLevel >= 0);
                 AddTool(manager, "Level2", "Ebene _2", null, ViewSettings.CurrentMaxLevel >= 1);
                 AddTool(manager, "Level3", "Ebene _3", null, ViewSettings.CurrentMaxLevel >= 2);
