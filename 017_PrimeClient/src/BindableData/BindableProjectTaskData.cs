@@ -1,6 +1,7 @@
 using Prime.Client.Caching;
 using Prime.Client.MainSettings;
 using Prime.Common;
+using Prime.Common.Cpm;
 using Prime.CacheInterfaces;
 using Prime.DataObjects;
 using System;
@@ -101,6 +102,25 @@ namespace Prime.Client.BindableData
 
         }
 
+
+        /// <summary>
+        /// Computed as the entity ProjectTask computes it: a task with subtasks has no constraint.
+        /// </summary>
+        public int ConstraintValue
+        {
+            get
+            {
+                return ChildCount > 0 ? (int)Common.Cpm.ConstraintType.None : (int)ConstraintTypeConverter.FromShortCode(ConstraintType);
+            }
+        }
+
+        public string DurationUnitValue
+        {
+            get
+            {
+                return DurationFormatConverter.GetDurationUnitDescription(DurationFormatConverter.ParseType(DurationUnit));
+            }
+        }
 
         public bool Equals(BindableProjectTaskData other)
         {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
+using Prime.Client.BindableData;
 using Prime.Client.Caching.Resources;
 using Prime.Client.Controller;
 using Prime.Client.Controls.ComboBox;
@@ -92,6 +93,18 @@ namespace Prime.Tests.Client
 				Assert.True(dropDown.SetValue(new EnumWrapper(ConstraintType.MustStartOn)));
 				Assert.Equal(ConstraintType.MustStartOn, (ConstraintType)dropDown.Value.Type);
 			}
+		}
+
+		[Fact]
+		public void TaskListShowsConstraintAndDurationUnitDescriptions()
+		{
+			var task = new BindableProjectTaskData { ConstraintType = "MSO", DurationUnit = "CD" };
+			var summary = new BindableProjectTaskData { ConstraintType = "MSO", ChildCount = 2 };
+
+			// The column's combo shows the entry of the static list under the task's value.
+			Assert.Equal("Muss starten am", PrimeEnums.IntValues[StaticTypes.ConstraintType][task.ConstraintValue]);
+			Assert.Equal("Keine", PrimeEnums.IntValues[StaticTypes.ConstraintType][summary.ConstraintValue]);
+			Assert.Equal("KalenderTag(e)", task.DurationUnitValue);
 		}
 
 		[Fact]
