@@ -71,14 +71,14 @@ namespace Prime.Client.Controls.MainForm.Pages.Project
                 MyGrid.AddDate("FinishDateResolved", "Ende");
 
             if (!App.LayoutLimited)
-                MyGrid.AddCombo("ConstraintType", "Bedingung", typeof(string), ReferenceComboBoxes.GetComboBoxStyle(Common.StaticTypes.ConstraintType));
+                MyGrid.AddCombo("ConstraintValue", "Bedingung", typeof(int), ReferenceComboBoxes.GetComboBoxStyle(Common.StaticTypes.ConstraintType));
             if (!App.LayoutLimited)
                 MyGrid.AddDate("ConstraintDate", "Bedingungs Datum");
 
             if (!App.LayoutLimited)
                 MyGrid.AddNumeric("Duration", "Dauer", typeof(int), 0);
             if (!App.LayoutLimited)
-                MyGrid.AddField("DurationUnit", "DauerTyp", typeof(string));
+                MyGrid.AddField("DurationUnitValue", "DauerTyp", typeof(string));
             if (!App.LayoutLimited)
                 MyGrid.AddField("WarnOverBooked", "Warnung bei Überbuchungen", typeof(Prime.Common.DefaultableBooleans));
 
