@@ -82,6 +82,22 @@ namespace PrimeServer
             foreach (var row in rows.Where(r => !match(r))) store.Insert(row);
         }
 
+        /// <summary>DayController's changes of work-free days, booking releases and switched-off warnings: each batch
+        /// holds (day, employee) pairs, its deleted days are removed and its new days stored.</summary>
+        public void AbsenceService_BatchUpdateValidWarningWorkfree(BatchUpdateRequestBinarySerializable<TupleDateTimeInt> workFreeDayRequest,
+            BatchUpdateRequestBinarySerializable<TupleDateTimeInt> validDaysRequest, BatchUpdateRequestBinarySerializable<TupleDateTimeInt> noWarningDaysRequest)
+        {
+            ChangeDays(workFreeDayRequest, w => new TupleDateTimeInt(w.Datum.Date, w.MitarbeiterId), t => new WorkFreeDayData { MitarbeiterId = t.Item2, Datum = t.Item1 });
+            ChangeDays(validDaysRequest, v => new TupleDateTimeInt(v.Day.Date, v.EmployeeId), t => new ValidBookingDaysData { EmployeeId = t.Item2, Day = t.Item1 });
+            ChangeDays(noWarningDaysRequest, n => new TupleDateTimeInt(n.Day.Date, n.EmployeeId), t => new NoWarningBookingDaysData { EmployeeId = t.Item2, Day = t.Item1 });
+        }
+
+        void ChangeDays<T>(BatchUpdateRequestBinarySerializable<TupleDateTimeInt> request, Func<T, TupleDateTimeInt> day, Func<TupleDateTimeInt, T> row) where T : class
+        {
+            RemoveKeylessRows<T>(r => request.DeletedObjects.Contains(day(r)));
+            foreach (var t in request.NewObjects) store.Insert(row(t));
+        }
+
         /// <summary>
         /// Finishes the days (FinishedBookingDaysData) except: days with unsaved bookings (TempZeiteintragData) come
         /// back as ErrorDays, days without bookings as OverrideDays unless forced.
