@@ -192,8 +192,8 @@ namespace PrimeServer
             foreach (var k in kept)
             {
                 var record = store.Find<ZeitEintragData>(k.EintragId);
-                if (record == null ? deleted.All(r => r.Id != k.EintragId) : record.ZuordnungsId != guid) return TimeRecordsUpdateResult.HasAllReadyChanges;
                 if (limit != null && k.Datum.Date < limit.Value.Date) return TimeRecordsUpdateResult.BeyondArchiveLimit;
+                if (record == null ? deleted.All(r => r.Id != k.EintragId) : record.ZuordnungsId != guid) return TimeRecordsUpdateResult.HasAllReadyChanges;
                 if (store.Find<EmployeeData>(k.MitarbeiterId) == null || store.Find<CustomerData>(k.KundeId) == null || store.Find<ProjectData>(k.ProjektId) == null
                     || (k.VorgangId != 0 && store.Find<ProjectTaskData>(k.VorgangId) == null)
                     || (k.AbteilungId != 0 && store.Find<DepartmentData>(k.AbteilungId) == null) || (k.FilialeId != 0 && store.Find<BranchData>(k.FilialeId) == null))
