@@ -5,6 +5,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using Prime.DataObjects;
 
 namespace PrimeServer
 {
@@ -118,8 +119,10 @@ namespace PrimeServer
             lock (Sync)
             {
                 var table = Table(type);
+                // Time records move between the live table and the archive: a new one takes an id that neither holds.
+                var taken = type == typeof(ZeitEintragData) || type == typeof(ZeitEintragArchivData) ? Table(typeof(ZeitEintragData)).Concat(Table(typeof(ZeitEintragArchivData))) : table;
                 if (key != null && key.PropertyType == typeof(int) && (int)key.GetValue(item) == 0)
-                    key.SetValue(item, table.Count == 0 ? 1 : table.Max(i => (int)key.GetValue(i)) + 1);
+                    key.SetValue(item, taken.Select(i => (int)Key(i)).DefaultIfEmpty().Max() + 1);
                 else if (key != null && key.PropertyType == typeof(Guid) && (Guid)key.GetValue(item) == Guid.Empty)
                     key.SetValue(item, Guid.NewGuid());
                 var guid = type.GetProperty("Guid", typeof(Guid));
