@@ -189,10 +189,10 @@ namespace PrimeServer
             var kept = store.All<ZeiteintragsZuordnungenData>().Where(k => k.AktuelleZuordnungsId == guid).ToList();
             var deleted = deletedByAssignment.TryGetValue(guid, out var d) ? d : new List<ZeitEintragData>();
             var limit = store.Single<ArchiveSettingsData>()?.Current;
+            if (limit != null && kept.Any(k => k.Datum.Date < limit.Value.Date)) return TimeRecordsUpdateResult.BeyondArchiveLimit;
             foreach (var k in kept)
             {
                 var record = store.Find<ZeitEintragData>(k.EintragId);
-                if (limit != null && k.Datum.Date < limit.Value.Date) return TimeRecordsUpdateResult.BeyondArchiveLimit;
                 if (record == null ? deleted.All(r => r.Id != k.EintragId) : record.ZuordnungsId != guid) return TimeRecordsUpdateResult.HasAllReadyChanges;
                 if (store.Find<EmployeeData>(k.MitarbeiterId) == null || store.Find<CustomerData>(k.KundeId) == null || store.Find<ProjectData>(k.ProjektId) == null
                     || (k.VorgangId != 0 && store.Find<ProjectTaskData>(k.VorgangId) == null)
