@@ -18,7 +18,7 @@ namespace PrimeServer
     /// return), also into the lists of a message (BudgetMessage); Get&lt;X&gt;() of a data object without key (settings,
     /// number details) as its single row; Insert/Update/Add/Save/BatchUpdate... storing every data object, list of data objects
     /// and batch request in the arguments (also one level inside request messages); Delete/CanDelete by key;
-    /// CanInsert/CanUpdate. Responses are built from their types: the stored objects go into the members of their
+    /// CanInsert/CanUpdate (CanSave). Responses are built from their types: the stored objects go into the members of their
     /// type, InsertResultType says Success, bool says true.
     /// </summary>
     public class GenericOperations
@@ -73,7 +73,7 @@ namespace PrimeServer
             if (name == "CanDelete" && key && entity != null)
                 return args => CanDelete(entity, args[0]);
             if (name == "CanInsert" || name == "CanUpdate")
-                return args => Respond(returnType, null, new List<object>(), true, null);
+                return args => CanSave(returnType, args[0], args.FirstOrDefault(a => a != null && a.GetType().Name.EndsWith("NumberDetailsData")));
             return null;
         }
 
@@ -198,6 +198,39 @@ namespace PrimeServer
                 foreach (var item in items.Cast<object>().ToList()) Collect(item, changes, change, depth);
             else if (depth == 0 && Carries(type, 0))
                 foreach (var member in Members(type)) Collect(Get(member, value), changes, change, 1);
+        }
+
+        /// <summary>CanInsert/CanUpdate: the refusals the dialogs read (FormBranch, FormDepartment, FormCustomer: NameConflict;
+        /// FormEmployee: NameNotUnique, DuplicateBlueAntId, DuplicateRedMineId; FormEmployee, FormProject: NewNumber), else
+        /// Success; as InsertResultType or in an UpdateInformation.</summary>
+        public object CanSave(Type returnType, object item, object numberDetails)
+        {
+            var result = InsertResultType.Success;
+            if ((item is BranchData || item is DepartmentData || item is CustomerData) && Taken(item, "Bezeichnung"))
+                result = InsertResultType.NameConflict;
+            else if (item is EmployeeData)
+                result = Taken(item, "UserName") ? InsertResultType.NameNotUnique : Taken(item, "BlueAntId") ? InsertResultType.DuplicateBlueAntId
+                    : Taken(item, "RedMineId") ? InsertResultType.DuplicateRedMineId : InsertResultType.Success;
+            if (result == InsertResultType.Success && NumberTaken(numberDetails)) result = InsertResultType.NewNumber;
+            return returnType == typeof(UpdateInformation) ? new UpdateInformation { CanBeUpdated = result } : (object)result;
+        }
+
+        /// <summary>Whether another stored row (other key) has the item's non-empty value of <paramref name="property"/>.</summary>
+        bool Taken(object item, string property)
+        {
+            var value = DataStore.Property(item.GetType(), property).GetValue(item);
+            return value != null && !Equals(value, string.Empty)
+                && store.Where(item.GetType(), new[] { new KeyValuePair<string, object>(property, value) }).Any(r => !Equals(DataStore.Key(r), DataStore.Key(item)));
+        }
+
+        /// <summary>Whether the number details sent were counted on from an index no longer stored: the client numbers from
+        /// the stored CurrentIndex and sends it moved on by one, so another item took a number meanwhile when CurrentIndex - 1
+        /// is not the stored CurrentIndex.</summary>
+        public bool NumberTaken(object numberDetails)
+        {
+            var stored = numberDetails == null ? null : store.Single(numberDetails.GetType());
+            var index = stored == null ? null : DataStore.Property(stored.GetType(), "CurrentIndex");
+            return index != null && (decimal)index.GetValue(numberDetails) - 1 != (decimal)index.GetValue(stored);
         }
 
         /// <summary>Deletable unless another row refers to it through a property "&lt;Entity&gt;Id" or "&lt;Entity&gt;Guid".</summary>

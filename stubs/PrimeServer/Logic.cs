@@ -214,6 +214,26 @@ namespace PrimeServer
         // --- numbering: the client counts CurrentIndex up and sends the number details with each insert; renumbering
         // runs over all rows in key order, from StartIndex (override) or from CurrentIndex for rows without number.
 
+        // FormCustomer takes CanUpdate's refusals for name conflicts and reads NewNumber from Insert/Update, which then
+        // refuse a number another customer took meanwhile.
+
+        public UpdateInformation CustomerService_CanUpdate(CustomerData customerData, CustomerNumberDetailsData customerNumberDetailsData)
+        {
+            return (UpdateInformation)generic.CanSave(typeof(UpdateInformation), customerData, null);
+        }
+
+        public CustomerInserResult CustomerService_Insert(CustomerData customerData, CustomerNumberDetailsData customerNumberDetailsData)
+        {
+            if (generic.NumberTaken(customerNumberDetailsData)) return new CustomerInserResult { InsertionResult = InsertResultType.NewNumber };
+            return (CustomerInserResult)generic.Save(typeof(CustomerInserResult), typeof(CustomerData), new object[] { customerData, customerNumberDetailsData }, true);
+        }
+
+        public CustomerUpdateResult CustomerService_Update(CustomerData customerData, CustomerNumberDetailsData customerNumberDetailsData, bool checkLocks)
+        {
+            if (generic.NumberTaken(customerNumberDetailsData)) return new CustomerUpdateResult { UpdateResult = InsertResultType.NewNumber };
+            return (CustomerUpdateResult)generic.Save(typeof(CustomerUpdateResult), typeof(CustomerData), new object[] { customerData, customerNumberDetailsData }, false);
+        }
+
         public BatchUpdateNumbersResult CustomerService_BatchUpdateCustomerNumbers(bool overrideExistingCustomers)
         {
             var details = store.Single<CustomerNumberDetailsData>() ?? new CustomerNumberDetailsData { StartIndex = 1, CurrentIndex = 1 };
