@@ -525,7 +525,7 @@ namespace Prime.Client.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("BranchList_0")]
         public string LastNodeEmployee {
             get {
                 return ((string)(this["LastNodeEmployee"]));
@@ -537,7 +537,7 @@ namespace Prime.Client.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("CustomerRootList")]
         public string LastNodeProject {
             get {
                 return ((string)(this["LastNodeProject"]));

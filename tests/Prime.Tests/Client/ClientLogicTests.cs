@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Configuration;
 using System.Windows.Forms;
 using Prime.Client.Caching.Resources;
 using Prime.Client.Controller;
 using Prime.Client.Controls.ComboBox;
+using Prime.Client.Controls.TreeViews.Nodes.OrganizationTree;
+using Prime.Client.Controls.TreeViews.Nodes.ProjectTree;
 using Prime.Client.Entities;
 using Prime.Client.HelperClasses;
 using Prime.Common;
@@ -102,6 +105,17 @@ namespace Prime.Tests.Client
 			Assert.True(DefaultableBooleanHelper.Compare(state, true));
 			Assert.True(DefaultableBooleanHelper.Compare(state, false));
 			Assert.Equal(CheckState.Checked, DefaultableBooleanHelper.ToCheckState(DefaultableBooleanHelper.FromCheckState(CheckState.Checked)));
+		}
+
+		[Fact]
+		public void FirstStartRestoresTheRootNodesOfBothTrees()
+		{
+			// Without saved settings RestoreView looks up the defaults; they must be root keys the trees build.
+			var settings = (ApplicationSettingsBase)Activator.CreateInstance(typeof(BranchFolder).Assembly.GetType("Prime.Client.Properties.UserSettings"));
+
+			Assert.Equal(new CustomerFolder(new RootData { Id = 0, Key = "Customer" }).Key, settings.Properties["LastNodeProject"].DefaultValue);
+			Assert.Equal(new CategoryFolder(new RootData { Id = 0 }).Key, settings.Properties["LastNodeProject"].DefaultValue);
+			Assert.Equal(new BranchFolder().Key, settings.Properties["LastNodeEmployee"].DefaultValue);
 		}
 	}
 }
