@@ -54,7 +54,8 @@ namespace Prime.DataObjects
         public virtual Dictionary<string, string> GetCommands()
         {
             var dict = new Dictionary<string, string>();
-            dict.Add("ShowInActive", "ShowInActiveCategory");
+            // No menu item is a category's own: "ShowInActiveCategory" is a UserInterfaceSettings
+            // key, not a menu key, and categories have nothing inactive to show.
             return dict;
         }
 

@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Configuration;
+using System.Linq;
 using System.Windows.Forms;
+using Prime.CacheProxies;
 using Prime.Client.Caching.Resources;
 using Prime.Client.Controller;
 using Prime.Client.Controls.ComboBox;
@@ -116,6 +118,15 @@ namespace Prime.Tests.Client
 			Assert.Equal(new CustomerFolder(new RootData { Id = 0, Key = "Customer" }).Key, settings.Properties["LastNodeProject"].DefaultValue);
 			Assert.Equal(new CategoryFolder(new RootData { Id = 0 }).Key, settings.Properties["LastNodeProject"].DefaultValue);
 			Assert.Equal(new BranchFolder().Key, settings.Properties["LastNodeEmployee"].DefaultValue);
+		}
+
+		[Fact]
+		public void CategoryRowMapsOnlyToMenuItemsTheMainWindowCreates()
+		{
+			// ClearCommand indexes MenuManager.MenuItems with every mapped key.
+			var menuKeys = typeof(UserSettings.MenusLayoutCommandNames).GetFields().Select(f => (string)f.GetRawConstantValue()).ToList();
+
+			Assert.All(new CategoryData().GetCommands().Values, key => Assert.Contains(key, menuKeys));
 		}
 	}
 }
