@@ -45,13 +45,14 @@ namespace Prime.ErrorHandler
         {
             GenerateException = new List<Exception>();
             var builder = new List<StringBuilder> { new StringBuilder(), new StringBuilder() };
+            var callerAssembly = Assembly.GetCallingAssembly();
 
             ExecuteHandled(() =>
             {
                 Exception = exception;
 
                 if (assembly == null)
-                    ExecuteHandled(() => assembly = Assembly.GetCallingAssembly());
+                    ExecuteHandled(() => assembly = callerAssembly);
 
                 AdditionalNote = additionalNote;
                 User = user;
