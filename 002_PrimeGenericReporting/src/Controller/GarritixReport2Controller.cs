@@ -40,7 +40,7 @@ namespace Prime.GenericReporting.Controller
             {
                 employeeId = employees[0];
             }
-            gasData = gasDayStatsService.GetSumByDateRangeEmployeeId(dateFrom, dateTo, employees[0]);
+            gasData = gasDayStatsService.GetSumByDateRangeEmployeeId(dateFrom, dateTo, employeeId);
             var garritixReportMessageDatas = timeRecordListService.GetGarritixReportData(dateFrom, dateTo, employees,
                 projects, accountStates, accountProcesses, billed, unBilled, onlyFinished);
 
