@@ -92,9 +92,9 @@ namespace Prime.GenericReporting.Controller
 
 			if (this.showEmployee)
 			{
-				// Employee data is loaded only when the employee sheet is shown, yet the
-				// assignment grouping below reads this.employees, so department or branch grouping
-				// needs showEmployee as well.
+				// Employee data is loaded here for the employee sheet; the assignment grouping
+				// below loads it as well, so department or branch grouping does not need
+				// showEmployee.
 				this.employees = this.cacheManager.EmployeeCache.GetDictionary();
 
 				var needsPrimeWebSettings = false;
@@ -178,6 +178,7 @@ namespace Prime.GenericReporting.Controller
 			if (showAssignments)
 			{
 				var incomingAssignmentData = this.employeeService.GetAssignmentsByList(toLoadEmployees, this.OptionActive("ShowActiveActivity"), this.OptionActive("ShowInActiveActivity"));
+				this.employees = this.cacheManager.EmployeeCache.GetDictionary();
 
 				this.assignments = new List<KeyValuePair<int, Guid>>();
 				foreach (var data in incomingAssignmentData)
