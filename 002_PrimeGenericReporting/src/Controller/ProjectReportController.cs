@@ -659,7 +659,7 @@ namespace Prime.GenericReporting.Controller
                         ) : (Decimal)tempEstimatedTotalDiff / 60 / HoursPerDay ;
 
                 case "PrognoseRestHours":
-                    return OptionActive("ShowFormulas") ? String.Format("={1}{0} - {2}{0}", column.RowIndex + 1,
+                    return OptionActive("ShowFormulas") ? String.Format("=Max({1}{0} - {2}{0},0)", column.RowIndex + 1,
                         Prime.GenericReporting.Sheets.ExcelHelper.GetExcelColumn(Columns["PrognoseTotalHours"].ColumnIndex + 1),
                         Prime.GenericReporting.Sheets.ExcelHelper.GetExcelColumn(Columns["BookedEffortHours"].ColumnIndex + 1)
                         ) : (Decimal)tempEstimatedTotalDiff / 60;
