@@ -717,7 +717,9 @@ namespace Prime.GenericReporting.Controller
                         // For the internal customer the category comes from the project, otherwise
                         // from the customer.
                         category = timeRecord.Customer.Id == 1
-                            ? cacheManager.CategoryCache.Get(timeRecord.Project.CategoryId.Value)
+                            ? (timeRecord.Project != null && timeRecord.Project.CategoryId.HasValue
+                                ? cacheManager.CategoryCache.Get(timeRecord.Project.CategoryId.Value)
+                                : null)
                             : cacheManager.CategoryCache.Get(timeRecord.Customer.CategoryId);
                     }
 
@@ -774,7 +776,7 @@ namespace Prime.GenericReporting.Controller
                 #region Branch and Department
                 case "Branch":
                     {
-                        var department = cacheManager.DepartmentCache.Get(timeRecord.Employee.DepartmentId);
+                        var department = timeRecord.Employee != null ? cacheManager.DepartmentCache.Get(timeRecord.Employee.DepartmentId) : null;
                         if (department == null || cacheManager.BranchCache.Get(department.BranchId) == null)
                         {
                             return "  -";
@@ -787,7 +789,7 @@ namespace Prime.GenericReporting.Controller
                         ? cacheManager.BranchCache.Get(timeRecord.TimeRecord.FilialeId).ItemActive ? "Ja" : "Nein"
                         : "  -";
                 case "Department":
-                    return cacheManager.DepartmentCache.Get(timeRecord.Employee.DepartmentId) != null
+                    return timeRecord.Employee != null && cacheManager.DepartmentCache.Get(timeRecord.Employee.DepartmentId) != null
                         ? cacheManager.DepartmentCache.Get(timeRecord.Employee.DepartmentId).Name
                         : "  -";
                 case "DepartmentActive":
@@ -1019,7 +1021,7 @@ namespace Prime.GenericReporting.Controller
 
                     return $"{marker}{timeRecord.TimeRecord.Id}";
                 case "TimeRecordService":
-                    return timeRecord.TimeRecord.IsService ? "Nein" : "Ja";
+                    return timeRecord.TimeRecord.IsService ? "Ja" : "Nein";
                 case "TimeRecordProcessState":
                     return this.processStates[timeRecord.TimeRecord.AccountingProcessId];
                 case "TimeRecordAccountingState":
