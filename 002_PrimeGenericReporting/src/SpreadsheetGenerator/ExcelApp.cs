@@ -75,12 +75,12 @@ public class ExcelApp:SpreadsheetWriter {
   public override void Move(int pos) { wbook.Sheets.Move(Type.Missing,wbook.Application.Sheets[pos]); }
   public override int Hwnd { get { return wbook.Application.Hwnd; } }
   
-  public override void DeActivate() { xls.ScreenUpdating = false; }
-  public override void Activate() { xls.ScreenUpdating = true; }
+  public override void DeActivate() { wbook.Application.ScreenUpdating = false; }
+  public override void Activate() { wbook.Application.ScreenUpdating = true; }
   /// <summary>
   /// Setting false quits the whole Excel application rather than just hiding it.
   /// </summary>
-  public override bool Visible { set { if (value) { xls.Visible = value; } else wbook.Application.Quit(); } }
+  public override bool Visible { set { if (value) { wbook.Application.Visible = value; } else wbook.Application.Quit(); } }
   public override Sheet this[string key] { 
     get {
       // Linear search by name; the first match wins and null is returned when none matches.
