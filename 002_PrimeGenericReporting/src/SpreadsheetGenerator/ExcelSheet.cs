@@ -50,10 +50,10 @@ namespace Prime.GenericReporting.SpreadsheetGenerator
 			// "3:5".
 			if (range.StartCol == -1 && range.EndCol == -1)
 				return new ExcelRange(range, sheet.Rows.Range[range.StartRow + ":" + range.EndRow]);
-			// A start and end row of -1 means whole columns, selected by the numeric text StartCol
-			// + ":" + EndCol.
+			// A start and end row of -1 means whole columns, selected as the entire columns from
+			// StartCol to EndCol.
 			if (range.StartRow == -1 && range.EndRow == -1)
-				return new ExcelRange(range, sheet.Columns.Range[range.StartCol + ":" + range.EndCol]);
+				return new ExcelRange(range, sheet.Range[sheet.Cells[1, range.StartCol], sheet.Cells[1, range.EndCol]].EntireColumn);
 			return new ExcelRange(range, sheet.Range[sheet.Cells[range.StartRow, range.StartCol], sheet.Cells[range.EndRow, range.EndCol]]);
 		}
 
