@@ -223,9 +223,8 @@ namespace Prime.BindableData
                 // percentage.
                 if (!IsPartialPaymentAbsolute)
                     return PartialPaymentAmount;
-                // Divides by PositionAmount without a zero check, so a position amount of 0 throws
-                // here.
-                return (PaymentAmount / PositionAmount) * 100;
+                // A position amount of 0 gives 0 percent.
+                return PositionAmount != 0 ? (PaymentAmount / PositionAmount) * 100 : 0;
             }
             set 
             {
@@ -569,15 +568,15 @@ namespace Prime.BindableData
                     break;
 
                 case "QS":
-                    // Only the first day of January, June or September satisfies this loop, so the
+                    // Only the first day of January, April, July or October satisfies this loop, so the
                     // date rolls forward to the next of those days; a date already on one of them
                     // is left as it is.
-                    while (calculatedInvoiceDate.Day != 1 || (calculatedInvoiceDate.Month != 1 && calculatedInvoiceDate.Month != 6 && calculatedInvoiceDate.Month != 9))
+                    while (calculatedInvoiceDate.Day != 1 || (calculatedInvoiceDate.Month != 1 && calculatedInvoiceDate.Month != 4 && calculatedInvoiceDate.Month != 7 && calculatedInvoiceDate.Month != 10))
                         calculatedInvoiceDate = calculatedInvoiceDate.AddDays(1);
                     break;
 
                 case "HS":
-                    while (calculatedInvoiceDate.Day != 1 || (calculatedInvoiceDate.Month != 1 && calculatedInvoiceDate.Month != 6))
+                    while (calculatedInvoiceDate.Day != 1 || (calculatedInvoiceDate.Month != 1 && calculatedInvoiceDate.Month != 7))
                         calculatedInvoiceDate = calculatedInvoiceDate.AddDays(1);
                     break;
 
