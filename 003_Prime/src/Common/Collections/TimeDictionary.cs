@@ -106,7 +106,7 @@ namespace Prime.Common.Collections
             sumTimeRange = 0;
             sumAfterTimeRange = 0;
 
-            using (Dictionary<DateTime, int>.Enumerator enumerator = dict.GetEnumerator())
+            using (SortedDictionary<DateTime, int>.Enumerator enumerator = new SortedDictionary<DateTime, int>(dict).GetEnumerator())
             {
                 while (enumerator.MoveNext())
                 {
@@ -119,6 +119,10 @@ namespace Prime.Common.Collections
                         if (enumerator.Current.Key <= finishDate)
                         {
                             sumTimeRange += enumerator.Current.Value;
+                        }
+                        else
+                        {
+                            sumAfterTimeRange += enumerator.Current.Value;
                         }
                         break;
                     }
