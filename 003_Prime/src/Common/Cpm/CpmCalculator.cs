@@ -46,9 +46,9 @@ namespace Prime.Common.Cpm
 
                 case ConstraintType.FinishNotEalierThan:
                 case ConstraintType.MustFinishOn:
-                    // For finish constraints the duration is counted forward from the constraint
+                    // For finish constraints the duration is counted backwards from the constraint
                     // date.
-                    return DateCalculator.AddDuration(constraintDate, duration, durationUnit);
+                    return DateCalculator.AddDuration(constraintDate, -duration, durationUnit);
 
                 case ConstraintType.StartNotEalierThan:
                 case ConstraintType.MustStartOn:
