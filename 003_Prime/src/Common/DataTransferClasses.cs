@@ -188,7 +188,7 @@ namespace Prime.Common
 				HasFixProjectPath = true;
 				SelectionType = PrimeSelectionType.PriceList;
 				Customer = manager.CustomerCache.Get((int)PriceList.CustomerId);
-				Category = manager.CategoryCache.Get(Customer.Id == 1 ? (int)Project.CategoryId : Customer.CategoryId);
+				Category = Customer.Id == 1 ? null : manager.CategoryCache.Get(Customer.CategoryId);
 				Active = PriceListActive && CustomerActive;
 			}
 
@@ -200,7 +200,7 @@ namespace Prime.Common
 				// The cast expects the price list of the item to have a customer id. A price list
 				// without one throws here.
 				Customer = manager.CustomerCache.Get((int)PriceList.CustomerId);
-				Category = manager.CategoryCache.Get(Customer.Id == 1 ? (int)Project.CategoryId : Customer.CategoryId);
+				Category = Customer.Id == 1 ? null : manager.CategoryCache.Get(Customer.CategoryId);
 				Active = PriceListActive && CustomerActive;
 			}
 
