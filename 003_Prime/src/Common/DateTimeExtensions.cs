@@ -47,7 +47,7 @@ namespace Prime.Common
 
 		public static DateTime? Min(DateTime? date1, DateTime? date2)
 		{
-			if (date1 < date2)
+			if (!date2.HasValue || date1 < date2)
 				return date1;
 			return date2;
 		}
