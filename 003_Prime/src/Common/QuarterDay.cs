@@ -71,6 +71,8 @@ namespace Prime.Common
             // Start of the fiscal year that contains theDate; the four windows below are measured
             // from here.
             DateTime aDate = new DateTime(GetQuarterYear(theDate), BaseDate.Month, BaseDate.Day);
+            if (aDate > theDate)
+                aDate = aDate.AddYears(-1);
 
             for (int i = 1; i <= 4; i++)
             {
