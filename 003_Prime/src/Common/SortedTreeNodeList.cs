@@ -110,8 +110,8 @@ namespace Prime.Common
         }
 
         /// <summary>
-        /// The two nodes trade Position values as well, without renumbering the tree; this only
-        /// holds while neither node has children.
+        /// The two nodes trade Position values as well, then the tree's positions are
+        /// recalculated so descendants follow their moved parents.
         /// </summary>
         public void SwapItems(int index1, int index2)
         {
@@ -130,6 +130,8 @@ namespace Prime.Common
             int node1Pos = node1.Position;
             node1.Position = node2.Position;
             node2.Position = node1Pos;
+            if(tree != null)
+                tree.RecalcPositions();
 
             node1.OnIndexChanged();
             node2.OnIndexChanged();
