@@ -302,7 +302,8 @@ namespace Prime.Common
             {
                 foreach (var o in Data)
                 {
-                    if (!o.Value.Equals(other))
+                    TemplateItem otherItem;
+                    if (other == null || !other.Data.TryGetValue(o.Key, out otherItem) || !o.Value.Equals(otherItem))
                     {
                         return false;
                     }
