@@ -290,7 +290,7 @@ namespace Prime.Controller
             int lastSequenceID = 2;  // positions of customer have 1
             foreach (var pos in BudgetPositions.GetAll())
                 if (!(pos.ProjectId != -1 && pos.ProjectId != this.ProjectId))
-                    lastSequenceID = pos.OrderNumber.HasValue && lastSequenceID < pos.OrderNumber.Value ? pos.OrderNumber.Value + 1 : lastSequenceID;
+                    lastSequenceID = pos.OrderNumber.HasValue && lastSequenceID <= pos.OrderNumber.Value ? pos.OrderNumber.Value + 1 : lastSequenceID;
 
             //set defaults
             newBudgetPosition.FixAmount = 0;
@@ -455,9 +455,11 @@ namespace Prime.Controller
             // the cache update is skipped.
             if (!commitToWebservice || BudgetService.BatchUpdateBudget(message, updateTasks))
                 CacheManager.BatchUpdateBudget(message, ProjectId);
+            else
+                return false;
 
             // GetUpdateMessage has already read each State, so changes are accepted only after it.
-            // These steps and the true result follow in every case.
+            // These steps and the true result follow only when the update was not rejected.
             foreach (var bp in this.BudgetPositions.GetAll())
                 bp.AcceptChanges();
 
@@ -642,10 +644,11 @@ namespace Prime.Controller
             foreach (BindableBudgetPayment payment in tmpBudgetPayments)
             {
                 RemovePayment(payment.InternalData);
-
-                BindableBudgetPositions.Remove(payment.BindableBudgetPosition);
-                BudgetPositions.Remove(item.ProjectId, item.Id);
             }
+
+            BindableBudgetPositions.Remove(BindableBudgetPositions.FirstOrDefault(p => p.Id == item.Id && p.ProjectId == item.ProjectId));
+            if (BudgetPositions.ContainsKey(item.ProjectId, item.Id))
+                BudgetPositions.Remove(item.ProjectId, item.Id);
         }
         void BindableListChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
         {
