@@ -232,6 +232,8 @@ namespace Prime.Controller
 									? currentWorkTimeSettinfs.Item3 / new decimal(2)
 									: currentWorkTimeSettinfs.Item3;
 							}
+
+							absence = Math.Min(absence, currentWorkTimeSettinfs.Item3);
 						}
 
 						// A public holiday drops the day from both totals only when the day is not
