@@ -423,12 +423,13 @@ namespace Prime.Controller
             // produced from the original index. If the user typed a different number, the counter
             // is left alone.
             bool updateEmployeeNumber = PrimeSettings.UseAutoIncreasingEmployeeNumbers && PrimeSettings.UseAutoNumbers && originalEmployeeNumberDetailsData.CurrentIndex != EmployeeNumberDetailsData.CurrentIndex && Employee.GetMyNumber(originalEmployeeNumberDetailsData, PrimeSettings.GetInternalData()) == Employee.Number;
+            BatchUpdateRequestBinarySerializable<EmployeePrivilegeAssignmentData> assignmentChanges = GetAssignments();
 
 
 
             // && binds tighter than ||, so every clause except the first applies only to an
             // employee that is not New. An existing employee goes down the update path if the
-            // entity, its work times, its web settings or any holiday, work time or contract batch
+            // entity, its work times, its web settings or any holiday, work time, contract or assignment batch
             // has a change. A New employee always skips this path and goes to the insert branch.
             if (employeeEntity.State == EntityState.Modifed 
                 || EmployeeWorkTimes != null 
@@ -440,7 +441,9 @@ namespace Prime.Controller
                 || employeeEntity.State != EntityState.New
                 && (updateWorkTimes.ChangedObjects.Count > 0 || updateWorkTimes.DeletedObjects.Count > 0 || updateWorkTimes.NewObjects.Count > 0)
                 || employeeEntity.State != EntityState.New
-                && (updateContracts.ChangedObjects.Count > 0 || updateContracts.DeletedObjects.Count > 0 || updateContracts.NewObjects.Count > 0))
+                && (updateContracts.ChangedObjects.Count > 0 || updateContracts.DeletedObjects.Count > 0 || updateContracts.NewObjects.Count > 0)
+                || employeeEntity.State != EntityState.New
+                && (assignmentChanges.ChangedObjects.Count > 0 || assignmentChanges.DeletedObjects.Count > 0 || assignmentChanges.NewObjects.Count > 0))
             {
                 UpdateInformation updateInformation = serviceEmployee.CanUpdate(employeeEntity.InternalData, updateEmployeeNumber ? EmployeeNumberDetailsData : null, false);
                 insertionResult = updateInformation.CanBeUpdated;
