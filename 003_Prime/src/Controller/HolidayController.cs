@@ -160,11 +160,11 @@ namespace Prime.Controller
 		/// </summary>
 		public decimal GetWorkingDays(AbsenceData absence)
 		{
-			TimeSpan span = absence.Bis - absence.Von;
+			TimeSpan span = absence.Bis.Date - absence.Von.Date;
 			DateTime currentDate = absence.Von;
 			decimal result = 0;
-			// span.Days drops a partial day, so Von 10:00 to Bis 09:00 the next day only visits
-			// Von's date.
+			// span counts whole dates, so Von 10:00 to Bis 09:00 the next day visits both
+			// dates.
 			for (int i = 0; i <= span.Days; i++)
 			{
 				var day = TryGetDay(absence.MitarbeiterId, currentDate.Date);
