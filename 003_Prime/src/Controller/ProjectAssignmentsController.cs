@@ -180,7 +180,26 @@ namespace Prime.Controller
 
             // Taking the snapshot right after loading makes the loaded state the baseline, so
             // nothing loaded shows up as a change.
-            UpdateOriginals();
+            if (originalEmployeeAssignments == null || originalActivityTypeAssigments == null)
+            {
+                UpdateOriginals();
+            }
+            else
+            {
+                foreach (var element in filtered)
+                {
+                    originalEmployeeAssignments[element] = new SortedList<int, ProjectEmployeeAssignment>();
+                    foreach (var ea in EmployeeAssignments[element])
+                    {
+                        originalEmployeeAssignments[element].Add(ea.Key, ea.Value.Clone(this));
+                    }
+                    originalActivityTypeAssigments[element] = new Dictionary<string, ProjectEmployeeActivityTypeData>();
+                    foreach (var ea in ActivityTypeAssigments[element])
+                    {
+                        originalActivityTypeAssigments[element].Add(ea.Key, (ProjectEmployeeActivityTypeData)ea.Value.Clone());
+                    }
+                }
+            }
         }
 
         public void RaiseUpdateControls()
