@@ -932,10 +932,14 @@ namespace Prime.Controller
             }
 
             // The budget is saved under ProjectId, which after an insert already holds the new id.
+            // While the project has no id yet, the budget is not saved.
             // Without budget changes, the project is only read from the cache again.
             if (this.BudgetController.HasChanges)
             {
-                this.BudgetController.Save(false, this.ProjectId, true);
+                if (this.ProjectId > 0)
+                {
+                    this.BudgetController.Save(false, this.ProjectId, true);
+                }
             }
             else
             {
