@@ -932,6 +932,7 @@ namespace Prime.Controller
 
             // Remove the task first and roll the old parent's totals up without it. Only then
             // insert it. Index is read before removal, while it still matches the old child list.
+            ProjectTask oldParent = projectTask.Parent;
             projectTask.Parent.ChildNodes.RemoveAtInternal(projectTask.Index);
             projectTask.Parent.RecalculateAllFromChilds(false);
 
@@ -942,6 +943,7 @@ namespace Prime.Controller
             // runs last so it sees the final tree.
             previousTask.Parent.RecalcAll(true, false);
             previousTask.Parent.RecalcPspCode(true);
+            oldParent.RecalcPspCode(true);
             this.CalculateCpm();
 
             // Only TaskMoved is raised here. Changed is not raised by the move methods.
@@ -1021,6 +1023,7 @@ namespace Prime.Controller
                 return false;
             }
 
+            ProjectTask oldParent = projectTask.Parent;
             projectTask.Parent.ChildNodes.RemoveAtInternal(projectTask.Index);
             projectTask.Parent.RecalculateAllFromChilds(false);
 
@@ -1029,6 +1032,7 @@ namespace Prime.Controller
             nextTask.Parent.ChildNodes.InsertInternal(nextTask.Index, projectTask);
             nextTask.Parent.RecalcAll(true, false);
             nextTask.Parent.RecalcPspCode(true);
+            oldParent.RecalcPspCode(true);
 
             this.CalculateCpm();
 
@@ -1550,7 +1554,6 @@ namespace Prime.Controller
                 if (!PriceLists.ContainsKey((Guid)task.PriceListGuid))
                 {
                     this.LoadPriceList((Guid)task.PriceListGuid);
-                    return;
                 }
             }
 
