@@ -255,9 +255,10 @@ namespace Prime.Controller
                 this.list[i].AcceptChanges();
             }
 
-            // deletedMap is not cleared here, so a pair that was deleted before is not queued for
-            // deletion again later.
+            // deletedMap is reset together with deletedList, so a pair that is deleted again after
+            // saving is queued for deletion once more.
             this.deletedList.Clear();
+            this.deletedMap = new DictionaryEx<Guid, Guid, ProjectTaskLink>();
         }
 
         internal BatchUpdateRequestBinarySerializable<ProjectTaskLinkData> GetBatchUpdate()
