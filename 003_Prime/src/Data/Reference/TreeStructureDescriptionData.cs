@@ -300,7 +300,7 @@ namespace Prime.Data.Reference
                         ((editProjects && responsibleProjectList.Contains(project.Id)) ||
                         responsibleCustomerList.Contains(project.CustomerId)))
                     {
-                        TryAddProject(customerToCategoryIdDic[project.CustomerId], project.CategoryId, project.CustomerId, project.Id, true);
+                        TryAddProject(customerToCategoryIdDic[project.CustomerId], project.CategoryId ?? -1, project.CustomerId, project.Id, true);
                     }
                 }
                 if ((createProjects || (editProjects && responsibleProjectList.Contains(project.Id))))
