@@ -3,11 +3,11 @@ using System.Collections.Generic;
 namespace Prime.DataBaseSchema.Base
 {
     /// <summary>
-    /// Columns is readonly with no initializer, so it stays null.
+    /// Columns is readonly and starts as an empty list.
     /// </summary>
     public class PrimaryKey
     {
-        public readonly List<ColumnSchema> Columns;
+        public readonly List<ColumnSchema> Columns = new List<ColumnSchema>();
     }
 
     /// <summary>
