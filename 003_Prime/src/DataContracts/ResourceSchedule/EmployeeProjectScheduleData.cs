@@ -52,6 +52,10 @@ namespace Prime.DataContracts.ResourceSchedule
 
             reader.MoveToNextAttribute();
             this.FinishDate = reader.ReadContentAsDateTime();                        
+
+            reader.MoveToElement();
+            reader.Skip();
+            reader.ReadEndElement();
         }
 
         public void WriteXml(XmlWriter writer)
