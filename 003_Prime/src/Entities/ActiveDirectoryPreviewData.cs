@@ -677,6 +677,10 @@ namespace Prime.Entities
                 case "ShortCode":
                     employee.UserToken = this.ShortCode;
                     break;
+                case "Active":
+                    employee.InternalData.IsAktiv = Active == "1" || Active.ToLower() == "true";
+                    employee.MarkAsChanged();
+                    break;
                 case "PositionShortCode":
                     employee.PositionToken = this.PositionShortCode;
                     break;
