@@ -47,6 +47,7 @@ namespace Prime.Entities
     /// Initializes a new instance of the <see cref="Employee"/> class.
     /// </summary>
     public Employee()
+      : this(new EmployeeData())
     {
     }
 
@@ -2238,9 +2239,8 @@ namespace Prime.Entities
     /// </returns>
     public override string ToString()
     {
-      // This is the same format as DisplayName. It reads FirstName.Length, so it depends on
-      // FirstName not being null. The FirstName setter never stores null.
-      if (FirstName.Length > 0)
+      // This is the same format as DisplayName. A null or empty FirstName gives only the last name.
+      if (!string.IsNullOrEmpty(FirstName))
       {
         return $"{LastName}, {FirstName}";
       }
@@ -2275,7 +2275,11 @@ namespace Prime.Entities
     /// Updates the current instance with the specified new item.
     /// </summary>
     /// <param name="newItem">The new item.</param>
-    public void Update(Employee newItem) => data.Update(newItem.InternalData);
+    public void Update(Employee newItem)
+    {
+      data.Update(newItem.InternalData);
+      privileges.Initialize(data.FlagBerechtigung, data.FlagBerechtigung2, data.FlagBerechtigung3);
+    }
 
     /// <summary>
     /// Returns a value indicating whether this instance equals a specified object.
