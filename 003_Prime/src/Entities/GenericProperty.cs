@@ -19,8 +19,8 @@ namespace Prime.Entities
         public  GenericProperty(GenericPropertyData data)
         {
 			            internalData = data;
-            // Only the value created above is watched. One assigned later through PropertyValue
-            // raises nothing here.
+            // The value created above is watched. One assigned later through PropertyValue
+            // is watched in its place.
             propertyValue.PropertyChanged += Value_PropertyChanged;
         }
 
@@ -49,7 +49,11 @@ namespace Prime.Entities
             get { return internalData.PropertyListsId; }
         }
 
-        public GenericPropertyValue PropertyValue { get { return propertyValue; } set { propertyValue = value; } }
+        public GenericPropertyValue PropertyValue { get { return propertyValue; } set {
+                if (propertyValue != null) propertyValue.PropertyChanged -= Value_PropertyChanged;
+                propertyValue = value;
+                if (propertyValue != null) propertyValue.PropertyChanged += Value_PropertyChanged;
+            } }
 
         public PropertyTypes Type { 
             get { return (PropertyTypes)internalData.PropertyType; }
