@@ -46,16 +46,15 @@ namespace Prime.Entities
         /// </summary>
         public bool Add(Guid activityTypeGuid)
         {
-            // priceListItem.PriceList is used here before the null check below, so a null price
-            // list throws at this point.
-            if (!priceListItem.PriceList.IsActivityTypeAssigned(activityTypeGuid))
+            // Without a price list only this item's own assignments are checked for duplicates.
+            if (PriceList == null ? !activityTypeAssignments.ContainsKey(activityTypeGuid) : !PriceList.IsActivityTypeAssigned(activityTypeGuid))
             {
                 var newAssigment = new PriceListItemAssignment(priceListItem.Guid, activityTypeGuid);
                 activityTypeAssignments.Add(activityTypeGuid, newAssigment);
-                priceListItem.PriceList.ActivityTypeAssignments.Add(activityTypeGuid, newAssigment);
 
                 if (PriceList != null)
                 {
+                    PriceList.ActivityTypeAssignments.Add(activityTypeGuid, newAssigment);
                     PriceList.RaiseChangedEvent();
                 }
                 return true;
@@ -83,9 +82,9 @@ namespace Prime.Entities
         internal void Remove(PriceListItemAssignment assignment)
         {
             activityTypeAssignments.Remove(assignment.ActivityTypeGuid);
-            priceListItem.PriceList.ActivityTypeAssignments.Remove(assignment.ActivityTypeGuid);
             if (PriceList != null)
             {
+                PriceList.ActivityTypeAssignments.Remove(assignment.ActivityTypeGuid);
                 PriceList.RaiseChangedEvent();
             }
         }
