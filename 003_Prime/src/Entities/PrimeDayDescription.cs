@@ -599,7 +599,7 @@ namespace Prime.Entities
             IsRestHoliday = ActualRestHolidays > 0;
 
             TimeRecordCount -= dt.TimeRecordCount;
-            TimeRecordTempCount += dt.TimeRecordTempCount; //nenullovat na zacatku Refreshe
+            TimeRecordTempCount -= dt.TimeRecordTempCount; //nenullovat na zacatku Refreshe
             TimeRecordTempOverrideCount -= dt.TimeRecordTempOverrideCount;
 
             // If this summary has no arrival yet, dt's value is taken over as it is rather than
