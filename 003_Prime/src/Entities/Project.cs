@@ -583,7 +583,7 @@ namespace Prime.Entities
      data = value;
      //Also set backup data, else a backop will wrongly detect 
      //a change in another day
-     backupData = value;
+     backupData = (ProjectData)value.Clone();
      State = EntityState.Unchanged;
     }
    }
