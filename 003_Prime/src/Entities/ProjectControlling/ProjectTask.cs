@@ -1495,7 +1495,7 @@ namespace Prime.Entities.ProjectControlling
         public void CalcPrice(bool updateParent)
         {
             decimal value = data.Price;
-            if (AutoCalc == 1 && Controller.Project.AutoCalcCostType != 0)
+            if (AutoCalc == 1 && Controller.Project.AutoCalcPriceType != 0)
             {
                 value = 0;
                 if (HasChilds)
@@ -3536,6 +3536,7 @@ namespace Prime.Entities.ProjectControlling
                             DateTime dateWithConstraint = DateCalculator.AddDuration(ConstraintDate.Value, -Duration, DurationUnit);
                             EarliestStartDate = dateWithConstraint.Min(earliestStartByPredecessors);
                         }
+                        EarliestFinishDate = DateCalculator.AddDuration(EarliestStartDate, Duration, DurationUnit);
                         break;
                     }
                 case ConstraintType.MustStartOn:
@@ -3585,7 +3586,7 @@ namespace Prime.Entities.ProjectControlling
                 links = Controller.LinkController.GetPredecessorsByProjectTask(Guid);
             foreach (ProjectTaskLink current in links)
             {
-                ProjectTask follower = Controller.GetTaskByGuid(current.SuccessorGuid);
+                ProjectTask follower = Controller.GetTaskByGuid(forward ? current.SuccessorGuid : current.PredecessorGuid);
 
                 if (follower.CalculateIsCritical(ref revision, forward))
                 {
