@@ -781,7 +781,7 @@ namespace Prime.Entities.ProjectControlling
                 for (int i = 0; i < projectTaskChildsCount; i++)
                 {
                     var child = projectTask.ChildNodes[i];
-                    child.Assignments.RemoveActivityTypeEmployeeAssignment(activityTypeGuid, employeeId, true);
+                    child.Assignments.RemoveActivityTypeEmployeeAssignment(activityTypeGuid, employeeId, removeEmployee);
                 }
             }
 
