@@ -92,7 +92,7 @@ namespace Prime.Entities
                 if (this.data.Aktiv != value)
                 {
                     this.data.Aktiv = value;
-                    this.controller.OnEmployeeAssignmentChanged(this);
+                    this.controller?.OnEmployeeAssignmentChanged(this);
                     this.SetPropertyChanged("Active");
                 }
             }
@@ -110,7 +110,7 @@ namespace Prime.Entities
                 if (this.data.ProjektBuchungen != value)
                 {
                     this.data.ProjektBuchungen = value;
-                    this.controller.OnEmployeeAssignmentChanged(this);
+                    this.controller?.OnEmployeeAssignmentChanged(this);
                     this.SetPropertyChanged("CanBookProject");
                 }
             }
@@ -128,7 +128,7 @@ namespace Prime.Entities
                 if (this.data.Deleted != value)
                 {
                     this.data.Deleted = value;
-                    this.controller.OnEmployeeAssignmentChanged(this);
+                    this.controller?.OnEmployeeAssignmentChanged(this);
                     this.SetPropertyChanged("Deleted");
                 }
             }
@@ -155,7 +155,7 @@ namespace Prime.Entities
                 if (!this.data.KumulierteKosten.Equals(value))
                 {
                     this.data.KumulierteKosten = value;
-                    this.controller.OnEmployeeAssignmentChanged(this);
+                    this.controller?.OnEmployeeAssignmentChanged(this);
                     this.SetPropertyChanged("KumulierteKosten");
                 }
             }
@@ -182,7 +182,7 @@ namespace Prime.Entities
                 if (data.Rolle != value)
                 {
                     this.data.Rolle = value;
-                    this.controller.OnEmployeeAssignmentChanged(this);
+                    this.controller?.OnEmployeeAssignmentChanged(this);
                     this.SetPropertyChanged("Role");
                 }
             }
@@ -200,7 +200,7 @@ namespace Prime.Entities
                 if (this.data.Steuerselbstkosten != value)
                 {
                     this.data.Steuerselbstkosten = value;
-                    this.controller.OnEmployeeAssignmentChanged(this);
+                    this.controller?.OnEmployeeAssignmentChanged(this);
                     this.SetPropertyChanged("Steuerselbstkosten");
                 }
             }
@@ -218,7 +218,7 @@ namespace Prime.Entities
                 if (this.data.StundensatzExtern != value)
                 {
                     this.data.StundensatzExtern = value;
-                    this.controller.OnEmployeeAssignmentChanged(this);
+                    this.controller?.OnEmployeeAssignmentChanged(this);
                     this.SetPropertyChanged("StundensatzExtern");
                 }
             }
@@ -236,7 +236,7 @@ namespace Prime.Entities
                 if (this.data.StundensatzIntern != value)
                 {
                     this.data.StundensatzIntern = value;
-                    this.controller.OnEmployeeAssignmentChanged(this);
+                    this.controller?.OnEmployeeAssignmentChanged(this);
                     this.SetPropertyChanged("StundensatzIntern");
                 }
             }
