@@ -20,11 +20,12 @@ namespace Prime.ListObjects
 
         public bool Equals(TemplateItemListData other)
         {
-            foreach (TemplateItemData itemData in this.Data)
+            if (other == null || this.Data.Count != other.Data.Count)
+                return false;
+            for (int i = 0; i < this.Data.Count; i++)
             { 
-                // Each element is compared with the whole list object "other", not with a matching
-                // element of other; an empty Data list always gives true.
-                if(!itemData.Equals(other))
+                // Each element is compared with the element at the same position in other.
+                if(!this.Data[i].Equals(other.Data[i]))
                     return false;
             }
             return true;
