@@ -83,9 +83,9 @@ namespace Prime.ListObjects
         {
             base.Serialize(writer);
 
-            // Unlike other list objects, there is no null fallback here: BinaryWriter.Write throws
-            // when TemplateXML is null.
-            writer.Write(this.TemplateXML);
+            // A null TemplateXML is written as an empty string, since BinaryWriter.Write throws
+            // on null.
+            writer.Write(this.TemplateXML ?? string.Empty);
         }
 
         /// <summary>
