@@ -1,4 +1,5 @@
 using System;
+using System.Xml;
 using System.Xml.Serialization;
 
 namespace Prime.ListObjects
@@ -94,13 +95,31 @@ namespace Prime.ListObjects
         /// <summary>
         /// bis-Zeit der Buchung
         /// </summary>
-        [XmlAttribute("TT")]
+        [XmlIgnore]
         public DateTime? ToTime { get; set; }
+        /// <summary>
+        /// bis-Zeit der Buchung als XML-Attribut
+        /// </summary>
+        [XmlAttribute("TT")]
+        public string ToTimeXml
+        {
+            get { return ToTime.HasValue ? XmlConvert.ToString(ToTime.Value, XmlDateTimeSerializationMode.RoundtripKind) : null; }
+            set { ToTime = string.IsNullOrEmpty(value) ? (DateTime?)null : XmlConvert.ToDateTime(value, XmlDateTimeSerializationMode.RoundtripKind); }
+        }
         /// <summary>
         /// von-Zeit der Buchung
         /// </summary>
-        [XmlAttribute("FT")]
+        [XmlIgnore]
         public DateTime? FromTime { get; set; }
+        /// <summary>
+        /// von-Zeit der Buchung als XML-Attribut
+        /// </summary>
+        [XmlAttribute("FT")]
+        public string FromTimeXml
+        {
+            get { return FromTime.HasValue ? XmlConvert.ToString(FromTime.Value, XmlDateTimeSerializationMode.RoundtripKind) : null; }
+            set { FromTime = string.IsNullOrEmpty(value) ? (DateTime?)null : XmlConvert.ToDateTime(value, XmlDateTimeSerializationMode.RoundtripKind); }
+        }
         /// <summary>
         /// Buchungsdauer
         /// </summary>
