@@ -148,9 +148,10 @@ namespace Infragistics.Win.DataVisualization.Design
 			if (axis == target)
 				return true;
 
-			// Loops forever if the CrossingAxis chain itself forms a cycle not passing through
+			// The walk stops if the CrossingAxis chain itself forms a cycle not passing through
 			// axis.
-			for (Axis a = target.CrossingAxis; a != null; a = a.CrossingAxis)
+			HashSet<Axis> visited = new HashSet<Axis>();
+			for (Axis a = target.CrossingAxis; a != null && visited.Add(a); a = a.CrossingAxis)
 			{
 				if (a == axis)
 					return true;
@@ -241,6 +242,7 @@ namespace Infragistics.Win.DataVisualization.Design
 			internal void Initialize(IWindowsFormsEditorService svc, Axis filterOut, AxesCollection axes, Type propertyType)
 			{
 				this.svc = svc;
+				this.selectedIndex = null;
 
 				// Items are cleared first so the reused list box never keeps axes from a previous
 				// edit.
