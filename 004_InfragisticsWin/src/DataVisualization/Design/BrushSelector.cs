@@ -87,6 +87,8 @@ namespace Infragistics.Win.DataVisualization.Design
             // Reset so that switching to Solid in a reused selector falls back to DefaultColor
             // instead of the colour of an earlier brush.
             this.initialSolidColor = Color.Empty;
+            this.initialStartPoint = null;
+            this.initialEndPoint = null;
 
             this.InitializeFrom(brush);
         }
