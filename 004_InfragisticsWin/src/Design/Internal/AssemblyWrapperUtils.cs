@@ -99,8 +99,8 @@ namespace Infragistics.Win.Design.Internal
                 //order these by frequency of use to ensure as few disk i/o cycles as possible
                 Environment.SpecialFolder[] specialFolders =
                     {
-                        Environment.SpecialFolder.CommonProgramFiles, Environment.SpecialFolder.ProgramFiles,
-                        Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolder.ApplicationData
+                        Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolder.ApplicationData,
+                        Environment.SpecialFolder.CommonProgramFiles, Environment.SpecialFolder.ProgramFiles
                     };
 
                 // Takes the first folder that resolves to a non-empty path. If all of them are
