@@ -269,7 +269,10 @@ namespace Infragistics.Win.Design.Internal
             // Open is attempted only when building succeeded. A build failure already carries its
             // own message in testException.
             if (testException == null && testConnection != null)
+            {
                 OpenConnection( testConnection, out testException );
+                testConnection.Dispose();
+            }
 
             if (testException != null)
             {
@@ -451,8 +454,23 @@ namespace Infragistics.Win.Design.Internal
                 }
             }
 
-            ThreadStart ts = new ThreadStart(this.PopulateServersComboBox_Async);
+            ThreadStart ts = new ThreadStart(() =>
+            {
+                try
+                {
+                    this.PopulateServersComboBox_Async();
+                }
+                catch (ObjectDisposedException)
+                {
+                    // the dialog was closed while enumerating
+                }
+                catch (InvalidOperationException)
+                {
+                    // the dialog's window handle is gone
+                }
+            });
             Thread populate = new Thread(ts);
+            populate.IsBackground = true;
             // Network enumeration can block for seconds, so it runs on a separate thread and the
             // combo box stays responsive.
             populate.Start();
