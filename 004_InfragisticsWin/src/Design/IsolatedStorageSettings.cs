@@ -176,8 +176,8 @@ namespace Infragistics.Win.Design
         {
             // Read before the form is gone; the handler is removed so a second close does not save
             // again.
-            DialogBounds = _dialog.Bounds;
-            WindowState = _dialog.WindowState;
+            DialogBounds = _dialog.WindowState == FormWindowState.Normal ? _dialog.Bounds : _dialog.RestoreBounds;
+            WindowState = _dialog.WindowState == FormWindowState.Minimized ? FormWindowState.Normal : _dialog.WindowState;
             Save();
             _dialog.FormClosing -= new FormClosingEventHandler(_dialog_FormClosing);
         }
