@@ -48,7 +48,22 @@ namespace Infragistics.Win.Design.LiveTileView
             // renders; this goes through the setter and fires a change notification if it differs
             // from AllResolutions.
             Infragistics.Win.UltraWinLiveTileView.ResolutionScale effectiveScale = this.control.ResolutionScale;
-            this.ResolutionScale = effectiveScale;
+            // The two enums are mapped by name; their numeric values differ.
+            switch (effectiveScale)
+            {
+                case Infragistics.Win.UltraWinLiveTileView.ResolutionScale.Scale80:
+                    this.ResolutionScale = Scale.Scale80Percent;
+                    break;
+                case Infragistics.Win.UltraWinLiveTileView.ResolutionScale.Scale100:
+                    this.ResolutionScale = Scale.Scale100Percent;
+                    break;
+                case Infragistics.Win.UltraWinLiveTileView.ResolutionScale.Scale140:
+                    this.ResolutionScale = Scale.Scale140Percent;
+                    break;
+                case Infragistics.Win.UltraWinLiveTileView.ResolutionScale.Scale180:
+                    this.ResolutionScale = Scale.Scale180Percent;
+                    break;
+            }
         }
 
         /// <summary>
