@@ -53,6 +53,7 @@ namespace Infragistics.Win.Design.LiveTileView
         private bool inSelectTile;
         private bool inSetSelectedObject;
         private TileGroup lastRightClickedGroup;
+        private TileBase lastRightClickedTile;
         private DialogIsolatedStorageSettings settings;
         private UltraLiveTileViewProxy ultraLiveTileViewProxy;
         private Point currentLocation = Point.Empty;
@@ -1685,6 +1686,7 @@ namespace Infragistics.Win.Design.LiveTileView
             {
                 // see if the mouse is over a tile
                 TileBase tile = liveTileView.TileFromPoint(e.Location);
+                this.lastRightClickedTile = tile;
                 if (tile != null)
                 {
                     // make sure all of the sizes it supports are available
@@ -1751,19 +1753,19 @@ namespace Infragistics.Win.Design.LiveTileView
             switch (key)
             {
                 case "Delete Tile":
-                    // The tile commands act on the first selected tile.
-                    LiveTileViewDesignerUtils.DeleteTile(this, this.ultraLiveTileView1.SelectedTiles[0], false);
+                    // The tile commands act on the tile from the latest right-click.
+                    LiveTileViewDesignerUtils.DeleteTile(this, this.lastRightClickedTile, false);
                     break;
 
                 case "Duplicate Tile":
-                    LiveTileViewDesignerUtils.DuplicateTile(this.ultraLiveTileView1.SelectedTiles[0]);
+                    LiveTileViewDesignerUtils.DuplicateTile(this.lastRightClickedTile);
                     break;
 
                 case "TileContextMenu":
                     break;
 
                 case "Edit Tile":
-                    this.ShowTileEditorDialog(this.ultraLiveTileView1.SelectedTiles[0]);
+                    this.ShowTileEditorDialog(this.lastRightClickedTile);
                     break;
 
                 case "GroupContextMenu":
@@ -1783,7 +1785,7 @@ namespace Infragistics.Win.Design.LiveTileView
 
                     // The item's Value was stored as a TileSize in VerifyTileSizeTools.
                     TileSize size = (TileSize)item.Value;
-                    this.ultraLiveTileView1.SelectedTiles[0].CurrentSize = size;
+                    this.lastRightClickedTile.CurrentSize = size;
                     break;
 
                 case "Properties Window":
