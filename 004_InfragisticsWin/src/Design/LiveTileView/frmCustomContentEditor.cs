@@ -437,6 +437,7 @@ namespace Infragistics.Win.Design.LiveTileView
 				element = this.miPaste.Tag as LiveTileContentElementBase;
 				if (element != null && elements != null)
 				{
+					element = element.Clone();
 					Point loc = element.Location;
 					loc.Offset(5, 5); // - slightly offset the new element so it isn't in its original position
 					element.Location = loc;
@@ -897,6 +898,9 @@ namespace Infragistics.Win.Design.LiveTileView
 
 			LiveTileContentElementsCollection elements = this.editor.Elements;
 			if (elements == null)
+				return;
+
+			if (node.Tag == null)
 				return;
 
 			bool promptToOverwrite = this.options != null && this.options.PromptOnInitializeFromTemplate && elements.Count > 0;
