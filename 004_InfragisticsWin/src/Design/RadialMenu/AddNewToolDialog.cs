@@ -212,10 +212,9 @@ namespace Infragistics.Win.Design.RadialMenu
 					if ( this.valueListForListTool != null ) {
 						RadialMenuListTool list = (RadialMenuListTool) newTool;
 						list.ValueList = valueListForListTool;
-						// The list is handed over to the new tool and the field is cleared, so a
-						// second Add starts a new ValueList rather than sharing one with the
-						// earlier tool.
-						this.valueListForListTool = null;
+						// The list is handed over to the new tool. The field is cleared only when
+						// the dialog closes with that tool, so an Add that is rejected and tried
+						// again keeps the edited items.
 					}
 					break;
 
@@ -356,7 +355,7 @@ namespace Infragistics.Win.Design.RadialMenu
 
 		private void VerifyAddButtonEnabled()
 		{
-			if ( this.cboToolType.Value == null ) {
+			if ( !( this.cboToolType.Value is ToolType ) ) {
 				this.btnAdd.Enabled = false;
 				return;
 			}
@@ -388,9 +387,9 @@ namespace Infragistics.Win.Design.RadialMenu
 					this.btnAdd.Enabled = this.numericGaugeToolEditor.CanCreateGauge;
 					break;
 
-				// List leaves btnAdd in whatever state the previous type left it, so its enabled
-				// state depends on what was selected before.
+				// A List tool can always be added, with or without edited items.
 				case ToolType.List:
+					this.btnAdd.Enabled = true;
 					break;
 			}
 		}
@@ -440,6 +439,10 @@ namespace Infragistics.Win.Design.RadialMenu
 		private void cboToolType_ValueChanged( object sender, EventArgs e )
 		{
 			UltraComboEditor comboEditor = (UltraComboEditor) sender;
+			if ( !( comboEditor.Value is ToolType ) ) {
+				this.VerifyAddButtonEnabled();
+				return;
+			}
 			ToolType toolType = (ToolType) comboEditor.Value;
 
 			// The tab is looked up by the enum member's name, so every ToolType member needs a tab
@@ -557,6 +560,9 @@ namespace Infragistics.Win.Design.RadialMenu
 						return;
 					}
 				}
+
+				// The edited list now belongs to the new tool.
+				this.valueListForListTool = null;
             }
 
 			this.SaveSettingsToRegistry();
