@@ -82,8 +82,9 @@ namespace Infragistics.Win.Design.SqlEditor
             {
                 string cmdKey = string.Format("Infragistics.Win.Design.SQLEditor.Images.{0}.png", upperAssemblyName);
                 using (var s = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(cmdKey))
+                using (var tmp = Image.FromStream(s))
                 {
-                    images[index] = Image.FromStream(s);
+                    images[index] = new Bitmap(tmp);
                 }
             }
 
