@@ -88,13 +88,10 @@ namespace Infragistics.Win.Design.SqlEditor
         }
 
         /// <summary>
-        /// The base handler runs both before and after the SqlEditorKeyPress subscribers, so each
-        /// key press reaches it twice.
+        /// Subscribers see the key press first; the base editor then processes it once.
         /// </summary>
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
-            base.OnKeyPress(e);
-
             if (this.SqlEditorKeyPress != null)
             {
                 SqlEditorKeyPressEventArgs args = new SqlEditorKeyPressEventArgs(e.KeyChar);
@@ -191,12 +188,9 @@ namespace Infragistics.Win.Design.SqlEditor
                 if (tokenType == "EndOfFile")
                     break;
 
-                // A bare angle bracket would be read as markup, so it is escaped before it is
-                // wrapped in a span.
-                if (string.Equals("<", text, StringComparison.InvariantCultureIgnoreCase))
-                    text = "&lt;";
-                else if (string.Equals(">", text, StringComparison.InvariantCultureIgnoreCase))
-                    text = "&gt;";
+                // Angle brackets and ampersands would be read as markup, so they are escaped
+                // before the text is wrapped in a span.
+                text = text.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;");
 
                 if (ConvertWhiteSpace(text, out ws))
                 {
