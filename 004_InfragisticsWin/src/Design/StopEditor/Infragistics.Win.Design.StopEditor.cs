@@ -369,7 +369,7 @@ namespace Infragistics.Win.Design.StopEditor
 				Size thumbSize = new Size( fControl.ThumbSize.Width, fControl.ThumbSize.Width );
 
 				int top = stopAreaRect.Top;
-				int bottom = stopAreaRect.Height - thumbSize.Height;
+				int bottom = stopAreaRect.Bottom - thumbSize.Height;
 				bottom -= fControl.ThumbSize.Height / 2;
 				int diff = bottom - top;
 				// Value 1 maps to the top and 0 to the bottom. Example: top 0, bottom 80, value
