@@ -479,7 +479,7 @@ namespace Infragistics.Win.Design.StopEditor
 			scaledTick = Math.Max(scaledTick, 1);
 			// The value is rounded up to the precision first and then snapped down to a multiple
 			// of the tick, so the result can sit below the input by up to one tick.
-			int scaledValue = (int)Math.Ceiling(value * power);
+			int scaledValue = (int)Math.Ceiling((decimal)value * (decimal)power);
 			int rounded = (scaledValue / scaledTick) * scaledTick;
 			return (float)((float)rounded / (float)power);
 		}
