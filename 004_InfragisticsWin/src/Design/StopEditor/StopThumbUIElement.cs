@@ -45,7 +45,7 @@ namespace Infragistics.Win.Design.StopEditor
             get { return this.index; }
             private set
             {
-                if (value == this.index)
+                if (value == this.index && this.PrimaryContext != null)
                     return;
 
                 this.index = value;
