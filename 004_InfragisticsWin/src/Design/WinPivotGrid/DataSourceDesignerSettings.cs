@@ -119,13 +119,14 @@ namespace Infragistics.Win.Design.WinPivotGrid
             string server, username, password;
             int olapVersion = 0;
 
-            // The parsed OLAP version is not copied onto the result, so OLAPVersion stays 0 after
-            // loading from ADOMD settings.
+            // The parsed OLAP version is copied onto the result so the rebuilt connection string
+            // keeps it.
             DataSourceDesignerSettings.ParseConnectionString(connectionString, out server, out username, out password, out olapVersion);
 
             designerSettings.ServerURL = server;
             designerSettings.Username = username;
             designerSettings.Password = password;
+            designerSettings.OLAPVersion = olapVersion;
             
             
 
