@@ -157,6 +157,8 @@ namespace Infragistics.Win.Design.WinPivotGrid
             catch (Exception ex)
             {
                 exception = ex;
+                if (connection != null)
+                    connection.Dispose();
                 connection = null;
             }
             finally
@@ -166,6 +168,8 @@ namespace Infragistics.Win.Design.WinPivotGrid
                 // fields with null rather than keeping the last good columns.
                 if (cache)
                 {
+                    if (this.currentConnection != null && this.currentConnection != connection)
+                        this.currentConnection.Dispose();
                     this.currentConnection = connection;
                     this.columns = columns;
                 }
@@ -403,8 +407,8 @@ namespace Infragistics.Win.Design.WinPivotGrid
         #region Connection String MRU
         private string[] GetConnectionStringMRUItems()
         {
-            // CreateSubKey opens the key, or creates it if absent, under the local machine hive.
-            RegistryKey key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(REG_KEY_MRU);
+            // OpenSubKey opens the key read-only under the local machine hive, or returns null if absent.
+            RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(REG_KEY_MRU);
             if (key == null)
                 return new string[0];
 
@@ -779,11 +783,9 @@ namespace Infragistics.Win.Design.WinPivotGrid
             if (textbox == null)
                 return false;
 
-            // The form with the trailing separator is removed first, so a middle entry does not
-            // leave a stray ", ". The second pass catches the last entry, which has no separator
-            // after it.
-            textbox.Text = textbox.Text.Replace(string.Format("{0}, ", qualifiedName), string.Empty);
-            textbox.Text = textbox.Text.Replace(qualifiedName, string.Empty);
+            // The text is split on the separator and only entries that exactly match are dropped,
+            // so no stray ", " is left and other members are untouched.
+            textbox.Text = string.Join(", ", textbox.Text.Split(',').Select(s => s.Trim()).Where(s => s.Length > 0 && s != qualifiedName).ToArray());
             return true;
         }
 
@@ -993,6 +995,12 @@ namespace Infragistics.Win.Design.WinPivotGrid
             {
                 // Handlers are detached before the components are disposed.
                 this.HookEvents(false);
+
+                if (this.currentConnection != null)
+                {
+                    this.currentConnection.Dispose();
+                    this.currentConnection = null;
+                }
 
                 if (this.components != null)
                 {
