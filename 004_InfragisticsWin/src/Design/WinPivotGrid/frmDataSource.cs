@@ -451,13 +451,13 @@ namespace Infragistics.Win.Design.WinPivotGrid
 				case AsyncMethod.GetCubes:
 					// The chain only advances while Connecting. After Connected, a catalog or cube
 					// picked by the user ends here without changing mode.
-					if (mode == Mode.Connecting && settings != null)
+					if (mode == Mode.Connecting)
 					{
-						if (method == AsyncMethod.GetCubes && initialSettings != null && !string.IsNullOrEmpty(settings.Catalog))
+						if (method == AsyncMethod.GetCubes && settings != null && !string.IsNullOrEmpty(settings.Catalog))
 						{
 							StartAsyncMethod(AsyncMethod.SetCatalog, new object[] { settings.Catalog });
 						}
-						else if (method == AsyncMethod.SetCatalog && initialSettings != null && !string.IsNullOrEmpty(settings.Cube))
+						else if (method == AsyncMethod.SetCatalog && settings != null && !string.IsNullOrEmpty(settings.Cube))
 						{
 							StartAsyncMethod(AsyncMethod.SetCube, new object[] { settings.Cube });
 						}
@@ -1317,6 +1317,7 @@ namespace Infragistics.Win.Design.WinPivotGrid
 
 		private void OnSetCatalogAsyncCompleted(object sender, SetCatalogAsyncCompletedEventArgs e)
 		{
+			PopulateCubes(e.Cubes);
 			EndAsyncMethod(AsyncMethod.SetCatalog, new object[] { e.Cubes });
 		}
 
