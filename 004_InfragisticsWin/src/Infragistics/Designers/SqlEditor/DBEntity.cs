@@ -71,9 +71,9 @@ namespace Infragistics.Designers.SqlEditor
         /// </summary>
         public override int GetHashCode()
         {
-            // The base hash is per instance, so two entities that are Equal usually get different
-            // hash codes.
-            int h = base.GetHashCode() | this.EntityType.GetHashCode() << 16;
+            // The hash is built only from the fields that Equals compares, so Equal entities get
+            // the same hash code.
+            int h = this.EntityType.GetHashCode() << 16;
 
             if (!string.IsNullOrEmpty(this.Name))
                 h |= this.Name.GetHashCode();
