@@ -451,10 +451,16 @@ namespace Infragistics.Designers.SqlEditor
                 lastTextChanged = 0;
             }
 
+            var editor = this.Editor;
+            if (editor == null)
+            {
+                return;
+            }
+
             if (autoComplete == true && context != null && this.AutoComplete != null)
             {
-                string editorText = this.Editor.Text;
-                int editorCaretPosition = this.Editor.CaretPosition;
+                string editorText = editor.Text;
+                int editorCaretPosition = editor.CaretPosition;
 
                 // Runs on the worker thread, which Show states is not thread safe; the drop-down
                 // itself is given the provider's InvokeRequired so it can marshal.
@@ -463,7 +469,7 @@ namespace Infragistics.Designers.SqlEditor
 
             if (AfterParse != null)
             {
-                AfterParseEventArgs e = new AfterParseEventArgs(success, this.Editor.InvokeRequired);
+                AfterParseEventArgs e = new AfterParseEventArgs(success, editor.InvokeRequired);
                 AfterParse(this, e);
             }
         }
