@@ -414,11 +414,11 @@ namespace Infragistics.Win.Misc.Design
 					continue;
 				}
 
-				// An item without dimensions that is excluded from layout stops the search
-				// entirely, leaving the glyph with no edge item.
+				// An item without dimensions that is excluded from layout is skipped, and the
+				// search goes on with the next item.
 				ControlLayoutItem controlItem = item as ControlLayoutItem;
 				if (controlItem != null && !controlItem.IncludeInLayout)
-					return null;
+					continue;
 			}
 
 			return null;
