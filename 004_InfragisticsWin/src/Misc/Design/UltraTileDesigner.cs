@@ -584,6 +584,7 @@ namespace Infragistics.Win.Misc.Design
 
 				// Get the component change service so we can notify changing of multiple components
 				IComponentChangeService changeService = (IComponentChangeService)this.GetService(typeof(IComponentChangeService));
+				List<IComponent> changingComponents = new List<IComponent>();
                 if (changeService != null) 
                 {
 					
@@ -591,18 +592,28 @@ namespace Infragistics.Win.Misc.Design
 						// tile, is announced as changing before the removal, so undo can record
 						// their prior state.
 						for ( int i = 0; i < this.tile.Owner.Tiles.Count; i++ )
-						changeService.OnComponentChanging(this.tile.Owner.Tiles[i], null);
+						{
+							changingComponents.Add( this.tile.Owner.Tiles[i] );
+							changeService.OnComponentChanging(this.tile.Owner.Tiles[i], null);
+						}
 							
 						List<IComponent> associatedComponents = new List<IComponent>();
 						this.GetAssociatedComponents( this.tile, associatedComponents );
 						for ( int i = 0; i < associatedComponents.Count; i++ )
 							changeService.OnComponentChanging( associatedComponents[i], null );
+						changingComponents.AddRange( associatedComponents );
 
                 }
 
 				// remove the tile
 				//
 				tilePanel.Tiles.Remove( this.tile );
+
+				if (changeService != null)
+				{
+					for ( int i = 0; i < changingComponents.Count; i++ )
+						changeService.OnComponentChanged( changingComponents[i], null, null, null );
+				}
 
 				// de-site it
 				//
