@@ -268,6 +268,8 @@ namespace Infragistics.Win.UltraWinDataSource.Design
 					SR.GetString("UltraDataSourceDesigner_FailedToUpdateDataTitle"),
 					MessageBoxButtons.OK, MessageBoxIcon.Error);
 
+				this.DialogResult = DialogResult.None;
+
 				return;
 			}
 
@@ -401,7 +403,8 @@ namespace Infragistics.Win.UltraWinDataSource.Design
 		private void ultraButtonApply_Click(object sender, System.EventArgs e)
 		{
 			this.CommitTransaction();
-			this.BeginTransaction();
+			if (this.transaction == null || this.transaction.Committed)
+				this.BeginTransaction();
 		}
 
 		private void ultraButtonCancel_Click(object sender, System.EventArgs e)
