@@ -179,6 +179,8 @@ namespace Infragistics.Win.UltraWinGrid.Design
 		{
 			if( disposing )
 			{
+				Infragistics.Win.XPThemes.ThemeChanged -= new EventHandler(this.OnThemeChanged);
+
 				if ( this.components != null ) 
 				{
 					this.components.Dispose();
