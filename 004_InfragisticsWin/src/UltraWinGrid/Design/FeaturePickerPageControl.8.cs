@@ -114,12 +114,13 @@ namespace Infragistics.Win.UltraWinGrid.Design
 				case FEATURENODE_SCROLLSTYLE_IMMEDIATE:
 					return "DisplayLayout.ScrollStyle = ScrollStyle.Immediate";
 				case FEATURENODE_SCROLL_SHOW_ROW_REGION_SPLITTER:
-					// A limit of 1 is the value shown for the splitter node.
-					return "DisplayLayout.MaxRowScrollRegions = 1";
+					// The default limit of 10, which checking the node restores, is the value shown
+					// for the splitter node; 1 would hide the splitter.
+					return "DisplayLayout.MaxRowScrollRegions = 10";
 				case FEATURENODE_SCROLL_SHOW_COL_REGION_SPLITTER:
-					// A limit of 1 is the value shown for the column splitter node, matching the
-					// row case above.
-					return "DisplayLayout.MaxColScrollRegions = 1";
+					// The default limit of 10 is the value shown for the column splitter node,
+					// matching the row case above.
+					return "DisplayLayout.MaxColScrollRegions = 10";
 				// Sorting and Filtering
 				case FEATURENODE_SORTING_DEFAULT:
 					return "DisplayLayout.Override.HeaderClickAction = HeaderClickAction.Default";
