@@ -530,13 +530,15 @@ namespace Infragistics.Win.UltraWinGrid.Design
                                 }
 
                                 destLayoutFile.Position = 0;
+                                destLayoutFile.SetLength(0);
 
-                                // Resetting the destination means the saved file holds the whole
-                                // source layout. Otherwise a clone of the destination receives
-                                // only the selected categories from the source.
+                                // Resetting the destination means a default layout receives the
+                                // selected categories from the source. Otherwise a clone of the
+                                // destination receives only the selected categories from the source.
                                 if (destLayoutPicker.ResetDestinationLayout)
                                 {
-                                    layoutToSave = sourceLayout;
+                                    layoutToSave = new UltraGridLayout();
+                                    layoutToSave.CopyFrom(sourceLayout, selectedPropCategories);
                                 }
                                 else
                                 {
@@ -550,7 +552,8 @@ namespace Infragistics.Win.UltraWinGrid.Design
                                 {
                                     destLayoutFile = File.Open(this.destLayoutPicker.SelectedFilename,
                                         FileMode.CreateNew, FileAccess.Write, FileShare.None);
-                                    layoutToSave = sourceLayout;
+                                    layoutToSave = new UltraGridLayout();
+                                    layoutToSave.CopyFrom(sourceLayout, selectedPropCategories);
                                 }
                                 catch (Exception ex)
                                 {
