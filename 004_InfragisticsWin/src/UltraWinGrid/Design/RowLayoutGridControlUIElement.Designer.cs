@@ -503,7 +503,7 @@ namespace Infragistics.Win.UltraWinGrid.Design
             }
             else if ( mousePos.X > clientArea.Right )
             {
-                double speedFactor = (double)( clientArea.X - mousePos.X ) / (double)Math.Max( 400, clientArea.X - mousePos.X );
+                double speedFactor = (double)( mousePos.X - clientArea.Right ) / (double)Math.Max( 400, mousePos.X - clientArea.Right );
                 scrollableArea.Scroll( ScrollableAreaUIElement.ScrollDirection.Right, speedFactor );
             }
 
@@ -514,7 +514,7 @@ namespace Infragistics.Win.UltraWinGrid.Design
             }
             else if ( mousePos.Y > clientArea.Bottom )
             {
-                double speedFactor = (double)( clientArea.Y - mousePos.Y ) / (double)Math.Max( 400, clientArea.Y - mousePos.Y );
+                double speedFactor = (double)( mousePos.Y - clientArea.Bottom ) / (double)Math.Max( 400, mousePos.Y - clientArea.Bottom );
                 scrollableArea.Scroll( ScrollableAreaUIElement.ScrollDirection.Below, speedFactor );
             }
         }
@@ -540,7 +540,7 @@ namespace Infragistics.Win.UltraWinGrid.Design
 			set
 			{
 				this.externalDragSource = value;
-				this.hasCapture = true;
+				if ( value ) this.hasCapture = true;
 			}
 		}
 
@@ -1812,7 +1812,7 @@ namespace Infragistics.Win.UltraWinGrid.Design
 					// Check to see if the mouse is over the designer, if not
 					// hide the column...
 					//
-					if (!this.Control.Bounds.Contains(controlCoordMousePos) )
+					if (!this.Control.ClientRectangle.Contains(controlCoordMousePos) )
 					{
                         RowLayoutGridControlUIElement.SetHeaderHidden( this.itemBeingDragged.Header, true );
 					}
@@ -1824,7 +1824,7 @@ namespace Infragistics.Win.UltraWinGrid.Design
 						RowLayoutDesignerColumnListControl columnList = this.Control.RowLayoutPageControl.RowLayoutDesignerColumnListControl;
 						controlCoordMousePos = columnList.PointToClient( mousePos );
 
-						if ( columnList.Bounds.Contains( controlCoordMousePos ) )
+						if ( columnList.ClientRectangle.Contains( controlCoordMousePos ) )
 						{
                             RowLayoutGridControlUIElement.SetHeaderHidden( this.itemBeingDragged.Header, true );
 						}
