@@ -37,6 +37,7 @@ namespace Infragistics.Win.UltraWinLiveTileView
         /// </summary>
         Point? dragOrigin;
         Rectangle? originalBounds;
+        Rectangle? startBounds;
         /// <summary>
         /// Null means the whole item is being moved. Otherwise it names the handle being resized.
         /// </summary>
@@ -265,6 +266,7 @@ namespace Infragistics.Win.UltraWinLiveTileView
             this.dragOrigin = location;
             this.gridOrigin = editor.GridLocationFromPoint(location);
             this.originalBounds = element.Bounds;
+            this.startBounds = element.Bounds;
         }
 
         private void OnDragMove(Point location, bool controlKeyDown = false)
@@ -298,6 +300,7 @@ namespace Infragistics.Win.UltraWinLiveTileView
                 Math.DivRem(location.Y, gridSize.Height, out remainder);
                 location.Y -= remainder;
                 element.Location = location;
+                this.originalBounds = new Rectangle(location, this.originalBounds.Value.Size);
             }
             // The delta is the total distance from the drag origin, not the change since the last
             // move.
@@ -394,15 +397,16 @@ namespace Infragistics.Win.UltraWinLiveTileView
         private void OnDragEnd(bool canceled)
         {
             LiveTileContentElementBase element = this.PrimaryContext as LiveTileContentElementBase;
-            if (canceled && this.originalBounds != null)
+            if (canceled && this.startBounds != null)
             {
-                element.Bounds = this.originalBounds.Value;
+                element.Bounds = this.startBounds.Value;
             }
 
             var editor = this.ContentEditor;
             editor.IsDragging = false;
             this.dragOrigin = null;
             this.originalBounds = null;
+            this.startBounds = null;
             this.gridOrigin = Point.Empty;
             this.dragElement = null;
         }
