@@ -176,9 +176,9 @@ namespace Infragistics.Win.UltraWinSchedule.TimelineView.Design
                 case TimeSpanFormat.Weeks:
 
                     bool weeks = format == TimeSpanFormat.Weeks;
-                    // For Weeks the total days are multiplied by the days-per-week enum's integer
-                    // value rather than divided by it, so the weeks text takes that product.
-                    decimalValue = weeks ? value.TotalDays * (int)daysPerWeek : value.TotalDays;
+                    // For Weeks the total days are divided by the days-per-week enum's integer
+                    // value, so the weeks text takes that quotient.
+                    decimalValue = weeks ? value.TotalDays / (int)daysPerWeek : value.TotalDays;
                     text = weeks
                         ? string.Format("{0}", Infragistics.Shared.SR.GetString("TimeSpanTypeConverter_Weeks", decimalValue))
                         : string.Format("{0}", Infragistics.Shared.SR.GetString("TimeSpanTypeConverter_Days", decimalValue));
