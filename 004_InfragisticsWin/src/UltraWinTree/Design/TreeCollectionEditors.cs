@@ -119,7 +119,8 @@ namespace Infragistics.Win.UltraWinTree.Design
 
 		protected override void DestroyInstance(object value)
 		{
-			itemRemoveRequestCount--;
+			if (itemRemoveRequestCount > 0)
+				itemRemoveRequestCount--;
 			columns.Remove((UltraTreeNodeColumn)value);
 			base.DestroyInstance(value);
 		}
