@@ -109,6 +109,7 @@ namespace Infragistics.Win.UltraWinTree.Design
 				{
 					if (trigger.Source is EnumPropertyValueNode)
 					{
+						if (((EnumPropertyValueNode)trigger.Source).CheckedState == CheckState.Checked)
                         // Picking an enum child stores that single value, even when the enum has
                         // flags.
                         PropertyValue = ((EnumPropertyValueNode)trigger.Source).EnumValue;
