@@ -69,8 +69,16 @@ namespace Prime.Client.ServiceProxy.WCF
 
             try
             {
-                action((T)channel);
-                channel.Close();
+                using (new OperationContextScope(channel))
+                {
+                    MessageHeader<string> messageHeader =
+                        new MessageHeader<string>(this.ClientCredentials.UserName.Password);
+                    var messageHeaders = messageHeader.GetUntypedHeader("token", "ns");
+                    OperationContext.Current.OutgoingMessageHeaders.Add(messageHeaders);
+
+                    action((T)channel);
+                    channel.Close();
+                }
             }
             finally
             {
@@ -208,6 +216,14 @@ namespace Prime.Client.ServiceProxy.WCF
             var factory = sender as ChannelFactory<T>;
 
             if (factory == null) return;
+            lock (SyncRoot)
+            {
+                if (ReferenceEquals(this.channelFactory, factory))
+                {
+                    this.channelFactory = null;
+                }
+            }
+
             try
             {
                 factory.Close();
@@ -217,7 +233,7 @@ namespace Prime.Client.ServiceProxy.WCF
                 factory.Abort();
             }
 
-            throw new ApplicationException(@"WCF Channel Factory failure: " + this.channelFactory.GetType());
+            System.Diagnostics.Trace.TraceError(@"WCF Channel Factory failure: " + factory.GetType());
         }
 
         private static void OnChannelFaulted(object sender, EventArgs e)
