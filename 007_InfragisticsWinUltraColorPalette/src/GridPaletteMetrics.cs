@@ -24,8 +24,8 @@ namespace Infragistics.Win.UltraColorPalette
 		private int[] resolvedColumnWidths;
 		private Size resolvedIdealSize;
 		/// <summary>
-		/// Not refreshed by Verify when read through ResolvedRowLabelHeights, so it holds whatever
-		/// the last layout pass produced.
+		/// Refreshed by Verify when read through ResolvedRowLabelHeights, so it matches the
+		/// current layout pass.
 		/// </summary>
 		private int[] resolvedRowLabelHeights;
 		private UltraColorPalette ultraColorPalette;
@@ -186,8 +186,8 @@ namespace Infragistics.Win.UltraColorPalette
 		{
 			get
 			{
-				// Does not call Verify, so it is null until one of the other resolved properties
-				// has been read.
+				// Calls Verify so the heights match the current row origins.
+				this.Verify();
 				return this.resolvedRowLabelHeights;
 			}
 		}
