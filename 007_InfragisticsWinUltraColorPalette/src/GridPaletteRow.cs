@@ -128,9 +128,9 @@ namespace Infragistics.Win.UltraColorPalette
 			base.InitializeFrom(sourceItem);
 
 			GridPaletteRow sourceRow = sourceItem as GridPaletteRow;
-			// Shares the source's color list instead of copying it, so edits through either row
-			// show in both.
-			this.colors = sourceRow.colors;
+			// Copies the source's color list, so edits through either row do not affect the
+			// other.
+			this.colors = null == sourceRow.colors ? null : new List<Color>(sourceRow.colors);
 			this.labelText = sourceRow.labelText;
 		}
 
