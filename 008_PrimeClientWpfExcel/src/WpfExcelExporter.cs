@@ -54,7 +54,7 @@ namespace Prime.Client.WpfExcel
                         }
                         catch (Exception ex)
                         {
-                            MessageBox.Show(string.Format(ex.ToString()), "Fehler!", MessageBoxButton.OK,
+                            MessageBox.Show(ex.ToString(), "Fehler!", MessageBoxButton.OK,
                                 MessageBoxImage.Warning);
                         }
                     }
@@ -62,7 +62,7 @@ namespace Prime.Client.WpfExcel
             }
             catch (Exception ex)
             {
-                MessageBox.Show(string.Format(ex.ToString()), "Fehler!", MessageBoxButton.OK,
+                MessageBox.Show(ex.ToString(), "Fehler!", MessageBoxButton.OK,
                     MessageBoxImage.Warning);
             }
         }
