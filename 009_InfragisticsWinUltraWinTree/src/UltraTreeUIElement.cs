@@ -169,7 +169,7 @@ namespace Infragistics.Win.UltraWinTree
 			}
 
 			clientArea.Rect = rect;
-			childElements.Add( clientArea );
+			this.ChildElements.Add( clientArea );
             // The client area is verified only after its final rectangle is set, so its children
             // are laid out against the reduced size.
             clientArea.VerifyChildElements();
