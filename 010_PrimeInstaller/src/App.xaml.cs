@@ -288,7 +288,7 @@ namespace Prime.Installer
                     if (ok)
                     {
                         this.StatusText.Text = "Prime wurde erfolgreich aktualisiert";
-                        Process.Start(new ProcessStartInfo(Assembly.GetExecutingAssembly().Location.Replace("Installer.exe", "Prime.exe"))
+                        var prime = Process.Start(new ProcessStartInfo(Assembly.GetExecutingAssembly().Location.Replace("Installer.exe", "Prime.exe"))
                         {
                             UseShellExecute = false,
                             LoadUserProfile = true
@@ -296,12 +296,21 @@ namespace Prime.Installer
                         Thread.Sleep(1000);
                         this.StatusText.Text = "Starte Prime";
                         // The wait ends once a window with either the new or the old title
-                        // appears. If neither title ever shows up, the loop never ends.
+                        // appears, or once the started program exits or shows its main window.
                         while (FindWindow(null, this.newWindowName) == 0 && FindWindow(null, this.oldWindowName) == 0)
                         {
                             System.Windows.Forms.Application.DoEvents();
                             this.Dispatcher.Invoke(new Action(() => { }));
                             Thread.Sleep(250);
+                            if (prime == null)
+                            {
+                                break;
+                            }
+                            prime.Refresh();
+                            if (prime.HasExited || prime.MainWindowHandle != IntPtr.Zero)
+                            {
+                                break;
+                            }
                         }
                     }
                     else if (!b)
