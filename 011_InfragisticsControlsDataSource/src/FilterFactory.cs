@@ -291,12 +291,12 @@ namespace Infragistics.Controls.DataSource
 
         public FilterExpression IsOf(IFilterExpression expression, DataSourceSchemaPropertyType type)
         {
-            return FilterExpression.Function(FilterExpressionFunctionType.IsOf, expression);
+            return FilterExpression.Function(FilterExpressionFunctionType.IsOf, expression, FilterExpression.Literal(type));
         }
 
         public FilterExpression Cast(IFilterExpression expression, DataSourceSchemaPropertyType type)
         {
-            return FilterExpression.Function(FilterExpressionFunctionType.Cast, expression);
+            return FilterExpression.Function(FilterExpressionFunctionType.Cast, expression, FilterExpression.Literal(type));
         }
     }
 }
