@@ -71,9 +71,9 @@ namespace Infragistics.Persistence
 
 
 
-            // Expects "D:<timespan>" or "C:<count>". A duration like "D:00:00:05" has extra
-            // colons, so it splits into more than two parts and returns null.
-            string[] parts = strValue.Split(':');
+            // Expects "D:<timespan>" or "C:<count>". Only the first colon separates the prefix,
+            // so a duration like "D:00:00:05" keeps its own colons.
+            string[] parts = strValue.Split(new char[] { ':' }, 2);
 
             if (parts.Length == 2)
 
@@ -110,8 +110,8 @@ namespace Infragistics.Persistence
 
                 {
 
-                    // The TimeSpan text holds colons, for example "D:00:00:05", which ConvertFrom
-                    // then cannot split into two parts.
+                    // The TimeSpan text holds colons, for example "D:00:00:05"; ConvertFrom
+                    // splits at the first colon only.
                     return "D:" + rb.Duration.ToString();
 
                 }
