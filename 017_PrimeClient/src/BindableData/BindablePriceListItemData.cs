@@ -36,16 +36,17 @@ namespace Prime.Client.BindableData {
             var hoursPerDay = UserInterfaceSettings.Instance.DurationView == DurationView.Hours ? 1 : PrimeClientSettings.Instance.HoursPerDay;
             var priceListItemActive = data.ItemActive;
 
-            // Sort key: up to 22 characters of the price list guid's digits padded on the left,
-            // then the item position + 1 and the activity order + 1, each as four digits. Example:
+            // Sort key: up to 20 characters of the price list guid's digits padded on the left,
+            // then the item position + 1 and the activity order + 1, each as four digits, so at
+            // most 28 digits, which a decimal holds. Example:
             // position 2 with activity order 5 ends in "00030006". This is read from the
-            // properties before UpdateExecution runs. A null activity position gives an empty
+            // passed-in data and activity. A null activity position gives an empty
             // string, which PadLeft turns into "0000".
             var sortPosition =
                 decimal.Parse(
-                GetNumberFromString(PriceListGuid.ToString()).PadLeft(30, ' ').Substring(0,22) + string.Empty +
-                (Position + 1).ToString().PadLeft(4, '0') + string.Empty +
-                (( ActivityTypePosition+1)).ToString().PadLeft(4, '0')
+                GetNumberFromString(data.PriceListGuid.ToString()).PadLeft(30, ' ').Substring(0,20) + string.Empty +
+                (data.Position + 1).ToString().PadLeft(4, '0') + string.Empty +
+                (( (activity != null ? (int?)activity.OrderNr : null)+1)).ToString().PadLeft(4, '0')
                 )
                 ;
 
@@ -279,18 +280,18 @@ namespace Prime.Client.BindableData {
             // reflect current assignments.
             CacheManager.Instance.PriceListItemAssignmentCache.Refresh1(data.Guid, false);
             var assignments = CacheManager.Instance.PriceListItemAssignmentCache.Get1(data.Guid);
-            SortedDictionary<int, PriceListItemAssignmentData> enoughSorted = new SortedDictionary<int, PriceListItemAssignmentData>();
+            List<KeyValuePair<int, PriceListItemAssignmentData>> enoughSorted = new List<KeyValuePair<int, PriceListItemAssignmentData>>();
             foreach (PriceListItemAssignmentData plpa in assignments) {
                 ActivityTypeData child = CacheManager.Instance.ActivityTypeCache.Get(plpa.ActivityTypeGuid);
                 if (child != null) {
-                    // The key is the activity's OrderNr, so two assignments with the same order
-                    // number make Add throw. Assignments whose activity type is not in the cache
+                    // The key is the activity's OrderNr; assignments with the same order number
+                    // keep their source order. Assignments whose activity type is not in the cache
                     // are left out.
-                    enoughSorted.Add(child.OrderNr, plpa);
+                    enoughSorted.Add(new KeyValuePair<int, PriceListItemAssignmentData>(child.OrderNr, plpa));
                 }
             }
             List<BindablePriceListItemData> toDo = new List<BindablePriceListItemData>();
-            foreach (PriceListItemAssignmentData plpa in enoughSorted.Values) {
+            foreach (PriceListItemAssignmentData plpa in enoughSorted.OrderBy(p => p.Key).Select(p => p.Value)) {
                 ActivityTypeData child = CacheManager.Instance.ActivityTypeCache.Get(plpa.ActivityTypeGuid);
                 if (activityTypeGuid.HasValue && plpa.ActivityTypeGuid == activityTypeGuid.Value) {
                     // Returns right away and leaves out every other child.
