@@ -615,12 +615,15 @@ namespace Prime.Client.Caching.Base
 					{
 						var oldClones = GetClones;
 						GetClones = false;
-						// All current keys are the existing list, so with delete true anything the
-						// full load no longer returns is removed.
-						Update(LoadAll(), new List<TKey>(Dictionary.Keys), true);
-						IsLoaded = true;
-						CacheManager.Instance.ApplyChanges();
-						GetClones = oldClones;
+						try
+						{
+							// All current keys are the existing list, so with delete true anything the
+							// full load no longer returns is removed.
+							Update(LoadAll(), new List<TKey>(Dictionary.Keys), true);
+							IsLoaded = true;
+							CacheManager.Instance.ApplyChanges();
+						}
+						finally { GetClones = oldClones; }
 					}
 				}
 			}
@@ -692,7 +695,7 @@ namespace Prime.Client.Caching.Base
 										BindableTreeList.Add(DictionaryTree[key]);
 									}
 								}
-								if (BuildBindableList)
+								if (BuildBindableList && Dictionary.ContainsKey(key))
 								{
 									BindableList.Add(Dictionary[key]);
 								}
@@ -709,7 +712,7 @@ namespace Prime.Client.Caching.Base
 										DictionaryTree[key].RaiseChanges();
 									}
 								}
-								if (BuildBindableList)
+								if (BuildBindableList && Dictionary.ContainsKey(key))
 								{
 									Dictionary[key].RaiseChanges();
 								}
@@ -718,7 +721,7 @@ namespace Prime.Client.Caching.Base
 								if (BuildBindableTreeList)
 								{
 									// This expects the removed item's node to be in
-									// DictionaryTree; DictionaryTree does not drop the node here.
+									// DictionaryTree.
 									BindableTreeList.Remove(DictionaryTree[key]);
 								}
 								if (BuildBindableList)
@@ -728,6 +731,9 @@ namespace Prime.Client.Caching.Base
 								// Removing runs after the item has left Dictionary, so a hook must
 								// not look it up in the cache again.
 								Removing(c.Item1.Item1);
+								// The node is dropped after the hook, which still finds it in
+								// DictionaryTree, so a later add builds it again.
+								if (BuildBindableTreeList) { DictionaryTree.Remove(key); }
 								break;
 						}
 					}
@@ -847,30 +853,29 @@ namespace Prime.Client.Caching.Base
 			{
 				lock (Dictionary)
 				{
-					if (removeCall != null)
+					var deleted = new BinarySerializableList<T>();
+					foreach (var t in message.DeletedObjects)
 					{
-						foreach (var t in message.DeletedObjects)
+						var found = false;
+						var key = GetKey(t);
+						foreach (var t1 in result.NotDeleted)
 						{
-							var found = false;
-							var key = GetKey(t);
-							foreach (var t1 in result.NotDeleted)
+							if (GetKey(t1).Equals(key))
 							{
-								if (GetKey(t1).Equals(key))
-								{
-									found = true;
-									break;
-								}
-							}
-							if (!found)
-							{
-								removeCall(key);
+								found = true;
+								break;
 							}
 						}
-						// With a callback, deletes are reported through it and cleared from the
-						// message, so BatchUpdate below removes nothing; items the server refused
-						// to delete stay cached.
-						message.DeletedObjects = new BinarySerializableList<T>();
+						if (!found)
+						{
+							if (removeCall != null) { removeCall(key); }
+							else { deleted.Add(t); }
+						}
 					}
+					// With a callback, deletes are reported through it and cleared from the
+					// message, so BatchUpdate below removes nothing; without one only accepted
+					// deletes remain. Items the server refused to delete stay cached.
+					message.DeletedObjects = deleted;
 					var i = 0;
 					// Created ids are taken in order and paired by position with NewObjects, so
 					// the server result must list them in the same order; SetKey does nothing
