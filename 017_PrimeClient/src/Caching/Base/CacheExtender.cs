@@ -274,7 +274,7 @@ namespace Prime.Client.Caching.Base
 						if (!dictionary1.ContainsKey(key))
 						{
 							dictionary1.Add(key, new Dictionary<TKey, T>());
-							if (cache.BuildBindableTreeList)
+							if (cache.BuildBindableTreeList && !bindableTreeList1.ContainsKey(key))
 							{
 								bindableTreeList1.Add(key, new ObservableCollection<TreeViewItemBase>());
 							}
@@ -332,22 +332,25 @@ namespace Prime.Client.Caching.Base
 					{
 						var oldClones = cache.GetClones;
 						cache.GetClones = false;
-						var oldvalue = cache.IsLoaded;
-						// Keys already in this partial bucket are the existing list, so with
-						// delete true any item the load no longer returns is removed from the
-						// master cache.
-						cache.Update(loadData(key),
-							dictionary1.ContainsKey(key)
-								? new List<TKey>(dictionary1[key].Keys)
-								: new List<TKey>(), true);
-						loaded1.Add(key);
-						// IsLoaded is restored because a partial load must not mark the whole
-						// cache as loaded.
-						cache.IsLoaded = oldvalue;
-						// Queued add, change and remove commands are applied now so the partial
-						// index and tree lists reflect the load.
-						CacheManager.Instance.ApplyChanges();
-						cache.GetClones = oldClones;
+						try
+						{
+							var oldvalue = cache.IsLoaded;
+							// Keys already in this partial bucket are the existing list, so with
+							// delete true any item the load no longer returns is removed from the
+							// master cache.
+							cache.Update(loadData(key),
+								dictionary1.ContainsKey(key)
+									? new List<TKey>(dictionary1[key].Keys)
+									: new List<TKey>(), true);
+							loaded1.Add(key);
+							// IsLoaded is restored because a partial load must not mark the whole
+							// cache as loaded.
+							cache.IsLoaded = oldvalue;
+							// Queued add, change and remove commands are applied now so the partial
+							// index and tree lists reflect the load.
+							CacheManager.Instance.ApplyChanges();
+						}
+						finally { cache.GetClones = oldClones; }
 					}
 				}
 			}
