@@ -90,12 +90,12 @@ namespace Prime.Client.Caching.Caches
                         }
                     }
 
-                    foreach (var cat in list.Categories)
+                    foreach (var cat in categoriesWithNewOrdernumbers.Values)
                     {
                         if (cat.FormType == (int)formtype)
                         {
-                            // Uses the unadjusted order number, so two categories of one form type
-                            // with equal OrderNumber make SortedList.Add throw.
+                            // Uses the order numbers made unique above, so categories of one form
+                            // type with equal OrderNumber each get their own key.
                             dict[formtype].Add(cat.OrderNumber, new GenericPropertyCategory(cat));
 
                             List<GenericPropertyData> properties = new List<GenericPropertyData>();
@@ -273,13 +273,14 @@ namespace Prime.Client.Caching.Caches
             }
             foreach (var kv in this)
             {
-                if (!kv.Value.Equals(other))
+                GenericPropertyCategory otherCategory;
+                if (!other.TryGetValue(kv.Key, out otherCategory) || !kv.Value.Equals(otherCategory))
                 {
                     return false;
                 }
             }
 
-            return false;
+            return true;
         }
 
         public void Update(SortedListWrapper item)
