@@ -128,7 +128,7 @@ namespace Prime.Client.Caching.Resources
                 Logger.Warn("GetEmployeeBookedTime data not cached: {0}-{1}", employeeId, projectid);
                 // A miss loads the full active range and caches it under this employee and
                 // project.
-                items = LoadEmployeeBookedTime(employeeId, projectid, this.currentMinDate, this.currentMaxDate);
+                items = LoadEmployeeBookedTime(employeeId, projectid, this.currentMaxDate, this.currentMinDate);
             }
             return items;
         }
