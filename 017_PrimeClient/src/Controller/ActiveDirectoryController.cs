@@ -555,7 +555,7 @@ namespace Prime.Client.Controller
             string myNewCn = cn.Split(',')[0];
             // Splitting on '=' keeps only the text between the first and second '=', so a CN value
             // that contains '=' gets cut short.
-            mySearcher.Filter = "CN='" + EscapeLdapFilterValue(myNewCn.Split('=')[1]) + "'";
+            mySearcher.Filter = "CN=" + EscapeLdapFilterValue(myNewCn.Split('=')[1]);
             mySearcher.PropertiesToLoad.Add("objectGuid");
             SearchResultCollection searchResults = mySearcher.FindAll();
             foreach (SearchResult result in searchResults)
