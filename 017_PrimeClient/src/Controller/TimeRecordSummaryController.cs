@@ -613,7 +613,7 @@ namespace Prime.Client.Controller
             // One entry per month from dateFrom to dateto, each set to the first of the month. The
             // list is empty when dateFrom is after dateto.
             List<DateTime> dates = new List<DateTime>();
-            for (DateTime tempDate = dateFrom; tempDate <= dateto; tempDate = tempDate.AddMonths(1))
+            for (DateTime tempDate = new DateTime(dateFrom.Year, dateFrom.Month, 1); dateFrom <= dateto && tempDate <= dateto; tempDate = tempDate.AddMonths(1))
             {
                 dates.Add(new DateTime(tempDate.Year, tempDate.Month, 1));
             }
