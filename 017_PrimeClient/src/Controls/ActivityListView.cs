@@ -136,7 +136,7 @@ namespace Prime.Client.Controls
                 tempActivityType.Name = CacheManager.Instance.ActivityTypeCache.Get(id).Name;
                 tempActivityType.OrderNr = CacheManager.Instance.ActivityTypeCache.Get(id).OrderNr;
 
-                activities.Add(new ActivityType(tempActivityType) { Price = (hourPrice) / CacheManager.Instance.PrimeSettings.HoursPerDay });
+                activities.Add(new ActivityType(tempActivityType) { Price = hourPrice });
             }
 
             return activities;
