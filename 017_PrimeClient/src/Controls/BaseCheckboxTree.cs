@@ -490,6 +490,7 @@ namespace Prime.Client.Controls
 				if (doActivateContextMenu)
 				{
 					ultraToolbarsManager.SetContextMenuUltra(this, "PopupMenuToolFields");
+					ultraToolbarsManager.ToolClick -= UltraToolbarsManagerToolClick;
 
 					if (showInvert)
 					{
@@ -1051,6 +1052,7 @@ namespace Prime.Client.Controls
 			}
 			catch (Exception exc)
 			{
+				noResize = false;
 				Globals.HandleException(exc);
 			}
 		}
@@ -1497,10 +1499,11 @@ namespace Prime.Client.Controls
 		{
 			if (tree.GetNodeByKey(item) != null)
 			{
-				tree.Nodes.Remove(tree.GetNodeByKey(item));
+				UltraTreeNode removedNode = tree.GetNodeByKey(item);
+				tree.Nodes.Remove(removedNode);
 				if (MovedNode != null)
 				{
-					MovedNode(tree.GetNodeByKey(item), tree, tree);
+					MovedNode(removedNode, tree, tree);
 				}
 				if (RemovedNode != null)
 				{
