@@ -456,10 +456,9 @@ namespace Prime.Client.Controls
 
             if (ourNode != null)
             {
-                // With onlyDirect, a customer resolves to its first child. That child is its
-                // "<Direktbuchungen>" node when it has direct bookings, because AddProject adds
-                // that node before the projects.
-                if (onlyDirect && ourNode.Key.StartsWith("Customer") && ourNode.Nodes.Count > 0)
+                // With onlyDirect, a customer resolves to its first child when that child is its
+                // "<Direktbuchungen>" node, which AddProject adds before the projects.
+                if (onlyDirect && ourNode.Key.StartsWith("Customer") && ourNode.Nodes.Count > 0 && ourNode.Nodes[0].Cells["text"].Value.ToString() == "<Direktbuchungen>")
                 {
                     ourNode = ourNode.Nodes[0];
                 }
