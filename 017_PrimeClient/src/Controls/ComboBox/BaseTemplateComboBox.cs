@@ -123,6 +123,7 @@ namespace Prime.Client.Controls.ComboBox
                 // exception is handled and the field stays null.
                 this.controls = new BaseTemplateComboBoxContent();
                 this.Content = this.controls;
+                this.controller = new PrimeTemplateController<T>();
             }
             catch (Exception ex)
             {
@@ -139,9 +140,9 @@ namespace Prime.Client.Controls.ComboBox
             try
             {
                 this.hasChanges = false;
-                // A fresh controller is created on each initialization, so templates loaded
-                // earlier are dropped; LoadData must run after this point.
-                this.controller = new PrimeTemplateController<T>();
+                // The controller is created in the constructor so that settings made before
+                // initialization are kept; LoadData must run after this point.
+                this.controller = this.controller ?? new PrimeTemplateController<T>();
                 this.controls.buttonApply.Click += this.ButtonApplyClick;
                 this.controls.buttonEditTemplate.Click += this.ButtonEditTemplateClick;
                 this.controls.buttonDeleteTemplate.Click += this.ButtonDeleteTemplateClick;
@@ -421,7 +422,7 @@ namespace Prime.Client.Controls.ComboBox
         /// <summary>
         /// Gets or sets a value indicating whether the template buttons are shown
         /// </summary>
-        /// <value><c>true</c> if the buttons are hidden; otherwise, <c>false</c>.</value>
+        /// <value><c>true</c> if the buttons are shown; otherwise, <c>false</c>.</value>
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         [EditorBrowsable(EditorBrowsableState.Never)]
@@ -429,14 +430,13 @@ namespace Prime.Client.Controls.ComboBox
         {
             get
             {
-                return this.buttonsHidden;
+                return !this.buttonsHidden;
             }
 
             set
             {
                 // The public value means "show", while the field stores "hidden", so the value is
-                // inverted before comparing. The getter returns the stored field, which is the
-                // hidden state, not the inverse.
+                // inverted before comparing. The getter returns the inverse of the stored field.
                 value = !value;
 
                 if (this.buttonsHidden != value)
@@ -1092,8 +1092,8 @@ namespace Prime.Client.Controls.ComboBox
                     {
                         this.Cursor = Cursors.Wait;
                         // The control is disabled while saving so no further clicks arrive during
-                        // SaveTemplate and LoadData. If an exception occurs, the catch below does
-                        // not re-enable it or reset the cursor.
+                        // SaveTemplate and LoadData. If an exception occurs, the catch below
+                        // re-enables it and resets the cursor.
                         this.IsEnabled = false;
 
                         this.editor.ApplyTemplateToControl(this.SelectedTemplate, false);
@@ -1118,6 +1118,8 @@ namespace Prime.Client.Controls.ComboBox
             }
             catch (Exception ex)
             {
+                this.Cursor = Cursors.Arrow;
+                this.IsEnabled = true;
                 Globals.HandleException(ex);
             }
         }
