@@ -113,7 +113,7 @@ namespace Prime.Client.Controls.ComboBox
 
                     for (var i = 0; i < ultraCombo.Rows.Count; i++)
                     {
-                        if (ultraCombo.Rows[i].IsFilteredOut == false && ultraCombo.Rows[i].Cells["Name"].Value.ToString() == "Alle Leistungsarten")
+                        if (ultraCombo.Rows[i].IsFilteredOut == false && ultraCombo.Rows[i].Cells["Name"].Value.ToString() == "<Alle Leistungsarten>")
                         {
                             RaiseSelectedActivityChanged(this, new RowSelectedEventArgs(this, ultraCombo.Rows[i]));
                         }
