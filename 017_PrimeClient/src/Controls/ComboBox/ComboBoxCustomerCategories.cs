@@ -138,7 +138,7 @@ namespace Prime.Client.Controls.ComboBox
             {
                 SelectedCategoryId = categoryId.Value;
             }
-            else
+            else if (comboBox.Items.Count > 0)
             {
                 // Selecting index 0 raises SelectedCategoryChanged through the handler attached in
                 // the constructor.
