@@ -20,6 +20,11 @@ namespace Prime.Client.Controls.ComboBox
         {
             get
             {
+                if (this.ultraComboEditor.SelectedItem == null)
+                {
+                    return this.currenbtValue;
+                }
+
                 return (Prime.Common.ProjectTaskType)this.ultraComboEditor.SelectedItem.DataValue;
             }
             set
@@ -76,9 +81,9 @@ namespace Prime.Client.Controls.ComboBox
                 }
             }
 
+            this.currenbtValue = this.Value;
             if (this.ValueChanged != null)
             {
-                this.currenbtValue = this.Value;
                 this.ValueChanged(this, EventArgs.Empty);
             }
         }
