@@ -156,6 +156,12 @@ namespace Prime.Client.Controls.Date
 
                 maxDate = value;
                 UpdateView();
+
+                if (DateEnd > maxDate)
+                {
+                    DateEnd = maxDate;
+                    RaiseDateChanged();
+                }
             }
         }
 
@@ -372,7 +378,10 @@ namespace Prime.Client.Controls.Date
                         // cell.
                         if (e.Control || e.Shift)
                         {
-                            PageUp();
+                            if (spinButtonUp.Enabled)
+                            {
+                                PageUp();
+                            }
                         }
                         else
                         {
@@ -382,7 +391,10 @@ namespace Prime.Client.Controls.Date
                     case Keys.Left:
                         if (e.Control || e.Shift)
                         {
-                            PageDown();
+                            if (spinButtonDown.Enabled)
+                            {
+                                PageDown();
+                            }
                         }
                         else
                         {
@@ -611,7 +623,7 @@ namespace Prime.Client.Controls.Date
                         int quarter = quarterDay.GetQuarter(Date);
                         // Four cells per year: the third quarter of the second year on the page is
                         // (1 * 4) + 3 = cell 7.
-                        SetCurrentItemByValue(((year - GridRangeStart.Year) * 4) + quarter);
+                        SetCurrentItemByValue(((year - quarterDay.GetQuarterYear(GridRangeStart)) * 4) + quarter);
                         break;
                     }
                 case Mode.Year:
@@ -718,8 +730,8 @@ namespace Prime.Client.Controls.Date
             int yearEnd = year + (QuarterRangeDivisor) - 1;
             labelHeader.Text = string.Format("{0} - {1}", year, yearEnd);
 
-            GridRangeStart = new DateTime(year, 1, 1);
-            GridRangeEnd = new DateTime(yearEnd, YearRangeDivisor, 31);
+            GridRangeStart = quarterDay.FirstDayinQuater(year, 1);
+            GridRangeEnd = quarterDay.FirstDayinQuater(yearEnd, 4).AddMonths(3).AddDays(-1);
 
             int index = 0;
             for (int y = year; y <= yearEnd; y++)
@@ -729,8 +741,8 @@ namespace Prime.Client.Controls.Date
                     CalendarControlItem item = calendarItems[index];
                     item.Visible = true;
                     item.DateStart = quarterDay.FirstDayinQuater(y, q);
-                    // DateEnd here is the first day of the following quarter.
-                    item.DateEnd = item.DateStart.AddMonths(3);
+                    // DateEnd here is the last day of the quarter.
+                    item.DateEnd = item.DateStart.AddMonths(3).AddDays(-1);
                     // A quarter stays enabled while any part of it overlaps the allowed range.
                     item.Enabled = (item.DateEnd >= minDate) && (item.DateStart <= maxDate);
                     item.Text = string.Format("{0} - {1}", q, y);
@@ -784,7 +796,7 @@ namespace Prime.Client.Controls.Date
             int end = lastWeek;
             if (year == maxDate.Year)
             {
-                end = weekHelper.GetWeek(maxDate) - 1;
+                end = weekHelper.GetWeek(maxDate);
             }
 
             for (int i = 0; i < (end); i++)
