@@ -281,6 +281,7 @@ namespace Prime.Client.Controls.Date
                     maxDate = value.Date;
                     ultraDateTimeEditor.MaxDate = maxDate;
                     InitializeComboBoxes();
+                    ApplyRange();
                 }
             }
         }
@@ -295,6 +296,7 @@ namespace Prime.Client.Controls.Date
                     minDate = value.Date;
                     ultraDateTimeEditor.MinDate = minDate;
                     InitializeComboBoxes();
+                    ApplyRange();
                 }
             }
         }
@@ -421,7 +423,7 @@ namespace Prime.Client.Controls.Date
                 // Negative indices wrap from the end. Example with 12 items: index 3 stepped by -8
                 // gives -5, and 12 + (-5 % 12) = 7. Index 10 stepped by +8 gives 18 % 12 = 6.
                 if (newIndex < 0)
-                    newIndex = comboEditor.Items.Count + newIndex % comboEditor.Items.Count;
+                    newIndex = (comboEditor.Items.Count + newIndex % comboEditor.Items.Count) % comboEditor.Items.Count;
                 else
                     newIndex = newIndex % comboEditor.Items.Count;
             }            
@@ -481,6 +483,26 @@ namespace Prime.Client.Controls.Date
             else
             {
                 ultraDateTimeEditor.SpinWrap = true;
+            }
+        }
+
+        private void ApplyRange()
+        {
+            // While MaxDate is still below MinDate during construction, the year list is empty.
+            if (minDate > maxDate) return;
+            var previous = dontRaiseValueChanged;
+            var oldDate = dateTime;
+            dontRaiseValueChanged = true;
+            try
+            {
+                if (dateTime < minDate) dateTime = minDate;
+                if (dateTime > maxDate) dateTime = maxDate;
+                ApplyValues();
+                if (dateTime != oldDate) RaiseValueChangedEvent();
+            }
+            finally
+            {
+                dontRaiseValueChanged = previous;
             }
         }
 
@@ -957,7 +979,8 @@ namespace Prime.Client.Controls.Date
                     // lastValues is updated before the flag check, so it also follows programmatic
                     // changes. It holds the index that Escape, invalid input and an empty
                     // selection go back to.
-                    lastValues[comboEditor.Name] = comboEditor.SelectedIndex;
+                    if (comboEditor.SelectedIndex >= 0)
+                        lastValues[comboEditor.Name] = comboEditor.SelectedIndex;
                 }
                 else
                 {
@@ -967,17 +990,23 @@ namespace Prime.Client.Controls.Date
                 if (dontRaiseValueChanged) return;
 
                 dontRaiseValueChanged = true;
-                var dtmFrom = GetSelectedStartDate();
-                var dtmTo = GetSelectedEndDate();
-
-                // The date moves only when it falls outside the newly selected period [start, next
-                // start). Example: in month mode on 15 May, picking June gives 1 Jun..1 Jul, so
-                // the date becomes 1 Jun. Picking May again leaves 15 May as it is.
-                if (DateTime < dtmFrom || DateTime >= dtmTo)
+                try
                 {
-                    DateTime = dtmFrom;
+                    var dtmFrom = GetSelectedStartDate();
+                    var dtmTo = GetSelectedEndDate();
+
+                    // The date moves only when it falls outside the newly selected period [start, next
+                    // start). Example: in month mode on 15 May, picking June gives 1 Jun..1 Jul, so
+                    // the date becomes 1 Jun. Picking May again leaves 15 May as it is.
+                    if (DateTime < dtmFrom || DateTime >= dtmTo)
+                    {
+                        DateTime = dtmFrom;
+                    }
                 }
-                dontRaiseValueChanged = false;
+                finally
+                {
+                    dontRaiseValueChanged = false;
+                }
             }
             catch (Exception ex)
             {
