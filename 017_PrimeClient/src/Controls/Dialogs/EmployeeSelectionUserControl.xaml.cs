@@ -106,10 +106,10 @@ namespace Prime.Client.Controls.Dialogs
                 employeeTree.Init();
                 employeeTree.MultiSelect = true;
 
-                LastAppliedViewMode = viewMode;
                 // The caller's list is kept by reference as the baseline for Apply and Cancel.
                 LastAppliedSelection = selectedEmployees;
                 SetEmployeeCheckStates(selectedEmployees);
+                LastAppliedViewMode = viewMode;
                 
                 UpdateEmployeeDescription();
 
@@ -216,6 +216,11 @@ namespace Prime.Client.Controls.Dialogs
         {
             try
             {
+                if (EmployeeViewMode != LastAppliedViewMode)
+                {
+                    SetEmployeeViewMode(LastAppliedViewMode);
+                }
+
                 SetEmployeeCheckStates(LastAppliedSelection);
             }
             catch (Exception ex)
