@@ -253,7 +253,7 @@ namespace Prime.Client.Controls.Extensions
                 var group = explorerBar.Groups[explorerBar.Groups.Count - 1];
                 group.Active = true;
 
-                var control = FindLastChildControlByTabIndex(group.Container);
+                var control = group.Container != null ? FindLastChildControlByTabIndex(group.Container) : null;
                 if (control != null)
                 {
                     control.Focus();
