@@ -39,6 +39,9 @@ namespace Prime.Client.Controls.Extensions
             this.control = control;
 
             this.isUpdating = control.IsUpdating;
+
+            if (!this.isUpdating)
+                this.control.BeginUpdate();
         }
 
         /// <summary>
