@@ -199,9 +199,9 @@ namespace Prime.Client.Controls {
 		public object SelectedItem => ultraGrid.Selected.Rows.Count > 0 ? ultraGrid.Selected.Rows[0].ListObject : null;
 
 		public void SetEnabled(bool isEnabled) {
-			Grid.DisplayLayout.Override.AllowAddNew = AllowAddNew.No;
-			Grid.DisplayLayout.Override.AllowDelete = DefaultableBoolean.False;
-			Grid.DisplayLayout.Override.AllowUpdate = DefaultableBoolean.False;
+			Grid.DisplayLayout.Override.AllowAddNew = isEnabled ? allowAddNew : AllowAddNew.No;
+			Grid.DisplayLayout.Override.AllowDelete = isEnabled ? allowDelete : DefaultableBoolean.False;
+			Grid.DisplayLayout.Override.AllowUpdate = isEnabled && allowEdit ? DefaultableBoolean.True : DefaultableBoolean.False;
 		}
 
 		public UltraGridColumn AddColumn(string key, string caption, Type type, bool hidden, int width, int minWidth, int maxWidth) {
@@ -351,6 +351,7 @@ namespace Prime.Client.Controls {
 			ultraGrid.DragOver += UltraGridDragOver;
 			ultraGrid.DragDrop += UltraGrid_DragDrop;
 			ultraGrid.DragEnter += UltraGrid_DragEnter;
+			ultraGrid.CellDataError -= UltraGrid_CellDataError;
 			ultraGrid.CellDataError += UltraGrid_CellDataError;
 		}
 
