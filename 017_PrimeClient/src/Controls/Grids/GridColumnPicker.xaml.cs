@@ -213,9 +213,11 @@ namespace Prime.Client.Controls.Grids
 
                 foreach (Field column in ActiveGrid.DefaultFieldLayout.Fields)
                 {
-                    // Hidden columns are the ones the user may not see, so they are never written
-                    // into the template. Collapsed columns are still stored, with Visible false.
-                    if (column.Visibility != System.Windows.Visibility.Hidden)
+                    // Hidden columns are the ones the user may not see, so they are only written
+                    // back when the template already stores them, keeping their saved settings.
+                    // Collapsed columns are still stored, with Visible false.
+                    if (column.Visibility != System.Windows.Visibility.Hidden
+                        || (templateItem.Columns != null && templateItem.Columns.Any(d => d.ColumnKey == column.Name)))
                     {
                         // Width.Value is read later for UnitType and Width, so a visible column
                         // without a width cannot be saved. The exception is handled below, and
@@ -366,7 +368,7 @@ namespace Prime.Client.Controls.Grids
                     else
                     {
                         // Unprivileged columns become Hidden and cannot be unhidden through the
-                        // chooser. Hidden also keeps them out of ApplyCurrentStateToTemplate.
+                        // chooser. ApplyCurrentStateToTemplate keeps their stored details.
                         ActiveGrid.DefaultFieldLayout.Fields[columndetail.ColumnKey].Settings.AllowHiding = Infragistics.Windows.DataPresenter.AllowFieldHiding.Never;
                         ActiveGrid.DefaultFieldLayout.Fields[columndetail.ColumnKey].Visibility = System.Windows.Visibility.Hidden;
                     }
