@@ -122,11 +122,14 @@ namespace Prime.Client.Controls
                                 // view. If nothing matches, SelectionChanged is not raised.
                                 ultraListViewHolidays.SelectedItems[0].Activate();
                                 ultraListViewHolidays.SelectedItems[0].BringIntoView();
-                                InvokeSelectionChanged(SelectedVacations);
                             }
                             break;
                         }
                     }
+                }
+                if (first)
+                {
+                    InvokeSelectionChanged(SelectedVacations);
                 }
                 ResumeLayout();
                 RegisterEvents();
