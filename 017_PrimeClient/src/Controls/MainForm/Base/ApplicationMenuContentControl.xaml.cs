@@ -40,7 +40,12 @@ namespace Prime.Client.Controls.MainForm.Base
         /// </summary>
         public Window Window
         {
-            set { ContentHeader.Content = value; }
+            set
+            {
+                object content = value != null ? value.Content : null;
+                if (value != null) value.Content = null;
+                ContentHeader.Content = content;
+            }
         }
     }
 }
