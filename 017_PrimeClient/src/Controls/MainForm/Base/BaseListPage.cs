@@ -190,12 +190,15 @@ namespace Prime.Client.Controls.MainForm.Base
                 // Until this is set, and again after Hide, ItemSelected forwards no selection
                 // changes to ItemHandler.
                 isInUse = true;
-                MyGrid.ColumnPicker.IsUpdating = false;
-                MyGrid.EndInit();
             }
             catch (Exception exp)
             {
                 Globals.HandleException(exp);
+            }
+            finally
+            {
+                MyGrid.ColumnPicker.IsUpdating = false;
+                MyGrid.EndInit();
             }
         }
 
@@ -214,6 +217,8 @@ namespace Prime.Client.Controls.MainForm.Base
 
         protected virtual void SetCurrentParent(MenuDependencyItem item)
         {
+            if (item == null)
+                return;
             // The cast throws if MyId is not a boxed TParentKey.
             CurrentParentId = (TParentKey)(object)item.ReferenceData.MyId;
             CurrentParentIsActive = item.ReferenceData.ItemActive;
