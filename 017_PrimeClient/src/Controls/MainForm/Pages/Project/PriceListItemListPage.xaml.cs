@@ -77,7 +77,7 @@ namespace Prime.Client.Controls.MainForm.Pages.Project
                 case "ActivityTypePosition":
                     return false;
                 case "PriceListItemPriceCalc":
-                case "ActivityTypePrice":
+                case "ActivityTypePriceCalc":
                     // Both price columns need the ViewPrices privilege and TasksUseCostsPrize.
                     return CacheManager.Instance.UserInfo.Privileges.ViewPrices && CacheManager.Instance.PrimeSettings.TasksUseCostsPrize;
                 default:
