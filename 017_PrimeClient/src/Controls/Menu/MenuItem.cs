@@ -331,7 +331,7 @@ namespace Prime.Client.Controls.Menu
                 if (value != imageLarge)
                 {
                     imageLarge = value;
-                    RaisePropertyChanged("Image");
+                    RaisePropertyChanged("ImageLarge");
                 }
             }
         }
