@@ -298,6 +298,7 @@ namespace Prime.Client.Controls
 						e.AcceptChanges = false;
 						e.Cancel = true;
 						e.Handled = true;
+						return;
 					}
 				}
 
@@ -331,6 +332,7 @@ namespace Prime.Client.Controls
 				if (!e.Cancel)
 				{
 					bool changeDefault = false;
+					List<BindablePayScale> toDelete = new List<BindablePayScale>();
 
 					foreach (Record record in e.Records)
 					{
@@ -338,27 +340,28 @@ namespace Prime.Client.Controls
 							changeDefault = true;
 
 						// Only entries already on the server are checked with the server. New
-						// entries are marked deleted directly.
+						// entries are marked for deletion without a check.
 						if (((BindablePayScale)((DataRecord)record).DataItem).State != EntityState.New)
 						{
 							if (!App.MyMainWindow.ShowChangeInformationWindow(() => Prime.Client.WebService.WebServiceCache.PayScaleService.CanDelete(((BindablePayScale)((DataRecord)record).DataItem).GetPayScaleId()),
 									() => { return true; },
-									() => { ((BindablePayScale)((DataRecord)record).DataItem).SetIsDeleted(); },
+									() => { toDelete.Add((BindablePayScale)((DataRecord)record).DataItem); },
 									"DeletePayscale16", false))
 							{
 								// If any stored record cannot be deleted, the whole deletion is
-								// cancelled. Records earlier in the loop may already have been
-								// marked deleted by then.
+								// cancelled, and no record is marked deleted.
 								e.Cancel = true;
 							}
 						}
 						else
 						{
-							((BindablePayScale)((DataRecord)record).DataItem).SetIsDeleted();
+							toDelete.Add((BindablePayScale)((DataRecord)record).DataItem);
 						}
 					}
 					if (!e.Cancel)
 					{
+						foreach (BindablePayScale item in toDelete)
+							item.SetIsDeleted();
 						// If a deleted entry was the default, the first entry in the list becomes
 						// the default. The loop stops at the first item either way, so no default
 						// is assigned when that first item is itself deleted.
