@@ -55,10 +55,11 @@ namespace Prime.Client.Controls
                                 continue;
                             }
                             // Values are keyed as "<ValueId>;<PropertyId>", all sharing the
-                            // ValueId of the first entry; a property with no stored entry throws
-                            // here, and the catch below ends the whole fill, so later fields stay
-                            // empty.
-                            categories[i].Properties[j].PropertyValue = res[res.Values[0].ValueId + ";" + categories[i].Properties[j].Id];
+                            // ValueId of the first entry; a property with no stored entry is
+                            // skipped and its field keeps its default.
+                            Prime.Entities.GenericPropertyValue storedValue;
+                            if (!res.TryGetValue(res.Values[0].ValueId + ";" + categories[i].Properties[j].Id, out storedValue)) continue;
+                            categories[i].Properties[j].PropertyValue = storedValue;
 
                             switch (categories[i].Properties[j].Type)
                             {
@@ -170,9 +171,8 @@ namespace Prime.Client.Controls
                     {
                         if (categories[i].Properties[j].Type == Prime.Common.PropertyTypes.Sepperator)
                         {
-                            // Here the group box is taken by index 0, while InitControls takes it
-                            // by index 1 or by name, so this relies on the group's child order.
-                            wpControl = (GroupBox)pages[i].Controls[categories[i].Properties[j].Name].Controls[0];
+                            // The group box is taken by name, as InitControls and Fill do.
+                            wpControl = (GroupBox)pages[i].Controls[categories[i].Properties[j].Name].Controls[categories[i].Properties[j].Name];
                             wpControl.Parent.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
                             wpControl.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
                         }
