@@ -539,7 +539,7 @@ namespace Prime.Client.Controls
 
         private void FillPriceList()
         {
-            comboBoxPriceList.Enabled = true;
+            comboBoxPriceList.Enabled = !internalProject.HasProjectTasks;
             comboBoxPriceList.Initialize(internalProject.CustomerId, internalProject.PriceListGuid, internalProject.PriceListGuid, false);
 
             labelPriceList.Visible = true;
