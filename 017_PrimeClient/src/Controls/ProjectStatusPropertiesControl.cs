@@ -147,7 +147,10 @@ namespace Prime.Client.Controls {
             // then shows it in the current unit.
             _projectController.Project.EffortOffer = _projectController.Project.Effort ?? 0;
 
+            bool previousDisableEvents = _disableEvents;
+            _disableEvents = true;
             FillEffort();
+            _disableEvents = previousDisableEvents;
 
         }
 
