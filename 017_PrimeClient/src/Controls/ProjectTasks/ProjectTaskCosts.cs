@@ -80,6 +80,10 @@ namespace Prime.Client.Controls.ProjectTasks
         }
         private void UltraCheckEditorAutoCalcBeforeCheckStateChanged(object sender, CancelEventArgs e)
         {
+            if (projectTask == null)
+            {
+                return;
+            }
             // The text is chosen from the state before the change. Manual means the check is being
             // switched on.
             var text =         projectTask.AutoCalc == (short)DefaultableBooleans.False ? "aktivieren" : "deaktivieren";
