@@ -1388,13 +1388,29 @@ namespace Prime.Client.Controls.ProjectTasks
                 foreach (TimeItemLink timeItemLink in ganttChart.TimeItemLinks.GetLinksFromStart(
                     ganttChart.FocusedTimeItem))
                 {
-                    timeItemLink.DropLink();
+                    var projectTaskLink = timeItemLink.UserReference as ProjectTaskLink;
+                    if (projectTaskLink != null)
+                    {
+                        LinkController.RemoveLink(projectTaskLink);
+                    }
+                    else
+                    {
+                        timeItemLink.DropLink();
+                    }
                 }
 
                 foreach (TimeItemLink timeItemLink in ganttChart.TimeItemLinks.GetLinksFromTarget(
                     ganttChart.FocusedTimeItem))
                 {
-                    timeItemLink.DropLink();
+                    var projectTaskLink = timeItemLink.UserReference as ProjectTaskLink;
+                    if (projectTaskLink != null)
+                    {
+                        LinkController.RemoveLink(projectTaskLink);
+                    }
+                    else
+                    {
+                        timeItemLink.DropLink();
+                    }
                 }
             }
         }
@@ -1992,14 +2008,14 @@ namespace Prime.Client.Controls.ProjectTasks
 
         /// <summary>
         /// When the chart has no selection but the tree has one, the tree's task is selected again.
-        /// The indexer throws if that task has no time item.
+        /// Nothing is selected if that task has no time item.
         /// </summary>
         private void OnTimeItemAreaMouseDown(Object sender, MouseEventArgs e)
         {
             if (ganttChart.GetSelectedTimeItems() != null && ganttChart.GetSelectedTimeItems().Length == 0 &&
                 tree.SelectedTask != null)
             {
-                TimeItem selectedTimeItem = projectTaskGuidToTimeItem[tree.SelectedTask.Guid];
+                TimeItem selectedTimeItem = GetTimeItemByProjectTask(tree.SelectedTask.Guid);
                 if (selectedTimeItem != null)
                 {
                     selectedTimeItem.Selected = true;
