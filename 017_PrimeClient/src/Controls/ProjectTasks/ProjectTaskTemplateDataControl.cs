@@ -98,7 +98,7 @@ namespace Prime.Client.Controls.ProjectTasks
             // not just the one that changed. While ApplyOptions sets the first box, the later
             // boxes still show the old values. Without the guard, that first change would write
             // those old values back into internalOptions before they are applied.
-            if (this.allowEdit && !this.filling)
+            if (this.allowEdit && !this.filling && this.internalOptions != null)
             {
                 this.internalOptions.AutoCalc = this.checkBoxAutoCalc.Checked;
                 this.internalOptions.BrowserInfo = this.checkBoxBrowserInfo.Checked;
@@ -330,11 +330,10 @@ namespace Prime.Client.Controls.ProjectTasks
                 this.checkEditorNumber.BeforeCheckStateChanged += new Infragistics.Win.ToggleEditorBase.BeforeCheckStateChangedHandler(this.BeforeCheckStateChanged);
                 this.checkEditorPrority.BeforeCheckStateChanged += new Infragistics.Win.ToggleEditorBase.BeforeCheckStateChangedHandler(this.BeforeCheckStateChanged);
                 this.checkEditorEmployeeActivityTypes.BeforeCheckStateChanged += new Infragistics.Win.ToggleEditorBase.BeforeCheckStateChangedHandler(this.BeforeCheckStateChanged);
-                // Activity types is guarded by BeforeCheckStateChanged but has no
-                // AfterCheckStateChanged subscription. Its value is copied into
-                // ActivityTypeAssigments only when another box's AfterCheckStateChanged reads all
-                // boxes.
+                // Activity types is guarded by BeforeCheckStateChanged, and its value is copied
+                // into ActivityTypeAssigments by AfterCheckStateChanged.
                 this.checkEditorActivityTypes.BeforeCheckStateChanged += new Infragistics.Win.ToggleEditorBase.BeforeCheckStateChangedHandler(this.BeforeCheckStateChanged);
+                this.checkEditorActivityTypes.AfterCheckStateChanged += new Infragistics.Win.ToggleEditorBase.AfterCheckStateChangedHandler(this.AfterCheckStateChanged);
 
                 this.checkBoxAutoCalc.AfterCheckStateChanged += new Infragistics.Win.ToggleEditorBase.AfterCheckStateChangedHandler(this.AfterCheckStateChanged);
                 this.checkBoxBrowserInfo.AfterCheckStateChanged += new Infragistics.Win.ToggleEditorBase.AfterCheckStateChangedHandler(this.AfterCheckStateChanged);
@@ -389,6 +388,7 @@ namespace Prime.Client.Controls.ProjectTasks
                 this.checkEditorPrority.BeforeCheckStateChanged -= new Infragistics.Win.ToggleEditorBase.BeforeCheckStateChangedHandler(this.BeforeCheckStateChanged);
                 this.checkEditorEmployeeActivityTypes.BeforeCheckStateChanged -= new Infragistics.Win.ToggleEditorBase.BeforeCheckStateChangedHandler(this.BeforeCheckStateChanged);
                 this.checkEditorActivityTypes.BeforeCheckStateChanged -= new Infragistics.Win.ToggleEditorBase.BeforeCheckStateChangedHandler(this.BeforeCheckStateChanged);
+                this.checkEditorActivityTypes.AfterCheckStateChanged -= new Infragistics.Win.ToggleEditorBase.AfterCheckStateChangedHandler(this.AfterCheckStateChanged);
 
                 this.checkBoxAutoCalc.AfterCheckStateChanged -= new Infragistics.Win.ToggleEditorBase.AfterCheckStateChangedHandler(this.AfterCheckStateChanged);
                 this.checkBoxBrowserInfo.AfterCheckStateChanged -= new Infragistics.Win.ToggleEditorBase.AfterCheckStateChangedHandler(this.AfterCheckStateChanged);
