@@ -684,7 +684,7 @@ namespace Prime.Client.Controls.ProjectTasks
 			}
 
 			if (count > 0)
-				this.txtSums.Text = $"{count} Buchungen, vom {minDate.ToShortDateString()} - {maxDate.ToShortDateString()}, Std.: {minutes.ToString("#,##0.00")}, PT: {(minutes / 8).ToString("#,##0.00")}";
+				this.txtSums.Text = $"{count} Buchungen, vom {minDate.ToShortDateString()} - {maxDate.ToShortDateString()}, Std.: {minutes.ToString("#,##0.00")}, PT: {(minutes / CacheManager.Instance.PrimeSettings.HoursPerDay).ToString("#,##0.00")}";
 			else
 				this.txtSums.Text = "Keine Einträge";
 		}
