@@ -142,7 +142,7 @@ namespace Prime.Client.Controls.ProjectTasks
 					ApplyEmployeeNodeCheckState(node.Parent);
 					ultraTree.EventManager.SetEnabled(Infragistics.Win.UltraWinTree.EventGroups.AllEvents, true);
 				}
-				base.OnActivityTypeEmployeeAssignmentAdded(assignment);
+				base.OnActivityTypeEmployeeAssignmentRemoved(assignment);
 			}
 			catch (Exception ex)
 			{
