@@ -232,7 +232,7 @@ namespace Prime.Client.Controls.ProjectTasks
                 ApplyEmployeeNodeCheckState(node.Parent);
                 ultraTree.EventManager.SetEnabled(EventGroups.AllEvents, true);
             }
-            base.OnActivityTypeEmployeeAssignmentAdded(assignment);
+            base.OnActivityTypeEmployeeAssignmentRemoved(assignment);
         }
         #endregion
 
