@@ -126,6 +126,9 @@ namespace Prime.Client.Controls.ResourceScheduling {
       if (e.Record is DataRecord) {
         var record = (DataRecord) e.Record;
         var item = (AdditionalReservation) record.DataItem;
+        if (item == null) {
+          return;
+        }
         string employeeName = string.Empty;
         // An EmployeeId of zero or less, or one that is missing from the cache, leaves the name
         // empty.
