@@ -414,12 +414,23 @@ namespace Prime.Client.Controls.ResourceScheduling
                     employeeId.IsChecked = this.CommonComboEmployeeSelectionSettings.SelectedIndex == 2;
                 }
 
-                // These three entries are always appended after the column, row and common-setting
-                // items. Each one reflects only whether its own combo index is selected, so
-                // exactly one of them ends up checked when the combo has a selection.
-                templateItem.Data.Add(employeeNumber);
-                templateItem.Data.Add(employeeName);
-                templateItem.Data.Add(employeeId);
+                // These three entries, when present, are appended after the column, row and
+                // common-setting items. Each one reflects only whether its own combo index is
+                // selected, so exactly one of them ends up checked when the combo has a selection.
+                if (employeeNumber != null)
+                {
+                    templateItem.Data.Add(employeeNumber);
+                }
+
+                if (employeeName != null)
+                {
+                    templateItem.Data.Add(employeeName);
+                }
+
+                if (employeeId != null)
+                {
+                    templateItem.Data.Add(employeeId);
+                }
 
                 if (bookingSourceSymbols != null)
                 {
@@ -434,8 +445,15 @@ namespace Prime.Client.Controls.ResourceScheduling
                 // Booking source is stored as two entries: index 0 checks symbols and index 1
                 // checks letters. The symbols entry alone decides the selected index when the
                 // template is loaded back.
-                templateItem.Data.Add(bookingSourceSymbols);
-                templateItem.Data.Add(bookingSourceLetters);
+                if (bookingSourceSymbols != null)
+                {
+                    templateItem.Data.Add(bookingSourceSymbols);
+                }
+
+                if (bookingSourceLetters != null)
+                {
+                    templateItem.Data.Add(bookingSourceLetters);
+                }
             }
             catch (Exception ex)
             {
