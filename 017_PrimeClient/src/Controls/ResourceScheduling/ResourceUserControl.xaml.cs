@@ -392,7 +392,11 @@ namespace Prime.Client.Controls.ResourceScheduling
                 // With no employees or no projects nothing is loaded, after the button states are
                 // refreshed.
                 if (ViewSettings.Employees.Count == 0 || ViewSettings.Projects.Count == 0)
+                {
+                    resourceGrid.grid.EndInit();
+                    DialogEnabled.Invoke(true);
                     return;
+                }
 
                 ViewSettings.UpdateMaxPossibleAndEmployeeLevel();
 
