@@ -727,6 +727,10 @@ namespace Prime.Client.Controls
                     // Every loaded entry is set to Done, including rows hidden by filters, because
                     // the loop runs over dataSource rather than the grid rows.
                     item.AccountingStatusId = (int)AccountingState.Done;
+                }
+
+                if (this.ultraGrid.ActiveRow != null)
+                {
                     this.ultraGrid.ActiveRow.Update();
                     this.ultraGrid.ActiveRow.Refresh(RefreshRow.FireInitializeRow);
                 }
@@ -841,38 +845,38 @@ namespace Prime.Client.Controls
                         MessageBoxButtons.OK,
                         MessageBoxIcon.Warning,
                         MessageBoxDefaultButton.Button1);
+                }
 
-                    // Painting is suspended while several entries are reverted at once.
-                    using (this.ultraGrid.BeginUpdateContext())
+                // Painting is suspended while several entries are reverted at once.
+                using (this.ultraGrid.BeginUpdateContext())
+                {
+                    // This loop runs after every save, with or without reported conflicts.
+                    // Every changed entry, conflicting or not, then gets the dialog process id
+                    // and has its Changed flag cleared.
+                    foreach (TimeEntryAccountingDataEntry entry in this.dataSource)
                     {
-                        // This loop runs only when the service reported at least one conflict.
-                        // Every changed entry, conflicting or not, then gets the dialog process id
-                        // and has its Changed flag cleared.
-                        foreach (TimeEntryAccountingDataEntry entry in this.dataSource)
+                        if (entry.Changed)
                         {
-                            if (entry.Changed)
+                            if (checkFailedIds.Contains(entry.Id))
                             {
-                                if (checkFailedIds.Contains(entry.Id))
+                                // Konflikt, den alten Status wieder herstellen
+                                switch (entry.AccountingStatusId)
                                 {
-                                    // Konflikt, den alten Status wieder herstellen
-                                    switch (entry.AccountingStatusId)
-                                    {
-                                        case (int)AccountingState.Exported:
-                                            entry.AccountingStatusId = (int)AccountingState.ToInvoice;
-                                            break;
-                                        case (int)AccountingState.Released:
-                                            entry.AccountingStatusId = (int)AccountingState.ToEdit;
-                                            break;
-                                        case (int)AccountingState.Written:
-                                            entry.AccountingStatusId = (int)AccountingState.Invoiced;
-                                            break;
-                                        default:
-                                            break;
-                                    }
+                                    case (int)AccountingState.Exported:
+                                        entry.AccountingStatusId = (int)AccountingState.ToInvoice;
+                                        break;
+                                    case (int)AccountingState.Released:
+                                        entry.AccountingStatusId = (int)AccountingState.ToEdit;
+                                        break;
+                                    case (int)AccountingState.Written:
+                                        entry.AccountingStatusId = (int)AccountingState.Invoiced;
+                                        break;
+                                    default:
+                                        break;
                                 }
-                                entry.AccountingProcessId = this.DialogAccountingEditStatus;
-                                entry.Changed = false;
                             }
+                            entry.AccountingProcessId = this.DialogAccountingEditStatus;
+                            entry.Changed = false;
                         }
                     }
                 }
