@@ -83,10 +83,10 @@ namespace Prime.Client.Controls
 			List<PriceListItemAssignmentData> pliAssignments = (List<PriceListItemAssignmentData>) WebServiceCache.PriceListService.GetPriceListItemAssignmentsByProjectTask(targetProjectId, targetTaskGuid);
 
 			availableActivityTypes = new SortedList<Guid, Guid>();
-			// A task with two assignments for the same activity type makes Add throw.
+			// A task with two assignments for the same activity type lists that type once.
 			for (int i = 0; i < pliAssignments.Count; i++)
 			{
-				availableActivityTypes.Add(pliAssignments[i].ActivityTypeGuid, pliAssignments[i].ActivityTypeGuid);
+				availableActivityTypes[pliAssignments[i].ActivityTypeGuid] = pliAssignments[i].ActivityTypeGuid;
 			}
 
 			ActivityDataRow activityRow;
@@ -110,17 +110,17 @@ namespace Prime.Client.Controls
 			gridValueList.ValueListItems.Clear();
 			// Empty-text first entry, so unmapped rows display blank.
 			gridValueList.ValueListItems.Add(DummyGuid, string.Empty);
-			// Keyed by OrderNr so the dropdown follows that order; two types sharing an OrderNr
-			// make Add throw.
-			SortedList<int, ActivityTypeData> sortedActivityTypes = new SortedList<int, ActivityTypeData>(availableActivityTypes.Values.Count);
+			// Sorted by OrderNr so the dropdown follows that order; types may share an OrderNr.
+			List<ActivityTypeData> sortedActivityTypes = new List<ActivityTypeData>(availableActivityTypes.Values.Count);
 			for (int i = 0; i < availableActivityTypes.Values.Count; i++)
 			{
 				activityType = (ActivityTypeData) CacheManager.Instance.ActivityTypeCache.Get(availableActivityTypes.Values[i]).Clone();
-				sortedActivityTypes.Add(activityType.OrderNr, activityType);
+				sortedActivityTypes.Add(activityType);
 			}
-			foreach (KeyValuePair<int, ActivityTypeData> pair in sortedActivityTypes)
+			sortedActivityTypes.Sort((a, b) => a.OrderNr.CompareTo(b.OrderNr));
+			foreach (ActivityTypeData sortedType in sortedActivityTypes)
 			{
-				gridValueList.ValueListItems.Add(pair.Value.Guid, pair.Value.Name);
+				gridValueList.ValueListItems.Add(sortedType.Guid, sortedType.Name);
 			}
 			SetValid();
 		}
