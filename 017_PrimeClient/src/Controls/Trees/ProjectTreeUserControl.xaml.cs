@@ -224,8 +224,8 @@ namespace Prime.Client.Controls.Trees
 
 		/// <summary>
 		/// With categories enabled, non-internal categories are listed and isCustomer picks the
-		/// icon and the product flag. Without categories, every visible customer is listed
-		/// directly.
+		/// icon and the product flag. Without categories, every visible customer (isCustomer) or
+		/// product (not isCustomer) is listed directly.
 		/// </summary>
 		private static void AddCustomerOrProduct(TemplateItem parent, bool isCustomer)
 		{
@@ -264,7 +264,7 @@ namespace Prime.Client.Controls.Trees
 					foreach (var customerId in item)
 					{
 						var customer = CacheManager.Instance.CustomerCache.Get(customerId);
-						if (!customer.IsHidden)
+						if (!customer.IsHidden && customer.CustomerIsProduct != isCustomer)
 						{
 							var customerNode = new TemplateItem
 								{
@@ -323,7 +323,8 @@ namespace Prime.Client.Controls.Trees
 		}
 
 		/// <summary>
-		/// Adds the visible customers of a category, sorted by name, each with its own projects.
+		/// Adds the visible customers (or, with product set, the products) of a category, sorted
+		/// by name, each with its own projects.
 		/// </summary>
 		private static void InitCategoryNode(TemplateItem categoryNode, int categoryId, bool product)
 		{
@@ -351,14 +352,14 @@ namespace Prime.Client.Controls.Trees
 			// SortedList enumerates in key order, so customers appear alphabetically.
 			foreach (var item in customerDictionary)
 			{
-				if (!item.Value.IsHidden)
+				if (!item.Value.IsHidden && item.Value.CustomerIsProduct == product)
 				{
 					var customerNode = new TemplateItem
 						{
 							Key = "Customer" + item.Value.Id.ToString(),
 							Title = item.Key,
 							Position = keyCount,
-							Tag = item,
+							Tag = item.Value,
 							RealId = item.Value.Id
 						};
 					keyCount++;
