@@ -127,6 +127,7 @@ namespace Prime.Client.Controls
 					this.tree.Override.ColumnSet.SubObjectPropChanged -= this.ColumnSetSubObjectPropChanged;
 				}
 				this.tree = value;
+				this.orderedColumns = null;
 				this.orderedColumns = this.CreateTemplateFromTree().Columns;
 				this.tree.AfterColumnMoved += this.TreeAfterColumnMoved;
 				this.tree.Override.ColumnSet.SubObjectPropChanged += this.ColumnSetSubObjectPropChanged;
@@ -487,7 +488,10 @@ namespace Prime.Client.Controls
 					{
 						this.orderedColumns[key].ColumnWidth = size.PreferredLabelSize.Width;
 					}
-					this.ApplyCurrentStateToTemplate(this.userControlProjectTaskTemplateSelector.SelectedTemplate);
+					if (this.userControlProjectTaskTemplateSelector.SelectedTemplate != null)
+					{
+						this.ApplyCurrentStateToTemplate(this.userControlProjectTaskTemplateSelector.SelectedTemplate);
+					}
 				}
 			}
 			this.RaiseTemplateDetailsChanged(false);
@@ -558,7 +562,10 @@ namespace Prime.Client.Controls
 			int destination = this.GetColPosition(e.Column);
 			this.orderedColumns.ChangeColumnPosition(e.Column.Key, destination);
 
-			this.ApplyCurrentStateToTemplate(this.userControlProjectTaskTemplateSelector.SelectedTemplate);
+			if (this.userControlProjectTaskTemplateSelector.SelectedTemplate != null)
+			{
+				this.ApplyCurrentStateToTemplate(this.userControlProjectTaskTemplateSelector.SelectedTemplate);
+			}
 			this.RaiseTemplateDetailsChanged(false);
 		}
 
