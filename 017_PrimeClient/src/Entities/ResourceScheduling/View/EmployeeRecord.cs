@@ -176,7 +176,7 @@ namespace Prime.Client.Entities.ResourceScheduling.View
         {
             if (Total == 0)
             {
-                SetRemaining(0);
+                SetRemaining(0, false);
                 return;
             }
             int v;
@@ -245,6 +245,7 @@ namespace Prime.Client.Entities.ResourceScheduling.View
         {
             base.AcceptChanges();
             projectTotalOld = Total;
+            additionalReservationChanged = false;
         }
 
         /// <summary>
