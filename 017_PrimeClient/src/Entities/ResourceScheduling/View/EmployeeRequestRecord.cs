@@ -49,6 +49,9 @@ namespace Prime.Client.Entities.ResourceScheduling.View
         public override void RecalcValues()
         {
             base.RecalcValues();
+            int sum, sumBefore, sumAfter;
+            TimesDict.GetSummaries(View.MinDate, View.MaxDate, out sum, out sumBefore, out sumAfter);
+            SumFromEnd = sumAfter;
             // A ">" marks request time falling after the visible range.
             HasReservations = SumFromEnd > 0 ? ">" : string.Empty;
         }
@@ -57,9 +60,9 @@ namespace Prime.Client.Entities.ResourceScheduling.View
         {
             var rec = (EmployeeRecord)Parent;
             var projectData = View.Cache.TryGetProjectData(View.CurrentProjectid);
-            // Only the visible slice of the reservation totals is copied into this row.
+            // The full reservation totals are copied into this row, so time outside the visible range still counts.
             var totals = projectData.GetOrCreateReservationsTotal(rec.EmployeeId);
-            TimesDict = new TimeDictionary(totals.Dictionary.GetRange(View.MinDate, View.MaxDate));
+            TimesDict = new TimeDictionary(totals.Dictionary.GetRange(DateTime.MinValue, DateTime.MaxValue));
             base.ApplyDateRange();
         }
 
