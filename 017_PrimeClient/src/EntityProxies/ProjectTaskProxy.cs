@@ -468,9 +468,9 @@ namespace Prime.Client.EntityProxies
 
         public ProjectTaskProxy Parent
         {
-            // Every read creates a new proxy, and each one subscribes to the parent's change
-            // events.
-            get { return new ProjectTaskProxy(this.data.Parent); }
+            // Every read creates a new proxy when a parent exists, and each one subscribes to the
+            // parent's change events. A root task gives null.
+            get { return this.data.Parent == null ? null : new ProjectTaskProxy(this.data.Parent); }
         }
 
         public int Position
