@@ -105,15 +105,23 @@ namespace Prime.Client.Extensions
                 this.Thread.ManagedThreadId != Thread.CurrentThread.ManagedThreadId)
             {
 
+                bool suspended = false;
                 try
                 {
-                    // The thread is left suspended after the trace is taken; nothing here resumes
-                    // it.
+                    // The thread is resumed once the trace has been taken.
                     this.Thread.Suspend();
+                    suspended = true;
                     trace = new StackTrace(this.Thread, true);
                 }
                 catch (Exception)
                 {
+                }
+                finally
+                {
+                    if (suspended)
+                    {
+                        this.Thread.Resume();
+                    }
                 }
             }
             return trace;
