@@ -202,14 +202,14 @@ namespace Prime.Client.Forms
 
         protected virtual void OnBackgroundWorkerRunCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // Runs after both success and error, so the wait cursor and loading overlay are always
+            // removed.
+            MakeReady();
             if (e != null && e.Error != null)
             {
                 Globals.HandleException(e.Error, "", false);
                 Close();
             }
-            // Runs after both success and error, so the wait cursor and loading overlay are always
-            // removed.
-            MakeReady();
         }
 
 
@@ -256,8 +256,17 @@ namespace Prime.Client.Forms
             // accept null.
             if (IsApplicationMenu)
             {
-                OnBackgroundWorkerDoWork(null,null);
-                OnBackgroundWorkerRunCompleted(null, null);
+                Exception loadError = null;
+                try
+                {
+                    OnBackgroundWorkerDoWork(null,null);
+                }
+                catch (Exception ex)
+                {
+                    loadError = ex;
+                }
+                OnBackgroundWorkerRunCompleted(null,
+                    loadError == null ? null : new RunWorkerCompletedEventArgs(null, loadError, false));
             }
             else
             {
