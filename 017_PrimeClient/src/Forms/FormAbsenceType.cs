@@ -169,7 +169,7 @@ namespace Prime.Client.Forms
                 // chose stays as it is when the class changes. The class must be assigned before
                 // GetDefault is called again, because the default depends on AbsenceClassId.
                 if (internalAbsenceType.AdminBackColor == internalAbsenceType.GetDefault(internalColorDefinitionDefault).AdminBackColor
-                    && internalAbsenceType.AbsenceClassId != (radioButtonAbsenceClassId1.Checked ? 0 : radioButtonAbsenceClassId2.Checked ? 1 : 2))
+                    && internalAbsenceType.AbsenceClassId != (radioButtonAbsenceClassId1.Checked ? 0 : radioButtonAbsenceClassId2.Checked ? 1 : radioButtonAbsenceClassId3.Checked ? 2 : 3))
                 {
                     // Class ids follow the radio order: 0, 1, 2, and 3 when none of the first
                     // three is checked.
