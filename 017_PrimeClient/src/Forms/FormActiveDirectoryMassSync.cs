@@ -34,6 +34,7 @@ namespace Prime.Client.Forms
     private ActiveDirectorySettingsData settings;
     private List<string> availableFields;
     private bool connectionOk;
+    private bool saveFailed;
     private List<EmployeeData> allEmployess;
     private List<DepartmentData> allDepartments;
     private ActiveDirectoryController activeDirectoryController;
@@ -104,8 +105,11 @@ namespace Prime.Client.Forms
       try
       {
         // Settings are saved before mappings, matching the order used in the dialog.
+        this.saveFailed = false;
         SaveSettings();
         SaveColumnMappings();
+        if (this.saveFailed)
+          return false;
       }
       catch (Exception ex)
       {
@@ -829,7 +833,7 @@ namespace Prime.Client.Forms
                 {
                   // Binary attributes such as objectGuid are turned into their Guid string, so
                   // they compare with the stored ActiveDirectoryId.
-                  if (sr.Properties[field.SourceField][0] is byte[])
+                  if (sr.Properties[field.SourceField][0] is byte[] && ((byte[])sr.Properties[field.SourceField][0]).Length == 16)
                     value = new Guid((byte[])sr.Properties[field.SourceField][0]).ToString();
                   line.Apply(field.Key, value == null ? string.Empty : value);
                 }
@@ -1014,6 +1018,7 @@ namespace Prime.Client.Forms
       }
       catch (Exception ex)
       {
+        this.saveFailed = true;
         Globals.HandleException(ex);
       }
     }
@@ -1044,6 +1049,7 @@ namespace Prime.Client.Forms
       }
       catch (Exception ex)
       {
+        this.saveFailed = true;
         Globals.HandleException(ex);
       }
     }
