@@ -254,6 +254,7 @@ namespace Prime.Client.Forms
 
 
             }catch (Exception ex){
+                MakeReady();
                 Globals.HandleException(ex);
             }
         }
@@ -264,6 +265,7 @@ namespace Prime.Client.Forms
                 SaveColumnMappings();
                 MakeReady();
             }catch (Exception ex){
+                MakeReady();
                 Globals.HandleException(ex);
             }
         }
@@ -504,6 +506,11 @@ namespace Prime.Client.Forms
         }
         private void SaveSettings()
         {
+            var oldPassword = activeDirectoryController.Settings.ServerPassword;
+            var oldUserName = activeDirectoryController.Settings.UserName;
+            var oldServer = activeDirectoryController.Settings.Server;
+            var oldSearchString = activeDirectoryController.Settings.SearchString;
+            var oldAuthenticationType = activeDirectoryController.Settings.AuthenticationType;
             try{
                 // The server is called only when something differs, and the controller's settings
                 // are overwritten just before that call.
@@ -518,8 +525,13 @@ namespace Prime.Client.Forms
                     WebServiceCache.ActiveDirectorySyncService.UpdateSettings(activeDirectoryController.Settings);
                 }
                 UpdateEnabledStates();
-            }catch (Exception ex){
-                Globals.HandleException(ex);
+            }catch (Exception){
+                activeDirectoryController.Settings.ServerPassword = oldPassword;
+                activeDirectoryController.Settings.UserName = oldUserName;
+                activeDirectoryController.Settings.Server = oldServer;
+                activeDirectoryController.Settings.SearchString = oldSearchString;
+                activeDirectoryController.Settings.AuthenticationType = oldAuthenticationType;
+                throw;
             }
         }
         private void SaveColumnMappings()
@@ -544,9 +556,9 @@ namespace Prime.Client.Forms
                 }
                 UpdateEnabledStates();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                Globals.HandleException(ex);
+                throw;
             }
         }
         #endregion
