@@ -840,7 +840,7 @@ namespace Prime.Client.Forms
                         break;
 
                     case "Save":
-                        controller.Save();
+                        OnSave();
                         break;
 
                     case "Close":
