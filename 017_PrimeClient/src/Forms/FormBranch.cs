@@ -353,9 +353,12 @@ namespace Prime.Client.Forms
                     branchController.Branch.PostCode        = (int?)this.ultraNumericEditorPostCode.Value;
                 }
                 branchController.Branch.City            = this.textBoxLocation.Text;
-                // Hard cast: if the combo has no value selected this throws, the catch below
-                // reports it, and the fields after this line are not copied for that change.
-                branchController.Branch.FederalStateId  = (int)this.ultraComboFederalState.Value;
+                // With no state selected the branch keeps its previous FederalStateId, and the
+                // fields after this line are still copied.
+                if (this.ultraComboFederalState.Value != null && !(this.ultraComboFederalState.Value is System.DBNull))
+                {
+                    branchController.Branch.FederalStateId  = (int)this.ultraComboFederalState.Value;
+                }
                 branchController.Branch.Phone           = this.textBoxPhone.Text;
                 branchController.Branch.Fax             = this.textBoxFax.Text;
                 branchController.Branch.EMail           = this.textBoxMail.Text;
