@@ -387,6 +387,7 @@ namespace Prime.Client.Forms
             catch (Exception ex)
             {
                 Globals.HandleException(ex);
+                return false;
             }
 
             return base.OnSave();
