@@ -368,15 +368,15 @@ namespace Prime.Client.Forms
         {
             get
             {
-                // Change tracking follows whichever copy drives this dialog: the absence type for
-                // absences, the color definition otherwise.
+                // Change tracking follows the copies that drive this dialog: the absence type and
+                // the color definition for absences, the color definition otherwise.
                 if (!this.isAbsence)
                 {
                     return this.internalColorDefinition.State != Common.EntityState.Unchanged;
                 }
                 else
                 {
-                    return this.internalAbsenceType.State != Common.EntityState.Unchanged;
+                    return this.internalAbsenceType.State != Common.EntityState.Unchanged || this.internalColorDefinition.State != Common.EntityState.Unchanged;
                 }
             }
         }
