@@ -200,10 +200,13 @@ namespace Prime.Client.Forms
 						    customerController.Customer.Number = videNumber;
 							customerControl.CurrentNumber      = customerController.Customer.Number;
 						}
+						else
+						{
+							return false;
+						}
 
-						// Taken from the control, so when the user declines the new number,
-						// lastNumber still matches what is shown and the retry does not raise the
-						// project-number warning again.
+						// Taken from the control, so lastNumber matches what is shown and the
+						// retry does not raise the project-number warning again.
 						lastNumber = customerControl.CurrentNumber;
 						// Advances the cached index past the number just handed out, so the next
 						// GetMyNumber call on this controller yields the one after it.
