@@ -626,6 +626,11 @@ namespace Prime.Client.Forms
                         updateRecord.Bezeichnung = "-1";
                         updateRecord.ZeitDauer = ( short ) -1;
                     }
+                    if ( originalRecords[i].ActivityTypeGuid != null )
+                    {
+                        var mapping = timeRecordEditActivityTypesControl.GetActivityTypeMapping( originalRecords[i].ActivityTypeGuid.Value );
+                        updateRecord.ActivityTypeGuid = mapping;
+                    }
                     updateRecords.Add( updateRecord );
                 }
 
@@ -1636,7 +1641,10 @@ namespace Prime.Client.Forms
                     controller.ProjectId = FilterProject;
                 }
                 else
+                {
+                    controller.CustomerId = null;
                     controller.ProjectId = null;
+                }
 
                 if ( FilterProjectTask != null )
                 {
@@ -2355,7 +2363,7 @@ namespace Prime.Client.Forms
             // 
             // ultraTabPageControl7
             // 
-            this.ultraTabPageControl7.Controls.Add( this.checkBoxShowInactiveCustomerProjects );
+            this.ultraTabPageControl9.Controls.Add( this.checkBoxShowInactiveCustomerProjects );
             this.ultraTabPageControl7.Controls.Add( this.buttonSelectNoneTimeRecords );
             this.ultraTabPageControl7.Controls.Add( this.buttonSelectAllTimeRecords );
             this.ultraTabPageControl7.Controls.Add( this.buttonRefresh );
