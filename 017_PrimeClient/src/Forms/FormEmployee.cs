@@ -341,11 +341,10 @@ namespace Prime.Client.Forms
                             if (adUser == null || controller.Employee.ActiveDirectoryId != adUser.ActiveDirectoryId)
                             {
                                 var foundUser = activeDirectoryController.GetUser(controller.Employee.ActiveDirectoryId);
-                                // If no directory user is found, adUser keeps its earlier value.
-                                // When it is still null, the comparison below is skipped and no
+                                // If no directory user is found, adUser is cleared.
+                                // When it is null, the comparison below is skipped and no
                                 // changes are reported.
-                                if (foundUser != null)
-                                    this.adUser = foundUser.Item2;
+                                this.adUser = foundUser != null ? foundUser.Item2 : null;
                             }
 
                             // Changes yields the text of the differences between the stored
@@ -480,7 +479,7 @@ namespace Prime.Client.Forms
                 // Load errors are reported and the dialog is closed, so the user never sees a
                 // half-loaded form.
                 Globals.HandleException(ex, "", false);
-                this.Close();
+                this.BeginInvoke(new MethodInvoker(this.Close));
             }
         }
     }
