@@ -330,12 +330,25 @@ namespace Prime.Client.Forms
         /// </summary>
         private void ApplyPrice1(object sender, EventArgs e)
         {
-            if (CheckUpdate("Price1", _internalEmployeeContractSettings.Price1))
+            try
             {
-                MakeWaiting();
-                // The value sent is the one currently in the entity, which may not be saved yet.
-                WebServiceCache.EmployeeService.UpdatePrice1(_internalEmployeeContractSettings.EmployeeId, _internalEmployeeContractSettings.Price1);
-                MakeReady();
+                if (CheckUpdate("Price1", _internalEmployeeContractSettings.Price1))
+                {
+                    MakeWaiting();
+                    try
+                    {
+                        // The value sent is the one currently in the entity, which may not be saved yet.
+                        WebServiceCache.EmployeeService.UpdatePrice1(_internalEmployeeContractSettings.EmployeeId, _internalEmployeeContractSettings.Price1);
+                    }
+                    finally
+                    {
+                        MakeReady();
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                Globals.HandleException(ex);
             }
         }
 
