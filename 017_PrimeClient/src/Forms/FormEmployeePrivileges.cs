@@ -109,7 +109,10 @@ namespace Prime.Client.Forms
 		{
 			// The list is filled before the buttons are updated, because IsValid depends on the
 			// list contents and the selection.
-			this.FillListView();
+			if ( this.privilegeTemplates != null )
+			{
+				this.FillListView();
+			}
 			this.UpdateDialogButtons();
 			base.OnBackgroundWorkerRunCompleted( sender, e );
 		}
@@ -340,8 +343,9 @@ namespace Prime.Client.Forms
 		{
 			if ( e.KeyData == Keys.Delete )
 			{
-				// Deleting with the Delete key is only allowed in edit mode.
-				if ( this.editMode )
+				// Deleting with the Delete key is only allowed in edit mode and when the menu's
+				// delete entry is enabled for the selection.
+				if ( this.editMode && this.ultraToolbarsManager.Tools[ "EditDelete" ].SharedProps.Enabled )
 				{
 					this.DeleteSelectedTemplate();
 				}
