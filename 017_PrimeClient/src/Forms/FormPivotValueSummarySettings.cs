@@ -205,8 +205,8 @@ namespace Prime.Client.Forms
             List<UltraTreeNode> baseFieldList = baseCheckboxTreeCalculationBaseFields.GetCheckedNodesRecursive(baseCheckboxTreeCalculationBaseFields.Nodes);
             // With no checked base field, string.Empty is stored.
             MyColumn.PivotCalculationBaseField = baseFieldList.Count > 0 ? baseFieldList[0].Key : string.Empty;
-            // The base-field tree is enabled by combo position 6 to 10, not by item Key.
-            baseCheckboxTreeCalculationBaseFields.Enabled = comboBoxCalculationType.SelectedIndex >= 6 && comboBoxCalculationType.SelectedIndex <= 10;
+            // The base-field tree is enabled by item Key 6 to 10, not by combo position.
+            baseCheckboxTreeCalculationBaseFields.Enabled = MyColumn.PivotCalculationType >= 6 && MyColumn.PivotCalculationType <= 10;
             // Clear first so GetExcelTitle on the clone returns the generated default and not the
             // old custom title.
             MyColumn.CustomPivotFieldTitle = string.Empty;
