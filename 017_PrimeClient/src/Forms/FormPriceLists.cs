@@ -588,7 +588,7 @@ namespace Prime.Client.Forms
 		[SuppressMessage("Microsoft.Performance", "CA1502:AvoidExcessiveComplexity")]
 		private ActivityTypeList RemoveActivity(ActivityTypeList selectedActivityTypeList)
 		{
-			if(!this.priceListGrid.FullRowSelect)
+			if(!this.priceListGrid.FullRowSelect && !this.isMoving)
 			{
 				SelectRow(GetActivePosition(), true);
 				selectedActivityTypeList = GetItemFromGrid();
@@ -938,6 +938,14 @@ namespace Prime.Client.Forms
 		{
 			// Runs on the UI thread after loading; the layout setup below needs the data source
 			// bound first.
+			if(this.priceListController == null)
+			{
+				this.Cursor = Cursors.Default;
+				SetStatusMessage(Properties.Resources.StatusMessageReady);
+				this.AskForSaveOnClose = false;
+				Close();
+				return;
+			}
 			Suspend();
 			SetPriceListData();
 			this.priceListGrid.SetDataSource(this.PreislistenUltraDataSource);
@@ -1119,6 +1127,7 @@ namespace Prime.Client.Forms
 			{
 				if(this.activityListIsPressed)
 				{
+					this.activityListIsPressed = false;
 					this.startedDrag = false;
 					var ativityTypeList = this.CustomerActivityListView.GetSelectedActivities();
 					this.draggedFromPriceList = false;
@@ -1367,8 +1376,8 @@ namespace Prime.Client.Forms
 		{
 			try
 			{
-				// Layout is suspended for the whole key handler and resumed at its end; an
-				// exception skips the resume.
+				// Layout is suspended for the whole key handler and resumed at its end or after
+				// an exception.
 				this.priceListGrid.SuspendLayout();
 				SuspendLayout();
 				switch(e.KeyCode)
@@ -1504,7 +1513,7 @@ namespace Prime.Client.Forms
 								this.toolEditEnabled.Checked = !this.toolEditEnabled.Checked;
 							}
 
-							if(this.priceListGrid.Grid.ActiveRow.ParentRow != null)
+							if(this.priceListGrid.Grid.ActiveRow != null && this.priceListGrid.Grid.ActiveRow.ParentRow != null)
 							{
 								DelRow();
 							}
@@ -1522,6 +1531,8 @@ namespace Prime.Client.Forms
 			catch(Exception ex)
 			{
 				Globals.HandleException(ex, string.Empty, false);
+				this.priceListGrid.ResumeLayout();
+				ResumeLayout();
 			}
 		}
 
