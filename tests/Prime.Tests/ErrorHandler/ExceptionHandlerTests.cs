@@ -42,6 +42,14 @@ namespace Prime.Tests.ErrorHandler
 			Assert.Contains("kein Zugriff", handler.FullDescription);
 		}
 
+		[Fact]
+		public void ComponentIsTheAssemblyThatReportsTheError()
+		{
+			var handler = new ExceptionHandler(SaveFailure(), null);
+
+			Assert.StartsWith(typeof(ExceptionHandlerTests).Assembly.GetName().Name + " ", handler.Component);
+		}
+
 		[Theory]
 		[InlineData(true)]
 		[InlineData(false)]
