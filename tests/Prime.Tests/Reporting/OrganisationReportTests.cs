@@ -4,6 +4,7 @@ using Prime.CacheInterfaces;
 using Prime.DataObjects;
 using Prime.Entities;
 using Prime.GenericReporting.Controller;
+using Prime.Messaging.Binary;
 using Prime.ServiceContracts;
 using Xunit;
 using static Prime.Tests.Reporting.ReportTestHelper;
@@ -64,6 +65,42 @@ namespace Prime.Tests.Reporting
 			Assert.Equal(new[] { "Berg", "Ben", "ben" }, employees[2]);
 			// Without an initial sheet option the first shown sheet is active.
 			Assert.True(workbook.Worksheet("Filialen").TabActive);
+		}
+
+		/// <summary>
+		/// Only the assignment sheet, grouped by department: Anna and Ben of department 10 share one
+		/// activity type, which comes out once for the department.
+		/// </summary>
+		[Fact]
+		public void AssignmentsByDepartmentNeedNoEmployeeSheet()
+		{
+			var anna = Employee(1, "Anna", "Alt", 10);
+			var ben = Employee(2, "Ben", "Berg", 10);
+			var cache = CacheManager(Settings(), anna, new[] { anna, ben },
+				new[] { new DepartmentData { Id = 10, Bezeichnung = "Technik", FilialeId = 1 } }, new[] { new BranchData { Id = 1, Bezeichnung = "Nord" } });
+			var montage = new ActivityTypeData { Guid = Guid.NewGuid(), Name = "Montage" };
+			cache.On("get_ActivityTypeCache", Cache<ICacheBase<Guid, ActivityTypeData>, Guid, ActivityTypeData>(a => a.Guid, montage));
+			cache.On("get_FederalStateCache", new Fake<ICacheBase<int, FederalStateData>>().Object);
+			var employeeService = new Fake<IEmployeeService>().On("GetAssignmentsByList", new BinarySerializableList<EmployeeActivityTypeAssignmentData>(new[]
+			{
+				new EmployeeActivityTypeAssignmentData { EmployeeId = 1, ActivityTypeGuid = montage.Guid },
+				new EmployeeActivityTypeAssignmentData { EmployeeId = 2, ActivityTypeGuid = montage.Guid }
+			}));
+
+			var template = new ExcelOrganisationReportTemplateData();
+			Column(template, "Assignments", "AssignmentEmployee", "Mitarbeiter", visible: false);
+			Column(template, "Assignments", "AssignmentDepartment", "Abteilung");
+			Column(template, "Assignments", "ActivityTypeName", "Leistungsart", sourceField: "Name");
+
+			var controller = new OrganisationReportController();
+			controller.Initialize(cache.Object, employeeService.Object);
+			controller.LoadCommonData(new Employee(anna));
+			controller.Template = template;
+			controller.CreateExcelOrganisationReportColumnsByTemplate(true);
+			controller.CreateReport(true, false, false, false, new List<int>(), new List<int>(), new List<int> { 1, 2 }, new Dictionary<int, string>());
+
+			Assert.Equal(new[] { new List<string> { "Abteilung", "Leistungsart" }, new List<string> { "Technik", "Montage" } },
+				Rows(Workbook(controller).Worksheet("Leistungsaartenzuweisungen")));
 		}
 	}
 }
