@@ -80,10 +80,27 @@ namespace Prime.Tests.Reporting
 		}
 
 		/// <summary>
-		/// Three bookings of Anna and Ben on one project, the template's columns, the checked
-		/// employees, projects and customers.
+		/// Ben's booking is a service (billable), Anna's are not.
 		/// </summary>
-		static TimeRecordReportController CreateReport(ExcelTimeRecordReportTemplateData template)
+		[Fact]
+		public void ServiceColumnSaysYesForServiceBookings()
+		{
+			var template = new ExcelTimeRecordReportTemplateData();
+			Column(template, "Bookings", "EmployeeName", "Mitarbeiter");
+			Column(template, "Bookings", "TimeRecordService", "Leistung");
+			Column(template, "", "ShowRegular", option: true);
+			Column(template, "", "ShowUnFinishedDays", option: true);
+
+			var rows = Rows(Workbook(CreateReport(template, 1)).Worksheet("Buchungen"));
+			Assert.Equal(new[] { "Alt, Anna", "Nein" }, rows[1]);
+			Assert.Equal(new[] { "Berg, Ben", "Ja" }, rows[2]);
+		}
+
+		/// <summary>
+		/// Three bookings of Anna and Ben on one project, the template's columns, the checked
+		/// employees, projects and customers; the bookings with the ids in services are services.
+		/// </summary>
+		static TimeRecordReportController CreateReport(ExcelTimeRecordReportTemplateData template, params int[] services)
 		{
 			var anna = Employee(1, "Anna", "Alt", 10);
 			var ben = Employee(2, "Ben", "Berg", 10);
@@ -102,6 +119,7 @@ namespace Prime.Tests.Reporting
 				new ZeitEintragData { Id = 2, MitarbeiterId = 1, KundeId = 3, ProjektId = 7, Datum = new DateTime(2024, 1, 29), ZeitDauer = 480, Bezeichnung = "Montage" },
 				new ZeitEintragData { Id = 3, MitarbeiterId = 1, KundeId = 3, ProjektId = 7, Datum = new DateTime(2024, 1, 31), ZeitDauer = 45, Bezeichnung = "Abnahme" }
 			});
+			bookings.Regular.data.ForEach(b => b.IsService = services.Contains(b.Id));
 			var projectService = new Fake<IProjectService>().On("GetTimeRecordReportData", bookings);
 
 			var controller = new TimeRecordReportController(Settings().FirstQuarterDate);
