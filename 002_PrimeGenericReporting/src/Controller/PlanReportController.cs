@@ -521,7 +521,7 @@ namespace Prime.GenericReporting.Controller
                 case "TimeRecordDescription":
                     return timeRecord.Description;
                 case "TimeRecordIsService":
-                    return timeRecord.IsService ? "Nein" : "Ja";
+                    return timeRecord.IsService ? "Ja" : "Nein";
 
                 case "TimeRecordBranchName":
                     return cacheManager.BranchCache.Get(timeRecord.BranchId).Name;
