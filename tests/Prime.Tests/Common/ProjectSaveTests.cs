@@ -4,6 +4,7 @@ using System.Linq;
 using Moq;
 using Prime.CacheInterfaces;
 using Prime.Common;
+using Prime.Common.Cpm;
 using Prime.Controller;
 using Prime.DataContracts;
 using Prime.DataObjects;
@@ -91,6 +92,45 @@ namespace Prime.Tests.Common
 
 			Assert.True(controller.HasChanges);
 			Assert.Contains(requests[1].ProjectTasks.ChangedObjects.Cast<ProjectTaskData>(), t => t.Guid == task.Guid);
+		}
+
+		[Fact]
+		public void TaskLink_DeletedAgainAfterItWasSavedAndAddedBack_IsSentAsDeleted()
+		{
+			var root = new ProjectTaskData { Guid = Guid.NewGuid(), IsRoot = true, Name = "Projekt", ProjectId = 42, DurationUnit = "WD", ConstraintType = "ASAP" };
+			var design = new ProjectTaskData { Guid = Guid.NewGuid(), ParentGuid = root.Guid, Position = 1, Name = "Entwurf", ProjectId = 42, Duration = 2, DurationUnit = "WD", ConstraintType = "ASAP" };
+			var build = new ProjectTaskData { Guid = Guid.NewGuid(), ParentGuid = root.Guid, Position = 2, Name = "Bau", ProjectId = 42, Duration = 3, DurationUnit = "WD", ConstraintType = "ASAP" };
+			var tasks = new Mock<IProjectTaskService>();
+			tasks.Setup(t => t.GetProjectTaskControllerData(42)).Returns(new ProjectTaskControllerData
+			{
+				Project = new ProjectData { Id = 42, CustomerId = CustomerId, StartDate = new DateTime(2024, 3, 4), CalculateForward = true, LockId = 7, LockGuid = Guid.NewGuid() },
+				Customer = new CustomerData { Id = CustomerId },
+				ProjectTasks = new List<ProjectTaskData> { root, design, build },
+				TaskEmployeeAssigments = new Prime.Messaging.Binary.BinarySerializableList<TaskRefEmployeeData>(),
+				TaskActivityTypeAssignments = new Prime.Messaging.Binary.BinarySerializableList<TaskRefActivityTypeData>(),
+				EmployeeActivityTypeAssignments = new Prime.Messaging.Binary.BinarySerializableList<TaskActivityTypeRefEmployeeData>(),
+				ProjectTaskLinks = new List<ProjectTaskLinkData>
+				{
+					new ProjectTaskLinkData { ProjectId = 42, PredecessorGuid = design.Guid, SuccessorGuid = build.Guid, LinkType = (byte)ReferenceType.FinishToStart, LagUnit = (int)DurationUnit.WorkingDay }
+				},
+				ProjectAssigments = new ProjectAssignmentData()
+			});
+			var requests = new List<ProjectTaskUpdateRequest>();
+			tasks.Setup(t => t.Update(It.IsAny<ProjectTaskUpdateRequest>())).Callback<ProjectTaskUpdateRequest>(requests.Add)
+				.Returns(Tuple.Create(0, (ProjectInsertResult)null));
+			var controller = new ProjectTaskController();
+			controller.Load(42, false, new PrimeSettingsData { HoursPerDay = 8 }, new Dictionary<int, EmployeeData>(), new Dictionary<int, EmployeeContractSettingsData>(),
+				EmptyCaches(), Mock.Of<IProjectService>(), tasks.Object, Mock.Of<IBudgetService>(), null, null, null, null);
+
+			// Deleted and saved, drawn again and saved, then deleted once more.
+			controller.LinkController.RemoveLink(controller.LinkController[0]);
+			controller.Save();
+			Assert.True(controller.LinkController.TryAddLink(design.Guid, build.Guid));
+			controller.Save();
+			controller.LinkController.RemoveLink(controller.LinkController[0]);
+			controller.Save();
+
+			Assert.Single(requests[2].ProjectTaskLinks.DeletedObjects);
 		}
 	}
 }
