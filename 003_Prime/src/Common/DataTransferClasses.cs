@@ -166,8 +166,8 @@ namespace Prime.Common
 				SelectionType = PrimeSelectionType.Project;
 				Customer = manager.CustomerCache.Get(Project.CustomerId);
 				// When the customer id is 1, the category comes from the project rather than the
-				// customer. The cast requires Project.CategoryId to hold a value.
-				Category = manager.CategoryCache.Get(Customer.Id == 1 ? (int)Project.CategoryId : Customer.CategoryId);
+				// customer; an internal project without a category gets none.
+				Category = Customer.Id == 1 ? (Project.CategoryId.HasValue ? manager.CategoryCache.Get(Project.CategoryId.Value) : null) : manager.CategoryCache.Get(Customer.CategoryId);
 				Active = CustomerActive && ProjectActive;
 			}
 
@@ -179,7 +179,7 @@ namespace Prime.Common
 				// category. Each lookup needs the previous result to be non-null.
 				Project = manager.ProjectCache.Get(ProjectTask.ProjectId);
 				Customer = manager.CustomerCache.Get(Project.CustomerId);
-				Category = manager.CategoryCache.Get(Customer.Id == 1 ? (int)Project.CategoryId : Customer.CategoryId);
+				Category = Customer.Id == 1 ? (Project.CategoryId.HasValue ? manager.CategoryCache.Get(Project.CategoryId.Value) : null) : manager.CategoryCache.Get(Customer.CategoryId);
 				Active = CustomerActive && ProjectActive;
 			}
 
