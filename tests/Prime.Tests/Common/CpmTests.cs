@@ -48,6 +48,29 @@ namespace Prime.Tests.Common
 			Assert.Equal(new DateTime(2024, 3, 13), controller.RootTask.FinishDate);
 		}
 
+		[Fact]
+		public void RecalcAll_BackwardFromTheFinish_MarksTheWholeChainCritical()
+		{
+			var root = Task(null, 0, 0);
+			var design = Task(root, 5, 1);
+			var build = Task(root, 3, 2);
+			var link = new ProjectTaskLinkData
+			{
+				PredecessorGuid = design.Guid, SuccessorGuid = build.Guid,
+				LinkType = (byte)ReferenceType.FinishToStart, LagUnit = (int)DurationUnit.WorkingDay
+			};
+			var controller = new ProjectTaskController();
+			controller.Initialize(new ProjectData { StartDate = Monday, FinishDate = new DateTime(2024, 3, 13), CalculateForward = false }, new CustomerData(),
+				new List<ProjectTaskData> { root, design, build }, new List<TaskRefEmployeeData>(), new List<TaskRefActivityTypeData>(),
+				new List<TaskActivityTypeRefEmployeeData>(), new List<ProjectTaskLinkData> { link }, new PrimeSettingsData { HoursPerDay = 8 }, null);
+
+			controller.RecalcAll();
+
+			// Backwards the successor is judged by its predecessor, which starts with the project.
+			Assert.True(controller.GetTaskByGuid(design.Guid).IsCritical);
+			Assert.True(controller.GetTaskByGuid(build.Guid).IsCritical);
+		}
+
 		// Durations are inclusive: n units starting on a day end on the n-th unit's day.
 		[Theory]
 		[InlineData("2024-03-04", 5, DurationUnit.WorkingDay, "2024-03-08")]
