@@ -1836,7 +1836,7 @@ namespace Infragistics.Win.UltraWinGrid.Design
                     //
                     if ( 0 == RowLayoutGridControlUIElement.GetVisibleItems( this.Band, true ).Length )
                     {
-                        if ( this.Control.Bounds.Contains( controlCoordMousePos ) && this.externalDragSource )
+                        if ( this.Control.ClientRectangle.Contains( e.Location ) && this.externalDragSource )
                             RowLayoutGridControlUIElement.SetHeaderHidden( this.itemBeingDragged.Header, false );
                     }
 				}
