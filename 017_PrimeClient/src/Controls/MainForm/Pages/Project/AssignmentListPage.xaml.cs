@@ -118,13 +118,12 @@ namespace Prime.Client.Controls.MainForm.Pages.Project
         }
 
         /// <summary>
-        /// item must not be null, because ReferenceData is read before the null check. A customer
-        /// node is replaced by its hidden customer project, so CurrentParentId always refers to a
-        /// project for the Customer type.
+        /// A customer node is replaced by its hidden customer project, so CurrentParentId always
+        /// refers to a project for the Customer type.
         /// </summary>
         protected override void SetCurrentParent(MenuDependencyItem item)
         {
-            if (item.ReferenceData is CustomerData)
+            if (item != null && item.ReferenceData is CustomerData)
             {
                 var project = CacheManager.Instance.GetHiddenCustomerProject((int)item.ReferenceData.MyId);
                 CurrentParentId = project.Id;
