@@ -342,6 +342,7 @@ namespace Prime.Client.Controls {
 			GridOverride.HeaderClickAction = allowCustomSort ? HeaderClickAction.SortMulti : HeaderClickAction.Select;
 			ultraGrid.KeyDown += UltraGridKeyDown;
 			ultraGrid.MouseDown += UltraGridMouseDown;
+			ultraGrid.AfterSelectChange -= UltraGrid_AfterSelectChange;
 			ultraGrid.AfterSelectChange += UltraGrid_AfterSelectChange;
 			ultraGrid.KeyPress += UltraGridKeyPress;
 			ultraGrid.AfterCellUpdate += UltraGridAfterCellUpdate;
