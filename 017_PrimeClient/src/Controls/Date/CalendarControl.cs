@@ -182,6 +182,12 @@ namespace Prime.Client.Controls.Date
 
                 minDate = value;
                 UpdateView();
+
+                if (date < minDate)
+                {
+                    date = minDate;
+                    RaiseDateChanged();
+                }
             }
         }
 
