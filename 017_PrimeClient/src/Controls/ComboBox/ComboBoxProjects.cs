@@ -140,7 +140,7 @@ namespace Prime.Client.Controls.ComboBox
                         {
                             if (!ultraCombo.Rows[i].IsFilteredOut)
                             {
-                                if (ultraCombo.Rows[i].Cells["Name"].Value.ToString() == "Alle Angebote")
+                                if (ultraCombo.Rows[i].Cells["Name"].Value.ToString() == "<Alle Projekte>")
                                 {
                                     this.RaiseSelectedProjectChanged(this, new RowSelectedEventArgs(this, ultraCombo.Rows[i]));
                                 }
