@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Configuration;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using Prime.CacheProxies;
@@ -9,6 +10,7 @@ using Prime.Client.BindableData;
 using Prime.Client.Caching.Resources;
 using Prime.Client.Controller;
 using Prime.Client.Controls.ComboBox;
+using Prime.Client.Controls.Date;
 using Prime.Client.Controls.TreeViews.Nodes.OrganizationTree;
 using Prime.Client.Controls.TreeViews.Nodes.ProjectTree;
 using Prime.Client.Entities;
@@ -140,6 +142,34 @@ namespace Prime.Tests.Client
 			var menuKeys = typeof(UserSettings.MenusLayoutCommandNames).GetFields().Select(f => (string)f.GetRawConstantValue()).ToList();
 
 			Assert.All(new CategoryData().GetCommands().Values, key => Assert.Contains(key, menuKeys));
+		}
+
+		[Fact]
+		public void QuarterCalendarWithABusinessYearPicksTheQuarterOfAnEarlierPage()
+		{
+			using (var calendar = new CalendarControl())
+			{
+				calendar.CalendarMode = CalendarControl.Mode.Quarter;
+				// Business years start on 1 October: the page shows the years 2020 and 2021.
+				calendar.Init(new DateTime(2020, 11, 10), CultureInfo.GetCultureInfo("de-DE"), new DateTime(2000, 10, 1), new DateTime(1974, 1, 1), new DateTime(3000, 2, 1));
+
+				calendar.Date = new DateTime(2020, 2, 10); // second quarter of business year 2019
+
+				Assert.Equal(new DateTime(2020, 1, 1), calendar.Date);
+				Assert.Equal(new DateTime(2020, 3, 31), calendar.DateEnd);
+			}
+		}
+
+		[Fact]
+		public void RaisedMinimumMovesTheDateOfTheDateEditor()
+		{
+			using (var editor = new DateEditor())
+			{
+				editor.DateTime = new DateTime(2020, 5, 15);
+				editor.MinDate = new DateTime(2022, 1, 1);
+
+				Assert.Equal(new DateTime(2022, 1, 1), editor.DateTime);
+			}
 		}
 	}
 }
