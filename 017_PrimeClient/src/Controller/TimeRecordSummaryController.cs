@@ -627,7 +627,7 @@ namespace Prime.Client.Controller
         public List<int> GetIntDates(DateTime dateFrom, DateTime dateto)
         {
             List<int> dates = new List<int>();
-            for (DateTime tempDate = dateFrom; tempDate <= dateto; tempDate = tempDate.AddMonths(1))
+            for (DateTime tempDate = new DateTime(dateFrom.Year, dateFrom.Month, 1); dateFrom <= dateto && tempDate <= dateto; tempDate = tempDate.AddMonths(1))
             {
                 DateTime final = new DateTime(tempDate.Year, tempDate.Month, 1);
                 dates.Add(int.Parse(final.Year.ToString() + final.Month.ToString().PadLeft(2, '0')));
