@@ -1000,11 +1000,15 @@ namespace Prime.Client.Forms
     /// </summary>
     private void SaveSettings()
     {
+      ActiveDirectorySettingsData storedSettings = this.settings;
       try
       {
         // The service is only called when something differs, so repeated calls do not write again.
         if (this.SettingsHaveChanges)
         {
+          // The new values go into a copy, so a failed save leaves the stored settings as they
+          // were.
+          this.settings = (ActiveDirectorySettingsData)storedSettings.Clone();
           this.settings.ServerPassword = this.textBoxPassword.Text;
           this.settings.UserName = this.textBoxUserName.Text;
           this.settings.Server = this.textServer.Text;
@@ -1018,6 +1022,7 @@ namespace Prime.Client.Forms
       }
       catch (Exception ex)
       {
+        this.settings = storedSettings;
         this.saveFailed = true;
         Globals.HandleException(ex);
       }
