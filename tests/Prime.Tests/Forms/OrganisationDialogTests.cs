@@ -104,6 +104,21 @@ namespace Prime.Tests.Forms
 		}
 
 		[Fact]
+		public void BranchWithoutFederalStateStillTakesTheOtherFields()
+		{
+			using (var form = new FormBranch(null))
+			{
+				// What the load's completion does once the data is there: fill the controls, then
+				// watch them.
+				typeof(FormBranch).GetMethod("ApplyData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+				Find<UltraComboEditor>(form, "ultraComboFederalState").Value = null;
+
+				Find<TextBox>(form, "textBoxPhone").Text = "0711 4711";
+				Assert.Equal("0711 4711", form.Branch.Phone);
+			}
+		}
+
+		[Fact]
 		public void AboutShowsTheProgramAndItsVersion()
 		{
 			using (var form = new FormAbout())
