@@ -613,7 +613,7 @@ namespace Prime.Client.Controller
             // One entry per month from dateFrom to dateto, each set to the first of the month. The
             // list is empty when dateFrom is after dateto.
             List<DateTime> dates = new List<DateTime>();
-            for (DateTime tempDate = dateFrom; tempDate <= dateto; tempDate = tempDate.AddMonths(1))
+            for (DateTime tempDate = new DateTime(dateFrom.Year, dateFrom.Month, 1); dateFrom <= dateto && tempDate <= dateto; tempDate = tempDate.AddMonths(1))
             {
                 dates.Add(new DateTime(tempDate.Year, tempDate.Month, 1));
             }
@@ -627,7 +627,7 @@ namespace Prime.Client.Controller
         public List<int> GetIntDates(DateTime dateFrom, DateTime dateto)
         {
             List<int> dates = new List<int>();
-            for (DateTime tempDate = dateFrom; tempDate <= dateto; tempDate = tempDate.AddMonths(1))
+            for (DateTime tempDate = new DateTime(dateFrom.Year, dateFrom.Month, 1); dateFrom <= dateto && tempDate <= dateto; tempDate = tempDate.AddMonths(1))
             {
                 DateTime final = new DateTime(tempDate.Year, tempDate.Month, 1);
                 dates.Add(int.Parse(final.Year.ToString() + final.Month.ToString().PadLeft(2, '0')));

@@ -34,6 +34,7 @@ namespace Prime.Client.Forms
     private ActiveDirectorySettingsData settings;
     private List<string> availableFields;
     private bool connectionOk;
+    private bool saveFailed;
     private List<EmployeeData> allEmployess;
     private List<DepartmentData> allDepartments;
     private ActiveDirectoryController activeDirectoryController;
@@ -104,8 +105,11 @@ namespace Prime.Client.Forms
       try
       {
         // Settings are saved before mappings, matching the order used in the dialog.
+        this.saveFailed = false;
         SaveSettings();
         SaveColumnMappings();
+        if (this.saveFailed)
+          return false;
       }
       catch (Exception ex)
       {
@@ -829,7 +833,7 @@ namespace Prime.Client.Forms
                 {
                   // Binary attributes such as objectGuid are turned into their Guid string, so
                   // they compare with the stored ActiveDirectoryId.
-                  if (sr.Properties[field.SourceField][0] is byte[])
+                  if (sr.Properties[field.SourceField][0] is byte[] && ((byte[])sr.Properties[field.SourceField][0]).Length == 16)
                     value = new Guid((byte[])sr.Properties[field.SourceField][0]).ToString();
                   line.Apply(field.Key, value == null ? string.Empty : value);
                 }
@@ -996,11 +1000,15 @@ namespace Prime.Client.Forms
     /// </summary>
     private void SaveSettings()
     {
+      ActiveDirectorySettingsData storedSettings = this.settings;
       try
       {
         // The service is only called when something differs, so repeated calls do not write again.
         if (this.SettingsHaveChanges)
         {
+          // The new values go into a copy, so a failed save leaves the stored settings as they
+          // were.
+          this.settings = (ActiveDirectorySettingsData)storedSettings.Clone();
           this.settings.ServerPassword = this.textBoxPassword.Text;
           this.settings.UserName = this.textBoxUserName.Text;
           this.settings.Server = this.textServer.Text;
@@ -1014,6 +1022,8 @@ namespace Prime.Client.Forms
       }
       catch (Exception ex)
       {
+        this.settings = storedSettings;
+        this.saveFailed = true;
         Globals.HandleException(ex);
       }
     }
@@ -1044,6 +1054,7 @@ namespace Prime.Client.Forms
       }
       catch (Exception ex)
       {
+        this.saveFailed = true;
         Globals.HandleException(ex);
       }
     }
