@@ -71,10 +71,7 @@ namespace Prime.Client.ServiceProxy.WCF
             {
                 using (new OperationContextScope(channel))
                 {
-                    MessageHeader<string> messageHeader =
-                        new MessageHeader<string>(this.ClientCredentials.UserName.Password);
-                    var messageHeaders = messageHeader.GetUntypedHeader("token", "ns");
-                    OperationContext.Current.OutgoingMessageHeaders.Add(messageHeaders);
+                    this.AddTokenHeader();
 
                     action((T)channel);
                     channel.Close();
@@ -87,6 +84,17 @@ namespace Prime.Client.ServiceProxy.WCF
             }
         }
 
+        /// <summary>
+        /// Every call carries the password hash in the "token" header of the current operation.
+        /// </summary>
+        private void AddTokenHeader()
+        {
+            MessageHeader<string> messageHeader =
+                new MessageHeader<string>(this.ClientCredentials.UserName.Password);
+            var messageHeaders = messageHeader.GetUntypedHeader("token", "ns");
+            OperationContext.Current.OutgoingMessageHeaders.Add(messageHeaders);
+        }
+
         public TResult Invoke<TResult>(Func<T, TResult> func)
         {
             var channel = (IClientChannel)this.CreateChannel();
@@ -94,10 +102,7 @@ namespace Prime.Client.ServiceProxy.WCF
             {
                 using (new OperationContextScope(channel))
                 {
-                    MessageHeader<string> messageHeader =
-                        new MessageHeader<string>(this.ClientCredentials.UserName.Password);
-                    var messageHeaders = messageHeader.GetUntypedHeader("token", "ns");
-                    OperationContext.Current.OutgoingMessageHeaders.Add(messageHeaders);
+                    this.AddTokenHeader();
 
                     var start = DateTime.Now;
                     var result = func((T)channel);
