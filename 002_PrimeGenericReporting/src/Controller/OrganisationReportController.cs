@@ -84,6 +84,8 @@ namespace Prime.GenericReporting.Controller
 
 			this.branches = this.cacheManager.BranchCache.GetDictionary();
 			this.departments = this.cacheManager.DepartmentCache.GetDictionary();
+			// The employee sheet and the assignment grouping both read the employees.
+			this.employees = this.cacheManager.EmployeeCache.GetDictionary();
 			this.accountStates = initializedAccountStates;
 
 			// Must run after the show flags are set: the sheet dictionary is rebuilt here from
@@ -92,11 +94,6 @@ namespace Prime.GenericReporting.Controller
 
 			if (this.showEmployee)
 			{
-				// Employee data is loaded here for the employee sheet; the assignment grouping
-				// below loads it as well, so department or branch grouping does not need
-				// showEmployee.
-				this.employees = this.cacheManager.EmployeeCache.GetDictionary();
-
 				var needsPrimeWebSettings = false;
 				foreach (var reportColumnTemplateView in Columns)
 				{
@@ -178,7 +175,6 @@ namespace Prime.GenericReporting.Controller
 			if (showAssignments)
 			{
 				var incomingAssignmentData = this.employeeService.GetAssignmentsByList(toLoadEmployees, this.OptionActive("ShowActiveActivity"), this.OptionActive("ShowInActiveActivity"));
-				this.employees = this.cacheManager.EmployeeCache.GetDictionary();
 
 				this.assignments = new List<KeyValuePair<int, Guid>>();
 				foreach (var data in incomingAssignmentData)
