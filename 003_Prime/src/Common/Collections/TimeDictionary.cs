@@ -106,44 +106,20 @@ namespace Prime.Common.Collections
             sumTimeRange = 0;
             sumAfterTimeRange = 0;
 
-            using (SortedDictionary<DateTime, int>.Enumerator enumerator = new SortedDictionary<DateTime, int>(dict).GetEnumerator())
+            // Each entry is summed by its own date, so the order of the entries does not matter.
+            foreach (KeyValuePair<DateTime, int> entry in dict)
             {
-                while (enumerator.MoveNext())
+                if (entry.Key < startDate)
                 {
-                    if (enumerator.Current.Key < startDate)
-                    {
-                        sumBeforeTimerange += enumerator.Current.Value;
-                    }
-                    else
-                    {
-                        if (enumerator.Current.Key <= finishDate)
-                        {
-                            sumTimeRange += enumerator.Current.Value;
-                        }
-                        else
-                        {
-                            sumAfterTimeRange += enumerator.Current.Value;
-                        }
-                        break;
-                    }
+                    sumBeforeTimerange += entry.Value;
                 }
-
-                while (enumerator.MoveNext())
+                else if (entry.Key <= finishDate)
                 {
-                    if (enumerator.Current.Key <= finishDate)
-                    {
-                        sumTimeRange += enumerator.Current.Value;
-                    }
-                    else
-                    {
-                        sumAfterTimeRange += enumerator.Current.Value;
-                        break;
-                    }
+                    sumTimeRange += entry.Value;
                 }
-
-                while (enumerator.MoveNext())
+                else
                 {
-                    sumAfterTimeRange += enumerator.Current.Value;
+                    sumAfterTimeRange += entry.Value;
                 }
             }
         }
