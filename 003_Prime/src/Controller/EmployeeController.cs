@@ -455,7 +455,7 @@ namespace Prime.Controller
                     request.EmployeeData = employeeEntity.InternalData;
                     request.EmployeeWorktimesData = EmployeeWorkTimes.GetInternalData();
                     request.EmployeeNumberDetails = updateEmployeeNumber ? EmployeeNumberDetailsData : null;
-                    request.Assignments = GetAssignments();
+                    request.Assignments = assignmentChanges;
                     request.employeeHolidaySettingsUpdate = updateHolidays;
                     request.employeeWorkTimeSettingsUpdate = updateWorkTimes;
                     request.employeeContractSettingsUpdate = updateContracts;
@@ -493,7 +493,7 @@ namespace Prime.Controller
                     request.employeeHolidaySettingsUpdate = updateHolidays;
                     request.employeeWorkTimeSettingsUpdate = updateWorkTimes;
                     request.employeeContractSettingsUpdate = updateContracts;
-                    request.Assignments = GetAssignments();
+                    request.Assignments = assignmentChanges;
                     EmployeeInsertResponse insertResponse = serviceEmployee.Insert(request);
                     insertionResult = insertResponse.InsertionResult;
                     if (insertionResult == InsertResultType.Success)
