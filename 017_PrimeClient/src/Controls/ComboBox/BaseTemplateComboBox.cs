@@ -140,9 +140,6 @@ namespace Prime.Client.Controls.ComboBox
             try
             {
                 this.hasChanges = false;
-                // The controller is created in the constructor so that settings made before
-                // initialization are kept; LoadData must run after this point.
-                this.controller = this.controller ?? new PrimeTemplateController<T>();
                 this.controls.buttonApply.Click += this.ButtonApplyClick;
                 this.controls.buttonEditTemplate.Click += this.ButtonEditTemplateClick;
                 this.controls.buttonDeleteTemplate.Click += this.ButtonDeleteTemplateClick;
