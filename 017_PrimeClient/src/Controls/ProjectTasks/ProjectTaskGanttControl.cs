@@ -1388,30 +1388,31 @@ namespace Prime.Client.Controls.ProjectTasks
                 foreach (TimeItemLink timeItemLink in ganttChart.TimeItemLinks.GetLinksFromStart(
                     ganttChart.FocusedTimeItem))
                 {
-                    var projectTaskLink = timeItemLink.UserReference as ProjectTaskLink;
-                    if (projectTaskLink != null)
-                    {
-                        LinkController.RemoveLink(projectTaskLink);
-                    }
-                    else
-                    {
-                        timeItemLink.DropLink();
-                    }
+                    DropLink(timeItemLink);
                 }
 
                 foreach (TimeItemLink timeItemLink in ganttChart.TimeItemLinks.GetLinksFromTarget(
                     ganttChart.FocusedTimeItem))
                 {
-                    var projectTaskLink = timeItemLink.UserReference as ProjectTaskLink;
-                    if (projectTaskLink != null)
-                    {
-                        LinkController.RemoveLink(projectTaskLink);
-                    }
-                    else
-                    {
-                        timeItemLink.DropLink();
-                    }
+                    DropLink(timeItemLink);
                 }
+            }
+        }
+
+        /// <summary>
+        /// A task's link is removed through the link controller, whose LinkRemoved handler drops
+        /// the drawing; any other link is only dropped from the chart.
+        /// </summary>
+        private void DropLink(TimeItemLink timeItemLink)
+        {
+            var projectTaskLink = timeItemLink.UserReference as ProjectTaskLink;
+            if (projectTaskLink != null)
+            {
+                LinkController.RemoveLink(projectTaskLink);
+            }
+            else
+            {
+                timeItemLink.DropLink();
             }
         }
 
