@@ -506,16 +506,14 @@ namespace Prime.Client.Forms
         }
         private void SaveSettings()
         {
-            var oldPassword = activeDirectoryController.Settings.ServerPassword;
-            var oldUserName = activeDirectoryController.Settings.UserName;
-            var oldServer = activeDirectoryController.Settings.Server;
-            var oldSearchString = activeDirectoryController.Settings.SearchString;
-            var oldAuthenticationType = activeDirectoryController.Settings.AuthenticationType;
+            var storedSettings = activeDirectoryController.Settings;
             try{
                 // The server is called only when something differs, and the controller's settings
-                // are overwritten just before that call.
+                // are overwritten just before that call. The new values go into a copy, so a
+                // failed save leaves the stored settings as they were.
                 if (SettingsHaveChanges)
                 {
+                    activeDirectoryController.Settings = (ActiveDirectorySettingsData)storedSettings.Clone();
                     activeDirectoryController.Settings.ServerPassword = textBoxPassword.Text;
                     activeDirectoryController.Settings.UserName = textBoxUserName.Text;
                     activeDirectoryController.Settings.Server = textBoxServer.Text;
@@ -526,40 +524,29 @@ namespace Prime.Client.Forms
                 }
                 UpdateEnabledStates();
             }catch (Exception){
-                activeDirectoryController.Settings.ServerPassword = oldPassword;
-                activeDirectoryController.Settings.UserName = oldUserName;
-                activeDirectoryController.Settings.Server = oldServer;
-                activeDirectoryController.Settings.SearchString = oldSearchString;
-                activeDirectoryController.Settings.AuthenticationType = oldAuthenticationType;
+                activeDirectoryController.Settings = storedSettings;
                 throw;
             }
         }
         private void SaveColumnMappings()
         {
-            try
+            List<KeyValuePair<string, KeyValuePair<string, bool>>> mappings = GetChangedMappings();
+            if (mappings.Count > 0)
             {
-                List<KeyValuePair<string, KeyValuePair<string, bool>>> mappings = GetChangedMappings();
-                if (mappings.Count > 0)
+                // After the update, the server's mappings are read back and the local copy is
+                // rebuilt from them. The next comparison then runs against the stored state
+                // and not against what was sent.
+                WebServiceCache.ActiveDirectorySyncService.UpdateMapping(mappings);
+                BinarySerializableList<ActiveDirectoryMappingData> settings = WebServiceCache.ActiveDirectorySyncService.GetMappings();
+                activeDirectoryController.ActiveDirectoryMappings = new Dictionary<string, Tuple<string, bool>>();
+                foreach (ActiveDirectoryMappingData mapping in settings)
                 {
-                    // After the update, the server's mappings are read back and the local copy is
-                    // rebuilt from them. The next comparison then runs against the stored state
-                    // and not against what was sent.
-                    WebServiceCache.ActiveDirectorySyncService.UpdateMapping(mappings);
-                    BinarySerializableList<ActiveDirectoryMappingData> settings = WebServiceCache.ActiveDirectorySyncService.GetMappings();
-                    activeDirectoryController.ActiveDirectoryMappings = new Dictionary<string, Tuple<string, bool>>();
-                    foreach (ActiveDirectoryMappingData mapping in settings)
-                    {
-                        // This throws if the server returns two mappings for the same employee
-                        // field.
-                        activeDirectoryController.ActiveDirectoryMappings.Add(mapping.EmployeefieldName, new Tuple<string, bool>(mapping.ActiveDirectoryNameField, mapping.DoSync));
-                    }
+                    // This throws if the server returns two mappings for the same employee
+                    // field.
+                    activeDirectoryController.ActiveDirectoryMappings.Add(mapping.EmployeefieldName, new Tuple<string, bool>(mapping.ActiveDirectoryNameField, mapping.DoSync));
                 }
-                UpdateEnabledStates();
             }
-            catch (Exception)
-            {
-                throw;
-            }
+            UpdateEnabledStates();
         }
         #endregion
 
