@@ -1376,8 +1376,8 @@ namespace Prime.Client.Forms
 		{
 			try
 			{
-				// Layout is suspended for the whole key handler and resumed at its end or after
-				// an exception.
+				// Layout is suspended for the whole key handler and resumed in the finally block,
+				// also after an exception.
 				this.priceListGrid.SuspendLayout();
 				SuspendLayout();
 				switch(e.KeyCode)
@@ -1525,12 +1525,13 @@ namespace Prime.Client.Forms
 						}
 						break;
 				}
-				this.priceListGrid.ResumeLayout();
-				ResumeLayout();
 			}
 			catch(Exception ex)
 			{
 				Globals.HandleException(ex, string.Empty, false);
+			}
+			finally
+			{
 				this.priceListGrid.ResumeLayout();
 				ResumeLayout();
 			}
