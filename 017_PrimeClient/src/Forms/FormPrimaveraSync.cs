@@ -103,7 +103,11 @@ namespace Prime.Client.Forms
 
         void RefreshLatestChangeSet()
         {
-            var latestChangeSet = this.primaveraSyncService.GetLatestChangeSet(true);
+            MergeLatestChangeSet(this.primaveraSyncService.GetLatestChangeSet(true));
+        }
+
+        private void MergeLatestChangeSet(PrimaveraChangeSetData latestChangeSet)
+        {
             if (latestChangeSet != null)
             {
                 // Merge rule: an existing entry with the same Guid is replaced in place; otherwise
@@ -278,9 +282,9 @@ namespace Prime.Client.Forms
             // Runs on the worker thread, so the two-second pause sets the polling interval without
             // blocking the UI.
             Thread.Sleep(2000);
-            // This mutates LatestChangeSetsList off the UI thread; the list is only read on the UI
-            // thread from the completion handler, after the work has finished.
-            RefreshLatestChangeSet();
+            // Only the service call runs here; the result is merged into LatestChangeSetsList on
+            // the UI thread in the completion handler.
+            e.Result = this.primaveraSyncService.GetLatestChangeSet(true);
         }
 
         /// <summary>Executed when the background worker has finished.</summary>
@@ -296,6 +300,7 @@ namespace Prime.Client.Forms
 
             try
             {
+                MergeLatestChangeSet((PrimaveraChangeSetData)e.Result);
                 DisplayLatestChangeSetStatus();
                 StartBackgroundPolling(false);
             }
