@@ -535,9 +535,10 @@ namespace Prime.Client.Forms
                     // type goes through UpdateSearchDetails, which clears the list, so rows from
                     // the other mode cannot remain.
                     EmployeeData employee = (EmployeeData)ListViewSearchResults.SelectedItems[0].Tag;
-                    // The department is read without a null check, unlike in the result loop.
+                    // The department is read with a null check, as in the result loop.
                     DepartmentData department = CacheManager.Instance.DepartmentCache.Get(employee.DepartmentId);
-                    SelectedBranchId = department.BranchId;
+                    if (department != null)
+                        SelectedBranchId = department.BranchId;
                     SelectedEmployeeDepartmentId = employee.DepartmentId;
                     SelectedEmployeeId = employee.Id;
                 }
