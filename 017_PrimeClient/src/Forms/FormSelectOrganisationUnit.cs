@@ -129,8 +129,7 @@ namespace Prime.Client.Forms
 			foreach (int id in existingEmployees)
 			{
 				// In single mode the existing id is activated as a department or employee node; in
-				// multi mode it is always checked as an employee node, even when onlyDepartment is
-				// set.
+				// multi mode it is checked as a department or employee node.
 				if ( singleSelection )
 				{
 					if ( departmentOnly )
@@ -146,7 +145,7 @@ namespace Prime.Client.Forms
 				}
 				else
 				{
-					employeeTree.ActualTree.SetCheckState("Employee" + id.ToString(), CheckState.Checked, true, true);
+					employeeTree.ActualTree.SetCheckState((departmentOnly ? "Department" : "Employee") + id.ToString(), CheckState.Checked, true, true);
 				}
 			}
 
