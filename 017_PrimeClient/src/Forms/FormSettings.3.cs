@@ -582,8 +582,8 @@ namespace Prime.Client.Forms
                             break;
                         case "ultraNumericEditorComeDefault":
                             // Writing the arrival delay here does not limit it. The value is
-                            // clamped to ComeDefaultMax only after the switch, so the stored
-                            // setting can be above the maximum the editor then shows.
+                            // clamped to ComeDefaultMax only after the switch, which then writes
+                            // the clamped value to the stored setting as well.
                             controller.PrimeWebSettings.FirstCreatedBookingCreatesComeDelay = (int)ultraNumericEditorComeDefault.Value;
                             break;
                         case "ultraNumericEditorLeaveDefault":
@@ -591,9 +591,9 @@ namespace Prime.Client.Forms
                             break;
                         case "ultraNumericEditorComeDefaultMax":
                             // Changing a maximum does not rewrite the stored arrival or departure
-                            // delay either. The clamp after the switch only changes the editor's
-                            // value, and it does so with IsUpdateTing set, so no change event
-                            // writes it back.
+                            // delay here. The clamp after the switch changes the editor's value
+                            // with IsUpdateTing set, so no change event runs, and it writes a
+                            // clamped value to the stored setting directly.
                             controller.PrimeWebSettings.ComeDefaultMax = (int)ultraNumericEditorComeDefaultMax.Value;
                             break;
                         case "ultraNumericEditorLeaveDefaultMax":
@@ -828,10 +828,12 @@ namespace Prime.Client.Forms
                 if (comeLeaveValue > (int)ultraNumericEditorComeDefaultMax.Value)
                 {
                     comeLeaveValue = (int)ultraNumericEditorComeDefaultMax.Value;
+                    controller.PrimeWebSettings.FirstCreatedBookingCreatesComeDelay = comeLeaveValue;
                 }
                 if (leaveLeaveValue > (int)ultraNumericEditorLeaveDefaultMax.Value)
                 {
                     leaveLeaveValue = (int)ultraNumericEditorLeaveDefaultMax.Value;
+                    controller.PrimeWebSettings.FinishDayCreatesLeaveDelay = leaveLeaveValue;
                 }
 
                 ultraNumericEditorComeDefault.MaxValue = (int)ultraNumericEditorComeDefaultMax.Value;
@@ -843,8 +845,8 @@ namespace Prime.Client.Forms
                 ultraNumericEditorEditAlarmLimit.MaxValue = 365;
 
                 // The clamped values are restored with IsUpdateTing set, so the editors show them
-                // but no change event runs. If a value was clamped here, the stored setting still
-                // holds the unclamped number.
+                // but no change event runs. A clamped value has already been written to its
+                // stored setting above.
                 IsUpdateTing = true;
                 ultraNumericEditorComeDefault.Value = comeLeaveValue;
                 ultraNumericEditorLeaveDefault.Value = leaveLeaveValue;
