@@ -78,21 +78,28 @@ namespace Prime.Client.Forms {
     protected override void OnBackgroundWorkerDoWork(object sender, DoWorkEventArgs e)
     {
       try {
-        // The data is loaded before the base handler runs; an exception here is caught and the
-        // dialog is closed.
+        // The data is loaded before the base handler runs; an exception here reaches the
+        // completion handler, where the base handler reports it and closes the dialog.
         timeEntriesController.LoadData(DateFrom, DateTo, Employees, new List<Guid>());
 
         base.OnBackgroundWorkerDoWork(sender, e);
       }
-      catch (Exception eException) {
-        Globals.HandleException(eException);
-        this.Close();
+      catch (Exception) {
+        // Passed on as e.Error: the dialog can be closed only after the base completion handler
+        // has made it ready.
+        throw;
       }
     }
 
     protected override void OnBackgroundWorkerRunCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
       try {
+        // After a failed load no columns are built; the base handler reports the error and
+        // closes the dialog.
+        if (e.Error != null) {
+          base.OnBackgroundWorkerRunCompleted(sender, e);
+          return;
+        }
 
         // The last argument is true when one employee is shown, the same value in every row; the
         // Date column below gets true when both dates fall on one day.
