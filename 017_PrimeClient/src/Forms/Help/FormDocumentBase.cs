@@ -8,6 +8,7 @@ using Prime.Client.Resources.ResourceHelper;
 using System.Drawing.Printing;
 using Prime.Client.Forms;
 using System.Collections.Generic;
+using System.Linq;
 using Prime.Client.HelperClasses;
 
 namespace Prime.Client.Forms.Help 
@@ -263,9 +264,8 @@ namespace Prime.Client.Forms.Help
 			try
 			{
 				// With a single document the tab control holds no pages, so SelectedTab is null
-				// and the "help" box is printed; this only matches when the single document was
-				// added under the key "help", as SetText(string) does.
-				e.HasMorePages = RichTextBoxPrinter.Print( this.tabControlDocuments.SelectedTab == null ? textBoxes["help"] : textBoxes[this.tabControlDocuments.SelectedTab.Name], ref charFrom, e );
+				// and the only box is printed, whatever key it was added under.
+				e.HasMorePages = RichTextBoxPrinter.Print( this.tabControlDocuments.SelectedTab == null ? textBoxes.Values.First() : textBoxes[this.tabControlDocuments.SelectedTab.Name], ref charFrom, e );
 			}
 			catch ( Exception ex )
 			{
