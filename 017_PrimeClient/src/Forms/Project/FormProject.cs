@@ -302,13 +302,13 @@ namespace Prime.Client.Forms.Project
         }
 
         /// <summary>
-        /// Unlocks in the current user's name on every close unless noUnlock was set, so cancel, OK
-        /// and errors all release the lock.
+        /// Unlocks in the current user's name on every close unless noUnlock was set or no project
+        /// was loaded, so cancel, OK and errors all release the lock.
         /// </summary>
         protected override void OnClosed(EventArgs e)
         {
             base.OnClosed(e);
-            if (!noUnlock)
+            if (!noUnlock && projectController != null)
             {
                 WebServiceCache.ProjectService.UnlockProject(projectController.Project.Id, CacheManager.Instance.UserInfo.Id);
             }
