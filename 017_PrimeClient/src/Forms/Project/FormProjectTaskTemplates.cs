@@ -323,7 +323,11 @@ namespace Prime.Client.Forms.Project
 		{
 			try
 			{
-				FillListViews();
+				// After a failed load the lists stay empty; the base call reports the error.
+				if (e.Error == null)
+				{
+					FillListViews();
+				}
 
 				base.OnBackgroundWorkerRunCompleted(sender, e);
 			}
