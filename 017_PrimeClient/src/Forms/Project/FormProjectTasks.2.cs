@@ -140,8 +140,8 @@ namespace Prime.Client.Forms.Project
                 // only the first time.
                 if (!this.initialized)
                 {
-                    // The flag is set before any work starts, so if the start fails and the catch
-                    // runs, the load is not tried again on a later activation.
+                    // The flag is set before any work starts. If the start fails, the catch clears
+                    // it again, so the load is tried again on a later activation.
                     this.initialized = true;
 
                     this.isWorking = true;
@@ -164,6 +164,10 @@ namespace Prime.Client.Forms.Project
             }
             catch (System.Exception ex)
             {
+                this.isWorking = false;
+                this.UseWaitCursor = false;
+                SetChildsEnabled(true);
+                this.initialized = false;
                 Globals.HandleException(ex, "", false);
             }
         }
