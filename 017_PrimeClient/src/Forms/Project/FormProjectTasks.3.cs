@@ -39,12 +39,14 @@ namespace Prime.Client.Forms.Project
 
 		private void OnBackgroundWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
-			// After a failed background load the form closes, but execution still falls into the
-			// try block. The cast of e.Result then fails and is reported a second time.
+			// After a failed background load the error is reported once and the form closes;
+			// isWorking is cleared first, or closing would be refused.
 			if (e.Error != null)
 			{
 				Globals.HandleException(e.Error, "");
+				this.isWorking = false;
 				this.Close();
+				return;
 			}
 			try
 			{
@@ -65,13 +67,13 @@ namespace Prime.Client.Forms.Project
 					}
 				}
 
-				// A lock held by another user, or a null owner, puts the form into locked mode.
+				// A missing lock result, a lock held by another user, or a null owner, puts the form into locked mode.
 				// The data still loads, but task changes no longer enable the apply button (see
 				// OnProjectTaskManagerTaskChanged).
-				if (result.UserId != CacheManager.Instance.UserInfo.Id)
+				if (result == null || result.UserId != CacheManager.Instance.UserInfo.Id)
 				{
 					string ownerDescription = string.Empty;
-					if (result.UserId != null)
+					if (result != null && result.UserId != null)
 					{
 						ownerDescription = CacheManager.Instance.GetEmployeeDescription(result.UserId.Value);
 					}
@@ -265,7 +267,7 @@ namespace Prime.Client.Forms.Project
 					}
 				}
 
-				// RootNodes is dereferenced here without the null check used earlier. If the tree
+				// The manager is always loaded here, as a failed load returns above. If the tree
 				// has no tasks and no saved selection, nothing is selected.
 				if (!treeSelectionSet && this.projectTaskManager.RootNodes.Count > 0)
 				{
@@ -301,7 +303,7 @@ namespace Prime.Client.Forms.Project
 			else
 			{
 				// This MessageBox is shown from the worker thread without an owner. e.Result stays
-				// null, and the completion handler's cast then fails and is handled there.
+				// null, and the completion handler then puts the form into locked mode.
 				MessageBox.Show("Locking failed?!?");
 			}
 
