@@ -278,9 +278,13 @@ namespace Prime.Client.Forms.Project
                             return;
                         }
 
-                        // The return value of Save is not checked here, so editing is enabled even
-                        // when the save fails.
-                        Save();
+                        // Editing stays off when the save fails.
+                        if (!Save())
+                        {
+                            toolEditTimeEntries.Checked = false;
+                            timeEntries.EnableEdit = false;
+                            return;
+                        }
                     }
 
                     timeEntries.EnableEdit = true;
