@@ -103,6 +103,7 @@ namespace Prime.Client.Forms.Project
             // In a DropDownList, setting Text selects the item with the same text, e.g. PageCount
             // 3 selects "3".
             comboBoxPageCount.Text = PageCount.ToString();
+            hasChanges = false;
 
             // This matches the designer default of checkBoxSaveSettings being checked. It is set
             // before the handlers are attached, so the initial values do not count as a change.
