@@ -163,8 +163,8 @@ namespace Prime.Client.Forms.Reporting
                 CacheManager.Instance.ProjectTaskCache.Refresh();
 
                 var absenceTypes = new Dictionary<int, AbsenceTypeData>();
-                // Dictionary.Add throws on a duplicate Id. The catch below then reports the error
-                // and closes the form.
+                // Dictionary.Add throws on a duplicate Id. The error is passed on to the completion
+                // handler, which reports it and closes the form.
                 foreach (var item in CacheManager.Instance.AbsenceTypeCache.GetAll())
                 {
                     absenceTypes.Add(item.Id, item);
@@ -182,10 +182,11 @@ namespace Prime.Client.Forms.Reporting
                 // skipped if loading fails.
                 base.OnBackgroundWorkerDoWork(sender, e);
             }            
-            catch (Exception ex)
+            catch (Exception)
             {
-                Globals.HandleException(ex, "");
-                Close();
+                // Passed on as e.Error: the form can be closed only after the base completion
+                // handler has made it ready, and that handler reports the error and closes it.
+                throw;
             }
         }
 
@@ -197,6 +198,13 @@ namespace Prime.Client.Forms.Reporting
             Application.DoEvents();
             try
             {
+                // After a failed load nothing is built; the base handler in finally reports the
+                // error and closes the form.
+                if (e.Error != null)
+                {
+                    return;
+                }
+
                 this.employeeTree.ActualTree.FillExplorer = true;
                 this.ultraTreeDetails.ExpansionAndCheckOnSameLevel = true;
                 this.ultraTreeOptions.ExpansionAndCheckOnSameLevel = true;
