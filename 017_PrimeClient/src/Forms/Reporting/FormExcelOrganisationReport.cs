@@ -150,10 +150,11 @@ namespace Prime.Client.Forms.Reporting
 
                 base.OnBackgroundWorkerDoWork(sender, e);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                Globals.HandleException(ex);
-                Close();
+                // Passed on as e.Error: the form can be closed only after the base completion
+                // handler has made it ready, and that handler reports the error and closes it.
+                throw;
             }
         }
 
@@ -167,6 +168,13 @@ namespace Prime.Client.Forms.Reporting
             Application.DoEvents();
             try
             {
+                // After a failed load nothing is built; the base handler in finally reports the
+                // error and closes the form.
+                if (e.Error != null)
+                {
+                    return;
+                }
+
                 // The settings switch is always hidden here, so the export button moves to its
                 // position and anchoring.
                 checkBoxSwitchViews.Visible = false;
@@ -318,7 +326,7 @@ namespace Prime.Client.Forms.Reporting
             }
             finally
             {
-                // This runs after both returns as well, so the base completion and the panel
+                // This runs after every return as well, so the base completion and the panel
                 // resizing always take place, even after a failure.
                 base.OnBackgroundWorkerRunCompleted(sender, e);
                 explorerBarRight.PerformResize();
