@@ -136,26 +136,17 @@ namespace Prime.Client.Forms.Reporting
 		{
 			try
 			{
-				// Errors while loading controller data close the form;
-				// base.OnBackgroundWorkerDoWork still runs afterwards.
-				try
-				{
-					this.MyController.Initialize(CacheManager.Instance.PrimeSettings, CacheManager.Instance.UserInfo.Privileges, WebServiceCache.ProjectService, CacheManager.Instance);
-					this.MyController.LoadCommonData(new Prime.Entities.Employee(CacheManager.Instance.EmployeeCache.Get(CacheManager.Instance.UserInfo.Id)));
-					this.MyController.LoadFormData();
-				}
-				catch (Exception exception)
-				{
-					Globals.HandleException(exception);
-					this.Close();
-				}
+				this.MyController.Initialize(CacheManager.Instance.PrimeSettings, CacheManager.Instance.UserInfo.Privileges, WebServiceCache.ProjectService, CacheManager.Instance);
+				this.MyController.LoadCommonData(new Prime.Entities.Employee(CacheManager.Instance.EmployeeCache.Get(CacheManager.Instance.UserInfo.Id)));
+				this.MyController.LoadFormData();
 
 				base.OnBackgroundWorkerDoWork(sender, e);
 			}
-			catch (Exception exception)
+			catch (Exception)
 			{
-				Globals.HandleException(exception);
-				this.Close();
+				// Passed on as e.Error: the form can be closed only after the base completion
+				// handler has made it ready, and that handler reports the error and closes it.
+				throw;
 			}
 		}
 
@@ -169,6 +160,13 @@ namespace Prime.Client.Forms.Reporting
 			Application.DoEvents();
 			try
 			{
+				// After a failed load nothing is built; the base handler in finally reports the
+				// error and closes the form.
+				if (e.Error != null)
+				{
+					return;
+				}
+
 				//hiding the switch to the excel settings view
 				this.checkBoxSwitchViews.Visible = false;
 				if (!this.checkBoxSwitchViews.Visible)
