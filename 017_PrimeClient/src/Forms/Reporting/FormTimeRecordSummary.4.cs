@@ -323,7 +323,7 @@ namespace Prime.Client.Forms.Reporting
                                 // that month lies inside the selected range.
                                 var curDate = new DateTime(int.Parse(id.ToString().Substring(0, 4)),
                                                            int.Parse(id.ToString().Substring(4, 2)), 1);
-                                bShow = (curDate >= DateEditor.DateFrom && curDate <= dateRangePickerEmployee.DateToWithMax &&
+                                bShow = (curDate >= new DateTime(dateRangePickerEmployee.DateFrom.Year, dateRangePickerEmployee.DateFrom.Month, 1) && curDate <= dateRangePickerEmployee.DateToWithMax &&
                                             EmployeeTree.CheckedEmployees.Count > 0);
                             }
 
