@@ -514,7 +514,7 @@ namespace Prime.Client.Forms.Reporting
                 lengthDiff -= jump;
                 spaces += " ";
               }
-              if (spaces != string.Empty)
+              if (spaces != string.Empty && excelRowPosition != -1)
               {
                 foreach (string s in MyController.CheckedColumns[MyController.ViewState])
                 {
