@@ -312,15 +312,23 @@ namespace Prime.Client.Forms.Reporting
                 MyController.Init();
                 base.OnBackgroundWorkerDoWork(sender, e);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                Globals.HandleException(ex, "", false);
-                Close();
+                // Passed on as e.Error: the form can be closed only after the base completion
+                // handler has made it ready, and that handler reports the error and closes it.
+                throw;
             }
         }
         protected override void OnBackgroundWorkerRunCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             System.Windows.Forms.Application.DoEvents();
+            // After a failed load nothing is built and the timer stays stopped; the base handler
+            // reports the error and closes the form.
+            if (e.Error != null)
+            {
+                base.OnBackgroundWorkerRunCompleted(sender, e);
+                return;
+            }
             try
             {
                 MyController.FinishInit();
