@@ -211,10 +211,10 @@ namespace Prime.Client.Forms.Reporting
                                 {
                                     resultValue = replacerDictionary[firstRow][field];
                                 }
-                                decimal temporaryDecimal;
-                                var isDecimal = decimal.TryParse(resultValue, out temporaryDecimal);
                                 DateTime temporaryTime;
                                 var isTime = DateTime.TryParseExact(resultValue, "dd.MM.yyyy", CultureInfo.CurrentCulture.DateTimeFormat, DateTimeStyles.None, out temporaryTime);
+                                decimal temporaryDecimal = 0;
+                                var isDecimal = !isTime && decimal.TryParse(resultValue, out temporaryDecimal);
                                 int temporaryInteger;
                                 // Strings containing "," or "." never count as integers, so values
                                 // such as "1,5" go down the decimal path.
@@ -224,6 +224,8 @@ namespace Prime.Client.Forms.Reporting
                                 // or missing becomes null.
                                 rowDataExport.Add(column.Value.Name, show != null && show.Visibility == Visibility.Visible ? isInt ? (object)temporaryInteger : !isDecimal ? !isTime ? string.IsNullOrEmpty(resultValue) ? null : (object)resultValue : temporaryTime : temporaryDecimal : null);
                                 var fieldXFormat = new ExcelCellDetails();
+                                if (show != null)
+                                {
                                 fieldXFormat.ForeColor = ToArgb(((SolidColorBrush)show.Foreground).Color);
                                 // Black text and white background are mapped to -1, which leaves
                                 // those cells at the workbook's default colours instead of
@@ -261,6 +263,7 @@ namespace Prime.Client.Forms.Reporting
                                 fieldXFormat.MergeCount = isMergedField ? summaryRow.Cells[field].Field.ColumnSpan : 0;
                                 fieldXFormat.RightAlign = show.HorizontalContentAlignment == HorizontalAlignment.Right;
                                 fieldXFormat.CenterAlign = show.HorizontalContentAlignment == HorizontalAlignment.Center;
+                                }
                                 // Digits are stripped before the lookup so numbered columns match
                                 // their base name, for example "overtime12" matches "overtime".
                                 // Header rows never take the decimal format from this rule.
@@ -274,7 +277,7 @@ namespace Prime.Client.Forms.Reporting
                                 {
                                     fieldXFormat.Format = string.Empty;
                                 }
-                                fieldXFormat.Bold = show.FontWeight != FontWeights.Normal;
+                                fieldXFormat.Bold = show != null && show.FontWeight != FontWeights.Normal;
                                 rowFormatExport.Add(column.Value.Name, fieldXFormat);
                             }
                             dataTable.Add(rowDataExport);
