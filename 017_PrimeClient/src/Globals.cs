@@ -503,9 +503,10 @@ namespace Prime.Client
                     ServerInfo serverinfo = WebServiceCache.PrimeInfo.GetServerInformation();
 
 
-                    // The difference from the server time is taken in ticks, and the warning
-                    // checks below shift DateTime.UtcNow by it.
-                    timeDiff = (DateTime.Now - serverinfo.ServerTime).Ticks;
+                    // The server clock (UTC, as LoginController compares it) is taken in local
+                    // time like UpdateStartTime, and its difference from DateTime.UtcNow is kept in
+                    // ticks; the warning checks below shift DateTime.UtcNow by it.
+                    timeDiff = (serverinfo.ServerTime.ToLocalTime() - DateTime.UtcNow).Ticks;
                 }
 
                 if (UpdateStartTime != null && timeDiff.HasValue)
