@@ -73,7 +73,7 @@ namespace Prime.Client.MainSettings {
         public LayoutSettings(System.Windows.Window frm, string name, double left = -1, double top = -1) {
             Name = name;
             SizeToContent = frm.SizeToContent;
-            WindowState = frm.WindowState;
+            WindowState = frm.WindowState == System.Windows.WindowState.Minimized ? System.Windows.WindowState.Normal : frm.WindowState;
             if (frm.WindowState == System.Windows.WindowState.Normal) {
                 Top = top != -1 ? top : frm.Top;
                 Left = left != -1 ? left : frm.Left;
