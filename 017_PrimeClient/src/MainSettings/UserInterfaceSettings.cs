@@ -144,6 +144,7 @@ namespace Prime.Client.MainSettings {
             if (itemIsNotContained && this.ShowDeactivatedItemsDictionary.ContainsKey(cmd) &&
                 !this.ShowDeactivatedItemsDictionary[cmd].Contains(id)) {
                 this.ShowDeactivatedItemsDictionary[cmd].Add(id);
+                this.AddLists(cmd);
                 if (action != null) {
                     action(cmd);
                 }
@@ -162,6 +163,7 @@ namespace Prime.Client.MainSettings {
                 remove = true;
             }
 
+            this.AddLists(cmd);
             if (remove && action != null) {
                 action(cmd);
             }
