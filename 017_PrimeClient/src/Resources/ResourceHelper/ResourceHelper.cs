@@ -226,15 +226,16 @@ namespace Prime.Client.Resources.ResourceHelper
 
         private static Bitmap ConvertToBitmap(BitmapSource bitmapSource)
         {
-            // Both sides use premultiplied 32-bit pixels, so CopyPixels can write straight into
-            // the locked buffer; Int32Rect.Empty copies the whole source.
+            // The source is converted to premultiplied 32-bit pixels to match the Bitmap, so
+            // CopyPixels can write straight into the locked buffer; Int32Rect.Empty copies the whole source.
+            var converted = new FormatConvertedBitmap(bitmapSource, PixelFormats.Pbgra32, null, 0);
             var bitmap = new System.Drawing.Bitmap(bitmapSource.PixelWidth, bitmapSource.PixelHeight, System.Drawing.Imaging.PixelFormat.Format32bppPArgb);
 
             var data = bitmap.LockBits(
         new System.Drawing.Rectangle(System.Drawing.Point.Empty, bitmap.Size),
         System.Drawing.Imaging.ImageLockMode.WriteOnly,
         System.Drawing.Imaging.PixelFormat.Format32bppPArgb);
-            bitmapSource.CopyPixels(
+            converted.CopyPixels(
                     System.Windows.Int32Rect.Empty,
                     data.Scan0,
                     data.Height * data.Stride,
@@ -322,14 +323,24 @@ namespace Prime.Client.Resources.ResourceHelper
 
                 if (!ImageResources.ContainsKey(key + "16"))
                 {
-                    ImageResources.Add(key + "16", GetImageResource(key1.ToLower() + "16"));
-                    Images.Add(key + "16", ConvertToBitmap((BitmapSource)ImageResources[key + "16"]));
+                    var source16 = GetImageResource(key1.ToLower() + "16");
+                    if (source16 != null)
+                    {
+                        var bitmap16 = source16 is DrawingImage ? ConvertToBitmap(ToBitmapSource((DrawingImage)source16)) : ConvertToBitmap((BitmapSource)source16);
+                        ImageResources.Add(key + "16", source16);
+                        Images.Add(key + "16", bitmap16);
+                    }
                 }
 
                 if (!ImageResources.ContainsKey(key + "32"))
                 {
-                    ImageResources.Add(key + "32", GetImageResource(key1.ToLower() + "32"));
-                    Images.Add(key + "32", ConvertToBitmap((BitmapSource)ImageResources[key + "32"]));
+                    var source32 = GetImageResource(key1.ToLower() + "32");
+                    if (source32 != null)
+                    {
+                        var bitmap32 = source32 is DrawingImage ? ConvertToBitmap(ToBitmapSource((DrawingImage)source32)) : ConvertToBitmap((BitmapSource)source32);
+                        ImageResources.Add(key + "32", source32);
+                        Images.Add(key + "32", bitmap32);
+                    }
                 }
             }
             catch (Exception e)
@@ -349,14 +360,24 @@ namespace Prime.Client.Resources.ResourceHelper
 
                 if (!ImageResources.ContainsKey(key + "16"))
                 {
-                    ImageResources.Add(key + "16", GetImageResource(key1.ToLower() + "16"));
-                    Images.Add(key + "16", ConvertToBitmap((BitmapSource)ImageResources[key + "16"]));
+                    var source16 = GetImageResource(key1.ToLower() + "16");
+                    if (source16 != null)
+                    {
+                        var bitmap16 = source16 is DrawingImage ? ConvertToBitmap(ToBitmapSource((DrawingImage)source16)) : ConvertToBitmap((BitmapSource)source16);
+                        ImageResources.Add(key + "16", source16);
+                        Images.Add(key + "16", bitmap16);
+                    }
                 }
 
                 if (!ImageResources.ContainsKey(key + "32"))
                 {
-                    ImageResources.Add(key + "32", GetImageResource(key1.ToLower() + "32"));
-                    Images.Add(key + "32", ConvertToBitmap((BitmapSource)ImageResources[key + "32"]));
+                    var source32 = GetImageResource(key1.ToLower() + "32");
+                    if (source32 != null)
+                    {
+                        var bitmap32 = source32 is DrawingImage ? ConvertToBitmap(ToBitmapSource((DrawingImage)source32)) : ConvertToBitmap((BitmapSource)source32);
+                        ImageResources.Add(key + "32", source32);
+                        Images.Add(key + "32", bitmap32);
+                    }
                 }
             }
             catch (Exception e)
