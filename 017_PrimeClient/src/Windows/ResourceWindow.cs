@@ -244,7 +244,7 @@ namespace Prime.Client.Windows
                             if (string.IsNullOrEmpty(this.toBeLoadedArea) ||
                                   (customer.CustomerIsProduct && this.toBeLoadedArea == "P") ||
                                   (!customer.CustomerIsProduct && this.toBeLoadedArea == "K") ||
-                                  (customer.Id != 1 && this.toBeLoadedArea == "I")
+                                  (customer.Id == 1 && this.toBeLoadedArea == "I")
                                 )
                             {
                                 AddProjects(customer.Id, projectIds);
