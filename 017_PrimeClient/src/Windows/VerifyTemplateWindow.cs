@@ -60,8 +60,8 @@ namespace Prime.Client.Windows
 
             this.verifyTemplateUserControl.GlobalTemplateCheckbox.Visibility = (this.maySaveGlobalTemplate ? Visibility.Visible : Visibility.Collapsed);
             // Resets the flag after the setup steps above, since setting the name text may already
-            // have raised TextChanged.
-            this.hasChanges = false;
+            // have raised TextChanged; a scope mismatch stays marked as changed.
+            this.hasChanges = !this.MyTemplate.UserId.HasValue != verifyTemplateUserControl.GlobalTemplateCheckbox.IsChecked;
             this.panelMain.Content = this.verifyTemplateUserControl;
             this.verifyTemplateUserControl.Background = Brushes.Transparent;
         }
