@@ -408,19 +408,20 @@ namespace Prime.Client.Forms
                 if (comeMax > (int)ultraNumericEditorComeDefaultMax.Value)
                 {
                     comeMax = (int)ultraNumericEditorComeDefaultMax.Value;
+                    controller.PrimeWebSettings.FirstCreatedBookingCreatesComeDelay = comeMax;
                 }
                 if (leaveMax > (int)ultraNumericEditorLeaveDefaultMax.Value)
                 {
                     leaveMax = (int)ultraNumericEditorLeaveDefaultMax.Value;
+                    controller.PrimeWebSettings.FinishDayCreatesLeaveDelay = leaveMax;
                 }
                 //set new MaxValues
                 ultraNumericEditorComeDefault.MaxValue= (int)ultraNumericEditorComeDefaultMax.Value;
                 ultraNumericEditorLeaveDefault.MaxValue= (int)ultraNumericEditorLeaveDefaultMax.Value;
                 //Apply Values
                 isUpdateTing = true;
-                // The clamped values go back under the guard, so this handler does not run again.
-                // The controller fields for these two editors are only written when the user edits
-                // them.
+                // The clamped values go back under the guard, so this handler does not run again;
+                // a clamped value has already been written to its controller field above.
                 ultraNumericEditorComeDefault.Value = comeMax;
                 ultraNumericEditorLeaveDefault.Value = leaveMax;
                 isUpdateTing = false;
