@@ -196,10 +196,11 @@ namespace Prime.Client.Forms.Reporting
 
 				base.OnBackgroundWorkerDoWork(sender, e);
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
-				Globals.HandleException(ex);
-				Close();
+				// Passed on as e.Error: the form can be closed only after the base completion
+				// handler has made it ready, and that handler reports the error and closes it.
+				throw;
 			}
 		}
 
@@ -209,6 +210,13 @@ namespace Prime.Client.Forms.Reporting
 
 			try
 			{
+				// After a failed load nothing is built; the base handler in finally reports the
+				// error and closes the form.
+				if (e.Error != null)
+				{
+					return;
+				}
+
 				checkBoxSwitchViews.Visible = false;
 				if (!checkBoxSwitchViews.Visible)
 				{

@@ -141,10 +141,11 @@ namespace Prime.Client.Forms.Reporting
 
 				base.OnBackgroundWorkerDoWork(sender, e);
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
-				Globals.HandleException(ex);
-				Close();
+				// Passed on as e.Error: the form can be closed only after the base completion
+				// handler has made it ready, and that handler reports the error and closes it.
+				throw;
 			}
 		}
 
@@ -157,6 +158,14 @@ namespace Prime.Client.Forms.Reporting
 			Application.DoEvents();
 			try
 			{
+				// After a failed load nothing is built; the base handler reports the error and
+				// closes the form.
+				if (e.Error != null)
+				{
+					base.OnBackgroundWorkerRunCompleted(sender, e);
+					return;
+				}
+
 				// The switch button is always hidden, so the export button always takes its place
 				// and anchor.
 				checkBoxSwitchViews.Visible = false;

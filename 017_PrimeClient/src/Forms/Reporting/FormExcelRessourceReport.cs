@@ -161,10 +161,11 @@ namespace Prime.Client.Forms.Reporting
                 MyController.LoadFormData(CacheManager.Instance.PrimeSettings, CacheManager.Instance.UserInfo.Privileges, new Employee(CacheManager.Instance.EmployeeCache.Get(CacheManager.Instance.UserInfo.Id)));
                  base.OnBackgroundWorkerDoWork(sender, e);
             }
-            catch(Exception ex)
+            catch(Exception)
             {
-                Globals.HandleException(ex);
-                Close();
+                // Passed on as e.Error: the form can be closed only after the base completion
+                // handler has made it ready, and that handler reports the error and closes it.
+                throw;
             }
         }
 
@@ -176,6 +177,12 @@ namespace Prime.Client.Forms.Reporting
         {
             try
             {
+                // After a failed load nothing is built; the base handler in finally reports the
+                // error and closes the form.
+                if (e.Error != null)
+                {
+                    return;
+                }
 
                 // The switch-views button is never shown here, so the export button takes its
                 // place and anchor.

@@ -127,10 +127,11 @@ namespace Prime.Client.Forms.Reporting
 				// Feldliste wird noch in OnBackgroundWorkerRunCompleted gefüllt, da die Liste noch verändert wird
 				base.OnBackgroundWorkerDoWork(sender, e);
 			}
-			catch (Exception exception)
+			catch (Exception)
 			{
-				Globals.HandleException(exception);
-				Close();
+				// Passed on as e.Error: the form can be closed only after the base completion
+				// handler has made it ready, and that handler reports the error and closes it.
+				throw;
 			}
 		}
 		protected override void OnBackgroundWorkerRunCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
@@ -138,6 +139,13 @@ namespace Prime.Client.Forms.Reporting
 			Application.DoEvents();
 			try
 			{
+				// After a failed load nothing is built; the base handler in finally reports the
+				// error and closes the form.
+				if (e.Error != null)
+				{
+					return;
+				}
+
                 if (!checkBoxSwitchViews.Visible)
                 {
                     // The export button moves into the place of the hidden toggle.
