@@ -366,8 +366,8 @@ namespace Prime.Client.Forms.Project
                     }
 
                     // Unlocks only when the lock belongs to the current user, so a lock held by
-                    // another user is left in place.
-                    if (lockResult.UserId == CacheManager.Instance.UserInfo.Id)
+                    // another user, or a missing lock result, is left in place.
+                    if (lockResult != null && lockResult.UserId == CacheManager.Instance.UserInfo.Id)
                     {
                         // A failed unlock is reported to the user but does not stop the close.
                         if (!WebServiceCache.ProjectService.UnlockProject(projectTaskManager.Project.Id, lockResult.UserId.Value).CanBeChanged)
