@@ -128,7 +128,11 @@ namespace Prime.Client.Forms.Project
         {
             try
             {
-                FillTemplateList();
+                // After a failed load the list stays empty; the base call reports the error.
+                if (e.Error == null)
+                {
+                    FillTemplateList();
+                }
 
                 base.OnBackgroundWorkerRunCompleted(sender, e);
             }
