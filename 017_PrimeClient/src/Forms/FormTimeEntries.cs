@@ -77,18 +77,11 @@ namespace Prime.Client.Forms {
     /// </summary>
     protected override void OnBackgroundWorkerDoWork(object sender, DoWorkEventArgs e)
     {
-      try {
-        // The data is loaded before the base handler runs; an exception here reaches the
-        // completion handler, where the base handler reports it and closes the dialog.
-        timeEntriesController.LoadData(DateFrom, DateTo, Employees, new List<Guid>());
+      // The data is loaded before the base handler runs; an exception here reaches the
+      // completion handler, where the base handler reports it and closes the dialog.
+      timeEntriesController.LoadData(DateFrom, DateTo, Employees, new List<Guid>());
 
-        base.OnBackgroundWorkerDoWork(sender, e);
-      }
-      catch (Exception) {
-        // Passed on as e.Error: the dialog can be closed only after the base completion handler
-        // has made it ready.
-        throw;
-      }
+      base.OnBackgroundWorkerDoWork(sender, e);
     }
 
     protected override void OnBackgroundWorkerRunCompleted(object sender, RunWorkerCompletedEventArgs e)

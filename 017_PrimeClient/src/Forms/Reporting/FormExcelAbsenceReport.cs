@@ -176,32 +176,23 @@ namespace Prime.Client.Forms.Reporting
 
 		protected override void OnBackgroundWorkerDoWork(object sender, DoWorkEventArgs e)
 		{
-			try
-			{
-				// Runs in the background worker. It loads services and cached lookups before the
-				// UI is filled in the completed handler.
-				MyController.Initialize(CacheManager.Instance.UserInfo, CacheManager.Instance, WebServiceCache.ArchiveSettingsService, WebServiceCache.AbsenceService, WebServiceCache.FinishedDayService, WebServiceCache.EmployeeService, WebServiceCache.TimeRecordListService, WebServiceCache.EmployeeRestHolidaysService);
+			// Runs in the background worker. It loads services and cached lookups before the
+			// UI is filled in the completed handler.
+			MyController.Initialize(CacheManager.Instance.UserInfo, CacheManager.Instance, WebServiceCache.ArchiveSettingsService, WebServiceCache.AbsenceService, WebServiceCache.FinishedDayService, WebServiceCache.EmployeeService, WebServiceCache.TimeRecordListService, WebServiceCache.EmployeeRestHolidaysService);
 
-				// Absence types and day rules are keyed by Id. An Id appearing twice in a cache
-				// makes Add throw.
-				var absenceTypes = new Dictionary<int, AbsenceTypeData>();
-				foreach(AbsenceTypeData absenceTypeData in CacheManager.Instance.AbsenceTypeCache.GetAll())
-					absenceTypes.Add(absenceTypeData.Id, absenceTypeData);
+			// Absence types and day rules are keyed by Id. An Id appearing twice in a cache
+			// makes Add throw.
+			var absenceTypes = new Dictionary<int, AbsenceTypeData>();
+			foreach(AbsenceTypeData absenceTypeData in CacheManager.Instance.AbsenceTypeCache.GetAll())
+				absenceTypes.Add(absenceTypeData.Id, absenceTypeData);
 				
-				var dayRules = new Dictionary<int, DayRuleData>();
-				foreach (DayRuleData dayRuleData in CacheManager.Instance.DayRuleCache.GetAll())
-					dayRules.Add(dayRuleData.Id, dayRuleData);
+			var dayRules = new Dictionary<int, DayRuleData>();
+			foreach (DayRuleData dayRuleData in CacheManager.Instance.DayRuleCache.GetAll())
+				dayRules.Add(dayRuleData.Id, dayRuleData);
 
-				MyController.LoadCommonData(new Employee(CacheManager.Instance.EmployeeCache.Get(CacheManager.Instance.UserInfo.Id)), CacheManager.Instance.GetColorDefinitionDictionary(), absenceTypes, dayRules);
+			MyController.LoadCommonData(new Employee(CacheManager.Instance.EmployeeCache.Get(CacheManager.Instance.UserInfo.Id)), CacheManager.Instance.GetColorDefinitionDictionary(), absenceTypes, dayRules);
 
-				base.OnBackgroundWorkerDoWork(sender, e);
-			}
-			catch (Exception)
-			{
-				// Passed on as e.Error: the form can be closed only after the base completion
-				// handler has made it ready, and that handler reports the error and closes it.
-				throw;
-			}
+			base.OnBackgroundWorkerDoWork(sender, e);
 		}
 
 		protected override void OnBackgroundWorkerRunCompleted(object sender, RunWorkerCompletedEventArgs e)

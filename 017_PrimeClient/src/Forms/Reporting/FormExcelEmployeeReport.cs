@@ -147,47 +147,38 @@ namespace Prime.Client.Forms.Reporting
         /// </summary>
         protected override void OnBackgroundWorkerDoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            try
-            {
-                this.MyController.Initialize(CacheManager.Instance.UserInfo,
-                    CacheManager.Instance,
-                    WebServiceCache.ArchiveSettingsService,
-                    WebServiceCache.AbsenceService,
-                    WebServiceCache.FinishedDayService,
-                    WebServiceCache.EmployeeService,
-                    WebServiceCache.TimeRecordListService,
-                    WebServiceCache.EmployeeRestHolidaysService);
+            this.MyController.Initialize(CacheManager.Instance.UserInfo,
+                CacheManager.Instance,
+                WebServiceCache.ArchiveSettingsService,
+                WebServiceCache.AbsenceService,
+                WebServiceCache.FinishedDayService,
+                WebServiceCache.EmployeeService,
+                WebServiceCache.TimeRecordListService,
+                WebServiceCache.EmployeeRestHolidaysService);
 
-                // Refreshed on the worker thread, before the controller data is loaded, so the
-                // report uses current project tasks.
-                CacheManager.Instance.ProjectTaskCache.Refresh();
+            // Refreshed on the worker thread, before the controller data is loaded, so the
+            // report uses current project tasks.
+            CacheManager.Instance.ProjectTaskCache.Refresh();
 
-                var absenceTypes = new Dictionary<int, AbsenceTypeData>();
-                // Dictionary.Add throws on a duplicate Id. The error is passed on to the completion
-                // handler, which reports it and closes the form.
-                foreach (var item in CacheManager.Instance.AbsenceTypeCache.GetAll())
-                {
-                    absenceTypes.Add(item.Id, item);
-                }
-                var dayRules = new Dictionary<int, DayRuleData>();
-                foreach (var item in CacheManager.Instance.DayRuleCache.GetAll())
-                {
-                    dayRules.Add(item.Id, item);
-                }
-                this.MyController.LoadCommonData(new Employee(CacheManager.Instance.EmployeeCache.Get(CacheManager.Instance.UserInfo.Id)),
-                    CacheManager.Instance.GetColorDefinitionDictionary(),
-                    absenceTypes,
-                    dayRules);
-                // The base worker step is called only after all common data is loaded, and is
-                // skipped if loading fails.
-                base.OnBackgroundWorkerDoWork(sender, e);
-            }            
-            catch (Exception)
+            var absenceTypes = new Dictionary<int, AbsenceTypeData>();
+            // Dictionary.Add throws on a duplicate Id. The error is passed on to the completion
+            // handler, which reports it and closes the form.
+            foreach (var item in CacheManager.Instance.AbsenceTypeCache.GetAll())
             {
-                // Passed on as e.Error: the form can be closed only after the base completion
-                // handler has made it ready, and that handler reports the error and closes it.
-                throw;
+                absenceTypes.Add(item.Id, item);
             }
+            var dayRules = new Dictionary<int, DayRuleData>();
+            foreach (var item in CacheManager.Instance.DayRuleCache.GetAll())
+            {
+                dayRules.Add(item.Id, item);
+            }
+            this.MyController.LoadCommonData(new Employee(CacheManager.Instance.EmployeeCache.Get(CacheManager.Instance.UserInfo.Id)),
+                CacheManager.Instance.GetColorDefinitionDictionary(),
+                absenceTypes,
+                dayRules);
+            // The base worker step is called only after all common data is loaded, and is
+            // skipped if loading fails.
+            base.OnBackgroundWorkerDoWork(sender, e);
         }
 
         /// <summary>

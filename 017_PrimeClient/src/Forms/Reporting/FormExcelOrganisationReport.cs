@@ -140,22 +140,13 @@ namespace Prime.Client.Forms.Reporting
         /// <param name="e">The <see cref="System.ComponentModel.DoWorkEventArgs"/> instance containing the event data.</param>
         protected override void OnBackgroundWorkerDoWork(object sender, DoWorkEventArgs e)
         {
-            try
-            {
-                MyController.Initialize(CacheManager.Instance, WebServiceCache.EmployeeService);
-                // This runs on the background worker thread. The controller needs the current
-                // user's employee record for the permission checks that are made later on
-                // MyController.Employee.
-                MyController.LoadCommonData(new Employee(CacheManager.Instance.EmployeeCache.Get(CacheManager.Instance.UserInfo.Id)));
+            MyController.Initialize(CacheManager.Instance, WebServiceCache.EmployeeService);
+            // This runs on the background worker thread. The controller needs the current
+            // user's employee record for the permission checks that are made later on
+            // MyController.Employee.
+            MyController.LoadCommonData(new Employee(CacheManager.Instance.EmployeeCache.Get(CacheManager.Instance.UserInfo.Id)));
 
-                base.OnBackgroundWorkerDoWork(sender, e);
-            }
-            catch (Exception)
-            {
-                // Passed on as e.Error: the form can be closed only after the base completion
-                // handler has made it ready, and that handler reports the error and closes it.
-                throw;
-            }
+            base.OnBackgroundWorkerDoWork(sender, e);
         }
 
         /// <summary>

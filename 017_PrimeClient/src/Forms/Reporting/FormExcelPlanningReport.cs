@@ -115,38 +115,29 @@ namespace Prime.Client.Forms.Reporting
 		/// </summary>
 		protected override void OnBackgroundWorkerDoWork(object sender, DoWorkEventArgs e)
 		{
-			try
+			MyController.LoadFormData(CacheManager.Instance.PrimeSettings, CacheManager.Instance.UserInfo.Privileges,
+				CacheManager.Instance.GetAllCurrentEmployeeContractSettings(), WebServiceCache.ProjectService, WebServiceCache.CustomerService,
+				WebServiceCache.ProjectTaskService, WebServiceCache.PriceListService, WebServiceCache.ListService,
+				new Employee(CacheManager.Instance.EmployeeCache.Get(CacheManager.Instance.UserInfo.Id)),
+				WebServiceCache.EmployeeService, CacheManager.Instance, WebServiceCache.PriceListService, WebServiceCache.PriceListItemService,
+				WebServiceCache.PriceListItemAssignmentService);
+
+			depth = new List<int>();
+
+			// The depth combo offers 1 to MaxDepth, for example 1, 2, 3 when MaxDepth is 3.
+			for (int i = 1; i <= MyController.MaxDepth; i++)
 			{
-				MyController.LoadFormData(CacheManager.Instance.PrimeSettings, CacheManager.Instance.UserInfo.Privileges,
-					CacheManager.Instance.GetAllCurrentEmployeeContractSettings(), WebServiceCache.ProjectService, WebServiceCache.CustomerService,
-					WebServiceCache.ProjectTaskService, WebServiceCache.PriceListService, WebServiceCache.ListService,
-					new Employee(CacheManager.Instance.EmployeeCache.Get(CacheManager.Instance.UserInfo.Id)),
-					WebServiceCache.EmployeeService, CacheManager.Instance, WebServiceCache.PriceListService, WebServiceCache.PriceListItemService,
-					WebServiceCache.PriceListItemAssignmentService);
-
-				depth = new List<int>();
-
-				// The depth combo offers 1 to MaxDepth, for example 1, 2, 3 when MaxDepth is 3.
-				for (int i = 1; i <= MyController.MaxDepth; i++)
-				{
-					depth.Add(i);
-				}
-
-				// With no levels the list would be empty and the combo would have nothing to
-				// select, so 1 is offered as the only depth.
-				if (MyController.MaxDepth == 0)
-				{
-					depth.Add(1);
-				}
-
-				base.OnBackgroundWorkerDoWork(sender, e);
+				depth.Add(i);
 			}
-			catch (Exception)
+
+			// With no levels the list would be empty and the combo would have nothing to
+			// select, so 1 is offered as the only depth.
+			if (MyController.MaxDepth == 0)
 			{
-				// Passed on as e.Error: the form can be closed only after the base completion
-				// handler has made it ready, and that handler reports the error and closes it.
-				throw;
+				depth.Add(1);
 			}
+
+			base.OnBackgroundWorkerDoWork(sender, e);
 		}
 
 		/// <summary>

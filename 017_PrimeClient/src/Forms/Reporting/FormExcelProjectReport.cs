@@ -134,20 +134,11 @@ namespace Prime.Client.Forms.Reporting
 		/// <param name="e">args</param>
 		protected override void OnBackgroundWorkerDoWork(object sender, DoWorkEventArgs e)
 		{
-			try
-			{
-				this.MyController.Initialize(CacheManager.Instance.PrimeSettings, CacheManager.Instance.UserInfo.Privileges, WebServiceCache.ProjectService, CacheManager.Instance);
-				this.MyController.LoadCommonData(new Prime.Entities.Employee(CacheManager.Instance.EmployeeCache.Get(CacheManager.Instance.UserInfo.Id)));
-				this.MyController.LoadFormData();
+			this.MyController.Initialize(CacheManager.Instance.PrimeSettings, CacheManager.Instance.UserInfo.Privileges, WebServiceCache.ProjectService, CacheManager.Instance);
+			this.MyController.LoadCommonData(new Prime.Entities.Employee(CacheManager.Instance.EmployeeCache.Get(CacheManager.Instance.UserInfo.Id)));
+			this.MyController.LoadFormData();
 
-				base.OnBackgroundWorkerDoWork(sender, e);
-			}
-			catch (Exception)
-			{
-				// Passed on as e.Error: the form can be closed only after the base completion
-				// handler has made it ready, and that handler reports the error and closes it.
-				throw;
-			}
+			base.OnBackgroundWorkerDoWork(sender, e);
 		}
 
 		/// <summary>

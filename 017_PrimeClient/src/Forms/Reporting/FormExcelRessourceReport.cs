@@ -147,26 +147,17 @@ namespace Prime.Client.Forms.Reporting
 
         /// <summary>
         /// Runs on the worker thread: builds the controller and loads its data without touching
-        /// controls. On failure Close is called from this thread.
+        /// controls. A failure reaches the completion handler as e.Error.
         /// </summary>
         protected override void OnBackgroundWorkerDoWork(object sender, DoWorkEventArgs e)
         {
-            try
-            {
-                // A new controller on every load; MyController's setter stores it in the base
-                // Controller.
-                MyController = new RessourcesReportController();
-                MyController.Initialize(CacheManager.Instance, WebServiceCache.AbsenceService, WebServiceCache.WorkFreeDayService, 
-                    WebServiceCache.ReportService, WebServiceCache.ProjectService, WebServiceCache.EmployeeService);
-                MyController.LoadFormData(CacheManager.Instance.PrimeSettings, CacheManager.Instance.UserInfo.Privileges, new Employee(CacheManager.Instance.EmployeeCache.Get(CacheManager.Instance.UserInfo.Id)));
-                 base.OnBackgroundWorkerDoWork(sender, e);
-            }
-            catch(Exception)
-            {
-                // Passed on as e.Error: the form can be closed only after the base completion
-                // handler has made it ready, and that handler reports the error and closes it.
-                throw;
-            }
+            // A new controller on every load; MyController's setter stores it in the base
+            // Controller.
+            MyController = new RessourcesReportController();
+            MyController.Initialize(CacheManager.Instance, WebServiceCache.AbsenceService, WebServiceCache.WorkFreeDayService, 
+                WebServiceCache.ReportService, WebServiceCache.ProjectService, WebServiceCache.EmployeeService);
+            MyController.LoadFormData(CacheManager.Instance.PrimeSettings, CacheManager.Instance.UserInfo.Privileges, new Employee(CacheManager.Instance.EmployeeCache.Get(CacheManager.Instance.UserInfo.Id)));
+             base.OnBackgroundWorkerDoWork(sender, e);
         }
 
         /// <summary>

@@ -120,19 +120,10 @@ namespace Prime.Client.Forms.Reporting
 		/// </summary>
 		protected override void OnBackgroundWorkerDoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
 		{
-			try
-			{
-				MyController.SetBaseData(new Employee(CacheManager.Instance.EmployeeCache.Get(CacheManager.Instance.UserInfo.Id)), CacheManager.Instance.PrimeSettings, PrimeSettingsService.GetAccountingSettings());
-				MyController.Initialize(CacheManager.Instance, ProjectService, PrimeEnums.IntValues[StaticTypes.AccountingState], PrimeEnums.IntValues[StaticTypes.AccountingEditState], new Employee(CacheManager.Instance.EmployeeCache.Get(CacheManager.Instance.UserInfo.Id)), EmployeeService);
-				// Feldliste wird noch in OnBackgroundWorkerRunCompleted gefüllt, da die Liste noch verändert wird
-				base.OnBackgroundWorkerDoWork(sender, e);
-			}
-			catch (Exception)
-			{
-				// Passed on as e.Error: the form can be closed only after the base completion
-				// handler has made it ready, and that handler reports the error and closes it.
-				throw;
-			}
+			MyController.SetBaseData(new Employee(CacheManager.Instance.EmployeeCache.Get(CacheManager.Instance.UserInfo.Id)), CacheManager.Instance.PrimeSettings, PrimeSettingsService.GetAccountingSettings());
+			MyController.Initialize(CacheManager.Instance, ProjectService, PrimeEnums.IntValues[StaticTypes.AccountingState], PrimeEnums.IntValues[StaticTypes.AccountingEditState], new Employee(CacheManager.Instance.EmployeeCache.Get(CacheManager.Instance.UserInfo.Id)), EmployeeService);
+			// Feldliste wird noch in OnBackgroundWorkerRunCompleted gefüllt, da die Liste noch verändert wird
+			base.OnBackgroundWorkerDoWork(sender, e);
 		}
 		protected override void OnBackgroundWorkerRunCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
 		{

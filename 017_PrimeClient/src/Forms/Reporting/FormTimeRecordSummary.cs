@@ -305,19 +305,10 @@ namespace Prime.Client.Forms.Reporting
         }
         protected override void OnBackgroundWorkerDoWork(object sender, DoWorkEventArgs e)
         {
-            try
-            {
-                // Runs off the UI thread, so the controls are not touched here; UI work waits for
-                // OnBackgroundWorkerRunCompleted.
-                MyController.Init();
-                base.OnBackgroundWorkerDoWork(sender, e);
-            }
-            catch (Exception)
-            {
-                // Passed on as e.Error: the form can be closed only after the base completion
-                // handler has made it ready, and that handler reports the error and closes it.
-                throw;
-            }
+            // Runs off the UI thread, so the controls are not touched here; UI work waits for
+            // OnBackgroundWorkerRunCompleted.
+            MyController.Init();
+            base.OnBackgroundWorkerDoWork(sender, e);
         }
         protected override void OnBackgroundWorkerRunCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
