@@ -224,6 +224,14 @@ namespace Prime.Client.Resources.ResourceHelper
             return icon;
         }
 
+        /// <summary>
+        /// A DrawingImage, such as an overlay, is rendered to pixels first.
+        /// </summary>
+        private static Bitmap ConvertToBitmap(ImageSource source)
+        {
+            return source is DrawingImage ? ConvertToBitmap(ToBitmapSource((DrawingImage)source)) : ConvertToBitmap((BitmapSource)source);
+        }
+
         private static Bitmap ConvertToBitmap(BitmapSource bitmapSource)
         {
             // The source is converted to premultiplied 32-bit pixels to match the Bitmap, so
@@ -321,27 +329,8 @@ namespace Prime.Client.Resources.ResourceHelper
             {
                 String key = (key1 + key2).ToLower();
 
-                if (!ImageResources.ContainsKey(key + "16"))
-                {
-                    var source16 = GetImageResource(key1.ToLower() + "16");
-                    if (source16 != null)
-                    {
-                        var bitmap16 = source16 is DrawingImage ? ConvertToBitmap(ToBitmapSource((DrawingImage)source16)) : ConvertToBitmap((BitmapSource)source16);
-                        ImageResources.Add(key + "16", source16);
-                        Images.Add(key + "16", bitmap16);
-                    }
-                }
-
-                if (!ImageResources.ContainsKey(key + "32"))
-                {
-                    var source32 = GetImageResource(key1.ToLower() + "32");
-                    if (source32 != null)
-                    {
-                        var bitmap32 = source32 is DrawingImage ? ConvertToBitmap(ToBitmapSource((DrawingImage)source32)) : ConvertToBitmap((BitmapSource)source32);
-                        ImageResources.Add(key + "32", source32);
-                        Images.Add(key + "32", bitmap32);
-                    }
-                }
+                AddAlias(key + "16", key1.ToLower() + "16");
+                AddAlias(key + "32", key1.ToLower() + "32");
             }
             catch (Exception e)
             {
@@ -358,31 +347,30 @@ namespace Prime.Client.Resources.ResourceHelper
             {
                 String key = (key2 + key1).ToLower();
 
-                if (!ImageResources.ContainsKey(key + "16"))
-                {
-                    var source16 = GetImageResource(key1.ToLower() + "16");
-                    if (source16 != null)
-                    {
-                        var bitmap16 = source16 is DrawingImage ? ConvertToBitmap(ToBitmapSource((DrawingImage)source16)) : ConvertToBitmap((BitmapSource)source16);
-                        ImageResources.Add(key + "16", source16);
-                        Images.Add(key + "16", bitmap16);
-                    }
-                }
-
-                if (!ImageResources.ContainsKey(key + "32"))
-                {
-                    var source32 = GetImageResource(key1.ToLower() + "32");
-                    if (source32 != null)
-                    {
-                        var bitmap32 = source32 is DrawingImage ? ConvertToBitmap(ToBitmapSource((DrawingImage)source32)) : ConvertToBitmap((BitmapSource)source32);
-                        ImageResources.Add(key + "32", source32);
-                        Images.Add(key + "32", bitmap32);
-                    }
-                }
+                AddAlias(key + "16", key1.ToLower() + "16");
+                AddAlias(key + "32", key1.ToLower() + "32");
             }
             catch (Exception e)
             {
                 Globals.HandleException(e, "", false);
+            }
+        }
+
+        /// <summary>
+        /// Stores the icon found under sourceKey again under key, with its Bitmap; an existing key
+        /// is left unchanged and a missing icon is skipped.
+        /// </summary>
+        private static void AddAlias(String key, String sourceKey)
+        {
+            if (!ImageResources.ContainsKey(key))
+            {
+                var source = GetImageResource(sourceKey);
+                if (source != null)
+                {
+                    var bitmap = ConvertToBitmap(source);
+                    ImageResources.Add(key, source);
+                    Images.Add(key, bitmap);
+                }
             }
         }
 
@@ -420,7 +408,7 @@ namespace Prime.Client.Resources.ResourceHelper
                     ImageResources.Add(key, AddIconOverlay(invert ? image : image2, invert ? image2 : image, style, int.Parse(size)));
                     // An overlay is a DrawingImage and has to be rendered to pixels before it can
                     // become a Bitmap.
-                    Images.Add(key, ImageResources[key] is DrawingImage ? ConvertToBitmap(ToBitmapSource((DrawingImage)ImageResources[key])) : ConvertToBitmap((BitmapSource)ImageResources[key]));
+                    Images.Add(key, ConvertToBitmap(ImageResources[key]));
                 }
             }
             catch (Exception e)
