@@ -1,4 +1,4 @@
-// Stand-in for the chart-reading parts of Infragistics.Documents.Excel that 014's ChartDeserializer calls, written from
+// Stand-in for the chart-reading parts of Infragistics.Documents.Excel that ChartDeserializer in Infragistics/Documents/Excel/Serialization/Excel2007 calls, written from
 // that caller: part managers that hold the XML element being read and a stack of the chart elements read so far,
 // the DrawingML chart element classes (CT_*) with the properties the loaders set, and the readers of single values.
 using System;
@@ -34,7 +34,7 @@ namespace Infragistics.Documents.Excel.Serialization.Excel2007.XLSX.PartManagers
 
 namespace Infragistics.Documents.Excel.Serialization
 {
-	/// <summary>Properties set by id on chart elements (this enum, not OfficeOpenXml.Core's, is the one 014 sees).</summary>
+	/// <summary>Properties set by id on chart elements (this enum, not OfficeOpenXml.Core's, is the one Infragistics/Documents/Excel/Serialization/Excel2007 sees).</summary>
 	internal enum ElementPropertyIds { CT_Surface_PictureOptions }
 
 	internal interface ISupportSetProperty { void SetProperty(ElementPropertyIds id, object value); }

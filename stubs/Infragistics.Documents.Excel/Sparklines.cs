@@ -1,4 +1,4 @@
-// Stand-in for the parts of Infragistics.Documents.Excel that 015's SparklineGroup calls, written from that caller:
+// Stand-in for the parts of Infragistics.Documents.Excel that SparklineGroup in Infragistics/Documents/Excel/Sparklines calls, written from that caller:
 // the change system (ChangeInfo, context interfaces), Utilities, WorkbookColorInfo, the region address parser,
 // sparklines and their enumerations.
 using System;

@@ -1,6 +1,6 @@
 // Stand-in for Infragistics.Documents.Excel's workbook model (Workbook, Worksheet, rows, cells, regions, formulas),
-// written from this repository's callers: 008's WpfExcelExporter (new Workbook(), Save(stream)), the grid exporter that
-// fills it (Worksheets.Add, Count, SetCellValue) and 015's SparklineGroup (regions, cell reference mode, formulas).
+// written from this repository's callers: Prime.Client.WpfExcel's WpfExcelExporter (new Workbook(), Save(stream)), the grid exporter that
+// fills it (Worksheets.Add, Count, SetCellValue) and SparklineGroup in Infragistics/Documents/Excel/Sparklines (regions, cell reference mode, formulas).
 // Rows and columns count from 0.
 // Save writes an .xlsx through ClosedXML.
 using System;

@@ -1,4 +1,4 @@
-// Stand-in for the Infragistics colour palette control (UltraColorPalette, UltraPaletteInfo, palette metrics and UI elements), written from this repository's callers (fragment 007, 004's designers).
+// Stand-in for the Infragistics colour palette control (UltraColorPalette, UltraPaletteInfo, palette metrics and UI elements), written from this repository's callers (fragment Infragistics/Win/UltraColorPalette, Infragistics.Win.Design's designers).
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for the chart object model of Infragistics.Win.DataVisualization (series viewer, series, axes, brushes, points) and the portable media colour, written from this repository's callers (fragment 004's chart editors).
+// Stand-in for the chart object model of Infragistics.Win.DataVisualization (series viewer, series, axes, brushes, points) and the portable media colour, written from this repository's callers (fragment Infragistics.Win.Design's chart editors).
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,4 +1,4 @@
-// Stand-in for Infragistics.Win's design-time type editors (value list items, images from an image list), written from this repository's callers (fragment 004's designers).
+// Stand-in for Infragistics.Win's design-time type editors (value list items, images from an image list), written from this repository's callers (fragment Infragistics.Win.Design's designers).
 using System;
 using System.ComponentModel;
 using System.ComponentModel.Design;

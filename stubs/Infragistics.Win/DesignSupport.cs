@@ -1,4 +1,4 @@
-// Stand-in for the Infragistics design-time base classes (designers, action lists, collection editors, code serializers, property page grid), written from this repository's callers (fragment 004).
+// Stand-in for the Infragistics design-time base classes (designers, action lists, collection editors, code serializers, property page grid), written from this repository's callers (fragment Infragistics.Win.Design).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -11,7 +11,7 @@ using System.Windows.Forms.Design;
 using System.Windows.Forms.Design.Behavior;
 using Infragistics.Shared;
 
-// The design-time fragment 004 (Infragistics.Win.Design) uses the internal runtime pieces compiled in here.
+// The design-time fragment Infragistics.Win.Design uses the internal runtime pieces compiled in here.
 [assembly: InternalsVisibleTo("Infragistics.Win.Design")]
 
 namespace Infragistics.Shared

@@ -1,4 +1,4 @@
-// Stand-in for Infragistics WinForms components that only the design-time fragment 004 names (calc manager, peek, form manager, ...), written from this repository's callers.
+// Stand-in for Infragistics WinForms components that only the design-time fragment Infragistics.Win.Design names (calc manager, peek, form manager, ...), written from this repository's callers.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -565,7 +565,7 @@ namespace Infragistics.Olap.FlatData
 
 namespace Infragistics.Utilities
 {
-	/// <summary>Holds the namespace that 004's SQL parser wrapper imports; the wrapper uses nothing from it.</summary>
+	/// <summary>Holds the namespace that Infragistics.Win.Design's SQL parser wrapper imports; the wrapper uses nothing from it.</summary>
 	internal static class NamespaceAnchor
 	{
 	}

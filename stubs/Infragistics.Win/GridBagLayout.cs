@@ -1,4 +1,4 @@
-// Stand-in for the Infragistics grid-bag layout (layout items, constraints, layout manager, drag strategy) and the grid-bag layout panel, written from this repository's callers (fragment 004's Misc pieces).
+// Stand-in for the Infragistics grid-bag layout (layout items, constraints, layout manager, drag strategy) and the grid-bag layout panel, written from this repository's callers (fragment Infragistics.Win.Design's Misc pieces).
 using System;
 using System.Collections;
 using System.Collections.Generic;

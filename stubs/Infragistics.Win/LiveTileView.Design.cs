@@ -1,4 +1,4 @@
-// Stand-in for the parts of Infragistics.Win.UltraWinLiveTileView that the live tile view designer uses (tile sizes and views, frames, templates, image sets, events, selection, layout internals, UI elements), written from this repository's callers (fragment 004).
+// Stand-in for the parts of Infragistics.Win.UltraWinLiveTileView that the live tile view designer uses (tile sizes and views, frames, templates, image sets, events, selection, layout internals, UI elements), written from this repository's callers (fragment Infragistics.Win.Design).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

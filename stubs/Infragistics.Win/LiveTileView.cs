@@ -1,4 +1,4 @@
-// Stand-in for the Infragistics live tile view (tiles, tile contents, the custom content editor), written from this repository's callers (the runtime pieces of fragment 004).
+// Stand-in for the Infragistics live tile view (tiles, tile contents, the custom content editor), written from this repository's callers (the runtime pieces of fragment Infragistics.Win.Design).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,4 +1,4 @@
-// Stand-in for the Infragistics Misc controls that fragment 004's Misc pieces name (tiles, tile panel, splitter, panel client area) and the designers they build on, written from this repository's callers.
+// Stand-in for the Infragistics Misc controls that fragment Infragistics.Win.Design's Misc pieces name (tiles, tile panel, splitter, panel client area) and the designers they build on, written from this repository's callers.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

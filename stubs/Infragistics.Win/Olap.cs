@@ -1,4 +1,4 @@
-// Stand-in for Infragistics.Olap (OLAP data sources: the flat data source over a database query, the XMLA and ADOMD sources, cubes, hierarchies, measures, the database adapters), written from this repository's callers (fragment 004's pivot grid designer).
+// Stand-in for Infragistics.Olap (OLAP data sources: the flat data source over a database query, the XMLA and ADOMD sources, cubes, hierarchies, measures, the database adapters), written from this repository's callers (fragment Infragistics.Win.Design's pivot grid designer).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

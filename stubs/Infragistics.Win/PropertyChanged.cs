@@ -1,4 +1,4 @@
-// Stand-in for Infragistics.Win's property change event of the suite's controls (the change chain as PropChangeInfo), written from this repository's callers (fragment 004).
+// Stand-in for Infragistics.Win's property change event of the suite's controls (the change chain as PropChangeInfo), written from this repository's callers (fragment Infragistics.Win.Design).
 using Infragistics.Shared;
 
 namespace Infragistics.Win

@@ -1,4 +1,4 @@
-// Stand-in for the Infragistics timeline view and Gantt view (intervals, task column settings) and their design-time editors, written from this repository's callers (fragment 004).
+// Stand-in for the Infragistics timeline view and Gantt view (intervals, task column settings) and their design-time editors, written from this repository's callers (fragment Infragistics.Win.Design).
 using System;
 using System.Collections;
 using System.Collections.Generic;

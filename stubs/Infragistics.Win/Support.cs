@@ -1,4 +1,4 @@
-// Stand-in for Infragistics.Win helper types (version tracker, margins, localized strings and attributes, serialization helpers, embedded editor elements, UI roles), written from this repository's callers (fragments 007 and 004).
+// Stand-in for Infragistics.Win helper types (version tracker, margins, localized strings and attributes, serialization helpers, embedded editor elements, UI roles), written from this repository's callers (fragments Infragistics/Win/UltraColorPalette and Infragistics.Win.Design).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

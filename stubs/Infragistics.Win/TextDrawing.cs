@@ -1,4 +1,4 @@
-// Stand-in for the Infragistics.Win text orientation and string drawing parameters, written from this repository's callers (fragment 004).
+// Stand-in for the Infragistics.Win text orientation and string drawing parameters, written from this repository's callers (fragment Infragistics.Win.Design).
 using System;
 using System.ComponentModel;
 using System.Drawing;

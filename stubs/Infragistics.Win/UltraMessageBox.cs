@@ -1,4 +1,4 @@
-// Stand-in for Infragistics.Win.UltraMessageBox (the suite's message box manager), written from this repository's callers (fragment 004's designers).
+// Stand-in for Infragistics.Win.UltraMessageBox (the suite's message box manager), written from this repository's callers (fragment Infragistics.Win.Design's designers).
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraMessageBox

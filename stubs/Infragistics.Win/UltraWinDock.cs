@@ -1,4 +1,4 @@
-// Stand-in for Infragistics.Win.UltraWinDock (dock manager, dock area panes, control and group panes, docking area controls), written from this repository's callers (fragment 004's designers).
+// Stand-in for Infragistics.Win.UltraWinDock (dock manager, dock area panes, control and group panes, docking area controls), written from this repository's callers (fragment Infragistics.Win.Design's designers).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,4 +1,4 @@
-// Stand-in for the parts of Infragistics.Win.UltraWinGrid that the grid's designers use (print document, row edit template with its cell proxies and wizard), written from this repository's callers (fragment 004).
+// Stand-in for the parts of Infragistics.Win.UltraWinGrid that the grid's designers use (print document, row edit template with its cell proxies and wizard), written from this repository's callers (fragment Infragistics.Win.Design).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

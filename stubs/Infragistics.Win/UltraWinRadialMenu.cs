@@ -1,4 +1,4 @@
-// Stand-in for Infragistics.Win.UltraWinRadialMenu (radial menu, its tools and wedge layout, XML persistence), written from this repository's callers (fragment 004's radial menu designer).
+// Stand-in for Infragistics.Win.UltraWinRadialMenu (radial menu, its tools and wedge layout, XML persistence), written from this repository's callers (fragment Infragistics.Win.Design's radial menu designer).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

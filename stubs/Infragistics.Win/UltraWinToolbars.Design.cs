@@ -1,4 +1,4 @@
-// Stand-in for the design-time side of Infragistics.Win.UltraWinToolbars (customize mode, customizers, designer dialogs, manager state the designer reads, list tools, event manager), written from this repository's callers (fragment 004).
+// Stand-in for the design-time side of Infragistics.Win.UltraWinToolbars (customize mode, customizers, designer dialogs, manager state the designer reads, list tools, event manager), written from this repository's callers (fragment Infragistics.Win.Design).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

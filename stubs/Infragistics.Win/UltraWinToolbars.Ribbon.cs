@@ -1,4 +1,4 @@
-// Stand-in for the ribbon and gallery parts of Infragistics.Win.UltraWinToolbars (ribbon, contextual tab groups, gallery tools) and the toolbars' collection editors, written from this repository's callers (fragment 004).
+// Stand-in for the ribbon and gallery parts of Infragistics.Win.UltraWinToolbars (ribbon, contextual tab groups, gallery tools) and the toolbars' collection editors, written from this repository's callers (fragment Infragistics.Win.Design).
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for the parts of Infragistics.Win.UltraWinTree the tree designer uses (selection manager, column set layout settings, binary layout persistence, designer dialogs and the column set designer's adorners and column list), written from this repository's callers (fragment 004).
+// Stand-in for the parts of Infragistics.Win.UltraWinTree the tree designer uses (selection manager, column set layout settings, binary layout persistence, designer dialogs and the column set designer's adorners and column list), written from this repository's callers (fragment Infragistics.Win.Design).
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for the pivot grid designer's axis member selector dialog, written from this repository's callers (fragment 004's flat data source designer).
+// Stand-in for the pivot grid designer's axis member selector dialog, written from this repository's callers (fragment Infragistics.Win.Design's flat data source designer).
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Stand-in for the Infragistics data source filter classes that fragment 011 (FilterExpression, FilterFactory) builds on, written from this repository's callers.
+// Stand-in for the Infragistics data source filter classes that fragment Infragistics/Controls/DataSource (FilterExpression, FilterFactory) builds on, written from this repository's callers.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
-// Stand-in for the Infragistics WPF shared resource classes and the persistence event arguments that fragment 016 uses, written from this repository's callers.
-// The Infragistics.Shared types are internal: the WinForms stand-in owns the public ones, and 017 references both assemblies.
+// Stand-in for the Infragistics WPF shared resource classes and the persistence event arguments that fragment Infragistics/Persistence uses, written from this repository's callers.
+// The Infragistics.Shared types are internal: the WinForms stand-in owns the public ones, and Prime references both assemblies.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

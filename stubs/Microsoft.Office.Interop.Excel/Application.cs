@@ -1,5 +1,5 @@
 // Stand-in for Excel's Application, Workbooks, Workbook, Sheets and Window, written from this repository's callers
-// (002's ExcelApp and ExcelSheet). A workbook is a ClosedXML workbook; "showing" Excel (Visible = true) saves each
+// (Prime.GenericReporting's ExcelApp and ExcelSheet). A workbook is a ClosedXML workbook; "showing" Excel (Visible = true) saves each
 // open workbook as an .xlsx file in the folder named by the environment variable PRIME_EXCEL_DIR (else the temp
 // folder) and writes the file's path to the console and the trace.
 using System;

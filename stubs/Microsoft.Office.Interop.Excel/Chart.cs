@@ -1,5 +1,5 @@
 // Stand-in for Excel's chart sheets (Chart, _Chart, Charts, ChartTitle, Axes, Axis, PageSetup), written from this
-// repository's callers (002's ExcelApp.AddBarStackChart and RessourcesReportController). ClosedXML cannot write charts,
+// repository's callers (Prime.GenericReporting's ExcelApp.AddBarStackChart and RessourcesReportController). ClosedXML cannot write charts,
 // so a chart sheet keeps its settings as state and takes its place in the workbook's tab order, but is not written.
 using System.Collections;
 using System.Collections.Generic;

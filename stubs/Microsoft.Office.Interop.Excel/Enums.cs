@@ -1,4 +1,4 @@
-// Stand-in for the enumerations of Excel's interop API, written from this repository's callers (002_PrimeGenericReporting).
+// Stand-in for the enumerations of Excel's interop API, written from this repository's callers (Prime.GenericReporting).
 // Only the members those callers name; xlColumnClustered is 51 because EmployeeReportController passes
 // (int)XlChartType.xlColumnClustered as a chart code that ExcelApp.AddBarStackChart reads back as case 51.
 namespace Microsoft.Office.Interop.Excel

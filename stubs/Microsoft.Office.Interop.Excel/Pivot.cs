@@ -1,5 +1,5 @@
 // Stand-in for Excel's pivot tables (PivotTable, PivotField, PivotItem, PivotCaches, PivotCache), written from this
-// repository's callers (002's ExcelSheet). A pivot table keeps every setting the report puts into it as state; when the
+// repository's callers (Prime.GenericReporting's ExcelSheet). A pivot table keeps every setting the report puts into it as state; when the
 // workbook is saved, it is written as a ClosedXML 0.95 pivot table over its cache's source range, with its row, column
 // and filter fields and its data fields (function, caption, number format). Its other settings (calculations, layout,
 // subtotals, options) are not written.

@@ -1,5 +1,5 @@
 // Stand-in for Excel's Range and the objects hanging off it (Font, Interior, Borders, Border, Characters, Comment),
-// written from this repository's callers (002's ExcelRange, ExcelSheet and ExcelApp). Values, formulas, number formats,
+// written from this repository's callers (Prime.GenericReporting's ExcelRange, ExcelSheet and ExcelApp). Values, formulas, number formats,
 // fonts, fills, borders, alignment, merging, sorting, auto filter, outline grouping, sizes and comments go into the
 // ClosedXML worksheet; Color is Excel's 0xBBGGRR integer, ColorIndex a position 1..56 in Excel's default palette.
 using System;

@@ -1,4 +1,4 @@
-// Stand-in for Excel's Worksheet and Outline, written from this repository's callers (002's ExcelApp and ExcelSheet).
+// Stand-in for Excel's Worksheet and Outline, written from this repository's callers (Prime.GenericReporting's ExcelApp and ExcelSheet).
 // Cells live in a ClosedXML worksheet; pivot tables keep their state and are written when the workbook is saved.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for the PlexityHide GTP Gantt control, written from this repository's callers (017_PrimeClient, Controls/ProjectTasks).
+// Stand-in for the PlexityHide GTP Gantt control, written from this repository's callers (Prime, Controls/ProjectTasks).
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
 // Stand-in for the Prime application server, written from this repository's callers: the ASMX service
-// <url>/Service/Info.asmx that 017's login asks for GetServerInformation (SOAP 1.1, namespace http://prime.de/).
+// <url>/Service/Info.asmx that the client's login asks for GetServerInformation (SOAP 1.1, namespace http://prime.de/).
 using System;
 using System.IO;
 using System.Net;
@@ -11,7 +11,7 @@ namespace PrimeServer
 {
     /// <summary>
     /// Answers GetServerInformation with the server's clock and the version it was started with
-    /// (017's WebService/ServerInfo: Autologin, Major, MinClientRevision, Minor, Revision, ServerTime). ServerTime is
+    /// (the client's WebService/ServerInfo: Autologin, Major, MinClientRevision, Minor, Revision, ServerTime). ServerTime is
     /// the UTC clock written without zone, because LoginController compares it with DateTime.UtcNow and a zone mark
     /// would make the client's XmlSerializer shift it into local time.
     /// </summary>

@@ -1,5 +1,5 @@
-// Stand-in for the Prime application server, written from this repository's callers (017's FormCreateAbsences,
-// PrimeDayClientHelper and ArchiveSettingsController, 003's DayController, 002's GarritixReport2Controller): global
+// Stand-in for the Prime application server, written from this repository's callers (the client's FormCreateAbsences,
+// PrimeDayClientHelper and ArchiveSettingsController, Prime.Common's DayController, Prime.GenericReporting's GarritixReport2Controller): global
 // absences and work-free days, finishing days, the first valid booking day, the sum of the daily statistics.
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,6 @@
-// Stand-in for the Prime application server, written from this repository's callers (003's EmployeeController and
-// PrimeSettingsController, 017's employee, privilege, contract and settings dialogs, the main window's (de)activation,
-// 002's organisation report): the employee's settings, privilege templates, travel cost approvers, web settings.
+// Stand-in for the Prime application server, written from this repository's callers (Prime.Common's EmployeeController and
+// PrimeSettingsController, the client's employee, privilege, contract and settings dialogs, the main window's (de)activation,
+// Prime.GenericReporting's organisation report): the employee's settings, privilege templates, travel cost approvers, web settings.
 using System;
 using System.Collections.Generic;
 using System.Linq;

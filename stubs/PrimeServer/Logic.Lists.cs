@@ -1,6 +1,6 @@
-// Stand-in for the Prime application server, written from this repository's callers (017's undo form, task time
+// Stand-in for the Prime application server, written from this repository's callers (the client's undo form, task time
 // entries, price list and activity type controls, settings, categories and customer control, budget reference data,
-// generic property cache; 003's ProjectTaskController; 002's PlanReportController): lists computed from the stored
+// generic property cache; Prime.Common's ProjectTaskController; Prime.GenericReporting's PlanReportController): lists computed from the stored
 // rows, price list checks, the accountable defaults, used budget references.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for the Prime application server, written from this repository's callers (DayController, 002's report
+// Stand-in for the Prime application server, written from this repository's callers (DayController, Prime.GenericReporting's report
 // controllers, FormExcelRessourceReport): the data behind the day summaries and the reports, computed from the stored
 // time records, days, tasks and assignments. Times are in minutes, as the callers read them.
 using System;

@@ -1,4 +1,4 @@
-// Stand-in for the Prime application server, written from this repository's callers (017's ResourceCache and
+// Stand-in for the Prime application server, written from this repository's callers (the client's ResourceCache and
 // ResourceView): the resource planning, computed from the stored rows. Times are minutes per day: planned time
 // (ResourceScheduleData), requests (ResourceRequestData), additional reservations (ResourceReservationData), the
 // planned total of an employee on a project (ResourceScheduleTotalData), booked time (ZeitEintragData.ZeitDauer),

@@ -1,5 +1,5 @@
-// Stand-in for the Prime application server, written from this repository's callers (003's PrimeTemplateController,
-// 002's BaseColumnTemplateController, 017's template combo box, task template forms and controller, and
+// Stand-in for the Prime application server, written from this repository's callers (Prime.Common's PrimeTemplateController,
+// Prime.GenericReporting's BaseColumnTemplateController, the client's template combo box, task template forms and controller, and
 // FormCustomerAddProjectTemplates): saved layouts and column templates, task templates, projects from templates.
 using System;
 using System.Collections.Generic;

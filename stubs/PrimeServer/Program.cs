@@ -1,4 +1,4 @@
-// Stand-in for the Prime application server, written from this repository's callers: hosts every service that 006's
+// Stand-in for the Prime application server, written from this repository's callers: hosts every service that Prime.Client.ServiceProxy.WCF's
 // WcfProxyCache registers at <url>/Service/<Name>.svc, and <url>/Service/Info.asmx.
 using System;
 using System.Collections;

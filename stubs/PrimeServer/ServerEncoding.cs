@@ -1,4 +1,4 @@
-// Stand-in for the Prime application server, written from this repository's callers: the server side of 003's
+// Stand-in for the Prime application server, written from this repository's callers: the server side of Prime.Common's
 // ClearUsernameBinding (binary SOAP 1.2 without WS-Addressing, UsernameToken over plain HTTP). Mono cannot host a
 // SecurityBindingElement, so this encoder does the little the binding's security element does on the wire.
 using System;

@@ -1,5 +1,5 @@
 // Stand-in for the Prime application server, written from this repository's callers: one service class per contract
-// of 003, emitted at start-up, whose every operation hands its arguments to the Dispatcher.
+// of Prime.Common, emitted at start-up, whose every operation hands its arguments to the Dispatcher.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -29,12 +29,12 @@ namespace Prime.Tests
         public void HandsOutAProxyForEveryServiceThatWebServiceCacheNames()
         {
             var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!Directory.Exists(Path.Combine(dir.FullName, "017_PrimeClient")))
+            while (!Directory.Exists(Path.Combine(dir.FullName, "Prime")))
             {
                 dir = dir.Parent;
             }
 
-            var source = File.ReadAllText(Path.Combine(dir.FullName, "017_PrimeClient", "src", "WebService", "WebServiceCache.cs"));
+            var source = File.ReadAllText(Path.Combine(dir.FullName, "Prime", "src", "WebService", "WebServiceCache.cs"));
             var calls = Regex.Matches(source, @"GetProxy<(\w+),\s*(\w+)>\(""(\w+)""\)").Cast<Match>().ToList();
             Assert.NotEmpty(calls);
 

@@ -25,7 +25,7 @@ namespace Prime.Tests.Client
 		{
 			Client = (IsolatedLogin)domain.CreateInstanceAndUnwrap(typeof(IsolatedLogin).Assembly.FullName, typeof(IsolatedLogin).FullName);
 			var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-			while (!Directory.Exists(Path.Combine(dir.FullName, "017_PrimeClient"))) dir = dir.Parent;
+			while (!Directory.Exists(Path.Combine(dir.FullName, "Prime"))) dir = dir.Parent;
 			var serverDir = Path.Combine(dir.FullName, "stubs", "PrimeServer", "bin", "Debug", "net48");
 			var doc = XDocument.Load(Path.Combine(serverDir, "seed.xml"));
 			doc.Root.Element("PrimeSettingsData").SetAttributeValue("AutoLogin", "false");

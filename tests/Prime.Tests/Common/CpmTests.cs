@@ -33,7 +33,7 @@ namespace Prime.Tests.Common
 				PredecessorGuid = design.Guid, SuccessorGuid = build.Guid,
 				LinkType = (byte)ReferenceType.FinishToStart, LagUnit = (int)DurationUnit.WorkingDay
 			};
-			// Loaded as 017's ProjectTaskTemplateController loads a controller from data.
+			// Loaded as the client's ProjectTaskTemplateController loads a controller from data.
 			var controller = new ProjectTaskController();
 			controller.Initialize(new ProjectData { StartDate = Monday, CalculateForward = true }, new CustomerData(),
 				new List<ProjectTaskData> { root, design, build }, new List<TaskRefEmployeeData>(), new List<TaskRefActivityTypeData>(),
