@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Prime.Tests.Client
 {
-	// [M] The address typed into the login window, as its login button stores it in ConnectionSettings.
+	// The address typed into the login window, as its login button stores it in ConnectionSettings.
 	public class LoginAddressTests(PrimeServerFixture server) : IClassFixture<PrimeServerFixture>
 	{
 		[Fact]
