@@ -11,7 +11,7 @@ namespace Infragistics {
         /// Const values are compiled into each caller, so code using them must be rebuilt when they
         /// change.
         /// </summary>
-        internal const string AssemblyName="LordeDex.DragDrop.v18.2";
+        internal const string AssemblyName="Infragistics.DragDrop.v18.2";
         internal const string AssemblyProduct="Infragistics Ultimate";
         internal const string AssemblyDescriptionBase="DragDrop Library for WPF";
     }

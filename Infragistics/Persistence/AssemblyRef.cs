@@ -9,7 +9,7 @@ internal class AssemblyRef
 
     /// <summary>This assembly's identity, without the assembly version, which isn't important from the assembly binder's perspective (it will 
     /// attempt to extract the version info. from the (first) assembly that defines a managed type as part of the drag and drop operation).</summary>
-    internal const string AssemblyName = "LordeDex.Persistence.v18.2";
+    internal const string AssemblyName = "Infragistics.Persistence.v18.2";
 
     /// <summary>Assembly product info. for the binder to associate this assembly with a product.</summary>
     internal const string AssemblyProduct = "Infragistics Ultimate";
