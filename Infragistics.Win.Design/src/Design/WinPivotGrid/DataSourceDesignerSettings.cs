@@ -43,12 +43,12 @@ namespace Infragistics.Win.Design.WinPivotGrid
             }
             set
             {
-                DataSourceProvider value2;
+                DataSourceProvider parsedProvider;
                 // Enum.TryParse is case-sensitive here and also accepts numeric strings; null or
                 // any other text throws.
-                if (Enum.TryParse<DataSourceProvider>(value, out value2))
+                if (Enum.TryParse<DataSourceProvider>(value, out parsedProvider))
                 {
-                    this.provider = value2;
+                    this.provider = parsedProvider;
                 }
                 else
                 {
