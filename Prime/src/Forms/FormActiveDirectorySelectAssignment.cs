@@ -135,11 +135,11 @@ namespace Prime.Client.Forms
 	                    activeDirectoryController.UpdatePreviewData( textBoxSearch.Text );
 	                    // Only visible fields are auto-sized; the new preview rows can change the
 	                    // needed widths.
-	                    foreach( Field f1 in gridSynPreview.Fields )
+	                    foreach( Field field in gridSynPreview.Fields )
 	                    {
-		                    if( f1.Visibility == System.Windows.Visibility.Visible )
+		                    if( field.Visibility == System.Windows.Visibility.Visible )
 		                    {
-			                    f1.PerformAutoSize();
+			                    field.PerformAutoSize();
 		                    }
 	                    }
                     }
@@ -147,11 +147,11 @@ namespace Prime.Client.Forms
 				else
 				{
                     activeDirectoryController.UpdatePreviewData(textBoxSearch.Text);
-                    foreach (Field f1 in gridSynPreview.Fields)
+                    foreach (Field field in gridSynPreview.Fields)
                     {
-	                    if( f1.Visibility == System.Windows.Visibility.Visible )
+	                    if( field.Visibility == System.Windows.Visibility.Visible )
 	                    {
-		                    f1.PerformAutoSize();
+		                    field.PerformAutoSize();
 	                    }
                     }
                 }
@@ -175,7 +175,7 @@ namespace Prime.Client.Forms
 			}
 		}
 
-		private void GridSynPreviewSelectedItemChanged( object item1, object item2 )
+		private void GridSynPreviewSelectedItemChanged( object previousItem, object newItem )
 		{
 			try
 			{
@@ -252,11 +252,11 @@ namespace Prime.Client.Forms
 						}
 					}
 
-					foreach( Field f1 in gridSynPreview.Fields )
+					foreach( Field field in gridSynPreview.Fields )
 					{
-						if( f1.Visibility == System.Windows.Visibility.Visible )
+						if( field.Visibility == System.Windows.Visibility.Visible )
 						{
-							f1.PerformAutoSize();
+							field.PerformAutoSize();
 						}
 					}
 
@@ -264,13 +264,13 @@ namespace Prime.Client.Forms
 					// against every record.
 					if( !String.IsNullOrEmpty( SelectedId ) )
 					{
-						foreach( Record r1 in gridSynPreview.Records )
+						foreach( Record record in gridSynPreview.Records )
 						{
-							bs r2 = (bs)( (DataRecord)r1 ).DataItem;
-							if( r2 != null && r2.Data["ActiveDirectoryId"] == SelectedId )
+							bs dataItem = (bs)( (DataRecord)record ).DataItem;
+							if( dataItem != null && dataItem.Data["ActiveDirectoryId"] == SelectedId )
 							{
-								r1.IsSelected = true;
-								r1.IsActive = true;
+								record.IsSelected = true;
+								record.IsActive = true;
 							}
 						}
 					}
