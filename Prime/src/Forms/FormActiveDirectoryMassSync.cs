@@ -1041,10 +1041,10 @@ namespace Prime.Client.Forms
         if (mappingList.Count > 0)
         {
           WebServiceCache.ActiveDirectorySyncService.UpdateMapping(mappingList);
-          var mappingList2 = WebServiceCache.ActiveDirectorySyncService.GetMappings();
+          var storedMappings = WebServiceCache.ActiveDirectorySyncService.GetMappings();
           // Replaced rather than merged, so mappings deleted on the server also disappear here.
           this.activeDirectoryController.ActiveDirectoryMappings = new Dictionary<string, Tuple<string, bool>>();
-          foreach (var mapping in mappingList2)
+          foreach (var mapping in storedMappings)
           {
             this.activeDirectoryController.ActiveDirectoryMappings.Add(mapping.EmployeefieldName, new Tuple<string, bool>(mapping.ActiveDirectoryNameField, mapping.DoSync));
           }

@@ -537,9 +537,9 @@ namespace Prime.Client.Forms
                 // rebuilt from them. The next comparison then runs against the stored state
                 // and not against what was sent.
                 WebServiceCache.ActiveDirectorySyncService.UpdateMapping(mappings);
-                BinarySerializableList<ActiveDirectoryMappingData> settings = WebServiceCache.ActiveDirectorySyncService.GetMappings();
+                BinarySerializableList<ActiveDirectoryMappingData> storedMappings = WebServiceCache.ActiveDirectorySyncService.GetMappings();
                 activeDirectoryController.ActiveDirectoryMappings = new Dictionary<string, Tuple<string, bool>>();
-                foreach (ActiveDirectoryMappingData mapping in settings)
+                foreach (ActiveDirectoryMappingData mapping in storedMappings)
                 {
                     // This throws if the server returns two mappings for the same employee
                     // field.
