@@ -405,8 +405,8 @@ namespace Prime.Client.Forms
 		{
 			for ( int i = 0; i < this.listView.Items.Count; i++ )
 			{
-				EmployeePrivilegeTemplateData template2 = (EmployeePrivilegeTemplateData)this.listView.Items[ i ].Tag;
-				if ( template2.Id == template.Id )
+				EmployeePrivilegeTemplateData listedTemplate = (EmployeePrivilegeTemplateData)this.listView.Items[ i ].Tag;
+				if ( listedTemplate.Id == template.Id )
 				{
 					this.listView.Items.RemoveAt( i );
 					return;
