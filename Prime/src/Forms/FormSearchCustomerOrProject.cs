@@ -405,8 +405,8 @@ namespace Prime.Client.Forms
           ListViewSearchResults.Columns.Remove(ListViewSearchResults.Columns["ProjectNumber"]);
           ListViewSearchResults.Columns.Remove(ListViewSearchResults.Columns["ProjectTask"]);
           count = controller.CustomerResults.Count;
-          ListViewItem[] items2 = new ListViewItem[count];
-          int i2 = 0;
+          ListViewItem[] customerItems = new ListViewItem[count];
+          int customerIndex = 0;
           foreach (CustomerData customer in controller.CustomerResults)
           {
             ListViewItem item = new ListViewItem(customer.Name) { Tag = customer };
@@ -416,10 +416,10 @@ namespace Prime.Client.Forms
             // Customers that are products get the Product16 icon (index 2), and all other
             // customers get Customer16 (index 1).
             item.ImageIndex = customer.CustomerIsProduct ? 2 : 1;
-            items2[i2] = item;
-            i2++;
+            customerItems[customerIndex] = item;
+            customerIndex++;
           }
-          ListViewSearchResults.Items.AddRange(items2);
+          ListViewSearchResults.Items.AddRange(customerItems);
           break;
       } // switch (controller.SearchType)
 
