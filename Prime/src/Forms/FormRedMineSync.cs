@@ -508,11 +508,11 @@ namespace Prime.Client.Forms
             // This is the state before the refresh. Rows are reloaded only on a transition from
             // running to not running, meaning an import just finished. An unchanged state only
             // updates the label and the controls.
-            int tmp = controller.LastSyncState;
+            int previousSyncState = controller.LastSyncState;
 
             this.controller.RefreshLatestState();
             this.ApplySyncState();
-            if( tmp == SyncStateRunning && this.controller.LastSyncState != SyncStateRunning )
+            if( previousSyncState == SyncStateRunning && this.controller.LastSyncState != SyncStateRunning )
             {
                 this.controller.RefreshInvalidPositions();
                 this.ApplyData();
