@@ -50,14 +50,14 @@ namespace Prime.Client.Forms.Reporting
 					BaseExplorerBar explorer = (BaseExplorerBar)explorerBarControl;
 					foreach (UltraExplorerBarGroup explorerGroup in explorer.Groups)
 					{
-						foreach (var removedInGroup in explorer.Groups[explorerGroup.Key].Container.Controls)
+						foreach (var groupControl in explorer.Groups[explorerGroup.Key].Container.Controls)
 						{
 							#region Base
 
-							BaseCheckboxTree t = removedInGroup as BaseCheckboxTree;
-							if (t != null)
+							BaseCheckboxTree checkboxTree = groupControl as BaseCheckboxTree;
+							if (checkboxTree != null)
 							{
-								explorer.UpdateCheckState(explorerGroup.Key, t);
+								explorer.UpdateCheckState(explorerGroup.Key, checkboxTree);
 								break;
 							}
 
@@ -65,10 +65,10 @@ namespace Prime.Client.Forms.Reporting
 
 							#region CategoryCustomerProjectTree
 
-							CategoryCustomerProjectTree t2 = removedInGroup as CategoryCustomerProjectTree;
-							if (t2 != null)
+							CategoryCustomerProjectTree customerProjectTree = groupControl as CategoryCustomerProjectTree;
+							if (customerProjectTree != null)
 							{
-								explorer.UpdateCheckState(explorerGroup.Key, t2.ActualTree);
+								explorer.UpdateCheckState(explorerGroup.Key, customerProjectTree.ActualTree);
 								break;
 							}
 
@@ -76,10 +76,10 @@ namespace Prime.Client.Forms.Reporting
 
 							#region EmployeeTree
 
-							EmployeeTree t3 = removedInGroup as EmployeeTree;
-							if (t3 != null)
+							EmployeeTree employeeTree = groupControl as EmployeeTree;
+							if (employeeTree != null)
 							{
-								explorer.UpdateCheckState(explorerGroup.Key, t3.ActualTree);
+								explorer.UpdateCheckState(explorerGroup.Key, employeeTree.ActualTree);
 								break;
 							}
 
@@ -556,21 +556,21 @@ namespace Prime.Client.Forms.Reporting
 				// Verify explorer states
 				if (tree != null && tree.Parent != null && tree.Parent.Parent != null)
 				{
-					BaseExplorerBar explorer2 = tree.Parent.Parent as BaseExplorerBar;
-					if (explorer2 == null
+					BaseExplorerBar treeExplorer = tree.Parent.Parent as BaseExplorerBar;
+					if (treeExplorer == null
 						&& tree.Parent.Parent.Parent != null)
 					{
-						explorer2 = tree.Parent.Parent.Parent as BaseExplorerBar;
+						treeExplorer = tree.Parent.Parent.Parent as BaseExplorerBar;
 					}
 
-					if (explorer2 != null)
+					if (treeExplorer != null)
 					{
-						foreach (UltraExplorerBarGroup item in explorer2.Groups)
+						foreach (UltraExplorerBarGroup item in treeExplorer.Groups)
 						{
 							if (item.Container == tree.Parent
 								|| item.Container == tree.Parent.Parent)
 							{
-								explorer2.UpdateCheckState(item.Key, tree);
+								treeExplorer.UpdateCheckState(item.Key, tree);
 								break;
 							}
 						}
@@ -586,14 +586,14 @@ namespace Prime.Client.Forms.Reporting
 					// Only the first tree-like control in the group's container is mass-checked to
 					// the group's new state; the break stops any other controls from being
 					// touched.
-					foreach (var removedInGroup in explorer.Groups[key].Container.Controls) // this means the check came from an explorer, so a mass Check shall be performed
+					foreach (var groupControl in explorer.Groups[key].Container.Controls) // this means the check came from an explorer, so a mass Check shall be performed
 					{
 						#region Base
 
-						BaseCheckboxTree t = removedInGroup as BaseCheckboxTree;
-						if (t != null)
+						BaseCheckboxTree checkboxTree = groupControl as BaseCheckboxTree;
+						if (checkboxTree != null)
 						{
-							t.MassCheckNodesRecursive(explorer.CheckedStates[key], true);
+							checkboxTree.MassCheckNodesRecursive(explorer.CheckedStates[key], true);
 							break;
 						}
 
@@ -601,10 +601,10 @@ namespace Prime.Client.Forms.Reporting
 
 						#region CategoryCustomerProjectTree
 
-						CategoryCustomerProjectTree t2 = removedInGroup as CategoryCustomerProjectTree;
-						if (t2 != null)
+						CategoryCustomerProjectTree customerProjectTree = groupControl as CategoryCustomerProjectTree;
+						if (customerProjectTree != null)
 						{
-							t2.MassCheckNodesRecursive(explorer.CheckedStates[key], true);
+							customerProjectTree.MassCheckNodesRecursive(explorer.CheckedStates[key], true);
 							break;
 						}
 
@@ -612,10 +612,10 @@ namespace Prime.Client.Forms.Reporting
 
 						#region EmployeeTree
 
-						EmployeeTree t3 = removedInGroup as EmployeeTree;
-						if (t3 != null)
+						EmployeeTree employeeTree = groupControl as EmployeeTree;
+						if (employeeTree != null)
 						{
-							t3.MassCheckNodesRecursive(explorer.CheckedStates[key], true);
+							employeeTree.MassCheckNodesRecursive(explorer.CheckedStates[key], true);
 							break;
 						}
 
