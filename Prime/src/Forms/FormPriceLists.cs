@@ -151,8 +151,8 @@ namespace Prime.Client.Forms
 				if(selectedActivityTypeList != null)
 				{
 					this.draggedFromPriceList = false;
-					var t = RemoveActivity(selectedActivityTypeList);
-					e.Data.SetData(t);
+					var processedActivityTypeList = RemoveActivity(selectedActivityTypeList);
+					e.Data.SetData(processedActivityTypeList);
 				}
 
 				this.UpdateMenus();
@@ -600,14 +600,14 @@ namespace Prime.Client.Forms
 
 			foreach(var item in selectedActivityTypeList)
 			{
-				var ass = this.priceListController.GetActivityTypeAssignment(item.Guid);
+				var assignment = this.priceListController.GetActivityTypeAssignment(item.Guid);
 				// Only assignments that already exist in the saved state are checked for use, and
 				// only for a real removal, not a move or a drag out of the price list.
-				if(ass != null && !this.isMoving && !this.draggedFromPriceList)
+				if(assignment != null && !this.isMoving && !this.draggedFromPriceList)
 				{
 					foreach(var priceListItemAssignmentData in this.priceListController.OriginalPriceListItemAssignments)
 					{
-						if(priceListItemAssignmentData.ActivityTypeGuid == ass.ActivityTypeGuid)
+						if(priceListItemAssignmentData.ActivityTypeGuid == assignment.ActivityTypeGuid)
 						{
 							check.Add(priceListItemAssignmentData);
 							remove.Add(item.Guid);
@@ -689,18 +689,18 @@ namespace Prime.Client.Forms
 						this.priceListGrid.Grid.ActiveRow.Activate();
 						this.priceListGrid.Grid.ActiveRow.Selected = true;
 					}
-					var i = 0;
+					var selectedCount = 0;
 					var selectedItemList = GetItemFromGrid();
 
-					i = selectedItemList.Count;
+					selectedCount = selectedItemList.Count;
 					var selectedActivityTypeList = RemoveActivity(selectedItemList);
 
 					UpdateMenus();
 
-					var x = selectedActivityTypeList.Count;
+					var processedCount = selectedActivityTypeList.Count;
 
 					// True only when RemoveActivity returns as many activities as were selected.
-					return x == i;
+					return processedCount == selectedCount;
 				}
 			}
 			catch(Exception ex)
@@ -820,7 +820,7 @@ namespace Prime.Client.Forms
 						// any previous item before being assigned to the target.
 						RemoveActivity(toBeAddedActivities);
 						var activePosition = GetActivePosition();
-						var temp = string.Empty;
+						var failedNames = string.Empty;
 						var added = false;
 						var uData = (UltraDataRow)parentRow.ListObject;
 						if(uData.ParentRow != null)
@@ -833,7 +833,7 @@ namespace Prime.Client.Forms
 							if(!this.priceListController.AddActivityTypeAssignment(toBeAddedActivities[i].Guid, (Guid)uData.Tag))
 							{
 								//Fehler beim hinzufügen.
-								temp += toBeAddedActivities[i].Name + ", ";
+								failedNames += toBeAddedActivities[i].Name + ", ";
 							}
 							else
 							{
@@ -841,10 +841,10 @@ namespace Prime.Client.Forms
 								PerformAutoResize();
 							}
 						}
-						if(temp != string.Empty)
+						if(failedNames != string.Empty)
 						{
-							temp = temp.Substring(0, temp.Length - 2);
-							MessageBox.Show(this, string.Format("Folgende Leistungen konnten nicht Hinzugefügt werden!{0}{1}", Environment.NewLine, temp),
+							failedNames = failedNames.Substring(0, failedNames.Length - 2);
+							MessageBox.Show(this, string.Format("Folgende Leistungen konnten nicht Hinzugefügt werden!{0}{1}", Environment.NewLine, failedNames),
 								"Fehler:", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 						}
 
