@@ -67,8 +67,7 @@ namespace Prime.Client
         public static Version GetExecutingAssemblyVersion()
         {
             var assembly = Assembly.GetExecutingAssembly();
-            var version = assembly.GetName().Version;
-            return version;
+            return assembly.GetName().Version;
         }
 
         /// <summary>
