@@ -391,7 +391,7 @@ namespace Prime.Client.Forms.Reporting
 					// give 660 / 310 ≈ 2.129, and 100 / 2.129 ≈ 46.97. Line 101 turns that back
 					// into 660 * 46.97 / 100 ≈ 310. The value is only written while the right bar
 					// is visible, because a collapsed Panel2 gives no useful distance.
-					UserSettings.Default.ExcelTimeRecordSplitRelation = 100 / ((int)splitContainer1.Width / (decimal)splitContainer1.SplitterDistance);
+					UserSettings.Default.ExcelTimeRecordSplitRelation = 100 / (splitContainer1.Width / (decimal)splitContainer1.SplitterDistance);
 				}
 				UserSettings.Default.Save();
 				base.OnClosing(e);
