@@ -232,7 +232,7 @@ namespace Prime.Client.Forms.Help
 		{
 			// Value is null when nothing was picked; otherwise it holds one of the float
 			// DataValues from the zoom list (1 to 2).
-			if ((object)zoomTool.Value != null)
+			if (zoomTool.Value != null)
 				this.SetZoomFactor( (float)zoomTool.Value );
 		}
 
