@@ -178,7 +178,7 @@ namespace Prime.Client.Forms
             var latestChangeSet = this.primaveraSyncService.GetLatestChangeSet(true);
             // Any status other than 1 or 2 is treated as a sync still running, including a
             // null-free change set with an unknown status.
-            if (latestChangeSet != null && latestChangeSet.Status != 1 && latestChangeSet.Status !=2)
+            if (latestChangeSet != null && latestChangeSet.Status != (int)SyncronizationAction.Finished && latestChangeSet.Status != (int)SyncronizationAction.Error)
             {
                 ShowMessageBoxSyncInProgess();
                 return true;
