@@ -25,22 +25,22 @@ namespace Prime.Client.MainSettings {
         /// </summary>
         /// <param name="form"></param>
         public static void LoadWindowPos(System.Windows.Window form) {
-            var l = FormLayout.Default.FormLayouts.GetFormLayout(form);
-            if (l != null) {
+            var layout = FormLayout.Default.FormLayouts.GetFormLayout(form);
+            if (layout != null) {
                 form.WindowStartupLocation = System.Windows.WindowStartupLocation.Manual;
-                form.Top = l.Top;
-                form.Left = l.Left;
-                form.SizeToContent = l.SizeToContent;
-                form.WindowState = l.WindowState;
+                form.Top = layout.Top;
+                form.Left = layout.Left;
+                form.SizeToContent = layout.SizeToContent;
+                form.WindowState = layout.WindowState;
 
-                if ((l.WindowState == System.Windows.WindowState.Maximized || form.SizeToContent != System.Windows.SizeToContent.WidthAndHeight) &&
+                if ((layout.WindowState == System.Windows.WindowState.Maximized || form.SizeToContent != System.Windows.SizeToContent.WidthAndHeight) &&
                     (form.ResizeMode == System.Windows.ResizeMode.CanResize || form.ResizeMode == System.Windows.ResizeMode.CanResizeWithGrip)) {
 
-                    if (l.WindowState == System.Windows.WindowState.Maximized) {
+                    if (layout.WindowState == System.Windows.WindowState.Maximized) {
                         form.SizeToContent = System.Windows.SizeToContent.Manual;
                     } else {
-                        form.Height = l.Height;
-                        form.Width = l.Width;
+                        form.Height = layout.Height;
+                        form.Width = layout.Width;
                     }
                 }
             }
