@@ -241,12 +241,12 @@ namespace Prime.Client.Forms.Reporting
                 // date becomes now.
                 if (this.primeStructure.HasFixProjectPath && this.callingSource == RessourceReportCallSource.Tree)
                 {
-                    String tmp = String.Empty;
-                    foreach (int q in this.categoryCustomerProjectTree.CheckedProjects)
+                    String projectIds = String.Empty;
+                    foreach (int projectId in this.categoryCustomerProjectTree.CheckedProjects)
                     {
-                        tmp += (tmp == String.Empty ? String.Empty : ",") + q.ToString();
+                        projectIds += (projectIds == String.Empty ? String.Empty : ",") + projectId.ToString();
                     }
-                    List<DateTime?> dateList = WebServiceCache.ReportService.GetDate(tmp);
+                    List<DateTime?> dateList = WebServiceCache.ReportService.GetDate(projectIds);
 
                     // GetDate is expected to return at least two entries, start then finish.
                     this.defaultStartDate = (dateList[0].HasValue ? dateList[0] : DateTime.Now);
@@ -419,35 +419,35 @@ namespace Prime.Client.Forms.Reporting
 
                 // Each active/inactive pair must keep one side checked: if both are cleared, the
                 // active side is checked again and the trees are refiltered.
-                bool tmps = false;
+                bool changedOptions = false;
                 if (!IsChecked("ShowActiveCustomer")
                     && !IsChecked("ShowInActiveCustomer"))
                 {
-                    tmps = true;
+                    changedOptions = true;
                     SetCheckState("ShowActiveCustomer", CheckState.Checked);
                 }
                 if (!IsChecked("ShowActiveProject")
                     && !IsChecked("ShowInActiveProject"))
                 {
-                    tmps = true;
+                    changedOptions = true;
                     SetCheckState("ShowActiveProject", CheckState.Checked);
                 }
                 if (!IsChecked("ShowActiveBranch")
                     && !IsChecked("ShowInActiveBranch"))
                 {
-                    tmps = true;
+                    changedOptions = true;
                     SetCheckState("ShowActiveBranch", CheckState.Checked);
                 }
                 if (!IsChecked("ShowActiveDepartment")
                     && !IsChecked("ShowInActiveDepartment"))
                 {
-                    tmps = true;
+                    changedOptions = true;
                     SetCheckState("ShowActiveDepartment", CheckState.Checked);
                 }
                 if (!IsChecked("ShowActiveEmployee")
                     && !IsChecked("ShowInActiveEmployee"))
                 {
-                    tmps = true;
+                    changedOptions = true;
                     SetCheckState("ShowActiveEmployee", CheckState.Checked);
                 }
 
@@ -457,7 +457,7 @@ namespace Prime.Client.Forms.Reporting
                 // Only options that change which customers, projects, employees or phases are
                 // shown trigger the costly tree filter. Phase keys past state9 aren't listed, so
                 // they only refilter when a pair was reset.
-                if (tmps || key == "ShowUnPlanned"
+                if (changedOptions || key == "ShowUnPlanned"
                     || key == "ActiveGroup" || key == "ShowActiveCustomer"
                     || key == "ShowActiveProject"
                     || key == "ShowActiveBranch" || key == "ShowActiveDepartment" ||
@@ -511,7 +511,7 @@ namespace Prime.Client.Forms.Reporting
             {
                 this.Cursor = Cursors.WaitCursor;
             }
-            List<int> tmpPhaseList = new List<int>();
+            List<int> projektPhaseIds = new List<int>();
             // StateString is rebuilt as a comma list of checked phase names, e.g. "Planung,
             // Umsetzung".
             this.MyController.StateString = String.Empty;
@@ -528,14 +528,14 @@ namespace Prime.Client.Forms.Reporting
                         this.MyController.StateString += (MyController.StateString == String.Empty
                                                      ? String.Empty 
                                                      : ", ") + ((ProjektPhaseData)node.Tag).Bezeichnung;
-                        tmpPhaseList.Add(((ProjektPhaseData)node.Tag).Id);
+                        projektPhaseIds.Add(((ProjektPhaseData)node.Tag).Id);
                     }
                 }
             }
 
             // Project visibility follows the checked phases, the active/inactive options and the
             // selected period; unchecking ShowUnPlanned hides unplanned entries.
-            this.categoryCustomerProjectTree.SetVisibility(tmpPhaseList, IsChecked("ShowDirectBookings"),
+            this.categoryCustomerProjectTree.SetVisibility(projektPhaseIds, IsChecked("ShowDirectBookings"),
                 IsChecked("ShowActiveCustomer"), IsChecked("ShowActiveProject"),
                 IsChecked("ShowInActiveCustomer"), IsChecked("ShowInActiveProject"),
                 this.dateRangePicker.DateFrom, this.dateRangePicker.DateTo, false, !IsChecked("ShowUnPlanned"), false, false, false, false);
@@ -762,10 +762,10 @@ namespace Prime.Client.Forms.Reporting
             template.UserId = null;
             template.TemplateItem = new ExcelRessourcesReportTemplateData();
             template.TemplateItem.FilterState = "0;1;2;3;4;5;6;7";
-            var tmpTemplate = MyController.ApplyDefaultColumnsForReport("ExcelRessourceReportTemplateDefault",
+            var reportTemplate = MyController.ApplyDefaultColumnsForReport("ExcelRessourceReportTemplateDefault",
                 CacheManager.Instance.UserInfo.Id, WebServiceCache.TemplateService);
-            template.TemplateItem.Columns = tmpTemplate.Columns;
-            template.TemplateItem.ColumnViews = tmpTemplate.ColumnViews;
+            template.TemplateItem.Columns = reportTemplate.Columns;
+            template.TemplateItem.ColumnViews = reportTemplate.ColumnViews;
 
             return template;
         }
