@@ -437,17 +437,17 @@ namespace Prime.Client.Forms.Reporting
 
 				UserSettings.Default.LastExcelAbsenceReportDateTypeSelection = (int) dateRangePicker.DateState;
 
-				string tmpKeys = string.Empty;
+				string expandedGroups = string.Empty;
 
 				foreach (UltraExplorerBarGroup group in explorerBarLeft.Groups)
 					if (group.Expanded)
-						tmpKeys = tmpKeys + (tmpKeys == string.Empty ? string.Empty : ";") + group.Key;
+						expandedGroups = expandedGroups + (expandedGroups == string.Empty ? string.Empty : ";") + group.Key;
 				
 				foreach (UltraExplorerBarGroup group in explorerBarRight.Groups)
 					if (group.Expanded)
-						tmpKeys = tmpKeys + (tmpKeys == string.Empty ? string.Empty : ";") + group.Key;
+						expandedGroups = expandedGroups + (expandedGroups == string.Empty ? string.Empty : ";") + group.Key;
 
-				UserSettings.Default.ExpandedExcelAbsenceGroups = tmpKeys;
+				UserSettings.Default.ExpandedExcelAbsenceGroups = expandedGroups;
 
 				if (explorerBarRight.Visible)
 					UserSettings.Default.ExcelAbsenceSplitRelation = 100m/splitContainer1.Width*splitContainer1.SplitterDistance;
@@ -676,14 +676,14 @@ namespace Prime.Client.Forms.Reporting
 			
 			// The same key list is tried on both bars, and keys a bar does not have are skipped by
 			// Exists. An empty setting splits into one empty key, which matches no group.
-			var tmpKeys = UserSettings.Default.ExpandedExcelAbsenceGroups.Split(';');
-			foreach (string c in tmpKeys)
-				if (explorerBarLeft.Groups.Exists(c))
-					explorerBarLeft.Groups[c].Expanded = true;
+			var expandedGroupKeys = UserSettings.Default.ExpandedExcelAbsenceGroups.Split(';');
+			foreach (string groupKey in expandedGroupKeys)
+				if (explorerBarLeft.Groups.Exists(groupKey))
+					explorerBarLeft.Groups[groupKey].Expanded = true;
 
-			foreach (string c in tmpKeys)
-				if (explorerBarRight.Groups.Exists(c))
-					explorerBarRight.Groups[c].Expanded = true;
+			foreach (string groupKey in expandedGroupKeys)
+				if (explorerBarRight.Groups.Exists(groupKey))
+					explorerBarRight.Groups[groupKey].Expanded = true;
 		}
 
 		/// <summary>
