@@ -95,9 +95,9 @@ namespace Prime.Client.Forms.Help
 
 		protected void SetText( string text )
 		{
-			var toto = new Dictionary<string, KeyValuePair<string,string>>();
-			toto.Add( "help", new KeyValuePair<string,string>( "Hilfe", text ) );
-			SetText( toto );            
+			var texts = new Dictionary<string, KeyValuePair<string,string>>();
+			texts.Add( "help", new KeyValuePair<string,string>( "Hilfe", text ) );
+			SetText( texts );            
 		}
 
 		protected void SetText( IDictionary<string, KeyValuePair<string,string>> texts )
