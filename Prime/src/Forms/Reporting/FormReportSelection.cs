@@ -77,34 +77,34 @@ namespace Prime.Client.Forms.Reporting
             ShowDialogButtonPanel = false;
             // When the signed-in employee is not in the cache, no buttons are added at all, not
             // even the login change button.
-            EmployeeData d = CacheManager.Instance.EmployeeCache.Get(CacheManager.Instance.UserInfo.Id);
-            if (d != null)
+            EmployeeData currentEmployee = CacheManager.Instance.EmployeeCache.Get(CacheManager.Instance.UserInfo.Id);
+            if (currentEmployee != null)
             {
-                if (d.CanSeeBookingReport)
+                if (currentEmployee.CanSeeBookingReport)
                 {
                     AddButton("  Standardbericht", ResourceHelper.GetImage("ExcelReport32"), ShowTimeRecordReport);
                 }
-                if (d.CanSeeBookingOverView)
+                if (currentEmployee.CanSeeBookingOverView)
                 {
                     AddButton("   Buchungsübersicht", ResourceHelper.GetImage("ExcelReport32"), ShowTimeRecordSummary);
                 }
-                if (d.CanSeeProjectReport)
+                if (currentEmployee.CanSeeProjectReport)
                 {
                     AddButton("   Projektbericht", ResourceHelper.GetImage("QuickReport32"), ShowProjectReport);
                 }
-                if (d.CanSeeResourceReport)
+                if (currentEmployee.CanSeeResourceReport)
                 {
                     AddButton("   Ressourcenbericht", ResourceHelper.GetImage("ResourceReport32"), ShowRessourceReport);
                 }
-                if (d.CanSeeAbsenceReport)
+                if (currentEmployee.CanSeeAbsenceReport)
                 {
                     AddButton("   Abwesenheitsbericht", ResourceHelper.GetImage("AbsenceReport32"), ShowAbsenceReport);
                 }
-                if (d.CanSeeOrganisationReport)
+                if (currentEmployee.CanSeeOrganisationReport)
                 {
                     AddButton("   Organisationsbericht", ResourceHelper.GetImage("BranchReport32"), ShowOrganisationReport);
                 }
-                if (d.CanSeeAccounting)
+                if (currentEmployee.CanSeeAccounting)
                 {
                     AddButton("   Abrechnung", ResourceHelper.GetImage("EditAccounting32"), ShowAccountingDialog);
                 }
