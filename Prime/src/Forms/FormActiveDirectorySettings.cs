@@ -167,31 +167,31 @@ namespace Prime.Client.Forms
 
                 // VisiblePosition fixes the column order as Sync, target, source, whatever order
                 // the data source reports.
-                var columnX = gridEmployeeFields.AddColumn("DoSync", "Sync", typeof(bool), false);
-                columnX.CellActivation = Activation.AllowEdit;
-                columnX.AllowRowFiltering = DefaultableBoolean.False;
-                columnX.AutoSizeMode = ColumnAutoSizeMode.AllRowsInBand;
-                columnX.SortIndicator = SortIndicator.None;
-                columnX.Header.VisiblePosition = 1;
+                var column = gridEmployeeFields.AddColumn("DoSync", "Sync", typeof(bool), false);
+                column.CellActivation = Activation.AllowEdit;
+                column.AllowRowFiltering = DefaultableBoolean.False;
+                column.AutoSizeMode = ColumnAutoSizeMode.AllRowsInBand;
+                column.SortIndicator = SortIndicator.None;
+                column.Header.VisiblePosition = 1;
 
-                columnX = gridEmployeeFields.AddColumn("DestinationField", "Ziel", typeof(string), false);
+                column = gridEmployeeFields.AddColumn("DestinationField", "Ziel", typeof(string), false);
                 // ActivateOnly lets the target field be selected but not edited, so each row's Key
                 // stays fixed.
-                columnX.CellActivation = Activation.ActivateOnly;
-                columnX.AutoSizeMode = ColumnAutoSizeMode.AllRowsInBand;
-                columnX.SortIndicator = SortIndicator.None;
-                columnX.Header.VisiblePosition = 2;
+                column.CellActivation = Activation.ActivateOnly;
+                column.AutoSizeMode = ColumnAutoSizeMode.AllRowsInBand;
+                column.SortIndicator = SortIndicator.None;
+                column.Header.VisiblePosition = 2;
 
-                columnX = gridEmployeeFields.AddColumn("SourceField", "Quelle", typeof(string), false);
-                columnX.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
+                column = gridEmployeeFields.AddColumn("SourceField", "Quelle", typeof(string), false);
+                column.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
                 // Users can only pick a source attribute from the names the last successful search
                 // found.
-                columnX.ValueList = gridEmployeeFields.Grid.DisplayLayout.ValueLists["SourceFieldList"];
-                columnX.CellActivation = Activation.AllowEdit;
-                columnX.AllowRowFiltering = DefaultableBoolean.False;
-                columnX.AutoSizeMode = ColumnAutoSizeMode.AllRowsInBand;
-                columnX.SortIndicator = SortIndicator.None;
-                columnX.Header.VisiblePosition = 3;
+                column.ValueList = gridEmployeeFields.Grid.DisplayLayout.ValueLists["SourceFieldList"];
+                column.CellActivation = Activation.AllowEdit;
+                column.AllowRowFiltering = DefaultableBoolean.False;
+                column.AutoSizeMode = ColumnAutoSizeMode.AllRowsInBand;
+                column.SortIndicator = SortIndicator.None;
+                column.Header.VisiblePosition = 3;
 
                 gridEmployeeFields.SetDataSource(activeDirectoryController.EmployeeFields, true);
 
@@ -486,9 +486,9 @@ namespace Prime.Client.Forms
 
                 // SortedList.Add throws on a duplicate key, but availableFields is already unique.
                 // The SortedList also puts the dropdown in alphabetical order.
-                SortedList<string, string> listX = new SortedList<string, string>();
-                foreach (var item in availableFields) listX.Add(item, item);
-                foreach (var i in listX) sourceFieldList.ValueListItems.Add(i.Key);
+                SortedList<string, string> availableFieldsSorted = new SortedList<string, string>();
+                foreach (var item in availableFields) availableFieldsSorted.Add(item, item);
+                foreach (var i in availableFieldsSorted) sourceFieldList.ValueListItems.Add(i.Key);
 
                 ValueList destinationFieldList = gridEmployeeFields.Grid.DisplayLayout.ValueLists["DestinationFieldList"];
                 destinationFieldList.ValueListItems.Clear();
