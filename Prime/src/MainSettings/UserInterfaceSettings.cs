@@ -182,17 +182,17 @@ namespace Prime.Client.MainSettings {
         /// lists rather than being dropped.
         /// </summary>
         private void AddLists(string cmd) {
-            var intL = GetIntList2(cmd);
+            var parsedInts = GetIntList2(cmd);
             if (!this.intList.ContainsKey(cmd)) {
                 this.intList.Add(cmd, new List<int>());
             }
-            this.intList[cmd] = intL;
+            this.intList[cmd] = parsedInts;
 
-            List<Guid> guidL = GetGuidList2(cmd);
+            List<Guid> parsedGuids = GetGuidList2(cmd);
             if (!this.guidList.ContainsKey(cmd)) {
                 this.guidList.Add(cmd, new List<Guid>());
             }
-            this.guidList[cmd] = guidL;
+            this.guidList[cmd] = parsedGuids;
         }
 
         /// <summary>
@@ -298,13 +298,13 @@ namespace Prime.Client.MainSettings {
         /// <summary>
         /// Holt die Liste mit vermerkten Integers für einem bestimmen Strukturtyp (Projects, Teams, Employees, Categories, Customers, Products)
         /// </summary>
-        /// <param name="showinactivebranch">Strukturtyp</param>
-        private List<int> GetIntList2(string showinactivebranch) {
+        /// <param name="key">Strukturtyp</param>
+        private List<int> GetIntList2(string key) {
             // Entries that do not parse are skipped, e.g. ["42", "abc"] gives [42]. A GUID string
             // never lands here.
             List<int> result = new List<int>();
-            if (this.ShowDeactivatedItemsDictionary.ContainsKey(showinactivebranch)) {
-                foreach (string s in this.ShowDeactivatedItemsDictionary[showinactivebranch]) {
+            if (this.ShowDeactivatedItemsDictionary.ContainsKey(key)) {
+                foreach (string s in this.ShowDeactivatedItemsDictionary[key]) {
                     int parsed;
                     if (int.TryParse(s, out parsed)) {
                         result.Add(parsed);
@@ -317,12 +317,12 @@ namespace Prime.Client.MainSettings {
         /// <summary>
         /// Holt die Liste mit vermerkten GUIDs für einem bestimmen Strukturtyp (Projects, Teams, Employees, Categories, Customers, Products)
         /// </summary>
-        /// <param name="showinactivebranch">Strukturtyp</param>
-        public List<Guid> GetGuidList2(string showinactivebranch) {
+        /// <param name="key">Strukturtyp</param>
+        public List<Guid> GetGuidList2(string key) {
             // Entries that are not GUIDs, such as integer ids, are skipped.
             List<Guid> result = new List<Guid>();
-            if (this.ShowDeactivatedItemsDictionary.ContainsKey(showinactivebranch)) {
-                foreach (string s in this.ShowDeactivatedItemsDictionary[showinactivebranch]) {
+            if (this.ShowDeactivatedItemsDictionary.ContainsKey(key)) {
+                foreach (string s in this.ShowDeactivatedItemsDictionary[key]) {
                     Guid parsed;
                     if (Guid.TryParse(s, out parsed)) {
                         result.Add(parsed);
