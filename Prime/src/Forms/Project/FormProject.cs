@@ -259,9 +259,9 @@ namespace Prime.Client.Forms.Project
                                 }
                                 else
                                 {
-                                    var lResult = WebServiceCache.ProjectService.LockProject(projectController.Project.Id, CacheManager.Instance.UserInfo.Id);
-                                    projectController.Project.InternalData.LockGuid = lResult.LockGuid;
-                                    projectController.Project.InternalData.LockId = lResult.UserId;
+                                    var lockResult = WebServiceCache.ProjectService.LockProject(projectController.Project.Id, CacheManager.Instance.UserInfo.Id);
+                                    projectController.Project.InternalData.LockGuid = lockResult.LockGuid;
+                                    projectController.Project.InternalData.LockId = lockResult.UserId;
                                 }
                             }
                             else
@@ -463,8 +463,8 @@ namespace Prime.Client.Forms.Project
 
                 // Reset before saving so a later save after this one asks the confirmations again.
                 isRecall = false;
-                var sResult = projectController.Save(true);
-                switch (sResult)
+                var saveResult = projectController.Save(true);
+                switch (saveResult)
                 {
                     case InsertResultType.Success:
                         {
@@ -494,7 +494,7 @@ namespace Prime.Client.Forms.Project
                             // The clone keeps an unchanged copy of the newly loaded number data
                             // for the controller.
                             this.projectController.originalProjectNumberDetailsData = (ProjectNumberDetailsData)projectNumberDetailsData.Clone();
-                            string tmpNumber = this.projectController.Project.InternalData.GetMyNumber(customerNumberDetailsData, projectNumberDetailsData, primeSettings.GetInternalData(), projectController.CustomerData);
+                            string newNumber = this.projectController.Project.InternalData.GetMyNumber(customerNumberDetailsData, projectNumberDetailsData, primeSettings.GetInternalData(), projectController.CustomerData);
 
                             // When the number cannot be edited, it is always replaced and the user
                             // is only told. Otherwise the user may keep the current number by
@@ -502,15 +502,15 @@ namespace Prime.Client.Forms.Project
                             if (
                                 !CacheManager.Instance.PrimeSettings.AutoIncreasedProjectNumberIsEditable
                                 || MessageBox.Show(this, "Achtung, seitdem Sie diesen Dialog geöffnet haben wurden bereits weitere Projekte angelegt.\n"
-                                    + "Möchten Sie die momentan vergebene Nummer '" + this.Project.Number + "' auf '" + tmpNumber + " anpassen?", "Nummer ändern!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+                                    + "Möchten Sie die momentan vergebene Nummer '" + this.Project.Number + "' auf '" + newNumber + " anpassen?", "Nummer ändern!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                             {
                                 if (!CacheManager.Instance.PrimeSettings.AutoIncreasedProjectNumberIsEditable)
                                 {
                                     MessageBox.Show(this, "Achtung, seitdem Sie diesen Dialog geöffnet haben wurden bereits weitere Projekte angelegt.\n"
-                                    + "Die momentan vergebene Nummer '" + this.Project.Number + "' wird auf '" + tmpNumber + " angepasst?", "Nummer geändert!", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                                    + "Die momentan vergebene Nummer '" + this.Project.Number + "' wird auf '" + newNumber + " angepasst?", "Nummer geändert!", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                 }
 
-                                this.Project.Number = tmpNumber;
+                                this.Project.Number = newNumber;
                             }
                             projectController.ProjectNumberDetailsData.CurrentIndex++;
 
