@@ -174,7 +174,7 @@ namespace Prime.Client.Forms
 						customerController.OriginalCustomerNumberDetailsData = 
 							(Prime.DataObjects.CustomerNumberDetailsData) customerController.CustomerNumberDetailsData.Clone();
 
-						var videNumber = customerController.Customer.GetMyNumber(
+						var newNumber = customerController.Customer.GetMyNumber(
 							customerController.CustomerNumberDetailsData,
 							CacheManager.Instance.PrimeSettings.GetInternalData());
 
@@ -184,7 +184,7 @@ namespace Prime.Client.Forms
 						if (!CacheManager.Instance.PrimeSettings.AutoIncreasedCustomerNumberIsEditable ||
                            (MessageBox.Show(this, "Achtung, seitdem Sie diesen Dialog geöffnet haben wurden bereits weitere Kunden angelegt.\nMöchten Sie die momentan vergebene Nummer '" +
 											customerControl.CurrentNumber + "' auf '" +
-							                videNumber  + " anpassen?",
+							                newNumber  + " anpassen?",
 											"Nummer ändern!", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
 											MessageBoxDefaultButton.Button1) == DialogResult.Yes))
 						{
@@ -192,12 +192,12 @@ namespace Prime.Client.Forms
 							{
 								MessageBox.Show(this, "Achtung, seitdem Sie diesen Dialog geöffnet haben wurden bereits weitere Kunden angelegt.\nDie momentan vergebene Nummer '" +
 													  customerControl.CurrentNumber + "' wird auf '" +
-													  videNumber + " angepasst?",
+													  newNumber + " angepasst?",
 													  "Nummer geändert!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation,
 													  MessageBoxDefaultButton.Button1); 
 							}
 
-						    customerController.Customer.Number = videNumber;
+						    customerController.Customer.Number = newNumber;
 							customerControl.CurrentNumber      = customerController.Customer.Number;
 						}
 						else
