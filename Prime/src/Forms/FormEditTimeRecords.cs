@@ -1438,9 +1438,9 @@ namespace Prime.Client.Forms
 
             try
             {
-                var con = GetEmployeeFilterIds();
+                var employeeIds = GetEmployeeFilterIds();
 
-                activityTypeSelectionControl.InitByTimeRecords( controller.MinDate, controller.MaxDate, null, FilterProject, con );
+                activityTypeSelectionControl.InitByTimeRecords( controller.MinDate, controller.MaxDate, null, FilterProject, employeeIds );
 
                 SetStatusMessageReady();
             }
@@ -1530,8 +1530,8 @@ namespace Prime.Client.Forms
             {
                 // The project list comes from bookings in the current date range and employee
                 // filter, so changes to either need a refresh.
-                List<int> con = GetEmployeeFilterIds();
-                projectCustomerSelectionControl1.InitByTimeRecords( controller.MinDate, controller.MaxDate, con );
+                List<int> employeeIds = GetEmployeeFilterIds();
+                projectCustomerSelectionControl1.InitByTimeRecords( controller.MinDate, controller.MaxDate, employeeIds );
 
                 SetStatusMessageReady();
             }
@@ -1685,10 +1685,10 @@ namespace Prime.Client.Forms
             {
                 // The range is computed from the customer, project, employee and activity type
                 // filters; the task filter does not take part.
-                List<int> con = GetEmployeeFilterIds();
+                List<int> employeeIds = GetEmployeeFilterIds();
                 var guids = GetActivityTypeFilterGuids();
 
-                List<DateTime?> dateTimes = WebServiceCache.TimeRecordEditService.GetTimeSpan( FilterCustomer, FilterProject, con, guids );
+                List<DateTime?> dateTimes = WebServiceCache.TimeRecordEditService.GetTimeSpan( FilterCustomer, FilterProject, employeeIds, guids );
 
                 // Index 0 feeds the start picker and index 1 the end picker. Both are raised to
                 // minDate, and null clears the picker. Setting a value fires the ValueChanged
