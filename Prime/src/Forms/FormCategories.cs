@@ -63,10 +63,10 @@ namespace Prime.Client.Forms
         {
             try
             {
-                if (this.Type == (int)CategoryData.Types.Product && !PrimeClientSettings.Instance.UseProducts)
+                if (this.Type == CategoryData.Types.Product && !PrimeClientSettings.Instance.UseProducts)
                     this.Type = 0;
 
-                if (this.Type == (int)CategoryData.Types.Intern && !PrimeClientSettings.Instance.UseInternalProjects)
+                if (this.Type == CategoryData.Types.Intern && !PrimeClientSettings.Instance.UseInternalProjects)
                     this.Type = 0;
 
                 if (!PrimeClientSettings.Instance.UseProducts)
@@ -213,7 +213,7 @@ namespace Prime.Client.Forms
             }
 
             int type = ((CustomerCategory)e.Cell.Row.ListObject).Type;
-            string target = type == (int)CategoryData.Types.Intern ? "internen Projekte" : (type == (int)CategoryData.Types.Product ? "Produkte, deren Projekte " : "Kunden, deren Projekte ");
+            string target = type == CategoryData.Types.Intern ? "internen Projekte" : (type == CategoryData.Types.Product ? "Produkte, deren Projekte " : "Kunden, deren Projekte ");
 
             if (MessageBox.Show(this, "Möchten Sie wirklich die Vorgabe für Abrechenbar aller " + target + " und Vorgänge überschreiben?", "Abrechenbar Vorgabe", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
@@ -234,9 +234,9 @@ namespace Prime.Client.Forms
                 {
                     Bezeichnung = "<Neue Kategorie>",
                     Type = (int)this.ActualGrid.Tag,
-                    IsAccountableDefault = (int)this.ActualGrid.Tag == (int)CategoryData.Types.Customer ? CacheManager.Instance.PrimeSettings.IsAccountableDefaultCustomer : ((int)this.ActualGrid.Tag == (int)CategoryData.Types.Product ? CacheManager.Instance.PrimeSettings.IsAccountableDefaultProduct : CacheManager.Instance.PrimeSettings.IsAccountableDefaultIntern),
-                    IsProduct = (int)this.ActualGrid.Tag == (int)CategoryData.Types.Product,
-                    IsInternal = (int)this.ActualGrid.Tag == (int)CategoryData.Types.Intern
+                    IsAccountableDefault = (int)this.ActualGrid.Tag == CategoryData.Types.Customer ? CacheManager.Instance.PrimeSettings.IsAccountableDefaultCustomer : ((int)this.ActualGrid.Tag == CategoryData.Types.Product ? CacheManager.Instance.PrimeSettings.IsAccountableDefaultProduct : CacheManager.Instance.PrimeSettings.IsAccountableDefaultIntern),
+                    IsProduct = (int)this.ActualGrid.Tag == CategoryData.Types.Product,
+                    IsInternal = (int)this.ActualGrid.Tag == CategoryData.Types.Intern
                 });
                 category.MarkAsNew();
                 this.categoryData.Add(category);
