@@ -45,9 +45,9 @@ namespace Prime.Client.Forms
             this.InitializeComponent();
 
             this.AskForSaveOnClose = true;
-            this.ultraWinGridCustomer.Tag = 0;
-            this.ultraWinGridProducts.Tag = 1;
-            this.ultraWinGridIntern.Tag = 2;
+            this.ultraWinGridCustomer.Tag = CategoryData.Types.Customer;
+            this.ultraWinGridProducts.Tag = CategoryData.Types.Product;
+            this.ultraWinGridIntern.Tag = CategoryData.Types.Intern;
             this.KeyPreview = true;
 
             this.Type = type;
@@ -64,10 +64,10 @@ namespace Prime.Client.Forms
             try
             {
                 if (this.Type == CategoryData.Types.Product && !PrimeClientSettings.Instance.UseProducts)
-                    this.Type = 0;
+                    this.Type = CategoryData.Types.Customer;
 
                 if (this.Type == CategoryData.Types.Intern && !PrimeClientSettings.Instance.UseInternalProjects)
-                    this.Type = 0;
+                    this.Type = CategoryData.Types.Customer;
 
                 if (!PrimeClientSettings.Instance.UseProducts)
                     this.tabControl.TabPages.Remove(this.tabPageProducts);
