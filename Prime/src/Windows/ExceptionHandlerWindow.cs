@@ -79,9 +79,7 @@ namespace Prime.Client.Windows
         {
             get
             {
-                System.Windows.Media.ImageSource thisImage =
-                    Prime.Client.Resources.ResourceHelper.ResourceHelper.GetImageResource("ExceptionDetails16");
-                return thisImage;
+                return Prime.Client.Resources.ResourceHelper.ResourceHelper.GetImageResource("ExceptionDetails16");
             }
         }
 

@@ -56,9 +56,7 @@ namespace Prime.Client.Windows
         {
             get
             {
-                System.Windows.Media.ImageSource thisImage =
-                    Prime.Client.Resources.ResourceHelper.ResourceHelper.GetImageResource("ExportTravelCostReport16");
-                return thisImage;
+                return Prime.Client.Resources.ResourceHelper.ResourceHelper.GetImageResource("ExportTravelCostReport16");
             }
         }
 
