@@ -40,9 +40,8 @@ namespace Prime.Client.Forms
 				MessageBoxIcon.Question,
 				MessageBoxDefaultButton.Button2) == DialogResult.Yes)
 			{
-				// Target 1 applies the default to products and their projects and tasks, per the
-				// prompt.
-				WebServiceCache.CustomerService.UpdateIsAccountableDefault(1, this.checkBoxIsAccountableDefaultProduct.Checked);
+				// Applies the default to products and their projects and tasks, per the prompt.
+				WebServiceCache.CustomerService.UpdateIsAccountableDefault(CategoryData.Types.Product, this.checkBoxIsAccountableDefaultProduct.Checked);
 				MakeReady();
 			}
 		}
@@ -61,9 +60,8 @@ namespace Prime.Client.Forms
 				MessageBoxDefaultButton.Button2) == DialogResult.Yes)
 			{
 				MakeWaiting();
-				// Target 0 applies the default to customers and their projects and tasks, per the
-				// prompt.
-				WebServiceCache.CustomerService.UpdateIsAccountableDefault(0, this.checkBoxIsAccountableDefaultCustomer.Checked);
+				// Applies the default to customers and their projects and tasks, per the prompt.
+				WebServiceCache.CustomerService.UpdateIsAccountableDefault(CategoryData.Types.Customer, this.checkBoxIsAccountableDefaultCustomer.Checked);
 				MakeReady();
 			}
 		}
