@@ -34,12 +34,12 @@ namespace Prime.Client.Forms
                 }
 
                 //has to be the first! order clases dependet
-                if (sender is DropDownConstraintType cbo1)
+                if (sender is DropDownConstraintType constraintTypeDropDown)
                 {
                     // The existing comment says this branch has to run first. None of the later
                     // branches can match a DropDownConstraintType sender, so the order only
                     // matters if those types are related in code that is not shown here.
-                    controller.PrimeSettings.DefaultConstraintType = (int)cbo1.Value.Type;
+                    controller.PrimeSettings.DefaultConstraintType = (int)constraintTypeDropDown.Value.Type;
                 }
 
                 // This control reports changes through a PropertyChangedEventArgs. The cast fails
@@ -558,12 +558,12 @@ namespace Prime.Client.Forms
                     }
                 }
 
-                if (sender is UltraNumericEditor nummeric)
+                if (sender is UltraNumericEditor numericEditor)
                 {
                     // The editors return their Value as object. A direct (int) or (short)(int)
                     // cast throws if the value is null or boxed as another numeric type. The
                     // exception is caught below, and in that case the setting stays unchanged.
-                    switch (nummeric.Name)
+                    switch (numericEditor.Name)
                     {
                         case "ultraNumericEditorWebAutoLogoff":
                             // The double cast unboxes to int first, because a boxed int cannot be
@@ -813,8 +813,8 @@ namespace Prime.Client.Forms
                 // The current values are saved before the editors are zeroed. A direct unbox
                 // throws if an editor is empty, and the exception handler then skips all the code
                 // below it, including the refresh.
-                var comeLeaveValue = (int)ultraNumericEditorComeDefault.Value;
-                var leaveLeaveValue = (int)ultraNumericEditorLeaveDefault.Value;
+                var comeDefault = (int)ultraNumericEditorComeDefault.Value;
+                var leaveDefault = (int)ultraNumericEditorLeaveDefault.Value;
                 IsUpdateTing = true;
                 // Both values are set to 0 before the new MaxValue is applied. A lower maximum may
                 // otherwise be rejected or clamped by the editor while the current value is above
@@ -825,15 +825,15 @@ namespace Prime.Client.Forms
 
                 // The saved value is clamped to the maximum taken from its max editor. For
                 // example, an arrival delay of 45 with a maximum of 30 becomes 30.
-                if (comeLeaveValue > (int)ultraNumericEditorComeDefaultMax.Value)
+                if (comeDefault > (int)ultraNumericEditorComeDefaultMax.Value)
                 {
-                    comeLeaveValue = (int)ultraNumericEditorComeDefaultMax.Value;
-                    controller.PrimeWebSettings.FirstCreatedBookingCreatesComeDelay = comeLeaveValue;
+                    comeDefault = (int)ultraNumericEditorComeDefaultMax.Value;
+                    controller.PrimeWebSettings.FirstCreatedBookingCreatesComeDelay = comeDefault;
                 }
-                if (leaveLeaveValue > (int)ultraNumericEditorLeaveDefaultMax.Value)
+                if (leaveDefault > (int)ultraNumericEditorLeaveDefaultMax.Value)
                 {
-                    leaveLeaveValue = (int)ultraNumericEditorLeaveDefaultMax.Value;
-                    controller.PrimeWebSettings.FinishDayCreatesLeaveDelay = leaveLeaveValue;
+                    leaveDefault = (int)ultraNumericEditorLeaveDefaultMax.Value;
+                    controller.PrimeWebSettings.FinishDayCreatesLeaveDelay = leaveDefault;
                 }
 
                 ultraNumericEditorComeDefault.MaxValue = (int)ultraNumericEditorComeDefaultMax.Value;
@@ -848,8 +848,8 @@ namespace Prime.Client.Forms
                 // but no change event runs. A clamped value has already been written to its
                 // stored setting above.
                 IsUpdateTing = true;
-                ultraNumericEditorComeDefault.Value = comeLeaveValue;
-                ultraNumericEditorLeaveDefault.Value = leaveLeaveValue;
+                ultraNumericEditorComeDefault.Value = comeDefault;
+                ultraNumericEditorLeaveDefault.Value = leaveDefault;
                 IsUpdateTing = false;
 
                 // This is reached on every path that gets this far, so dependent controls and date
