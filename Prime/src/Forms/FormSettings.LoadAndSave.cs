@@ -192,7 +192,6 @@ namespace Prime.Client.Forms
             {
                 this.ultraTabControlSettngs.Tabs["invisibles"].Visible = false;
                 // add constraints to combobox for all 3 constraint types that need no date (a default has none)
-                var wrapper = new EnumWrapper();
 
                 // Adds one entry for each of the three constraint types. The items are added on
                 // every completed run, so running the worker a second time would add duplicates.
