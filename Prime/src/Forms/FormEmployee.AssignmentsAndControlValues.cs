@@ -198,10 +198,10 @@ namespace Prime.Client.Forms
         {
             try
             {
-                // Programmatic value changes set isUpdateTing first, so this handler ignores its
+                // Programmatic value changes set isUpdating first, so this handler ignores its
                 // own writes to the editors instead of re-entering itself and re-clamping over and
                 // over.
-                if (isUpdateTing)
+                if (isUpdating)
                 {
                     return;
                 }
@@ -398,12 +398,12 @@ namespace Prime.Client.Forms
                 // restore, clamped if needed, once the new maxima are in place.
                 int leaveMax = (int)ultraNumericEditorLeaveDefault.Value;
                 //Reset Values
-                isUpdateTing = true;
+                isUpdating = true;
                 // Park both editors at 0 so that lowering MaxValue below the old value does not
                 // collide with a value that is now out of range.
                 ultraNumericEditorComeDefault.Value = 0;
                 ultraNumericEditorLeaveDefault.Value  = 0;
-                isUpdateTing = false;
+                isUpdating = false;
                 //Out of range Value
                 if (comeMax > (int)ultraNumericEditorComeDefaultMax.Value)
                 {
@@ -419,12 +419,12 @@ namespace Prime.Client.Forms
                 ultraNumericEditorComeDefault.MaxValue= (int)ultraNumericEditorComeDefaultMax.Value;
                 ultraNumericEditorLeaveDefault.MaxValue= (int)ultraNumericEditorLeaveDefaultMax.Value;
                 //Apply Values
-                isUpdateTing = true;
+                isUpdating = true;
                 // The clamped values go back under the guard, so this handler does not run again;
                 // a clamped value has already been written to its controller field above.
                 ultraNumericEditorComeDefault.Value = comeMax;
                 ultraNumericEditorLeaveDefault.Value = leaveMax;
-                isUpdateTing = false;
+                isUpdating = false;
                 // Runs on every change, because many enabled states depend on the settings just
                 // written above.
                 RefreshControlStates();

@@ -22,7 +22,7 @@ namespace Prime.Client.Forms
 
         Prime.Controller.EmployeeController controller;
 
-        bool isUpdateTing;
+        bool isUpdating;
         bool numberChanged;
         bool isUpdatingGrids = false;
 

@@ -25,10 +25,10 @@ namespace Prime.Client.Forms
         {
             try
             {
-                // IsUpdateTing is set further down while this method writes values into editors
+                // isUpdating is set further down while this method writes values into editors
                 // itself. Returning here stops those writes from coming back in as user changes
                 // and starting the clamping again.
-                if (IsUpdateTing)
+                if (isUpdating)
                 {
                     return;
                 }
@@ -592,7 +592,7 @@ namespace Prime.Client.Forms
                         case "ultraNumericEditorComeDefaultMax":
                             // Changing a maximum does not rewrite the stored arrival or departure
                             // delay here. The clamp after the switch changes the editor's value
-                            // with IsUpdateTing set, so no change event runs, and it writes a
+                            // with isUpdating set, so no change event runs, and it writes a
                             // clamped value to the stored setting directly.
                             controller.PrimeWebSettings.ComeDefaultMax = (int)ultraNumericEditorComeDefaultMax.Value;
                             break;
@@ -815,13 +815,13 @@ namespace Prime.Client.Forms
                 // below it, including the refresh.
                 var comeDefault = (int)ultraNumericEditorComeDefault.Value;
                 var leaveDefault = (int)ultraNumericEditorLeaveDefault.Value;
-                IsUpdateTing = true;
+                isUpdating = true;
                 // Both values are set to 0 before the new MaxValue is applied. A lower maximum may
                 // otherwise be rejected or clamped by the editor while the current value is above
-                // it. IsUpdateTing stops these writes from re-entering this method.
+                // it. isUpdating stops these writes from re-entering this method.
                 ultraNumericEditorComeDefault.Value = 0;
                 ultraNumericEditorLeaveDefault.Value = 0;
-                IsUpdateTing = false;
+                isUpdating = false;
 
                 // The saved value is clamped to the maximum taken from its max editor. For
                 // example, an arrival delay of 45 with a maximum of 30 becomes 30.
@@ -844,13 +844,13 @@ namespace Prime.Client.Forms
                 ultraNumericEditorFinishAlarmLimit.MaxValue = 365;
                 ultraNumericEditorEditAlarmLimit.MaxValue = 365;
 
-                // The clamped values are restored with IsUpdateTing set, so the editors show them
+                // The clamped values are restored with isUpdating set, so the editors show them
                 // but no change event runs. A clamped value has already been written to its
                 // stored setting above.
-                IsUpdateTing = true;
+                isUpdating = true;
                 ultraNumericEditorComeDefault.Value = comeDefault;
                 ultraNumericEditorLeaveDefault.Value = leaveDefault;
-                IsUpdateTing = false;
+                isUpdating = false;
 
                 // This is reached on every path that gets this far, so dependent controls and date
                 // labels follow the new settings.

@@ -18,7 +18,7 @@ namespace Prime.Client.Forms
         /// Controller for the program settings this dialog shows and edits.
         /// </summary>
         private Prime.Controller.PrimeSettingsController controller;
-        private bool IsUpdateTing;
+        private bool isUpdating;
         private Prime.DataObjects.EmployeeData currentEmployee;
         /// <summary>
         /// Connection state for the document-server tab, kept per dialog instance.
