@@ -393,10 +393,10 @@ namespace Prime.Client.Forms
                 // range. The editors can then be emptied before their MaxValue is lowered.
                 ultraNumericEditorLeaveDefault.MinValue= 0;
                 //Get values
-                int comeMax = (int)ultraNumericEditorComeDefault.Value;
+                int comeDefault = (int)ultraNumericEditorComeDefault.Value;
                 // Read the current defaults before they are reset. These are the values to
                 // restore, clamped if needed, once the new maxima are in place.
-                int leaveMax = (int)ultraNumericEditorLeaveDefault.Value;
+                int leaveDefault = (int)ultraNumericEditorLeaveDefault.Value;
                 //Reset Values
                 isUpdating = true;
                 // Park both editors at 0 so that lowering MaxValue below the old value does not
@@ -405,15 +405,15 @@ namespace Prime.Client.Forms
                 ultraNumericEditorLeaveDefault.Value  = 0;
                 isUpdating = false;
                 //Out of range Value
-                if (comeMax > (int)ultraNumericEditorComeDefaultMax.Value)
+                if (comeDefault > (int)ultraNumericEditorComeDefaultMax.Value)
                 {
-                    comeMax = (int)ultraNumericEditorComeDefaultMax.Value;
-                    controller.PrimeWebSettings.FirstCreatedBookingCreatesComeDelay = comeMax;
+                    comeDefault = (int)ultraNumericEditorComeDefaultMax.Value;
+                    controller.PrimeWebSettings.FirstCreatedBookingCreatesComeDelay = comeDefault;
                 }
-                if (leaveMax > (int)ultraNumericEditorLeaveDefaultMax.Value)
+                if (leaveDefault > (int)ultraNumericEditorLeaveDefaultMax.Value)
                 {
-                    leaveMax = (int)ultraNumericEditorLeaveDefaultMax.Value;
-                    controller.PrimeWebSettings.FinishDayCreatesLeaveDelay = leaveMax;
+                    leaveDefault = (int)ultraNumericEditorLeaveDefaultMax.Value;
+                    controller.PrimeWebSettings.FinishDayCreatesLeaveDelay = leaveDefault;
                 }
                 //set new MaxValues
                 ultraNumericEditorComeDefault.MaxValue= (int)ultraNumericEditorComeDefaultMax.Value;
@@ -422,8 +422,8 @@ namespace Prime.Client.Forms
                 isUpdating = true;
                 // The clamped values go back under the guard, so this handler does not run again;
                 // a clamped value has already been written to its controller field above.
-                ultraNumericEditorComeDefault.Value = comeMax;
-                ultraNumericEditorLeaveDefault.Value = leaveMax;
+                ultraNumericEditorComeDefault.Value = comeDefault;
+                ultraNumericEditorLeaveDefault.Value = leaveDefault;
                 isUpdating = false;
                 // Runs on every change, because many enabled states depend on the settings just
                 // written above.

@@ -168,22 +168,22 @@ namespace Prime.Client.Forms
 					}
 				}
 
-				EmployeeHolidaySettings misr = null;
+				EmployeeHolidaySettings currentHoliday = null;
 				foreach (var current in controller.EmployeeHolidaySettings)
 				{
 					if (current.IsCurrent)
 					{
-						misr = current;
+						currentHoliday = current;
 						break;
 					}
 				}
 
-				EmployeeWorkTimeSettings compareWorkTimeSettings = null;
+				EmployeeWorkTimeSettings currentWorkTime = null;
 				foreach (var current in controller.EmployeeWorkTimeSettings)
 				{
 					if (current.IsCurrent)
 					{
-						compareWorkTimeSettings = current;
+						currentWorkTime = current;
 						break;
 					}
 				}
@@ -192,68 +192,68 @@ namespace Prime.Client.Forms
 				// Mon–Fri at 8 and Sat at 0 give 5 days and 40 hours.
 				int daysPerWeek = 0;
 				decimal hoursPerWeek = 0;
-				if (compareWorkTimeSettings != null)
+				if (currentWorkTime != null)
 				{
-					if (compareWorkTimeSettings.Monday.HasValue)
+					if (currentWorkTime.Monday.HasValue)
 					{
-						if (compareWorkTimeSettings.Monday.Value > 0)
+						if (currentWorkTime.Monday.Value > 0)
 						{
 							daysPerWeek += 1;
-							hoursPerWeek += compareWorkTimeSettings.Monday.Value;
+							hoursPerWeek += currentWorkTime.Monday.Value;
 						}
 					}
 
-					if (compareWorkTimeSettings.Tuesday.HasValue)
+					if (currentWorkTime.Tuesday.HasValue)
 					{
-						if (compareWorkTimeSettings.Tuesday.Value > 0)
+						if (currentWorkTime.Tuesday.Value > 0)
 						{
 							daysPerWeek += 1;
-							hoursPerWeek += compareWorkTimeSettings.Tuesday.Value;
+							hoursPerWeek += currentWorkTime.Tuesday.Value;
 						}
 					}
 
-					if (compareWorkTimeSettings.Wednesday.HasValue)
+					if (currentWorkTime.Wednesday.HasValue)
 					{
-						if (compareWorkTimeSettings.Wednesday.Value > 0)
+						if (currentWorkTime.Wednesday.Value > 0)
 						{
 							daysPerWeek += 1;
-							hoursPerWeek += compareWorkTimeSettings.Wednesday.Value;
+							hoursPerWeek += currentWorkTime.Wednesday.Value;
 						}
 					}
 
-					if (compareWorkTimeSettings.Thursday.HasValue)
+					if (currentWorkTime.Thursday.HasValue)
 					{
-						if (compareWorkTimeSettings.Thursday.Value > 0)
+						if (currentWorkTime.Thursday.Value > 0)
 						{
 							daysPerWeek += 1;
-							hoursPerWeek += compareWorkTimeSettings.Thursday.Value;
+							hoursPerWeek += currentWorkTime.Thursday.Value;
 						}
 					}
 
-					if (compareWorkTimeSettings.Friday.HasValue)
+					if (currentWorkTime.Friday.HasValue)
 					{
-						if (compareWorkTimeSettings.Friday.Value > 0)
+						if (currentWorkTime.Friday.Value > 0)
 						{
 							daysPerWeek += 1;
-							hoursPerWeek += compareWorkTimeSettings.Friday.Value;
+							hoursPerWeek += currentWorkTime.Friday.Value;
 						}
 					}
 
-					if (compareWorkTimeSettings.Saturday.HasValue)
+					if (currentWorkTime.Saturday.HasValue)
 					{
-						if (compareWorkTimeSettings.Saturday.Value > 0)
+						if (currentWorkTime.Saturday.Value > 0)
 						{
 							daysPerWeek += 1;
-							hoursPerWeek += compareWorkTimeSettings.Saturday.Value;
+							hoursPerWeek += currentWorkTime.Saturday.Value;
 						}
 					}
 
-					if (compareWorkTimeSettings.Sunday.HasValue)
+					if (currentWorkTime.Sunday.HasValue)
 					{
-						if (compareWorkTimeSettings.Sunday.Value > 0)
+						if (currentWorkTime.Sunday.Value > 0)
 						{
 							daysPerWeek += 1;
-							hoursPerWeek += compareWorkTimeSettings.Sunday.Value;
+							hoursPerWeek += currentWorkTime.Sunday.Value;
 						}
 					}
 				}
@@ -325,11 +325,11 @@ namespace Prime.Client.Forms
 				// A fresh list is assigned before filling, so repeated calls do not accumulate ids
 				// from earlier loads.
 				employeeAssignmentStateControlImpersonate.SelectedEmployees = new List<int>();
-				foreach (var loopProperty in controller.EmployeePrivilegeAssignments)
+				foreach (var assignment in controller.EmployeePrivilegeAssignments)
 				{
-					if (loopProperty.Impersonate)
+					if (assignment.Impersonate)
 					{
-						employeeAssignmentStateControlImpersonate.SelectedEmployees.Add(loopProperty.DestinationEmployeeId);
+						employeeAssignmentStateControlImpersonate.SelectedEmployees.Add(assignment.DestinationEmployeeId);
 					}
 				}
 
@@ -337,11 +337,11 @@ namespace Prime.Client.Forms
 				checkBoxAnonymousAbsences.Checked = Employee.AnonymousAbsences;
 				employeeAssignmentStateControlWebGlobalAbsence.SelectionState = Employee.WebGlobalAbsenceUsers;
 				employeeAssignmentStateControlWebGlobalAbsence.SelectedEmployees = new List<int>();
-				foreach (var loopProperty in controller.EmployeePrivilegeAssignments)
+				foreach (var assignment in controller.EmployeePrivilegeAssignments)
 				{
-					if (loopProperty.WebGlobalAbsence)
+					if (assignment.WebGlobalAbsence)
 					{
-						employeeAssignmentStateControlWebGlobalAbsence.SelectedEmployees.Add(loopProperty.DestinationEmployeeId);
+						employeeAssignmentStateControlWebGlobalAbsence.SelectedEmployees.Add(assignment.DestinationEmployeeId);
 					}
 				}
 
@@ -442,25 +442,25 @@ namespace Prime.Client.Forms
 					listViewRegulationEmployees.ItemChecked -= ListViewCheckEmployeesItemChecked;
 
 					listViewCheckEmployees.Clear();
-					foreach (var t in controller.ValidCheckEmployees)
+					foreach (var candidate in controller.ValidCheckEmployees)
 					{
 						// The edited employee is never listed as their own travel-cost checker or
 						// regulator.
-						if (t.Id == controller.Employee.Id)
+						if (candidate.Id == controller.Employee.Id)
 						{
 							continue;
 						}
 
-						listViewCheckEmployees.Items.Add(CacheManager.Instance.GetEmployeeDescription(t.Id));
+						listViewCheckEmployees.Items.Add(CacheManager.Instance.GetEmployeeDescription(candidate.Id));
 						// The employee id is stored in Tag on the item just added, the last one.
 						// ItemChecked handling can then map the row back to an id, whatever the
 						// display text is.
-						listViewCheckEmployees.Items[listViewCheckEmployees.Items.Count - 1].Tag = t.Id;
+						listViewCheckEmployees.Items[listViewCheckEmployees.Items.Count - 1].Tag = candidate.Id;
 						// An entry is checked if any stored assignment names it. Duplicate
 						// assignments only set Checked to true again.
-						foreach (var t1 in controller.TravelCostsCheckEmployee)
+						foreach (var confirmer in controller.TravelCostsCheckEmployee)
 						{
-							if (t1.ConfirmerEmployeeId != t.Id)
+							if (confirmer.ConfirmerEmployeeId != candidate.Id)
 							{
 								continue;
 							}
@@ -470,18 +470,18 @@ namespace Prime.Client.Forms
 					}
 
 					listViewRegulationEmployees.Clear();
-					foreach (var t in controller.ValidRegulateEmployees)
+					foreach (var candidate in controller.ValidRegulateEmployees)
 					{
-						if (t.Id == controller.Employee.Id)
+						if (candidate.Id == controller.Employee.Id)
 						{
 							continue;
 						}
 
-						listViewRegulationEmployees.Items.Add(CacheManager.Instance.GetEmployeeDescription(t.Id));
-						listViewRegulationEmployees.Items[listViewRegulationEmployees.Items.Count - 1].Tag = t.Id;
-						foreach (var t1 in controller.TravelCostsRegulateEmployee)
+						listViewRegulationEmployees.Items.Add(CacheManager.Instance.GetEmployeeDescription(candidate.Id));
+						listViewRegulationEmployees.Items[listViewRegulationEmployees.Items.Count - 1].Tag = candidate.Id;
+						foreach (var regulator in controller.TravelCostsRegulateEmployee)
 						{
-							if (t1.RegulatorEmployeeId != t.Id)
+							if (regulator.RegulatorEmployeeId != candidate.Id)
 							{
 								continue;
 							}
@@ -575,18 +575,18 @@ namespace Prime.Client.Forms
 			try
 			{
 				// New holiday settings get a fresh Guid and default to the current year.
-				EmployeeHolidaySettings ew = new EmployeeHolidaySettings();
-				ew.Id = Guid.NewGuid();
-				ew.EmployeeId = employeeId;
-				ew.Year = DateTime.Now.Year;
+				EmployeeHolidaySettings holidaySetting = new EmployeeHolidaySettings();
+				holidaySetting.Id = Guid.NewGuid();
+				holidaySetting.EmployeeId = employeeId;
+				holidaySetting.Year = DateTime.Now.Year;
 
 				// The new setting is added to the collection only if the dialog reports success. A
 				// cancelled dialog discards it.
-				if (App.MyMainWindow.ShowFormEmployeeHolidaySetting(ew, controller, true))
+				if (App.MyMainWindow.ShowFormEmployeeHolidaySetting(holidaySetting, controller, true))
 				{
-					controller.EmployeeHolidaySettings.Add(ew);
-					employeeHolidaySettingsGrid.ActiveDataItem = ew;
-					employeeHolidaySettingsGrid.GridBringDataItemIntoView(ew, true);
+					controller.EmployeeHolidaySettings.Add(holidaySetting);
+					employeeHolidaySettingsGrid.ActiveDataItem = holidaySetting;
+					employeeHolidaySettingsGrid.GridBringDataItemIntoView(holidaySetting, true);
 					RefreshSort();
 				}
 			}
@@ -637,16 +637,16 @@ namespace Prime.Client.Forms
 			try
 			{
 				// New contract settings start today, with the time part dropped through Date.
-				EmployeeContractSettings ew = new EmployeeContractSettings();
-				ew.Id = Guid.NewGuid();
-				ew.EmployeeId = employeeId;
-				ew.ValidFrom = DateTime.Now.Date;
+				EmployeeContractSettings contractSetting = new EmployeeContractSettings();
+				contractSetting.Id = Guid.NewGuid();
+				contractSetting.EmployeeId = employeeId;
+				contractSetting.ValidFrom = DateTime.Now.Date;
 
-				if (App.MyMainWindow.ShowFormEmployeeContractSetting(ew, controller, true))
+				if (App.MyMainWindow.ShowFormEmployeeContractSetting(contractSetting, controller, true))
 				{
-					controller.EmployeeContractSettings.Add(ew);
-					employeeContractSettingsGrid.ActiveDataItem = ew;
-					employeeContractSettingsGrid.GridBringDataItemIntoView(ew, true);
+					controller.EmployeeContractSettings.Add(contractSetting);
+					employeeContractSettingsGrid.ActiveDataItem = contractSetting;
+					employeeContractSettingsGrid.GridBringDataItemIntoView(contractSetting, true);
 					RefreshSort();
 				}
 			}
