@@ -170,11 +170,11 @@ namespace Prime.Client.Forms
               }
             }
 
-            this.controller.Employee.CanCreateTravels = (bool)checkBoxCreateTravelcosts.Checked;
-            this.controller.Employee.CanConfirmTravels = (bool)checkBoxAcceptTravelcosts.Checked;
-            this.controller.Employee.CanRegulateTravels = (bool)checkBoxRegulateTravelcosts.Checked;
-            this.controller.Employee.CanEditTravelEmployeeSettings = (bool)checkBoxEditEmployeeSettings.Checked;
-            this.controller.Employee.CanEditTravelSettings = (bool)checkBoxEditSettings.Checked;
+            this.controller.Employee.CanCreateTravels = checkBoxCreateTravelcosts.Checked;
+            this.controller.Employee.CanConfirmTravels = checkBoxAcceptTravelcosts.Checked;
+            this.controller.Employee.CanRegulateTravels = checkBoxRegulateTravelcosts.Checked;
+            this.controller.Employee.CanEditTravelEmployeeSettings = checkBoxEditEmployeeSettings.Checked;
+            this.controller.Employee.CanEditTravelSettings = checkBoxEditSettings.Checked;
           }
           }
 
@@ -355,7 +355,7 @@ MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
     {
       try
       {
-        this.Employee.AutoFinishDays = (bool)this.checkBoxAutoFinishDays.Checked;
+        this.Employee.AutoFinishDays = this.checkBoxAutoFinishDays.Checked;
       }
       catch (Exception ex)
       {
