@@ -414,8 +414,7 @@ namespace Prime.Client.Forms
         /// </summary>
         public static FormEmployee CreateForAddNew(int departmentId)
         {
-            var frm = new FormEmployee(null, departmentId);
-            return frm;
+            return new FormEmployee(null, departmentId);
         }
 
         /// <summary>
@@ -423,8 +422,7 @@ namespace Prime.Client.Forms
         /// </summary>
         public static FormEmployee CreateForEdit(int employeeId)
         {
-            var frm = new FormEmployee(employeeId, null);
-            return frm;
+            return new FormEmployee(employeeId, null);
         }
 
         /// <summary>
