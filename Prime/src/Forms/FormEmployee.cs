@@ -265,14 +265,14 @@ namespace Prime.Client.Forms
                 // after InitializeComponent.
                 InitializeComponent();
 
-                pictureBoxNumberWarning.Image = (Image)Resources.ResourceHelper.ResourceHelper.GetImage("Information16");
-                pictureBoxNumberWarning.InitialImage = (Image)Resources.ResourceHelper.ResourceHelper.GetImage("Information16");
+                pictureBoxNumberWarning.Image = Resources.ResourceHelper.ResourceHelper.GetImage("Information16");
+                pictureBoxNumberWarning.InitialImage = Resources.ResourceHelper.ResourceHelper.GetImage("Information16");
 
-                buttonRemoveActiveDirectoryMapping.Image = (Image)Resources.ResourceHelper.ResourceHelper.GetImage("DeleteActiveDirectory16");
-                buttonADCheck.Image = (Image)Resources.ResourceHelper.ResourceHelper.GetImage("ApplyActiveDirectory16");
-                buttonUpdateActiveDirectoryData.Image = (Image)Resources.ResourceHelper.ResourceHelper.GetImage("RefreshActiveDirectory16");
-                linkLabelTemplateImport.Image = (Image)Resources.ResourceHelper.ResourceHelper.GetImage("EmployeePrivilegeTemplate16");
-                linkLabelTemplateSave.Image = (Image)Resources.ResourceHelper.ResourceHelper.GetImage("NewEmployeePrivilegeTemplate16");
+                buttonRemoveActiveDirectoryMapping.Image = Resources.ResourceHelper.ResourceHelper.GetImage("DeleteActiveDirectory16");
+                buttonADCheck.Image = Resources.ResourceHelper.ResourceHelper.GetImage("ApplyActiveDirectory16");
+                buttonUpdateActiveDirectoryData.Image = Resources.ResourceHelper.ResourceHelper.GetImage("RefreshActiveDirectory16");
+                linkLabelTemplateImport.Image = Resources.ResourceHelper.ResourceHelper.GetImage("EmployeePrivilegeTemplate16");
+                linkLabelTemplateSave.Image = Resources.ResourceHelper.ResourceHelper.GetImage("NewEmployeePrivilegeTemplate16");
 
                 ApplyUserPrivileges();
                 SetTabStyle();
