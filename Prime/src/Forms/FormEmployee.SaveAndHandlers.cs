@@ -188,20 +188,20 @@ namespace Prime.Client.Forms
 
               controller.originalEmployeeNumberDetailsData = (EmployeeNumberDetailsData)controller.EmployeeNumberDetailsData.Clone();
 
-              var employeeNumberBuilder = controller.Employee.GetMyNumber(controller.EmployeeNumberDetailsData, controller.PrimeSettings.GetInternalData());
+              var newEmployeeNumber = controller.Employee.GetMyNumber(controller.EmployeeNumberDetailsData, controller.PrimeSettings.GetInternalData());
 
-              if (!CacheManager.Instance.PrimeSettings.AutoIncreasedEmployeeNumberIsEditable || MessageBox.Show(this, "Achtung, seitdem Sie diesen Dialog geöffnet haben wurden bereits weitere Mitarbeiter angelegt.\nMöchten Sie die momentan vergebene Nummer '" + controller.Employee.Number + "' auf '"+employeeNumberBuilder+" anpassen?",
+              if (!CacheManager.Instance.PrimeSettings.AutoIncreasedEmployeeNumberIsEditable || MessageBox.Show(this, "Achtung, seitdem Sie diesen Dialog geöffnet haben wurden bereits weitere Mitarbeiter angelegt.\nMöchten Sie die momentan vergebene Nummer '" + controller.Employee.Number + "' auf '"+newEmployeeNumber+" anpassen?",
               "Nummer ändern!", MessageBoxButtons.YesNo,
               MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
               {
                 if (!CacheManager.Instance.PrimeSettings.AutoIncreasedEmployeeNumberIsEditable)
                 {
-                  MessageBox.Show(this, "Achtung, seitdem Sie diesen Dialog geöffnet haben wurden bereits weitere Mitarbeiter angelegt.\nDie momentan vergebene Nummer '" + controller.Employee.Number + "' wird auf '" + employeeNumberBuilder + " angepasst?",
+                  MessageBox.Show(this, "Achtung, seitdem Sie diesen Dialog geöffnet haben wurden bereits weitere Mitarbeiter angelegt.\nDie momentan vergebene Nummer '" + controller.Employee.Number + "' wird auf '" + newEmployeeNumber + " angepasst?",
 "Nummer geändert!", MessageBoxButtons.OK,
 MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 }
 
-                controller.Employee.Number = employeeNumberBuilder;
+                controller.Employee.Number = newEmployeeNumber;
               }
 
               controller.EmployeeNumberDetailsData.CurrentIndex++;
