@@ -446,9 +446,8 @@ namespace Prime.Client.Forms
                     // MakeReady below sets it back once the call returns.
                     MakeWaiting();
                     // The new value is taken from the check box at click time, not from stored
-                    // settings, so unsaved edits are what gets written. The enum is cast to int
-                    // because the service takes the customer kind as a number. Every internal
-                    // project and task is affected, not only new ones.
+                    // settings, so unsaved edits are what gets written. Every internal project and
+                    // task is affected, not only new ones.
                     WebServiceCache.CustomerService.UpdateIsAccountableDefault(Prime.DataObjects.CategoryData.Types.Intern, checkBoxIsAccountableDefaultIntern.Checked);
                     MakeReady();
                 }
