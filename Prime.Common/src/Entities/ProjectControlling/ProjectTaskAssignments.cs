@@ -572,18 +572,18 @@ namespace Prime.Entities.ProjectControlling
 
             // Used as a set: the value repeats the key, and assigning by index ignores duplicates.
             var allAssigments = new SortedList<Guid, Guid>();
-            var count2 = projectTask.ChildNodes.Count;
-            for (int i = 0; i < count2; i++)
+            var childCount = projectTask.ChildNodes.Count;
+            for (int i = 0; i < childCount; i++)
             {
                 IList<ProjectTaskActivityTypeAssigment> childAssignments = projectTask.ChildNodes[i].Assignments.ActivityTypeAssignments;
-                var count3 = childAssignments.Count;
-                for (int j = 0; j < count3; j++)
+                var childAssignmentCount = childAssignments.Count;
+                for (int j = 0; j < childAssignmentCount; j++)
                     allAssigments[childAssignments[j].ActivityTypeGuid] = childAssignments[j].ActivityTypeGuid;
             }
 
             //vsetky priradenia pre child tasky copíruj do rodièa
-            var count4 = allAssigments.Values.Count;
-            for (int i = 0; i < count4; i++)
+            var assignmentCount = allAssigments.Values.Count;
+            for (int i = 0; i < assignmentCount; i++)
                 RecalcActivityTypeAssigment(allAssigments.Values[i]);
 
             // Backwards, for the same index-shift reason as the employee removal.
@@ -994,8 +994,8 @@ namespace Prime.Entities.ProjectControlling
             for (int i = 0; i < count; i++)
                 employeeAssignments.Values[i].AcceptChanges();
 
-            var count2 = activityTypeAssigments.Count;
-            for (int i = 0; i < count2; i++)
+            var activityTypeCount = activityTypeAssigments.Count;
+            for (int i = 0; i < activityTypeCount; i++)
                 activityTypeAssigments.Values[i].AcceptChanges(true);
 
             DeletedEmployeeAssignments.Clear();
@@ -1008,8 +1008,8 @@ namespace Prime.Entities.ProjectControlling
             for (int i = 0; i < count; i++)
                 employeeAssignments.Values[i].ApplyProject();
 
-            var count2 = activityTypeAssigments.Count;
-            for (int i = 0; i < count2; i++)
+            var activityTypeCount = activityTypeAssigments.Count;
+            for (int i = 0; i < activityTypeCount; i++)
                 activityTypeAssigments.Values[i].ApplyProject();
 
         }
