@@ -69,16 +69,16 @@ namespace Prime.ErrorHandler
                     FullStackTraceList.AddRange(additionalStackTraces);
 
                 Threads = threads;
-                var count3 = 0;
+                var innerIndex = 0;
                 for (var curex = Exception.InnerException; curex != null; curex = curex.InnerException)
                 {
                     ExecuteHandled(() =>
                     {
                         var ob = new ExceptionHandler(curex, null, null, string.Empty, string.Empty, null, null, false);
-                        AdditionalExceptions += "----------------------- Inner Exception: " + count3 + " - Begin ---------------------------------\n\n";
+                        AdditionalExceptions += "----------------------- Inner Exception: " + innerIndex + " - Begin ---------------------------------\n\n";
                         AdditionalExceptions += ob.FullDescription + "\n\n";
-                        AdditionalExceptions += "----------------------- Inner Exception: " + count3 + "  - End ----------------------------------\n\n";
-                        count3++;
+                        AdditionalExceptions += "----------------------- Inner Exception: " + innerIndex + "  - End ----------------------------------\n\n";
+                        innerIndex++;
                     });
                 }
 
@@ -235,16 +235,16 @@ namespace Prime.ErrorHandler
 
                 if (main && GenerateException != null && GenerateException.Count > 0)
                 {
-                    var count2 = 0;
+                    var count = 0;
                     var genExc = new List<Exception>();
                     genExc.AddRange(GenerateException);
                     foreach (var ex in genExc)
                     {
-                        AdditionalExceptions += "----------------------- Generate Exception: " + count2 + " - Begin ---------------------------------\n\n";
+                        AdditionalExceptions += "----------------------- Generate Exception: " + count + " - Begin ---------------------------------\n\n";
                         var wex = new ExceptionHandler(ex, null, null, string.Empty, string.Empty, null, null, false);
                         AdditionalExceptions += wex.FullDescription + "\n\n";
-                        AdditionalExceptions += "----------------------- Generate Exception: " + count2 + "  - End ----------------------------------\n\n";
-                        count2++;
+                        AdditionalExceptions += "----------------------- Generate Exception: " + count + "  - End ----------------------------------\n\n";
+                        count++;
                     }
                 }
 
