@@ -257,61 +257,61 @@ namespace Prime.DataObjects
         {
             writer.Write(Id);
 			writer.Write(CustomerId);
-			writer.Write((bool)(ProjectTaskGuid != null));
+			writer.Write(ProjectTaskGuid != null);
                 if( ProjectTaskGuid != null)
                     writer.Write(((Guid)ProjectTaskGuid).ToByteArray());
-			writer.Write((bool)(Title != null));
+			writer.Write(Title != null);
                 // BinaryWriter writes the string as UTF-8 after a 7-bit encoded byte-length
                 // prefix, and ReadString consumes exactly that prefix.
                 if( Title != null)
                     writer.Write(Title ?? String.Empty);
-			writer.Write((bool)(Description != null));
+			writer.Write(Description != null);
                 if( Description != null)
                     writer.Write(Description ?? String.Empty);
 			// CreatedAt cannot be null, so it is always written as 8 bytes with no flag.
 			writer.Write(CreatedAt.ToBinary());
-			writer.Write((bool)(EditedAt != null));
+			writer.Write(EditedAt != null);
                 if( EditedAt != null)
                     writer.Write(((System.DateTime)EditedAt).ToBinary());
-			writer.Write((bool)(FinishedAt != null));
+			writer.Write(FinishedAt != null);
                 if( FinishedAt != null)
                     writer.Write(((System.DateTime)FinishedAt).ToBinary());
-			writer.Write((bool)(Starting != null));
+			writer.Write(Starting != null);
                 if( Starting != null)
                     writer.Write(((System.DateTime)Starting).ToBinary());
-			writer.Write((bool)(FinishedTill != null));
+			writer.Write(FinishedTill != null);
                 if( FinishedTill != null)
                     writer.Write(((System.DateTime)FinishedTill).ToBinary());
-			writer.Write((bool)(AssignedEmployee != null));
+			writer.Write(AssignedEmployee != null);
                 if( AssignedEmployee != null)
                     writer.Write((int)AssignedEmployee);
-			writer.Write((bool)(WaitingAt != null));
+			writer.Write(WaitingAt != null);
                 if( WaitingAt != null)
                     writer.Write(((System.DateTime)WaitingAt).ToBinary());
-			writer.Write((bool)(DeniedAt != null));
+			writer.Write(DeniedAt != null);
                 if( DeniedAt != null)
                     writer.Write(((System.DateTime)DeniedAt).ToBinary());
-			writer.Write((bool)(RejectedAt != null));
+			writer.Write(RejectedAt != null);
                 if( RejectedAt != null)
                     writer.Write(((System.DateTime)RejectedAt).ToBinary());
-			writer.Write((bool)(CanceledAt != null));
+			writer.Write(CanceledAt != null);
                 if( CanceledAt != null)
                     writer.Write(((System.DateTime)CanceledAt).ToBinary());
-			writer.Write((bool)(DoneAt != null));
+			writer.Write(DoneAt != null);
                 if( DoneAt != null)
                     writer.Write(((System.DateTime)DoneAt).ToBinary());
 			writer.Write(CurrentStateId);
 			writer.Write(TodoPriority);
-			writer.Write((bool)(EffortEstimated != null));
+			writer.Write(EffortEstimated != null);
                 if( EffortEstimated != null)
                     writer.Write((decimal)EffortEstimated);
-			writer.Write((bool)(Complexity != null));
+			writer.Write(Complexity != null);
                 if( Complexity != null)
                     writer.Write((int)Complexity);
-			writer.Write((bool)(ProjectId != null));
+			writer.Write(ProjectId != null);
                 if( ProjectId != null)
                     writer.Write((int)ProjectId);
-			writer.Write((bool)(AssignedById != null));
+			writer.Write(AssignedById != null);
                 if( AssignedById != null)
                     writer.Write((int)AssignedById);
 			writer.Write(CreatedById);
