@@ -227,10 +227,10 @@ namespace Prime.Common
 							if (IsAll)
 								break;
 
-							bool val2 = ((bool?)val).GetValueOrDefault();
+							bool assigned = ((bool?)val).GetValueOrDefault();
 
 							bool add = true;
-							if (!val2)
+							if (!assigned)
 							{
 								add = !controller.TaskAssignments.ContainsKey(projectId)
 									|| !controller.TaskAssignments[projectId].Contains(this.Id);
@@ -242,7 +242,7 @@ namespace Prime.Common
 
 							Assignments.Remove(projectId);
 
-							if (val2)
+							if (assigned)
 								Assignments.Add(projectId, this.controller.AddEmployee(projectId, Id));
 							else
 							{
@@ -293,19 +293,19 @@ namespace Prime.Common
 
 		private Tuple<bool, object> ApplyAssignments(ProjectAssignmentProperties item, bool start, object result, string value)
 		{
-			foreach (int projekyId in this.controller.SelectedProjectIds)
+			foreach (int projectId in this.controller.SelectedProjectIds)
 			{
-				if (item.Assignments.ContainsKey(projekyId))
+				if (item.Assignments.ContainsKey(projectId))
 				{
-					var res2 = ApplyAssignmentValue(item.Assignments[projekyId], item, start, result, value);
-					result = res2.Item2;
-					start = res2.Item1;
+					var res = ApplyAssignmentValue(item.Assignments[projectId], item, start, result, value);
+					result = res.Item2;
+					start = res.Item1;
 				}
 				else
 				{
-					var res2 = ApplyAssignmentValue(null, item, start, result, value);
-					result = res2.Item2;
-					start = res2.Item1;
+					var res = ApplyAssignmentValue(null, item, start, result, value);
+					result = res.Item2;
+					start = res.Item1;
 				}
 			}
 
