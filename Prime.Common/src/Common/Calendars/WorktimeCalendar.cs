@@ -83,8 +83,8 @@ namespace Prime.Common.Calendars
                 freeDays.UnionWith(items);
                 return freeDays.Count();
             }
-            var freeDays2 = list.GetRange(start, end);
-            return freeDays2.Count;
+            var ownFreeDays = list.GetRange(start, end);
+            return ownFreeDays.Count;
         }
 
         public float GetWorktime(DateTime start, DateTime end, float hoursPerDay)
@@ -112,9 +112,9 @@ namespace Prime.Common.Calendars
                 return total;
             }
 
-            var freeDays2 = list.GetRange(start, end);
-            for (int i = 0; i < freeDays2.Count; i++)
-                total -= weekSchedule[freeDays2[i].DayOfWeek];
+            var ownFreeDays = list.GetRange(start, end);
+            for (int i = 0; i < ownFreeDays.Count; i++)
+                total -= weekSchedule[ownFreeDays[i].DayOfWeek];
 
             return total;
         }
