@@ -421,56 +421,56 @@ namespace Prime.DataObjects
             this.RedMineHours = reader.ReadDecimal();
             this.RedMineDescription = (reader.ReadString() ?? string.Empty);
             bool flag = reader.ReadBoolean();
-            DateTime? temp = null;
+            DateTime? tempDate = null;
             // FromBinary restores the DateTimeKind stored by ToBinary. Local values are converted
             // into the reading machine's time zone, so a time can shift when writer and reader sit
             // in different zones.
-            this.CreatedAt = flag ? (DateTime? )(DateTime.FromBinary(reader.ReadInt64())) : temp;
+            this.CreatedAt = flag ? (DateTime? )(DateTime.FromBinary(reader.ReadInt64())) : tempDate;
             flag = reader.ReadBoolean();
-            temp = null;
-            this.EditedAt = flag ? (DateTime? )(DateTime.FromBinary(reader.ReadInt64())) : temp;
+            tempDate = null;
+            this.EditedAt = flag ? (DateTime? )(DateTime.FromBinary(reader.ReadInt64())) : tempDate;
             flag = reader.ReadBoolean();
-            temp = null;
-            this.Date = flag ? (DateTime? )(DateTime.FromBinary(reader.ReadInt64())) : temp;
+            tempDate = null;
+            this.Date = flag ? (DateTime? )(DateTime.FromBinary(reader.ReadInt64())) : tempDate;
             flag = reader.ReadBoolean();
-            int? temp0 = null;
-            this.RedMineEmployeeId = flag ? (int? )( reader.ReadInt32()) : temp0;
+            int? tempInt = null;
+            this.RedMineEmployeeId = flag ? (int? )( reader.ReadInt32()) : tempInt;
             flag = reader.ReadBoolean();
-            temp0 = null;
-            this.RedMineProjectId = flag ? (int? )( reader.ReadInt32()) : temp0;
+            tempInt = null;
+            this.RedMineProjectId = flag ? (int? )( reader.ReadInt32()) : tempInt;
             flag = reader.ReadBoolean();
-            temp0 = null;
-            this.RedMineActivityId = flag ? (int? )( reader.ReadInt32()) : temp0;
+            tempInt = null;
+            this.RedMineActivityId = flag ? (int? )( reader.ReadInt32()) : tempInt;
             flag = reader.ReadBoolean();
-            temp0 = null;
-            this.RedMineIssueId = flag ? (int? )( reader.ReadInt32()) : temp0;
+            tempInt = null;
+            this.RedMineIssueId = flag ? (int? )( reader.ReadInt32()) : tempInt;
             this.CostUnitId = (reader.ReadString() ?? string.Empty);
             this.IsService = reader.ReadBoolean();
             flag = reader.ReadBoolean();
-            temp0 = null;
-            this.ZeiteintragId = flag ? (int? )( reader.ReadInt32()) : temp0;
+            tempInt = null;
+            this.ZeiteintragId = flag ? (int? )( reader.ReadInt32()) : tempInt;
             flag = reader.ReadBoolean();
-            temp0 = null;
-            this.PrimeCustomerId = flag ? (int? )( reader.ReadInt32()) : temp0;
+            tempInt = null;
+            this.PrimeCustomerId = flag ? (int? )( reader.ReadInt32()) : tempInt;
             flag = reader.ReadBoolean();
-            temp0 = null;
-            this.PrimeProjectId = flag ? (int? )( reader.ReadInt32()) : temp0;
+            tempInt = null;
+            this.PrimeProjectId = flag ? (int? )( reader.ReadInt32()) : tempInt;
             flag = reader.ReadBoolean();
-            Guid? temp1 = null;
+            Guid? tempGuid = null;
             // Exactly 16 bytes, matching Guid.ToByteArray in Serialize. Reading any other count
             // misaligns every field after it.
-            this.PrimeActivityId = flag ? (Guid? )(new Guid(reader.ReadBytes(16))) : temp1;
+            this.PrimeActivityId = flag ? (Guid? )(new Guid(reader.ReadBytes(16))) : tempGuid;
             flag = reader.ReadBoolean();
-            temp0 = null;
-            this.PrimeEmployeeId = flag ? (int? )( reader.ReadInt32()) : temp0;
+            tempInt = null;
+            this.PrimeEmployeeId = flag ? (int? )( reader.ReadInt32()) : tempInt;
             this.SyncState = reader.ReadInt32();
             this.Ignore = reader.ReadBoolean();
             flag = reader.ReadBoolean();
             // SyncError is read only when its flag is set, so a null that was written stays null.
             this.SyncError = !flag ? ((string)(null)) : reader.ReadString();
             flag = reader.ReadBoolean();
-            temp = null;
-            this.LastSyncDate = flag ? (DateTime? )(DateTime.FromBinary(reader.ReadInt64())) : temp;
+            tempDate = null;
+            this.LastSyncDate = flag ? (DateTime? )(DateTime.FromBinary(reader.ReadInt64())) : tempDate;
             this.IsDeleted = reader.ReadBoolean();
         }
         
