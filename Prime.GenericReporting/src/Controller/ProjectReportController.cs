@@ -435,8 +435,8 @@ namespace Prime.GenericReporting.Controller
                 tempEstimatedTotalRest = 
                     (tempEstimatedTotal + project.TotalBookedTime == 0) ? 0 :
                     (
-                       (tempEstimatedTotal > 0 && project.TotalBookedTime == 0 && tempFgr > 0) ? (Decimal)tempEstimatedTotal - (tempEstimatedTotal * tempFgr) :
-                       (tempEstimatedTotal > 0) ? (Decimal)tempEstimatedTotal + (tempEstimatedTotal * tempFgrk) : 
+                       (tempEstimatedTotal > 0 && project.TotalBookedTime == 0 && tempFgr > 0) ? tempEstimatedTotal - (tempEstimatedTotal * tempFgr) :
+                       (tempEstimatedTotal > 0) ? tempEstimatedTotal + (tempEstimatedTotal * tempFgrk) : 
                        (tempFgr > 0) ? (Decimal)project.TotalBookedTime / tempFgr : project.TotalBookedTime
                     );
 
@@ -575,14 +575,14 @@ namespace Prime.GenericReporting.Controller
                         column.RowIndex + 1,
                         Prime.GenericReporting.Sheets.ExcelHelper.GetExcelColumn(Columns["PlannedEffort"].ColumnIndex + 1),
                         Prime.GenericReporting.Sheets.ExcelHelper.GetExcelColumn(Columns["BookedEffort"].ColumnIndex + 1))
-                        : project.ProjectTask != null ? (Decimal)(project.ProjectTask.Effort - (Decimal)project.TotalBookedTime) / 60 / HoursPerDay : 0;
+                        : project.ProjectTask != null ? (project.ProjectTask.Effort - (Decimal)project.TotalBookedTime) / 60 / HoursPerDay : 0;
 
                 case "EffortDiffHours":
                     return OptionActive("ShowFormulas") ? String.Format("={1}{0}-{2}{0}",
                         column.RowIndex + 1,                        
                         Prime.GenericReporting.Sheets.ExcelHelper.GetExcelColumn(Columns["PlannedEffortHours"].ColumnIndex + 1),
                         Prime.GenericReporting.Sheets.ExcelHelper.GetExcelColumn(Columns["BookedEffortHours"].ColumnIndex + 1))
-                        : project.ProjectTask != null ? (Decimal)(project.ProjectTask.Effort - (Decimal)project.TotalBookedTime) / 60 : 0;
+                        : project.ProjectTask != null ? (project.ProjectTask.Effort - (Decimal)project.TotalBookedTime) / 60 : 0;
 
                 case "FgRp":
                     return project.ProjectTask == null ? 0 : project.ProjectTask.Fgrg / Factor;
@@ -641,7 +641,7 @@ namespace Prime.GenericReporting.Controller
                         Prime.GenericReporting.Sheets.ExcelHelper.GetExcelColumn(Columns["BookedEffort"].ColumnIndex + 1),
                         Prime.GenericReporting.Sheets.ExcelHelper.GetExcelColumn(Columns["FgR"].ColumnIndex + 1),
                         Prime.GenericReporting.Sheets.ExcelHelper.GetExcelColumn(Columns["Offset"].ColumnIndex + 1)
-                        ) : (Decimal)tempEstimatedTotalRest / 60 / HoursPerDay;
+                        ) : tempEstimatedTotalRest / 60 / HoursPerDay;
 
                 case "PrognoseTotalHours":
                     return OptionActive("ShowFormulas") ? String.Format("=If({1}{0}+{2}{0}=0,0,If(And({1}{0},{2}{0}=0,{3}{0}),{1}{0}-({1}{0}*{3}{0}),If({1}{0},{1}{0}+{1}{0}*{4}{0},If({3}{0},{2}{0}/{3}{0},{2}{0}))))",
@@ -650,31 +650,31 @@ namespace Prime.GenericReporting.Controller
                         Prime.GenericReporting.Sheets.ExcelHelper.GetExcelColumn(Columns["BookedEffortHours"].ColumnIndex + 1),
                         Prime.GenericReporting.Sheets.ExcelHelper.GetExcelColumn(Columns["FgR"].ColumnIndex + 1),
                         Prime.GenericReporting.Sheets.ExcelHelper.GetExcelColumn(Columns["Offset"].ColumnIndex + 1)
-                        ) : (Decimal)tempEstimatedTotalRest / 60;
+                        ) : tempEstimatedTotalRest / 60;
 
                 case "PrognoseRest":
                     return OptionActive("ShowFormulas") ? String.Format("=Max({1}{0} - {2}{0},0)", column.RowIndex + 1,
                         Prime.GenericReporting.Sheets.ExcelHelper.GetExcelColumn(Columns["PrognoseTotal"].ColumnIndex + 1),
                         Prime.GenericReporting.Sheets.ExcelHelper.GetExcelColumn(Columns["BookedEffort"].ColumnIndex + 1)
-                        ) : (Decimal)tempEstimatedTotalDiff / 60 / HoursPerDay ;
+                        ) : tempEstimatedTotalDiff / 60 / HoursPerDay ;
 
                 case "PrognoseRestHours":
                     return OptionActive("ShowFormulas") ? String.Format("=Max({1}{0} - {2}{0},0)", column.RowIndex + 1,
                         Prime.GenericReporting.Sheets.ExcelHelper.GetExcelColumn(Columns["PrognoseTotalHours"].ColumnIndex + 1),
                         Prime.GenericReporting.Sheets.ExcelHelper.GetExcelColumn(Columns["BookedEffortHours"].ColumnIndex + 1)
-                        ) : (Decimal)tempEstimatedTotalDiff / 60;
+                        ) : tempEstimatedTotalDiff / 60;
 
                 case "PrognoseDiff":
                     return OptionActive("ShowFormulas") ? String.Format("={1}{0}-{2}{0}", column.RowIndex + 1,
                         Prime.GenericReporting.Sheets.ExcelHelper.GetExcelColumn(Columns["PlannedEffort"].ColumnIndex + 1),
                         Prime.GenericReporting.Sheets.ExcelHelper.GetExcelColumn(Columns["PrognoseTotal"].ColumnIndex + 1)
-                        ) : (Decimal)tempOffset / 60 / HoursPerDay;
+                        ) : tempOffset / 60 / HoursPerDay;
 
                 case "PrognoseDiffHours":
                     return OptionActive("ShowFormulas") ? String.Format("={1}{0}-{2}{0}", column.RowIndex + 1,
                         Prime.GenericReporting.Sheets.ExcelHelper.GetExcelColumn(Columns["PlannedEffortHours"].ColumnIndex + 1),
                         Prime.GenericReporting.Sheets.ExcelHelper.GetExcelColumn(Columns["PrognoseTotalHours"].ColumnIndex + 1)
-                        ) : (Decimal)tempOffset / 60;
+                        ) : tempOffset / 60;
 
                 case "HourlyWageRate":
                     return project.Project.Stundensatz * HoursPerDay;
