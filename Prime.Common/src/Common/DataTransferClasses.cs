@@ -429,11 +429,11 @@ namespace Prime.Common
 			{
 				CurrentMainItemName = CategoryName;
 				CurrentMainItem = "Kategorie";
-				CurrentMainItemList = (CategoryType == (int)CategoryData.Types.Intern) ? "Interne Projekte" : (CategoryType == (int)CategoryData.Types.Product) ? "Produkte" : "Kunden";
+				CurrentMainItemList = (CategoryType == CategoryData.Types.Intern) ? "Interne Projekte" : (CategoryType == CategoryData.Types.Product) ? "Produkte" : "Kunden";
 			}
 			else if (CategoryType != null)
 			{
-				CurrentMainItemName = (CategoryType == (int)CategoryData.Types.Intern) ? "Interne Projekte" : (CategoryType == (int)CategoryData.Types.Product) ? "Produkte" : "Kunden";
+				CurrentMainItemName = (CategoryType == CategoryData.Types.Intern) ? "Interne Projekte" : (CategoryType == CategoryData.Types.Product) ? "Produkte" : "Kunden";
 				CurrentMainItem = "Bereich";
 			}
 
@@ -487,7 +487,7 @@ namespace Prime.Common
 			}
 			else if (CategoryType != null)
 			{
-				TreeCurrentMainItemName = (CategoryType == (int)CategoryData.Types.Intern) ? "Interne Projekte" : (CategoryType == (int)CategoryData.Types.Product) ? "Produkte" : "Kunden";
+				TreeCurrentMainItemName = (CategoryType == CategoryData.Types.Intern) ? "Interne Projekte" : (CategoryType == CategoryData.Types.Product) ? "Produkte" : "Kunden";
 				TreeCurrentMainItem = "Bereich";
 				TreeSelectionType = PrimeSelectionType.Area;
 			}
