@@ -411,7 +411,7 @@ namespace Prime.DataObjects
             writer.Write(FilialeId);
             writer.Write((Bezeichnung != null));
             if(Bezeichnung != null)
-                writer.Write((String)Bezeichnung ?? String.Empty);
+                writer.Write(Bezeichnung ?? String.Empty);
             writer.Write(AccountingStatusId);
             writer.Write(AccountingProcessId);
             writer.Write(AccountingTime != null);
@@ -428,10 +428,10 @@ namespace Prime.DataObjects
                 writer.Write((Int32)DeviceId);
             writer.Write((AuftragsNr != null));
             if(AuftragsNr != null)
-                writer.Write((String)AuftragsNr ?? String.Empty);
+                writer.Write(AuftragsNr ?? String.Empty);
             writer.Write((AbrechnungsNr != null));
             if(AbrechnungsNr != null)
-                writer.Write((String)AbrechnungsNr ?? String.Empty);
+                writer.Write(AbrechnungsNr ?? String.Empty);
         }
 
         /// <summary>
