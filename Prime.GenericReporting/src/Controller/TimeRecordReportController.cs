@@ -1164,14 +1164,14 @@ namespace Prime.GenericReporting.Controller
                         #region Employee Contract
                         // Current values use the contract valid today, historic values the
                         // contract valid on the booking date.
-                        decimal calculatedValue = GetContractValue((string)field, timeRecord.TimeRecord.MitarbeiterId, isHistoric ? timeRecord.TimeRecord.Datum : DateTime.Now);
-                        if (((string)field).EndsWith("Price1"))
+                        decimal calculatedValue = GetContractValue(field, timeRecord.TimeRecord.MitarbeiterId, isHistoric ? timeRecord.TimeRecord.Datum : DateTime.Now);
+                        if (field.EndsWith("Price1"))
                             value = (isProjectAssignment && !isHistoric) ? employeeAssignments[timeRecord.TimeRecord.MitarbeiterId][timeRecord.TimeRecord.KundeId][timeRecord.TimeRecord.ProjektId].StundensatzExtern : calculatedValue;
-                        if (((string)field).EndsWith("Price2"))
+                        if (field.EndsWith("Price2"))
                             value = (isProjectAssignment && !isHistoric) ? employeeAssignments[timeRecord.TimeRecord.MitarbeiterId][timeRecord.TimeRecord.KundeId][timeRecord.TimeRecord.ProjektId].Steuerselbstkosten : calculatedValue;
-                        if (((string)field).EndsWith("Costs1"))
+                        if (field.EndsWith("Costs1"))
                             value = (isProjectAssignment && !isHistoric) ? employeeAssignments[timeRecord.TimeRecord.MitarbeiterId][timeRecord.TimeRecord.KundeId][timeRecord.TimeRecord.ProjektId].StundensatzIntern : calculatedValue;
-                        if (((string)field).EndsWith("Costs2"))
+                        if (field.EndsWith("Costs2"))
                             value = (isProjectAssignment && !isHistoric) ? employeeAssignments[timeRecord.TimeRecord.MitarbeiterId][timeRecord.TimeRecord.KundeId][timeRecord.TimeRecord.ProjektId].KumulierteKosten : calculatedValue;
                         #endregion
                     }
