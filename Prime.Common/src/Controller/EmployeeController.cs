@@ -293,9 +293,7 @@ namespace Prime.Controller
 
             employee.Number = string.Empty;
             employee.MarkAsNew();
-            EmployeeController controller = new EmployeeController(initializedCacheManager, employeeService, initializedTravelCostsService, initializedCompanyDivisionService, settingsService, employee, userInfo);
-
-            return controller;
+            return new EmployeeController(initializedCacheManager, employeeService, initializedTravelCostsService, initializedCompanyDivisionService, settingsService, employee, userInfo);
 
 
         }
@@ -318,9 +316,7 @@ namespace Prime.Controller
                 employee.Number = string.Empty;
 
 
-            EmployeeController controller = new EmployeeController(initializedCacheManager, employeeService, initializedTravelCostsService, initializedCompanyDivisionService, settingsService, employee, userInfo);
-
-            return controller;
+            return new EmployeeController(initializedCacheManager, employeeService, initializedTravelCostsService, initializedCompanyDivisionService, settingsService, employee, userInfo);
 
         }
 

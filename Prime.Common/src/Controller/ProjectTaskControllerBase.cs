@@ -1204,8 +1204,7 @@ namespace Prime.Controller
                     assignments.AddRange((List<PriceListItemAssignmentData>)PriceListItemAssignmentBaseService.GetByPriceListItemGuid(priceListItemData.Guid));
                 }
 
-                PriceList list = new PriceList(data, items, assignments);
-                return list;
+                return new PriceList(data, items, assignments);
             }
             else
             {

@@ -236,8 +236,7 @@ namespace Prime.DataObjects
             // customer's current number.
             if (primeSettings.UseAutoIncreasingCustomerNumbers && primeSettings.UseAutoNumbers)
                 {
-                string s = customerNumberDetails.CurrentIndex.ToString().PadLeft((int)customerNumberDetails.PadCharIndex, '0');
-                return s;
+                return customerNumberDetails.CurrentIndex.ToString().PadLeft((int)customerNumberDetails.PadCharIndex, '0');
                 }
             return string.Empty;
             }
@@ -886,8 +885,7 @@ namespace Prime.DataObjects
             {
             // The key joins EmployeeId and ActivityTypeGuid with "|", for example "12|<guid>". The
             // same pair always gives the same dictionary key.
-            var moduleKey = data.EmployeeId + "|" + data.ActivityTypeGuid;
-            return moduleKey;
+            return data.EmployeeId + "|" + data.ActivityTypeGuid;
             }
 
         #endregion

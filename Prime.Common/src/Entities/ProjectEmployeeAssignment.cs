@@ -372,8 +372,7 @@ namespace Prime.Entities
         /// </summary>
         public ProjectEmployeeAssignment Clone(ProjectAssignmentsController assignmentController)
         {
-            var result = new ProjectEmployeeAssignment(assignmentController, (ProjectRefEmployeeData)this.data.Clone());
-            return result;
+            return new ProjectEmployeeAssignment(assignmentController, (ProjectRefEmployeeData)this.data.Clone());
         }
 
         /// <summary>
