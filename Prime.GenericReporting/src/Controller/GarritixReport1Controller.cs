@@ -149,8 +149,7 @@ namespace Prime.GenericReporting.Controller
 
         public override List<string> GetAllSheetTitles()
         {
-            List<string> lstTitles = base.GetAllSheetTitles();
-            return lstTitles;
+            return base.GetAllSheetTitles();
         }
     }
 }

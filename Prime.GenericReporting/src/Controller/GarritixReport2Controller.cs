@@ -217,8 +217,7 @@ namespace Prime.GenericReporting.Controller
 
         public override List<string> GetAllSheetTitles()
         {
-            var titles = base.GetAllSheetTitles();
-            return titles;
+            return base.GetAllSheetTitles();
         }
     }
 }

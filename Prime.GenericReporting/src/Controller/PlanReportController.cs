@@ -910,8 +910,7 @@ namespace Prime.GenericReporting.Controller
                     {
                         // Booked price computed in code from the task's unit prices. It is a
                         // number, not a formula.
-                        var retVal = GetCosts(task, false);
-                        return retVal;
+                        return GetCosts(task, false);
                     }
                 case "DiffPrice":
                     return GetDiffValue("Prices", "PricesIs");

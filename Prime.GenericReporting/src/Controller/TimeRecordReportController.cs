@@ -637,9 +637,7 @@ namespace Prime.GenericReporting.Controller
 
         public override List<string> GetAllSheetTitles()
         {
-            var result = base.GetAllSheetTitles();
-            
-            return result;
+            return base.GetAllSheetTitles();
         }
 
 
