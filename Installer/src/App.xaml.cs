@@ -225,7 +225,7 @@ namespace Prime.Installer
                 {
                     bool ok = false;
                     string result = "-1";
-                    bool b = false;
+                    bool elevationDeclined = false;
                     try
                     {
                         var process = Process.Start(new ProcessStartInfo("msiexec", this.argsString)
@@ -250,11 +250,11 @@ namespace Prime.Installer
                     catch (Exception ex)
                     {
                         // Native error 1223 is raised when the user declines the elevation prompt.
-                        // Only that case sets b, which skips the failure message and the manual
+                        // Only that case sets elevationDeclined, which skips the failure message and the manual
                         // setup start below.
                         if (ex is Win32Exception && ((Win32Exception)ex).NativeErrorCode == 1223)
                         {
-                            b = true;
+                            elevationDeclined = true;
                             this.Topmost = false;
                             MessageBox.Show("Sie müssen diese Abfrage bestätigen um die neue Prime Version zu installieren!");
                             this.Topmost = true;
@@ -262,16 +262,16 @@ namespace Prime.Installer
                     }
                     // The log path is taken from this executable's path by replacing
                     // "Installer.exe", so it only resolves while the file keeps that exact name.
-                    var f = Assembly.GetExecutingAssembly().Location.Replace("Installer.exe", "install.log").Replace(@"\\", @"\");
-                    if (File.Exists(f))
+                    var logPath = Assembly.GetExecutingAssembly().Location.Replace("Installer.exe", "install.log").Replace(@"\\", @"\");
+                    if (File.Exists(logPath))
                     {
-                        var lines = File.ReadAllLines(f);
-                        var rr = string.Empty;
+                        var lines = File.ReadAllLines(logPath);
+                        var logText = string.Empty;
                         try
                         {
-                            foreach (var l in lines)
+                            foreach (var line in lines)
                             {
-                                rr = rr + l + Environment.NewLine;
+                                logText = logText + line + Environment.NewLine;
                             }
 
                             // The exception is thrown only so the log text goes to the error
@@ -282,7 +282,7 @@ namespace Prime.Installer
                         }
                         catch (Exception ex)
                         {
-                            App.HandleException(ex, true, rr);
+                            App.HandleException(ex, true, logText);
                         }
                     }
                     if (ok)
@@ -313,7 +313,7 @@ namespace Prime.Installer
                             }
                         }
                     }
-                    else if (!b)
+                    else if (!elevationDeclined)
                     {
                         this.Topmost = false;
                         MessageBox.Show("Fehler " + result + " bei Aktualisierung aufgetreten," + Environment.NewLine + "Prime wurde Informiert!" + Environment.NewLine + Environment.NewLine + "Bitte versuchen Sie manuell das Setup auszuführen!");
