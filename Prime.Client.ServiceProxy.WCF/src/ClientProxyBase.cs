@@ -162,8 +162,8 @@ namespace Prime.Client.ServiceProxy.WCF
             long bytes = Math.Abs(byteCount);
             int i = Convert.ToInt32(Math.Floor(Math.Log(bytes, 1024)));
             var val = bytes / Math.Pow(1024, i);
-            var res1 = Math.Round(val, 1);
-            var res = Math.Sign(byteCount) * res1;
+            var rounded = Math.Round(val, 1);
+            var res = Math.Sign(byteCount) * rounded;
             return $"{res}{suffix[i]}";
         }
 
