@@ -314,7 +314,7 @@ namespace Prime.GenericReporting.Controller
                         keyIndex++;
                     }
                     timeEntriesSorted.Add(key + keyIndex.ToString().PadLeft(5,'0'), record);
-                    // Groups the kept records by task id, then employee id. GetCosts, GetFormula4
+                    // Groups the kept records by task id, then employee id. GetCosts, GetBookedEmployeeTerms
                     // and GetHistoricValue read this structure.
                     if (!timeEntries.ContainsKey(record.TaskId))
                     {
@@ -555,13 +555,13 @@ namespace Prime.GenericReporting.Controller
                     return timeRecord.Percent / 100;
 
                 case "TimeRecordEmployeePricePlan":
-                    return GetFormula5(timeRecord, column.Name);
+                    return GetTimeRecordFormula(timeRecord, column.Name);
                 case "TimeRecordEmployeePrice2Plan":
-                    return GetFormula5(timeRecord, column.Name);
+                    return GetTimeRecordFormula(timeRecord, column.Name);
                 case "TimeRecordEmployeeCostsPlan":
-                    return GetFormula5(timeRecord, column.Name);
+                    return GetTimeRecordFormula(timeRecord, column.Name);
                 case "TimeRecordEmployeeFullCostsPlan":
-                    return GetFormula5(timeRecord, column.Name);
+                    return GetTimeRecordFormula(timeRecord, column.Name);
                 case "TimeRecordCustomerPricePlan":
                     return (((decimal)timeRecord.Minutes)/60)*ProjectTaskController.Customer.Stundensatz;
                 case "TimeRecordActivityPricePlan":
@@ -805,25 +805,25 @@ namespace Prime.GenericReporting.Controller
                     }
                     return sb1.ToString();
                 case "EmployeeName":
-                    return GetFormula(task, field);
+                    return GetAssignedEmployeesText(task, field);
                 case "EmployeeFreeField1":
-                    return GetFormula(task, field);
+                    return GetAssignedEmployeesText(task, field);
                 case "EmployeeFreeField2":
-                    return GetFormula(task, field);
+                    return GetAssignedEmployeesText(task, field);
                 case "EmployeeFreeField3":
-                    return GetFormula(task, field);
+                    return GetAssignedEmployeesText(task, field);
                 case "EmployeeFreeField4":
-                    return GetFormula(task, field);
+                    return GetAssignedEmployeesText(task, field);
                 case "EmployeeFreeField5":
-                    return GetFormula(task, field);
+                    return GetAssignedEmployeesText(task, field);
                 case "EmployeeNumber":
-                    return GetFormula(task, field);
+                    return GetAssignedEmployeesText(task, field);
                 case "EmployeeUserName":
-                    return GetFormula(task, field);
+                    return GetAssignedEmployeesText(task, field);
                 case "PositionAbbreviation":
-                    return GetFormula(task, field);
+                    return GetAssignedEmployeesText(task, field);
                 case "EmployeeAbreviation":
-                    return GetFormula(task, field);
+                    return GetAssignedEmployeesText(task, field);
 
                 case "ProjectPrice":
                     if (task.IsRoot && task.ChildNodes.Count > 0)
@@ -873,13 +873,13 @@ namespace Prime.GenericReporting.Controller
                         return 0;
                     }
                     // Angebot
-                    return GetFormula2(task, field);
+                    return GetPlannedEmployeeFormula(task, field);
                 case "EmployeePrice2Is":
                 case "EmployeeFullCostsIs":
                 case "EmployeePriceIs":
                 case "EmployeeCostsIs":
                     // Ist Buchungen
-                    return GetFormula3(task, field);
+                    return GetBookedEmployeeFormula(task, field);
 
                 case "DiffEmployeePrice":
                     return GetDiffValue("EmployeePrice", "EmployeePriceIs");
@@ -931,7 +931,7 @@ namespace Prime.GenericReporting.Controller
                 case "ActivityCostIs":
                 case "PriceListPriceIs":
                 case "ActivityPriceIs":
-                    return GetActivityDetails2(task, field);
+                    return GetBookedActivityValue(task, field);
 
                 case "ActivityCostIsHistoric":
                 case "ProjectPriceIsHistoric":
@@ -1091,7 +1091,7 @@ namespace Prime.GenericReporting.Controller
         /// rule matches the Activity column: a newline goes in once the text reaches the next
         /// multiple of 50 characters.
         /// </summary>
-        private string GetFormula(ProjectTask task, string field)
+        private string GetAssignedEmployeesText(ProjectTask task, string field)
         {
             var formula = string.Empty;
             var charactersInALineCounter = 1;
@@ -1181,7 +1181,7 @@ namespace Prime.GenericReporting.Controller
         /// divided by 60 times either the rate literal or a cell on the reference sheet. Only
         /// employees in InternalEmployeeIds contribute, and none gives "=0".
         /// </summary>
-        private string GetFormula2(ProjectTask task, string field)
+        private string GetPlannedEmployeeFormula(ProjectTask task, string field)
         {
             var formula = string.Empty;
             foreach (var assignment in task.Assignments.EmployeeAssignments)
@@ -1259,12 +1259,12 @@ namespace Prime.GenericReporting.Controller
         }
 
 
-        private string GetFormula3(ProjectTask task, string field)
+        private string GetBookedEmployeeFormula(ProjectTask task, string field)
         {
             var formula = string.Empty;
-            // formula is always empty at this point, so only the GetFormula4 result is used. An
+            // formula is always empty at this point, so only the GetBookedEmployeeTerms result is used. An
             // empty result becomes "=0".
-            formula += (formula != string.Empty ? " + " : string.Empty) + GetFormula4(task, field);
+            formula += (formula != string.Empty ? " + " : string.Empty) + GetBookedEmployeeTerms(task, field);
             return string.IsNullOrEmpty(formula) ? "=0" : "=" + formula.Replace(",", ".") + "";
         }
 
@@ -1273,14 +1273,14 @@ namespace Prime.GenericReporting.Controller
         /// task's terms with "+". A child that contributes nothing adds an empty term between
         /// separators.
         /// </summary>
-        private string GetFormula4(ProjectTask task, string field)
+        private string GetBookedEmployeeTerms(ProjectTask task, string field)
         {
             var formula = string.Empty;
             if (task.Level >= MaxDepth)
             {
                 for (var i = 0; i < task.ChildNodes.Count; i++)
                 {
-                    formula += (formula != string.Empty ? " + " : string.Empty) + GetFormula4(task.ChildNodes[i], field);
+                    formula += (formula != string.Empty ? " + " : string.Empty) + GetBookedEmployeeTerms(task.ChildNodes[i], field);
                 }
             }
             if (this.timeEntries.ContainsKey(task.Id))
@@ -1368,14 +1368,14 @@ namespace Prime.GenericReporting.Controller
         /// Formula for one time record: its hours times the employee's planned rate. An employee
         /// outside InternalEmployeeIds gets "=0".
         /// </summary>
-        private string GetFormula5(TimeEntryListExtendedData record, string field)
+        private string GetTimeRecordFormula(TimeEntryListExtendedData record, string field)
         {
             var formula = string.Empty;
-            formula += (formula != string.Empty ? " + " : string.Empty) + GetFormula6(record, field);
+            formula += (formula != string.Empty ? " + " : string.Empty) + GetTimeRecordTerms(record, field);
             return string.IsNullOrEmpty(formula) ? "=0" : "=" + formula.Replace(",", ".") + "";
         }
 
-        private string GetFormula6(TimeEntryListExtendedData record, string field)
+        private string GetTimeRecordTerms(TimeEntryListExtendedData record, string field)
         {
             string formula = string.Empty;
             var minutes = record.Minutes;
@@ -1452,14 +1452,14 @@ namespace Prime.GenericReporting.Controller
         /// price list), or the activity type's price or cost. Each value is multiplied by hours. An
         /// unknown activity type or an unmatched price list item counts as 0.
         /// </summary>
-        private decimal GetActivityDetails2(ProjectTask task, string field)
+        private decimal GetBookedActivityValue(ProjectTask task, string field)
         {
             decimal retVal = 0;
             if (task.Level >= MaxDepth)
             {
                 for (int i = 0; i < task.ChildNodes.Count; i++)
                 {
-                    retVal += GetActivityDetails2(task.ChildNodes[i], field);
+                    retVal += GetBookedActivityValue(task.ChildNodes[i], field);
                 }
             }
             // The price list is resolved once per task, not per record.
