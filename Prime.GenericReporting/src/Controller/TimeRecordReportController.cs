@@ -965,7 +965,7 @@ namespace Prime.GenericReporting.Controller
                 case "AccountingCustomerPriceHistoric":
                 case "AccountingCustomerPrice":
                 case "AccountingActivityTypePrice":
-                    return this.GetFormula2(column.Name, timeRecord);
+                    return this.GetPriceOrCostValue(column.Name, timeRecord);
                 case "TimeRecordAccountingTimeHours":
                     return timeRecord.TimeRecord.AccountingTime == null ? (decimal?)null : ((decimal)timeRecord.TimeRecord.AccountingTime.GetValueOrDefault() / 60);
                 case "TimeRecordAccountingTimeDays":
@@ -1071,7 +1071,7 @@ namespace Prime.GenericReporting.Controller
         /// Returns either an Excel formula string or a number as text for one price or cost column
         /// of a booking row.
         /// </summary>
-        private object GetFormula2(string field, TimeRecordReportData timeRecord)
+        private object GetPriceOrCostValue(string field, TimeRecordReportData timeRecord)
         {
             object result = null;
             var isFormula = false;
