@@ -37,10 +37,10 @@ namespace Prime.ListObjects
             // item with no match are not added.
             foreach (TemplateItemData itemData in this.Data)
             {
-                foreach (TemplateItemData itemData2 in item.Data)
+                foreach (TemplateItemData otherItemData in item.Data)
                 {
-                    if (itemData2.TemplateId == itemData.TemplateId && itemData2.BaseTemplateItemId == itemData.BaseTemplateItemId)
-                        itemData.Update(itemData2);
+                    if (otherItemData.TemplateId == itemData.TemplateId && otherItemData.BaseTemplateItemId == itemData.BaseTemplateItemId)
+                        itemData.Update(otherItemData);
                 }     
             }
         }
