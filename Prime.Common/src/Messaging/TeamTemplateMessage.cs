@@ -40,9 +40,9 @@ namespace Prime.Messaging
 			foreach (TeamAssignmentData data in Item2)
 			{
 				found = false;
-				foreach (TeamAssignmentData data1 in other.Item2)
+				foreach (TeamAssignmentData candidate in other.Item2)
 				{
-					if (data.EmployeeId == data1.EmployeeId)
+					if (data.EmployeeId == candidate.EmployeeId)
 					{
 						found = true;
 						break;
@@ -55,9 +55,9 @@ namespace Prime.Messaging
 			foreach (TeamAssignmentData data in other.Item2)
 			{
 				found = false;
-				foreach (TeamAssignmentData data1 in Item2)
+				foreach (TeamAssignmentData candidate in Item2)
 				{
-					if (data.EmployeeId == data1.EmployeeId)
+					if (data.EmployeeId == candidate.EmployeeId)
 					{
 						found = true;
 						break;
@@ -82,12 +82,12 @@ namespace Prime.Messaging
 			Item1.Update(other.Item1);
 			List<TeamAssignmentData> remove = new List<TeamAssignmentData>();
 			List<TeamAssignmentData> add = new List<TeamAssignmentData>();
-			foreach (TeamAssignmentData data1 in Item2)
+			foreach (TeamAssignmentData data in Item2)
 			{
 				bool found = false;
-				foreach (TeamAssignmentData data2 in other.Item2)
+				foreach (TeamAssignmentData candidate in other.Item2)
 				{
-					if (data1.EmployeeId == data2.EmployeeId)
+					if (data.EmployeeId == candidate.EmployeeId)
 					{
 						found = true;
 						break;
@@ -95,15 +95,15 @@ namespace Prime.Messaging
 				}
 				if (!found)
 				{
-					remove.Add(data1);
+					remove.Add(data);
 				}
 			}
-			foreach (TeamAssignmentData data1 in other.Item2)
+			foreach (TeamAssignmentData data in other.Item2)
 			{
 				bool found = false;
-				foreach (TeamAssignmentData data2 in Item2)
+				foreach (TeamAssignmentData candidate in Item2)
 				{
-					if (data1.EmployeeId == data2.EmployeeId)
+					if (data.EmployeeId == candidate.EmployeeId)
 					{
 						found = true;
 						break;
@@ -111,7 +111,7 @@ namespace Prime.Messaging
 				}
 				if (!found)
 				{
-					add.Add(data1);
+					add.Add(data);
 				}
 			}
 			// Both lists are filled before Item2 is changed, since changing a list during foreach
