@@ -785,25 +785,25 @@ namespace Prime.GenericReporting.Controller
                     return (task.IsRoot ? task.BookedTimeInternal : task.BookedTime) / 60.0m;
 
                 case "Activity":
-                    var sb1 = new StringBuilder();
+                    var activityNames = new StringBuilder();
                     var counter = 1;
                     foreach (var pair in task.Assignments.ActivityTypeAssignments)
                     {
-                        if (sb1.Length > 0)
+                        if (activityNames.Length > 0)
                         {
-                            sb1.Append(", ");
+                            activityNames.Append(", ");
                         }
-                        sb1.Append(cacheManager.ActivityTypeCache.Get(pair.ActivityTypeGuid).Name);
+                        activityNames.Append(cacheManager.ActivityTypeCache.Get(pair.ActivityTypeGuid).Name);
                         // Inserts a line break whenever the text reaches the next multiple of 50
                         // characters: after 50, then after 100, and so on. Lines are therefore
                         // about 50 characters, but a long name can overshoot.
-                        if (sb1.Length >= counter * 50)
+                        if (activityNames.Length >= counter * 50)
                         {
-                            sb1.Append("\n");
+                            activityNames.Append("\n");
                             counter++;
                         }
                     }
-                    return sb1.ToString();
+                    return activityNames.ToString();
                 case "EmployeeName":
                     return GetAssignedEmployeesText(task, field);
                 case "EmployeeFreeField1":
@@ -831,8 +831,8 @@ namespace Prime.GenericReporting.Controller
                         return 0;
                     }
                     // Angebot
-                    var projectPrice1 = ProjectTaskController.Project.HourlyWageRate*task.Effort;
-                    return (projectPrice1 != null ? projectPrice1/(decimal?)MinutenProStunde : null);
+                    var plannedPrice = ProjectTaskController.Project.HourlyWageRate*task.Effort;
+                    return (plannedPrice != null ? plannedPrice/(decimal?)MinutenProStunde : null);
 
                 case "ProjectPriceIs":
                     if (task.IsRoot && task.ChildNodes.Count > 0)
@@ -840,8 +840,8 @@ namespace Prime.GenericReporting.Controller
                         return 0;
                     }
                     // Ist Buchungen
-                    var projectPrice2 = ProjectTaskController.Project.HourlyWageRate * (task.IsRoot ? task.BookedTimeInternal : task.BookedTime);
-                    return (projectPrice2 != null ? projectPrice2 / (decimal?)MinutenProStunde : null);
+                    var bookedPrice = ProjectTaskController.Project.HourlyWageRate * (task.IsRoot ? task.BookedTimeInternal : task.BookedTime);
+                    return (bookedPrice != null ? bookedPrice / (decimal?)MinutenProStunde : null);
 
                 case "DiffProjectPrice":
                     return GetDiffValue("ProjectPrice", "ProjectPriceIs");
