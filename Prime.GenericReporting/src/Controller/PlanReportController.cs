@@ -854,10 +854,10 @@ namespace Prime.GenericReporting.Controller
                         return 0;
                     }
                     // Angebot
-                    return ProjectTaskController.Customer.Stundensatz * task.Effort / 60;
+                    return ProjectTaskController.Customer.Stundensatz * task.Effort / MinutenProStunde;
                 case "CustomerPriceIs":
                     // Ist Buchungen
-                    return ProjectTaskController.Customer.Stundensatz * (task.IsRoot ? task.BookedTimeInternal : task.BookedTime) / 60;
+                    return ProjectTaskController.Customer.Stundensatz * (task.IsRoot ? task.BookedTimeInternal : task.BookedTime) / MinutenProStunde;
                 case "DiffCustomerPrice":
                     return GetDiffValue("CustomerPrice", "CustomerPriceIs");
                 case "DiffCustomerPriceHistoric":
