@@ -404,7 +404,7 @@ namespace Prime.GenericReporting.Controller
 
                 if (this.OptionActive("UseFgRpFirst") && this.UseFgr && project.ProjectTask != null && project.ProjectTask.Fgrg != null)
                 {
-                    tempFgr = project.ProjectTask.Fgrg.Value / 100;
+                    tempFgr = project.ProjectTask.Fgrg.Value / Factor;
                 }
                 else
                 {
@@ -513,7 +513,7 @@ namespace Prime.GenericReporting.Controller
                 case "Active":
                     return project.Project.IsActive ? "ja" : "nein";
                 case "Posibility":
-                    return (project.Project != null ? project.Project.Probability / 100 : 0);
+                    return (project.Project != null ? project.Project.Probability / Factor : 0);
 
                 case "AskedForAt":
                     // State dates are read by position, 0 to 10. A missing position yields null.
