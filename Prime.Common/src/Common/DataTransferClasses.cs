@@ -167,7 +167,7 @@ namespace Prime.Common
 				Customer = manager.CustomerCache.Get(Project.CustomerId);
 				// When the customer id is 1, the category comes from the project rather than the
 				// customer; an internal project without a category gets none.
-				Category = Customer.Id == 1 ? (Project.CategoryId.HasValue ? manager.CategoryCache.Get(Project.CategoryId.Value) : null) : manager.CategoryCache.Get(Customer.CategoryId);
+				Category = Customer.Id == CustomerData.FIRM_CUSTOMER ? (Project.CategoryId.HasValue ? manager.CategoryCache.Get(Project.CategoryId.Value) : null) : manager.CategoryCache.Get(Customer.CategoryId);
 				Active = CustomerActive && ProjectActive;
 			}
 
@@ -179,7 +179,7 @@ namespace Prime.Common
 				// category. Each lookup needs the previous result to be non-null.
 				Project = manager.ProjectCache.Get(ProjectTask.ProjectId);
 				Customer = manager.CustomerCache.Get(Project.CustomerId);
-				Category = Customer.Id == 1 ? (Project.CategoryId.HasValue ? manager.CategoryCache.Get(Project.CategoryId.Value) : null) : manager.CategoryCache.Get(Customer.CategoryId);
+				Category = Customer.Id == CustomerData.FIRM_CUSTOMER ? (Project.CategoryId.HasValue ? manager.CategoryCache.Get(Project.CategoryId.Value) : null) : manager.CategoryCache.Get(Customer.CategoryId);
 				Active = CustomerActive && ProjectActive;
 			}
 
@@ -188,7 +188,7 @@ namespace Prime.Common
 				HasFixProjectPath = true;
 				SelectionType = PrimeSelectionType.PriceList;
 				Customer = manager.CustomerCache.Get((int)PriceList.CustomerId);
-				Category = Customer.Id == 1 ? null : manager.CategoryCache.Get(Customer.CategoryId);
+				Category = Customer.Id == CustomerData.FIRM_CUSTOMER ? null : manager.CategoryCache.Get(Customer.CategoryId);
 				Active = PriceListActive && CustomerActive;
 			}
 
@@ -200,7 +200,7 @@ namespace Prime.Common
 				// The cast expects the price list of the item to have a customer id. A price list
 				// without one throws here.
 				Customer = manager.CustomerCache.Get((int)PriceList.CustomerId);
-				Category = Customer.Id == 1 ? null : manager.CategoryCache.Get(Customer.CategoryId);
+				Category = Customer.Id == CustomerData.FIRM_CUSTOMER ? null : manager.CategoryCache.Get(Customer.CategoryId);
 				Active = PriceListActive && CustomerActive;
 			}
 
@@ -399,7 +399,7 @@ namespace Prime.Common
 				CurrentMainItemName = PriceListName;
 				CurrentMainItem = "Preisliste";
 			}
-			else if (Customer != null && Customer.Id != 1)
+			else if (Customer != null && Customer.Id != CustomerData.FIRM_CUSTOMER)
 			{
 				CurrentMainItemName = CustomerName;
 				CurrentMainItem = IsProduct ? "Produkt" : "Kunde";
@@ -473,7 +473,7 @@ namespace Prime.Common
 				TreeCurrentMainItem = IsIntern ? "Internes Projekt" : "Projekt";
 				TreeSelectionType = PrimeSelectionType.Project;
 			}
-			else if (Customer != null && Customer.Id != 1)
+			else if (Customer != null && Customer.Id != CustomerData.FIRM_CUSTOMER)
 			{
 				TreeCurrentMainItemName = CustomerName;
 				TreeCurrentMainItem = IsProduct ? "Produkt" : "Kunde";

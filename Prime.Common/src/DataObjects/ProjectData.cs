@@ -69,7 +69,7 @@ namespace Prime.DataObjects
         {
             // Customer id 1 marks a project as internal. IsVisible uses the same test to choose
             // which show-inactive setting applies.
-            get { return CustomerId == 1; }
+            get { return CustomerId == CustomerData.FIRM_CUSTOMER; }
         }
 
         /// <summary>
@@ -128,7 +128,7 @@ namespace Prime.DataObjects
             // For customer projects the setting is keyed by customer id, for example "17". For
             // internal projects it is keyed by category id, where a null category becomes "-1".
             // Without category mode it uses the fixed key "2".
-            var showInactive = CustomerId != 1
+            var showInactive = CustomerId != CustomerData.FIRM_CUSTOMER
                                ? userSettings.CheckActivation( "ShowInActiveProject", CustomerId.ToString() )
                                : (isCategory
                                    ? userSettings.CheckActivation( "ShowInActiveCategory", CategoryId.GetValueOrDefault( -1 ).ToString() )

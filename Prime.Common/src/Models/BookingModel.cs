@@ -288,7 +288,7 @@ namespace Prime.Models
 
             // CustomerId 1 is shown as internal and -1 as empty. IsProduct is checked before the
             // internal check.
-            CustomerType = (data.CustomerId == -1 ? string.Empty : (data.IsProduct ? "IsProduct" : (data.CustomerId == 1 ? "IsInternal" : "IsCustomer")));
+            CustomerType = (data.CustomerId == -1 ? string.Empty : (data.IsProduct ? "IsProduct" : (data.CustomerId == CustomerData.FIRM_CUSTOMER ? "IsInternal" : "IsCustomer")));
 
 
             RecordDescription = ValidationError == null ? string.Empty : (ValidationError != 0 ? BookingException.PrimeExceptionMessagestring((DalleNorReturnCodes)(int)ValidationError) : string.Empty);

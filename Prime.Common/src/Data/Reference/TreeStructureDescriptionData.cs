@@ -347,7 +347,7 @@ namespace Prime.Data.Reference
                         {
                             // A project category is passed only for customer 1. Other customers
                             // use their own category.
-                            TryAddProject(customerToCatIdDic[project.CustomerId], project.CustomerId == 1 && project.CategoryId.HasValue ? project.CategoryId.Value : -1, project.CustomerId, project.Id, canSeeAllCustomersAndProjects);
+                            TryAddProject(customerToCatIdDic[project.CustomerId], project.CustomerId == CustomerData.FIRM_CUSTOMER && project.CategoryId.HasValue ? project.CategoryId.Value : -1, project.CustomerId, project.Id, canSeeAllCustomersAndProjects);
                         }
                     }
                 }
