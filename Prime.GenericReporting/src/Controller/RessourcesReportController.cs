@@ -291,7 +291,7 @@ namespace Prime.GenericReporting.Controller
                 // every other customer it comes from the customer record.
                 case "ShowCategory":
                     {
-                        var categoryId = (data.CustomerId == 1)
+                        var categoryId = (data.CustomerId == CustomerData.FIRM_CUSTOMER)
                             ? cache.ProjectCache.Get(data.ProjectId).CategoryId
                             : cache.CustomerCache.Get(data.CustomerId).CategoryId;
                         return cache.CategoryCache.Get(categoryId.Value).Name;
@@ -329,7 +329,7 @@ namespace Prime.GenericReporting.Controller
                 case "ShowArea":
                     // Customer id 1 is shown as internal, and any other customer counts as product
                     // or customer.
-                    if (data.CustomerId != 1)
+                    if (data.CustomerId != CustomerData.FIRM_CUSTOMER)
                     {
                         return cache.CustomerCache.Get(data.CustomerId).CustomerIsProduct ? "Produkt" : "Kunde";
                     }

@@ -705,7 +705,7 @@ namespace Prime.GenericReporting.Controller
                             return "Produkt";
                         }
                         // Customer Id 1 is treated as internal here and in the category lookup.
-                        return timeRecord.Customer.Id == 1 ? "Intern" : "Kunde";
+                        return timeRecord.Customer.Id == CustomerData.FIRM_CUSTOMER ? "Intern" : "Kunde";
                     }
                     return "  -";
                 case "Category":
@@ -714,7 +714,7 @@ namespace Prime.GenericReporting.Controller
                     {
                         // For the internal customer the category comes from the project, otherwise
                         // from the customer.
-                        category = timeRecord.Customer.Id == 1
+                        category = timeRecord.Customer.Id == CustomerData.FIRM_CUSTOMER
                             ? (timeRecord.Project != null && timeRecord.Project.CategoryId.HasValue
                                 ? cacheManager.CategoryCache.Get(timeRecord.Project.CategoryId.Value)
                                 : null)
@@ -723,7 +723,7 @@ namespace Prime.GenericReporting.Controller
 
                     if (category != null)
                         return category.Name;
-                    return timeRecord.Customer != null && timeRecord.Customer.Id == 1 ? "Intern" : "  -";
+                    return timeRecord.Customer != null && timeRecord.Customer.Id == CustomerData.FIRM_CUSTOMER ? "Intern" : "  -";
                 #endregion
 
                 #region Customer
