@@ -314,7 +314,7 @@ namespace Prime.GenericReporting.Controller
                     foreach (var definition in definitions)
                     {
                         // A single definition of type 99 marks every listed short code with "½".
-                        if (definition.Type == 99)
+                        if (definition.Type == DayController.HalfAbsenceColorType)
                         {
                             padAbsencesPerDay = true;
                             break;
@@ -327,9 +327,9 @@ namespace Prime.GenericReporting.Controller
                             // A definition's type minus 20 is the absence type key. Definitions
                             // without a matching absence type are skipped, and matches are joined
                             // with " | ".
-                            if (dayController.AbsenceTypes.ContainsKey(definition.Type - 20))
+                            if (dayController.AbsenceTypes.ContainsKey(definition.Type - DayController.AbsenceColorTypeOffset))
                             {
-                                absencesPerDay = absencesPerDay + ((absencesPerDay != string.Empty) ? " | " : string.Empty) + dayController.AbsenceTypes[definition.Type - 20].ShortCode + (padAbsencesPerDay ? "½" : string.Empty);
+                                absencesPerDay = absencesPerDay + ((absencesPerDay != string.Empty) ? " | " : string.Empty) + dayController.AbsenceTypes[definition.Type - DayController.AbsenceColorTypeOffset].ShortCode + (padAbsencesPerDay ? "½" : string.Empty);
                             }
                         }
                     }
