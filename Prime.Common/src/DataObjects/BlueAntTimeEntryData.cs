@@ -418,53 +418,53 @@ namespace Prime.DataObjects
 
             // Each optional value is a one-byte flag, followed by the value only when the flag is
             // true.
-            var hasValue_4 = reader.ReadBoolean();
+            var hasCreatedAt = reader.ReadBoolean();
             // FromBinary restores the Kind that ToBinary stored. Local times are converted to the
             // reading machine's time zone.
-            this.CreatedAt = hasValue_4 ? (DateTime?)DateTime.FromBinary(reader.ReadInt64()) : null;
+            this.CreatedAt = hasCreatedAt ? (DateTime?)DateTime.FromBinary(reader.ReadInt64()) : null;
 
 
-            var hasValue_5 = reader.ReadBoolean();
-            this.EditedAt = hasValue_5 ? (DateTime?)DateTime.FromBinary(reader.ReadInt64()) : null;
+            var hasEditedAt = reader.ReadBoolean();
+            this.EditedAt = hasEditedAt ? (DateTime?)DateTime.FromBinary(reader.ReadInt64()) : null;
 
 
-            var hasValue_6 = reader.ReadBoolean();
-            this.Date = hasValue_6 ? (DateTime?)DateTime.FromBinary(reader.ReadInt64()) : null;
+            var hasDate = reader.ReadBoolean();
+            this.Date = hasDate ? (DateTime?)DateTime.FromBinary(reader.ReadInt64()) : null;
 
 
-            var hasValue_10 = reader.ReadBoolean();
-            this.BlueAntEmployeeId = hasValue_10 ? (decimal?)reader.ReadDecimal() : null;
+            var hasBlueAntEmployeeId = reader.ReadBoolean();
+            this.BlueAntEmployeeId = hasBlueAntEmployeeId ? (decimal?)reader.ReadDecimal() : null;
 
 
-            var hasValue_11 = reader.ReadBoolean();
-            this.BlueAntProjectId = hasValue_11 ? (decimal?)reader.ReadDecimal() : null;
+            var hasBlueAntProjectId = reader.ReadBoolean();
+            this.BlueAntProjectId = hasBlueAntProjectId ? (decimal?)reader.ReadDecimal() : null;
 
 
-            var hasValue_12 = reader.ReadBoolean();
-            this.BlueAntActivityId = hasValue_12 ? (decimal?)reader.ReadDecimal() : null;
+            var hasBlueAntActivityId = reader.ReadBoolean();
+            this.BlueAntActivityId = hasBlueAntActivityId ? (decimal?)reader.ReadDecimal() : null;
 
             this.IsService = reader.ReadBoolean();
 
-            var hasValue_13 = reader.ReadBoolean();
-            this.ZeiteintragId = hasValue_13 ? (int?)reader.ReadInt32() : null;
+            var hasZeiteintragId = reader.ReadBoolean();
+            this.ZeiteintragId = hasZeiteintragId ? (int?)reader.ReadInt32() : null;
 
 
-            var hasValue_15 = reader.ReadBoolean();
-            this.PrimeCustomerId = hasValue_15 ? (int?)reader.ReadInt32() : null;
+            var hasPrimeCustomerId = reader.ReadBoolean();
+            this.PrimeCustomerId = hasPrimeCustomerId ? (int?)reader.ReadInt32() : null;
 
 
-            var hasValue_16 = reader.ReadBoolean();
-            this.PrimeProjectId = hasValue_16 ? (int?)reader.ReadInt32() : null;
+            var hasPrimeProjectId = reader.ReadBoolean();
+            this.PrimeProjectId = hasPrimeProjectId ? (int?)reader.ReadInt32() : null;
 
 
-            var hasValue_17 = reader.ReadBoolean();
+            var hasPrimeActivityId = reader.ReadBoolean();
             // Exactly 16 bytes in ToByteArray order. A short read makes the Guid constructor throw
             // ArgumentException.
-            this.PrimeActivityId = hasValue_17 ? (Guid?)new Guid(reader.ReadBytes(16)) : null;
+            this.PrimeActivityId = hasPrimeActivityId ? (Guid?)new Guid(reader.ReadBytes(16)) : null;
 
 
-            var hasValue_19 = reader.ReadBoolean();
-            this.PrimeEmployeeId = hasValue_19 ? (int?)reader.ReadInt32() : null;
+            var hasPrimeEmployeeId = reader.ReadBoolean();
+            this.PrimeEmployeeId = hasPrimeEmployeeId ? (int?)reader.ReadInt32() : null;
 
             this.IsDeleted = reader.ReadBoolean();
             this.SyncState = reader.ReadInt32();
@@ -472,20 +472,20 @@ namespace Prime.DataObjects
 
             // The presence flag keeps a null SyncError distinct from an empty one across a round
             // trip.
-            var hasValue_21 = reader.ReadBoolean();
-            this.SyncError = hasValue_21 ? reader.ReadString() : null;
+            var hasSyncError = reader.ReadBoolean();
+            this.SyncError = hasSyncError ? reader.ReadString() : null;
 
 
-            var hasValue_22 = reader.ReadBoolean();
-            this.LastSyncDate = hasValue_22 ? (DateTime?)DateTime.FromBinary(reader.ReadInt64()) : null;
+            var hasLastSyncDate = reader.ReadBoolean();
+            this.LastSyncDate = hasLastSyncDate ? (DateTime?)DateTime.FromBinary(reader.ReadInt64()) : null;
 
 
-            var hasValue_23 = reader.ReadBoolean();
-            this.BlueAntActivityName = hasValue_23 ? reader.ReadString() : null;
+            var hasBlueAntActivityName = reader.ReadBoolean();
+            this.BlueAntActivityName = hasBlueAntActivityName ? reader.ReadString() : null;
 
 
-            var hasValue_24 = reader.ReadBoolean();
-            this.BlueAntProjectNumber = hasValue_24 ? (decimal?)reader.ReadDecimal() : null;
+            var hasBlueAntProjectNumber = reader.ReadBoolean();
+            this.BlueAntProjectNumber = hasBlueAntProjectNumber ? (decimal?)reader.ReadDecimal() : null;
 
         }
 
