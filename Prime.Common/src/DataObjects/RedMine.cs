@@ -136,9 +136,9 @@ namespace Prime.DataObjects
         public virtual void Deserialize(BinaryReader reader) {
             this.Id = reader.ReadInt32();
             this.SynchronizationId = reader.ReadInt32();
-            bool flag = reader.ReadBoolean();
+            bool hasValue = reader.ReadBoolean();
             int? temp = null;
-            this.RedMineId = flag ? (int? )( reader.ReadInt32()) : temp;
+            this.RedMineId = hasValue ? (int? )( reader.ReadInt32()) : temp;
             this.State = reader.ReadInt32();
             this.Description = (reader.ReadString() ?? string.Empty);
         }
@@ -420,57 +420,57 @@ namespace Prime.DataObjects
             this.RedMineId = reader.ReadInt32();
             this.RedMineHours = reader.ReadDecimal();
             this.RedMineDescription = (reader.ReadString() ?? string.Empty);
-            bool flag = reader.ReadBoolean();
+            bool hasValue = reader.ReadBoolean();
             DateTime? tempDate = null;
             // FromBinary restores the DateTimeKind stored by ToBinary. Local values are converted
             // into the reading machine's time zone, so a time can shift when writer and reader sit
             // in different zones.
-            this.CreatedAt = flag ? (DateTime? )(DateTime.FromBinary(reader.ReadInt64())) : tempDate;
-            flag = reader.ReadBoolean();
+            this.CreatedAt = hasValue ? (DateTime? )(DateTime.FromBinary(reader.ReadInt64())) : tempDate;
+            hasValue = reader.ReadBoolean();
             tempDate = null;
-            this.EditedAt = flag ? (DateTime? )(DateTime.FromBinary(reader.ReadInt64())) : tempDate;
-            flag = reader.ReadBoolean();
+            this.EditedAt = hasValue ? (DateTime? )(DateTime.FromBinary(reader.ReadInt64())) : tempDate;
+            hasValue = reader.ReadBoolean();
             tempDate = null;
-            this.Date = flag ? (DateTime? )(DateTime.FromBinary(reader.ReadInt64())) : tempDate;
-            flag = reader.ReadBoolean();
+            this.Date = hasValue ? (DateTime? )(DateTime.FromBinary(reader.ReadInt64())) : tempDate;
+            hasValue = reader.ReadBoolean();
             int? tempInt = null;
-            this.RedMineEmployeeId = flag ? (int? )( reader.ReadInt32()) : tempInt;
-            flag = reader.ReadBoolean();
+            this.RedMineEmployeeId = hasValue ? (int? )( reader.ReadInt32()) : tempInt;
+            hasValue = reader.ReadBoolean();
             tempInt = null;
-            this.RedMineProjectId = flag ? (int? )( reader.ReadInt32()) : tempInt;
-            flag = reader.ReadBoolean();
+            this.RedMineProjectId = hasValue ? (int? )( reader.ReadInt32()) : tempInt;
+            hasValue = reader.ReadBoolean();
             tempInt = null;
-            this.RedMineActivityId = flag ? (int? )( reader.ReadInt32()) : tempInt;
-            flag = reader.ReadBoolean();
+            this.RedMineActivityId = hasValue ? (int? )( reader.ReadInt32()) : tempInt;
+            hasValue = reader.ReadBoolean();
             tempInt = null;
-            this.RedMineIssueId = flag ? (int? )( reader.ReadInt32()) : tempInt;
+            this.RedMineIssueId = hasValue ? (int? )( reader.ReadInt32()) : tempInt;
             this.CostUnitId = (reader.ReadString() ?? string.Empty);
             this.IsService = reader.ReadBoolean();
-            flag = reader.ReadBoolean();
+            hasValue = reader.ReadBoolean();
             tempInt = null;
-            this.ZeiteintragId = flag ? (int? )( reader.ReadInt32()) : tempInt;
-            flag = reader.ReadBoolean();
+            this.ZeiteintragId = hasValue ? (int? )( reader.ReadInt32()) : tempInt;
+            hasValue = reader.ReadBoolean();
             tempInt = null;
-            this.PrimeCustomerId = flag ? (int? )( reader.ReadInt32()) : tempInt;
-            flag = reader.ReadBoolean();
+            this.PrimeCustomerId = hasValue ? (int? )( reader.ReadInt32()) : tempInt;
+            hasValue = reader.ReadBoolean();
             tempInt = null;
-            this.PrimeProjectId = flag ? (int? )( reader.ReadInt32()) : tempInt;
-            flag = reader.ReadBoolean();
+            this.PrimeProjectId = hasValue ? (int? )( reader.ReadInt32()) : tempInt;
+            hasValue = reader.ReadBoolean();
             Guid? tempGuid = null;
             // Exactly 16 bytes, matching Guid.ToByteArray in Serialize. Reading any other count
             // misaligns every field after it.
-            this.PrimeActivityId = flag ? (Guid? )(new Guid(reader.ReadBytes(16))) : tempGuid;
-            flag = reader.ReadBoolean();
+            this.PrimeActivityId = hasValue ? (Guid? )(new Guid(reader.ReadBytes(16))) : tempGuid;
+            hasValue = reader.ReadBoolean();
             tempInt = null;
-            this.PrimeEmployeeId = flag ? (int? )( reader.ReadInt32()) : tempInt;
+            this.PrimeEmployeeId = hasValue ? (int? )( reader.ReadInt32()) : tempInt;
             this.SyncState = reader.ReadInt32();
             this.Ignore = reader.ReadBoolean();
-            flag = reader.ReadBoolean();
+            hasValue = reader.ReadBoolean();
             // SyncError is read only when its flag is set, so a null that was written stays null.
-            this.SyncError = !flag ? ((string)(null)) : reader.ReadString();
-            flag = reader.ReadBoolean();
+            this.SyncError = !hasValue ? ((string)(null)) : reader.ReadString();
+            hasValue = reader.ReadBoolean();
             tempDate = null;
-            this.LastSyncDate = flag ? (DateTime? )(DateTime.FromBinary(reader.ReadInt64())) : tempDate;
+            this.LastSyncDate = hasValue ? (DateTime? )(DateTime.FromBinary(reader.ReadInt64())) : tempDate;
             this.IsDeleted = reader.ReadBoolean();
         }
         
