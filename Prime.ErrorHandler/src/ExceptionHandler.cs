@@ -74,9 +74,9 @@ namespace Prime.ErrorHandler
                 {
                     ExecuteHandled(() =>
                     {
-                        var ob = new ExceptionHandler(curex, null, null, string.Empty, string.Empty, null, null, false);
+                        var innerHandler = new ExceptionHandler(curex, null, null, string.Empty, string.Empty, null, null, false);
                         AdditionalExceptions += "----------------------- Inner Exception: " + innerIndex + " - Begin ---------------------------------\n\n";
-                        AdditionalExceptions += ob.FullDescription + "\n\n";
+                        AdditionalExceptions += innerHandler.FullDescription + "\n\n";
                         AdditionalExceptions += "----------------------- Inner Exception: " + innerIndex + "  - End ----------------------------------\n\n";
                         innerIndex++;
                     });
