@@ -54,7 +54,7 @@ public class ExcelApp:SpreadsheetWriter {
     if (lws!=null) {
       Excel.Sheets ns = wbook.Worksheets;
       // Copies the type of the last worksheet so the new sheet is of the same kind.
-      Excel.Worksheet nw = (Excel.Worksheet)ns.Add(Type.Missing,(Excel.Worksheet)lws,1,lws.Type);
+      Excel.Worksheet nw = (Excel.Worksheet)ns.Add(Type.Missing,lws,1,lws.Type);
       nw.Name = name;
       nsheet = new ExcelSheet(nw,startRow);
       pages.Add(nsheet);
@@ -62,7 +62,7 @@ public class ExcelApp:SpreadsheetWriter {
     else {
       Excel.Chart lcht = pages[pages.Count-1].Chart;
       Excel.Sheets ns = wbook.Worksheets;
-      Excel.Worksheet nw = (Excel.Worksheet)ns.Add(Type.Missing,(Excel.Chart)lcht,1,Type.Missing);
+      Excel.Worksheet nw = (Excel.Worksheet)ns.Add(Type.Missing,lcht,1,Type.Missing);
       nw.Name = name;
       nsheet = new ExcelSheet(nw,startRow);
       pages.Add(nsheet);
