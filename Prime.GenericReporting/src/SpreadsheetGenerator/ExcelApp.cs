@@ -126,12 +126,12 @@ public class ExcelApp:SpreadsheetWriter {
     pages.Add(new ExcelSheet((Excel.Chart)cco,1));
     // Codes 1 to 4 and 51 pick a type; any other code falls back to a stacked bar chart.
     switch (chartType) {
-      case 1 : ((Excel.Chart)cco).ChartType = Excel.XlChartType.xlColumnStacked; break;
-      case 2 : ((Excel.Chart)cco).ChartType = Excel.XlChartType.xlBarStacked; break;
-      case 3 : ((Excel.Chart)cco).ChartType = Excel.XlChartType.xlBarClustered; break;
+      case ExcelChartType.ColumnStacked : ((Excel.Chart)cco).ChartType = Excel.XlChartType.xlColumnStacked; break;
+      case ExcelChartType.BarStacked : ((Excel.Chart)cco).ChartType = Excel.XlChartType.xlBarStacked; break;
+      case ExcelChartType.BarClustered : ((Excel.Chart)cco).ChartType = Excel.XlChartType.xlBarClustered; break;
       // Right-angle axes keep the 3D stacked columns drawn without perspective skew.
-      case 4 : ((Excel.Chart)cco).ChartType = Excel.XlChartType.xl3DColumnStacked; ((Excel.Chart)cco).RightAngleAxes = true; break;
-      case 51 : ((Excel.Chart)cco).ChartType = Excel.XlChartType.xlColumnClustered; break;
+      case ExcelChartType.Column3DStacked : ((Excel.Chart)cco).ChartType = Excel.XlChartType.xl3DColumnStacked; ((Excel.Chart)cco).RightAngleAxes = true; break;
+      case ExcelChartType.ColumnClustered : ((Excel.Chart)cco).ChartType = Excel.XlChartType.xlColumnClustered; break;
       default : ((Excel.Chart)cco).ChartType = Excel.XlChartType.xlBarStacked; break;
     }
     ((Excel.Chart)cco).Name = title;
