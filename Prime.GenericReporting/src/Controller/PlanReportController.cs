@@ -399,7 +399,7 @@ namespace Prime.GenericReporting.Controller
                     ,
             	AddChart = createPivot
                     ,
-            	ChartType = 1
+            	ChartType = ExcelChartType.ColumnStacked
                     ,
             	ChartFontSize = 8
                     ,

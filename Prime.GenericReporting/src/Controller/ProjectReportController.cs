@@ -320,7 +320,7 @@ namespace Prime.GenericReporting.Controller
                 IsVisible = ((ExcelProjectReportTemplateData)Template).ShowProjectRegister,
                 CreatePivot = ((ExcelProjectReportTemplateData)Template).ShowPivotPlannedActual,
                 AddChart = ((ExcelProjectReportTemplateData)Template).ShowPivotPlannedActual,
-                ChartType = 2,
+                ChartType = ExcelChartType.BarStacked,
                 ChartFontSize = 8
             });
             Sheets.Add("State", new BaseReportSheet

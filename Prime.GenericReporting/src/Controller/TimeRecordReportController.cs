@@ -593,7 +593,7 @@ namespace Prime.GenericReporting.Controller
                     IsVisible = true,
                     CreatePivot = OptionActive("ShowPivot"),
                     AddChart = OptionActive("ShowPivot"),
-                    ChartType = 4,
+                    ChartType = ExcelChartType.Column3DStacked,
                     ChartFontSize = 8,
                 });
         }

@@ -37,7 +37,7 @@ namespace Prime.GenericReporting.Controller
 			this.ReallyFinishedSheet += this.FinishedSheetEvent;
 
 			this.Sheets = new Dictionary<string, BaseReportSheet>();
-			this.Sheets.Add("Bookings", new BaseReportSheet { Name = "Bookings", Title = "Buchungen", Description = "Buchungen - " + DateTime.Now.ToShortDateString(), FirstActiveSheet = true, IsVisible = true, CreatePivot = false, AddChart = false, ChartType = 4, ChartFontSize = 8 });
+			this.Sheets.Add("Bookings", new BaseReportSheet { Name = "Bookings", Title = "Buchungen", Description = "Buchungen - " + DateTime.Now.ToShortDateString(), FirstActiveSheet = true, IsVisible = true, CreatePivot = false, AddChart = false, ChartType = ExcelChartType.Column3DStacked, ChartFontSize = 8 });
 			this.Sheets["Bookings"].Entities = data;
 			if (fixSize)
 			{
