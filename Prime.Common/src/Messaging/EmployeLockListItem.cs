@@ -25,9 +25,9 @@ namespace Prime.Messaging
 		{
             BinarySerializable.CreateObject(this, info, context);
 		}
-        public EmployeLockListItem(int item, ProjectLockResult item2)
+        public EmployeLockListItem(int item1, ProjectLockResult item2)
         {
-            this.Item1 = item;
+            this.Item1 = item1;
             this.Item2 = item2;
         }
 
