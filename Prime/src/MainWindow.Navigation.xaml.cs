@@ -83,12 +83,12 @@ namespace Prime.Client
                             break;
 
                         case InsertResultType.Success:
-                            var disable = WebServiceCache.EmployeeService.MustUpdateEmployees(employee.IsAktiv, null, null, employee.Id);
+                            var mustUpdate = WebServiceCache.EmployeeService.MustUpdateEmployees(employee.IsAktiv, null, null, employee.Id);
                             // If no follow-up dialog is needed, defaults of false, false and true
                             // are passed to Update. A null result from the dialog means the user
                             // cancelled, so nothing is saved.
-                            var result2 = disable.Item2 ? ShowFormDisableEmployee(employee.IsAktiv, null, null, employeeId, disable, imageSrc) : new Tuple<bool, bool, bool>(false, false, true);
-                            if (result2 == null)
+                            var parameters = mustUpdate.Item2 ? ShowFormDisableEmployee(employee.IsAktiv, null, null, employeeId, mustUpdate, imageSrc) : new Tuple<bool, bool, bool>(false, false, true);
+                            if (parameters == null)
                             {
                                 break;
                             }
@@ -96,7 +96,7 @@ namespace Prime.Client
                             var employeeUpdateResponse = WebServiceCache.EmployeeService.Update(new EmployeeUpdateRequest
                             {
                                 EmployeeData = employee
-                            }, result2.Item1, result2.Item2, result2.Item3);
+                            }, parameters.Item1, parameters.Item2, parameters.Item3);
                             // Only a successful update is written to the cache and shown in the
                             // tree.
                             if (employeeUpdateResponse.Result != InsertResultType.Success)
@@ -638,7 +638,7 @@ namespace Prime.Client
                     result = true;
                     if (setInActive)
                     {
-                        var tmp = node;
+                        var inactiveNode = node;
                         if (node != null && node.Item1 != null)
                         {
                             MenuManager.SetCurrentItem(node.Item1.GetMenuDependencyItem(), node.Item1.GetMenuDependencyItem());
@@ -667,7 +667,7 @@ namespace Prime.Client
                                 this.MenuManager.RaiseMenuClick(MenuManager.MenuItems["ShowInActive"], false);
                                 this.MenuManager.IsExecuting = true;
                                 this.NoExecute = false;
-                                node = tmp;
+                                node = inactiveNode;
                             }
                         }
                     }
