@@ -212,9 +212,9 @@ namespace Prime.Client
                 var the_project = (currentItem.IsIntern ? "Internes " : string.Empty) + "Projekt";
                 MenuManager.MenuItems[MenusLayoutCommands.NewProject].Header = the_project + " " + newCommandName;
                 // For a customer item this is " für Der Kunden: 'X'". For an internal item with a
-                // visible category it is the category suffix, and otherwise it is empty. Line 180
-                // reuses it with "für" replaced by "von". That Replace acts on every occurrence in
-                // the string, including any inside names.
+                // visible category it is the category suffix, and otherwise it is empty. The
+                // ShowInActiveProject tooltip reuses it with "für" replaced by "von". That Replace
+                // acts on every occurrence in the string, including any inside names.
                 var sidePosTree = !currentItem.IsIntern ? " für " + the_customer + "'" : show_Categories && currentItem.CategoryId != -1 ? " in Kategorie: '" + currentItem.CategoryName + "'" : string.Empty;
                 // Internal items need no customer. Others need a customer id other than -1.
                 MenuManager.MenuItems[MenusLayoutCommands.NewProject].Visible = (currentItem.IsIntern || currentItem.CustomerId != -1) && PrimeCache.Instance.UserInfo.Privileges.EditProjects;
@@ -275,8 +275,8 @@ namespace Prime.Client
                 show_Inactive = !currentTreeItem.IsIntern ? MainSettingsLib.UserInterfaceSettings.Instance.CheckActivation("ShowInActiveProject", currentTreeItem.CustomerId.ToString()) :
                     show_Categories && currentTreeItem.CategoryId != -1 ? MainSettingsLib.UserInterfaceSettings.Instance.CheckActivation("ShowInActiveCategory", currentTreeItem.CategoryId.ToString()) :
                     MainSettingsLib.UserInterfaceSettings.Instance.CheckActivation("ShowInActiveCategoryType", "2");
-                // For internal items the category rule from line 90 applies. For others, a
-                // customer must be selected and active in the tree.
+                // For internal items the category rule of ShowInActiveCustomer applies. For others,
+                // a customer must be selected and active in the tree.
                 MenuManager.MenuItems[MenusLayoutCommands.ShowInActiveProject].Visible = (currentItem.HasProject || currentTreeItem.SelectionType == PrimeSelectionType.Project) && (
                     currentTreeItem.IsIntern ? show_Categories && currentTreeItem.CategoryId != -1 || !show_Categories : currentItem.CustomerId != -1 && currentTreeItem.CustomerActive);
                 MenuManager.MenuItems[MenusLayoutCommands.ShowInActiveProject].Enabled = true;
@@ -469,7 +469,7 @@ namespace Prime.Client
                 MenuManager.MenuItems[MenusLayoutCommands.ShowInActiveEmployeeActivityTypeAssignment].ToolTip = string.Format((show_Inactive) ? showInactiveCommandToolTip : showActiveCommandToolTip, "Leistungsarten von Mitarbeiter: '" + currentTreeItem.EmployeeName + "' ");
                 MenuManager.MenuItems[MenusLayoutCommands.ShowInActiveEmployeeActivityTypeAssignment].SetImage(((show_Inactive) ? "ShowInActive" : "ShowActive") + "EmployeeActivityTypeAssignment");
                 // Project takes precedence over employee, and employee over department. If none is
-                // set, show_Inactive keeps the value read on line 329.
+                // set, show_Inactive keeps the value read for the activity types above.
                 if (currentItem.ProjectId != -1)
                 {
                     show_Inactive = MainSettingsLib.UserInterfaceSettings.Instance.CheckActivation("ShowInActiveProjectAssignment", currentItem.ProjectId.ToString());
