@@ -46,8 +46,8 @@ namespace Prime.Client.Forms.Reporting
                 MyController.DayController.InValidColors.Add(MyController.DayController.GetColorById(15).Type);
             }
 
-            var ColumnPositionsString = GetColumnPositionsString();
-            var SummaryPositionsString = GetSummaryPositionsString();
+            var oldColumnPositions = GetColumnPositionsString();
+            var oldSummaryPositions = GetSummaryPositionsString();
 
             // Compared against the values from the previous refresh, so this must run before the
             // last-seen values below are overwritten. A change in start date or in any
@@ -67,7 +67,7 @@ namespace Prime.Client.Forms.Reporting
             // Captures the filter as it stood before this refresh. It is compared at the filter
             // step below to decide whether RefreshFilters is needed. The second filter exists only
             // in the year view.
-            var tmpStr = GetCurrentFilter(((TimeRecordGridSummaryCondition)Grid.RecordFilters[0].Conditions[0]).ValidSums,
+            var oldFilter = GetCurrentFilter(((TimeRecordGridSummaryCondition)Grid.RecordFilters[0].Conditions[0]).ValidSums,
                 (MyController.ViewState == "year") ? ((TimeRecordGridSummaryCondition)Grid.RecordFilters[1].Conditions[0]).ValidSums : new List<string>());
 
             // Latest selectable date. With WithFuture it is effectively unbounded:
@@ -163,10 +163,10 @@ namespace Prime.Client.Forms.Reporting
 
                 // Sorted by position so that CheckedColumns comes out in tree order. Keys 0 to 2
                 // are the branch, department and employee headers, which always lead the list.
-                var iDic = new SortedDictionary<int, string>();
-                iDic.Add(0, BranchHeaderField);
-                iDic.Add(1, DepartmentHeaderField);
-                iDic.Add(2, EmployeeHeaderField);
+                var columnsByPosition = new SortedDictionary<int, string>();
+                columnsByPosition.Add(0, BranchHeaderField);
+                columnsByPosition.Add(1, DepartmentHeaderField);
+                columnsByPosition.Add(2, EmployeeHeaderField);
                 foreach (var kvp in Controller.Columns)
                 {
                     if (!kvp.Value.IsOption && kvp.Value.VisibleInForm && kvp.Value.ExcelVisibleInternal)
@@ -175,10 +175,10 @@ namespace Prime.Client.Forms.Reporting
                         // with the same Position would make Add throw. Positions are unique among
                         // non-option columns from the loop above, but only for columns that appear
                         // in the Columns tree.
-                        iDic.Add(kvp.Value.Position + 3, kvp.Key);
+                        columnsByPosition.Add(kvp.Value.Position + 3, kvp.Key);
                     }
                 }
-                foreach (var kvp in iDic)
+                foreach (var kvp in columnsByPosition)
                 {
                     MyController.CheckedColumns[MyController.ViewState].Add(kvp.Value);
                 }
@@ -246,12 +246,12 @@ namespace Prime.Client.Forms.Reporting
                 // Grid fields are rebuilt only when the column order, the employee set or the
                 // employee date range changed. Otherwise the existing fields and their visibility
                 // are kept.
-                if (ColumnPositionsString != GetColumnPositionsString() || employeeChanged || refreshDates)
+                if (oldColumnPositions != GetColumnPositionsString() || employeeChanged || refreshDates)
                 {
                     // Header fields reuse the ordinal of the following data column and only data
                     // columns advance it. This keeps headers grouped with the first data column of
                     // each block.
-                    var ordinal2 = 1;
+                    var fieldOrdinal = 1;
                     Grid.ClearCustomizations(CustomizationType.RecordFilters);
                     foreach (var id in EmployeeTree.CheckedEmployees)
                     {
@@ -264,40 +264,40 @@ namespace Prime.Client.Forms.Reporting
                                     // "2024" + "03" = 202403. Field keys in the employee view
                                     // carry this instead of an employee id, and the key is parsed
                                     // back below.
-                                    var newId = int.Parse(curDate.Year.ToString() + curDate.Month.ToString().PadLeft(2, '0'));
-                                    foreach (var kvp in iDic)
+                                    var monthId = int.Parse(curDate.Year.ToString() + curDate.Month.ToString().PadLeft(2, '0'));
+                                    foreach (var kvp in columnsByPosition)
                                     {
-                                        AddField(kvp.Value, newId,
+                                        AddField(kvp.Value, monthId,
                                                  !MyController.Columns.ContainsKey(kvp.Value) ? string.Empty : MyController.Columns[kvp.Value].ExcelTitle,
                                                  kvp.Value == BranchHeaderField || kvp.Value == DepartmentHeaderField || kvp.Value == EmployeeHeaderField,
-                                                 ordinal2);
+                                                 fieldOrdinal);
                                         if (kvp.Value != BranchHeaderField && kvp.Value != DepartmentHeaderField && kvp.Value != EmployeeHeaderField)
                                         {
-                                            ordinal2++;
+                                            fieldOrdinal++;
                                         }
                                     }
                                 }
                                 break;
                             case "month":
-                                foreach (var kvp in iDic)
+                                foreach (var kvp in columnsByPosition)
                                 {
                                     AddField(kvp.Value, id,
                                              !MyController.Columns.ContainsKey(kvp.Value) ? string.Empty : MyController.Columns[kvp.Value].ExcelTitle,
                                              kvp.Value == BranchHeaderField || kvp.Value == DepartmentHeaderField || kvp.Value == EmployeeHeaderField,
-                                             ordinal2);
+                                             fieldOrdinal);
                                     if (kvp.Value != BranchHeaderField && kvp.Value != DepartmentHeaderField && kvp.Value != EmployeeHeaderField)
                                     {
-                                        ordinal2++;
+                                        fieldOrdinal++;
                                     }
                                 }
                                 break;
                             case "year":
                                 // The year view adds only the three header fields per employee,
                                 // and all three share one ordinal.
-                                AddField(BranchHeaderField, id, string.Empty, true, ordinal2);
-                                AddField(DepartmentHeaderField, id, string.Empty, true, ordinal2);
-                                AddField(EmployeeHeaderField, id, string.Empty, false, ordinal2);
-                                ordinal2++;
+                                AddField(BranchHeaderField, id, string.Empty, true, fieldOrdinal);
+                                AddField(DepartmentHeaderField, id, string.Empty, true, fieldOrdinal);
+                                AddField(EmployeeHeaderField, id, string.Empty, false, fieldOrdinal);
+                                fieldOrdinal++;
                                 break;
                         }
                     }
@@ -342,16 +342,16 @@ namespace Prime.Client.Forms.Reporting
                             // checked id.
                             if (MyController.ViewState != "employee" && compareShow.Equals(Visibility.Visible) && (key == BranchHeaderField || key == DepartmentHeaderField))
                             {
-                                var exemp = CacheManager.Instance.EmployeeCache.Get(id);
-                                var edept = CacheManager.Instance.DepartmentCache.Get(exemp.DepartmentId);
-                                var bid = edept.BranchId;
-                                foreach (var newId in EmployeeTree.CheckedEmployees)
+                                var fieldEmployee = CacheManager.Instance.EmployeeCache.Get(id);
+                                var fieldDepartment = CacheManager.Instance.DepartmentCache.Get(fieldEmployee.DepartmentId);
+                                var fieldBranchId = fieldDepartment.BranchId;
+                                foreach (var checkedId in EmployeeTree.CheckedEmployees)
                                 {
-                                    var newExemp = CacheManager.Instance.EmployeeCache.Get(newId);
-                                    var newEdept = CacheManager.Instance.DepartmentCache.Get(newExemp.DepartmentId);
-                                    if ((key == BranchHeaderField && newEdept.BranchId == bid) || (key == DepartmentHeaderField && newEdept.Id == edept.Id))
+                                    var checkedEmployee = CacheManager.Instance.EmployeeCache.Get(checkedId);
+                                    var checkedDepartment = CacheManager.Instance.DepartmentCache.Get(checkedEmployee.DepartmentId);
+                                    if ((key == BranchHeaderField && checkedDepartment.BranchId == fieldBranchId) || (key == DepartmentHeaderField && checkedDepartment.Id == fieldDepartment.Id))
                                     {
-                                        compareShow = (newId == id) ? Visibility.Visible : Visibility.Collapsed;
+                                        compareShow = (checkedId == id) ? Visibility.Visible : Visibility.Collapsed;
                                         break;
                                     }
                                 }
@@ -380,46 +380,46 @@ namespace Prime.Client.Forms.Reporting
                 // This is the same list object as CheckedSummaries for this view, not a copy.
                 // Branch, department, "Title", "Data" and the employee header are therefore added
                 // to CheckedSummaries itself, and "globalSum" is removed from it.
-                var tmpColumns = MyController.CheckedSummaries[MyController.ViewState];
+                var validSums = MyController.CheckedSummaries[MyController.ViewState];
                 var branchCount = 0;
                 if (Controller.OptionActive("ShowBranch"))
                 {
                     branchCount++;
-                    tmpColumns.Add(BranchHeaderField);
+                    validSums.Add(BranchHeaderField);
                 }
 
                 if (Controller.OptionActive("ShowDepartment"))
                 {
                     branchCount++;
-                    tmpColumns.Add(DepartmentHeaderField);
+                    validSums.Add(DepartmentHeaderField);
                 }
 
-                var tmpColumns2 = (MyController.ViewState == "year") ? MyController.CheckedColumns[MyController.ViewState] : new List<string>();
+                var validSumsYear = (MyController.ViewState == "year") ? MyController.CheckedColumns[MyController.ViewState] : new List<string>();
                 if (MyController.CheckedColumns[MyController.ViewState].Count > 3)
                 {
-                    tmpColumns.Add("Title");
-                    tmpColumns.Add("Data");
+                    validSums.Add("Title");
+                    validSums.Add("Data");
                 }
                 else
                 {
-                    tmpColumns.Remove("globalSum");
+                    validSums.Remove("globalSum");
                 }
                 // CheckedSummaries already includes the branch and department entries added above.
                 // Comparing against branchCount tests whether any real summary is left.
                 if (MyController.CheckedSummaries[MyController.ViewState].Count > branchCount || MyController.CheckedColumns[MyController.ViewState].Count > 3)
                 {
-                    tmpColumns.Add(EmployeeHeaderField);
+                    validSums.Add(EmployeeHeaderField);
                     branchCount++;
                 }
                 // Filters are reapplied only when the filter content, the date or today/future
                 // options, the employee range or a forced ready state changed.
-                if (tmpStr != GetCurrentFilter(tmpColumns, tmpColumns2) || refreshFilter || refreshDates || makeReady)
+                if (oldFilter != GetCurrentFilter(validSums, validSumsYear) || refreshFilter || refreshDates || makeReady)
                 {
                     ((TimeRecordGridSummaryCondition)Grid.RecordFilters[0].Conditions[0]).ValidSums =
-                        (tmpColumns.Count > branchCount) ? tmpColumns : new List<string>();
+                        (validSums.Count > branchCount) ? validSums : new List<string>();
                     if (MyController.ViewState == "year")
                     {
-                        ((TimeRecordGridSummaryCondition)Grid.RecordFilters[1].Conditions[0]).ValidSums = tmpColumns2;
+                        ((TimeRecordGridSummaryCondition)Grid.RecordFilters[1].Conditions[0]).ValidSums = validSumsYear;
                     }
 
                     Grid.RefreshFilters();
@@ -438,15 +438,15 @@ namespace Prime.Client.Forms.Reporting
 
                 // The legend lists only colour definitions actually used in the selected range and
                 // by the selected employees.
-                var sdic = MyController.DayController.GetUsedDefinitions(DateEditor.DateFrom, DateEditor.DateToWithMax,
+                var usedDefinitions = MyController.DayController.GetUsedDefinitions(DateEditor.DateFrom, DateEditor.DateToWithMax,
                     EmployeeTree.CheckedEmployees, null, Controller.OptionActive("ShowTemp"),
                     Controller.OptionActive("TempOverride"));
-                var dList = new List<ColorDefinition>();
-                foreach (var kvp in sdic)
+                var legendDefinitions = new List<ColorDefinition>();
+                foreach (var kvp in usedDefinitions)
                 {
-                    dList.Add(kvp.Value);
+                    legendDefinitions.Add(kvp.Value);
                 }
-                Legend.Filter(dList, true, false);
+                Legend.Filter(legendDefinitions, true, false);
 
                 gridDispatcher.Dispose();
                 Grid.Fields.EndUpdate();
@@ -457,19 +457,19 @@ namespace Prime.Client.Forms.Reporting
 
                 // These fields and widths are declared outside the loop, so they keep their values
                 // from earlier iterations when a field key is missing for the current id.
-                var w1 = 0.00;
-                var w2 = 0.00;
-                Field f1 = null;
-                Field f2 = null;
-                Field f3 = null;
+                var branchWidth = 0.00;
+                var departmentWidth = 0.00;
+                Field visibleBranchField = null;
+                Field visibleDepartmentField = null;
+                Field employeeField = null;
                 Field fBranch = null;
                 Field fDepartment = null;
                 // In the employee view each block is a month (yyyyMM ints). Otherwise each block
                 // is an employee id.
-                var iList = (MyController.ViewState != "employee")
+                var blockIds = (MyController.ViewState != "employee")
                                 ? EmployeeTree.CheckedEmployees
                                 : MyController.GetIntDates(dateRangePickerEmployee.DateFrom, dateRangePickerEmployee.DateToWithMax);
-                foreach (var subId in iList)
+                foreach (var subId in blockIds)
                 {
                     if (MyController.ViewState != "employee")
                     {
@@ -485,27 +485,27 @@ namespace Prime.Client.Forms.Reporting
                         {
                             if (fBranch.Visibility.Equals(Visibility.Visible))
                             {
-                                f1 = fBranch;
-                                w1 = (double)f1.CalculateAutoSizeExtent(FieldAutoSizeOptions.DataCells, FieldAutoSizeScope.ViewableRecords) * CalcFact;
+                                visibleBranchField = fBranch;
+                                branchWidth = (double)visibleBranchField.CalculateAutoSizeExtent(FieldAutoSizeOptions.DataCells, FieldAutoSizeScope.ViewableRecords) * CalcFact;
                             }
                         }
                         if (fDepartment != null)
                         {
                             if (fDepartment.Visibility.Equals(Visibility.Visible))
                             {
-                                f2 = fDepartment;
-                                w2 = (double)f2.CalculateAutoSizeExtent(FieldAutoSizeOptions.DataCells, FieldAutoSizeScope.ViewableRecords) * CalcFact;
+                                visibleDepartmentField = fDepartment;
+                                departmentWidth = (double)visibleDepartmentField.CalculateAutoSizeExtent(FieldAutoSizeOptions.DataCells, FieldAutoSizeScope.ViewableRecords) * CalcFact;
                             }
                         }
                     }
-                    double w3 = 0.00;
+                    double employeeWidth = 0.00;
                     if (Fields.ContainsKey(EmployeeHeaderField + subId.ToString()))
                     {
-                        f3 = Fields[EmployeeHeaderField + subId.ToString()];
-                        w3 = (double)f3.CalculateAutoSizeExtent(FieldAutoSizeOptions.DataCells, FieldAutoSizeScope.ViewableRecords) * CalcFact;
+                        employeeField = Fields[EmployeeHeaderField + subId.ToString()];
+                        employeeWidth = (double)employeeField.CalculateAutoSizeExtent(FieldAutoSizeOptions.DataCells, FieldAutoSizeScope.ViewableRecords) * CalcFact;
                     }
 
-                    double w4 = 0.00;
+                    double dataColumnsWidth = 0.00;
                     var widthList = new Dictionary<string, double>();
                     if (MyController.ViewState == "month")
                     {
@@ -528,9 +528,9 @@ namespace Prime.Client.Forms.Reporting
                                 }
                                 if (widthList.ContainsKey(s))
                                 {
-                                    // w4 is the total width of this employee's data columns in the
-                                    // month view. In other views it stays 0.
-                                    w4 += widthList[s];
+                                    // dataColumnsWidth is the total width of this employee's data
+                                    // columns in the month view. In other views it stays 0.
+                                    dataColumnsWidth += widthList[s];
                                 }
                             }
                         }
@@ -540,59 +540,59 @@ namespace Prime.Client.Forms.Reporting
 
                         // Header columns are widened to at least the total width of the data
                         // columns in their block, so a header spans the columns under it.
-                        if (w4 > w1)
+                        if (dataColumnsWidth > branchWidth)
                         {
-                            w1 = w4;
+                            branchWidth = dataColumnsWidth;
                         }
-                        if (w4 > w2)
+                        if (dataColumnsWidth > departmentWidth)
                         {
-                            w2 = w4;
+                            departmentWidth = dataColumnsWidth;
                         }
                     }
-                    if (w4 > w3)
+                    if (dataColumnsWidth > employeeWidth)
                     {
-                        w3 = w4;
+                        employeeWidth = dataColumnsWidth;
                     }
-                    if (f1 != null)
+                    if (visibleBranchField != null)
                     {
                         // The auto-size extent can be NaN, and in that case the width is left
                         // unchanged.
-                        if (!Double.IsNaN(w1))
+                        if (!Double.IsNaN(branchWidth))
                         {
                             // FixedColumnSize caps header widths at 60, even if the data block
                             // beneath is wider.
-                            if (MyController.OptionActive("FixedColumnSize") && w1 > 60)
+                            if (MyController.OptionActive("FixedColumnSize") && branchWidth > 60)
                             {
-                                w1 = 60;
+                                branchWidth = 60;
                             }
-                            f1.Width = new FieldLength((double)w1);
+                            visibleBranchField.Width = new FieldLength((double)branchWidth);
                         }
                     }
-                    if (f2 != null)
+                    if (visibleDepartmentField != null)
                     {
-                        if (!Double.IsNaN(w2))
+                        if (!Double.IsNaN(departmentWidth))
                         {
-                            if (MyController.OptionActive("FixedColumnSize") && w2 > 60)
+                            if (MyController.OptionActive("FixedColumnSize") && departmentWidth > 60)
                             {
-                                w2 = 60;
+                                departmentWidth = 60;
                             }
-                            f2.Width = new FieldLength((double)w2);
+                            visibleDepartmentField.Width = new FieldLength((double)departmentWidth);
                         }
                     }
-                    if (f3 != null)
+                    if (employeeField != null)
                     {
-                        if (!Double.IsNaN(w3))
+                        if (!Double.IsNaN(employeeWidth))
                         {
-                            if (MyController.OptionActive("FixedColumnSize") && w3 > 60)
+                            if (MyController.OptionActive("FixedColumnSize") && employeeWidth > 60)
                             {
-                                w3 = 60;
+                                employeeWidth = 60;
                             }
-                            f3.Width = new FieldLength((double)w3);
+                            employeeField.Width = new FieldLength((double)employeeWidth);
                         }
                     }
                     if (MyController.ViewState == "month")
                     {
-                        if (!Double.IsNaN(w4))
+                        if (!Double.IsNaN(dataColumnsWidth))
                         {
                             foreach (var s in MyController.CheckedColumns[MyController.ViewState])
                             {
@@ -619,7 +619,7 @@ namespace Prime.Client.Forms.Reporting
 
                 // Runs only when no exception occurs. isRefreshing is cleared after the waiting
                 // state ends.
-                EndWaiting(true, makeReady, SummaryPositionsString, ColumnPositionsString);
+                EndWaiting(true, makeReady, oldSummaryPositions, oldColumnPositions);
                 isRefreshing = false;
             }
             catch (Exception e)
