@@ -149,12 +149,12 @@ namespace Prime.Client.Forms.Reporting
       {
         // The live grid is snapshotted into a bitmap, and that picture is laid over the host. The
         // user therefore sees a frozen image instead of a half-rebuilt grid while loading.
-        System.Drawing.Bitmap b = new System.Drawing.Bitmap(this.ElementHost.Width, this.ElementHost.Height);
-        this.ElementHost.DrawToBitmap(b, new System.Drawing.Rectangle(0, 0, b.Width, b.Height));
+        System.Drawing.Bitmap snapshot = new System.Drawing.Bitmap(this.ElementHost.Width, this.ElementHost.Height);
+        this.ElementHost.DrawToBitmap(snapshot, new System.Drawing.Rectangle(0, 0, snapshot.Width, snapshot.Height));
         this.loadingPicture.Parent = this.ElementHost.Parent;
         this.loadingPicture.Location = this.ElementHost.Location;
         this.loadingPicture.Size = this.ElementHost.Size;
-        this.loadingPicture.Image = b;
+        this.loadingPicture.Image = snapshot;
         this.loadingPicture.BringToFront();
         this.loadingPicture.Visible = true;
         this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
@@ -239,15 +239,15 @@ namespace Prime.Client.Forms.Reporting
     {
       try
       {
-        // A field is created only once for each key and employee pair. Later calls only move it to
-        // the new column and recompute its span. The field settings and bindings set here are
+        // A f is created only once for each key and employee pair. Later calls only move it to
+        // the new column and recompute its span. The f settings and bindings set here are
         // never rebuilt.
         if (!Fields.ContainsKey(key + employee.ToString()))
         {
           Field f = Grid.AddUnboundField(key + employee.ToString(), sum, typeof(string), true, false);
           f.Tag = employee;
           // Cell values bind through the indexer "Data[employee+key]". The ordering is employee id
-          // first, then the key, which is the reverse of the field name. The data item must expose
+          // first, then the key, which is the reverse of the f name. The data item must expose
           // indexed entries built the same way.
           f.AlternateBinding = new System.Windows.Data.Binding("Data[" + employee.ToString() + key + "]") { Mode = System.Windows.Data.BindingMode.OneWay };
           f.Settings.AllowEdit = false;
@@ -361,49 +361,49 @@ namespace Prime.Client.Forms.Reporting
         // Month and employee views give each employee one header cell per checked value column, so
         // the span is the checked count minus the three header keys. For example 7 checked columns
         // give a span of 4. The year view always uses a span of 1.
-        int hlp = MyController.ViewState != "year" ? MyController.CheckedColumns[MyController.ViewState].Count - 3 : 1; // Exception by year
+        int spanPerEmployee = MyController.ViewState != "year" ? MyController.CheckedColumns[MyController.ViewState].Count - 3 : 1; // Exception by year
         if (MyController.ViewState != "employee") //Exception by Employee
         {
           if (key == BranchHeaderField) // the row of branches
           {
-            EmployeeData e = CacheManager.Instance.EmployeeCache.Get(employee);
-            DepartmentData d = CacheManager.Instance.DepartmentCache.Get(e.DepartmentId);
-            int branchId = d.BranchId;
-            int ar = 0;
+            EmployeeData employeeData = CacheManager.Instance.EmployeeCache.Get(employee);
+            DepartmentData department = CacheManager.Instance.DepartmentCache.Get(employeeData.DepartmentId);
+            int branchId = department.BranchId;
+            int employeeCount = 0;
             // A branch header spans every checked employee whose department belongs to the same
             // branch. With a per-employee span of 4 and three such employees, the span is 12.
-            foreach (int i in this.EmployeeTree.CheckedEmployees)
+            foreach (int checkedId in this.EmployeeTree.CheckedEmployees)
             {
-              EmployeeData ee = CacheManager.Instance.EmployeeCache.Get(i);
-              DepartmentData dd = CacheManager.Instance.DepartmentCache.Get(ee.DepartmentId);
-              if (dd.BranchId == branchId)
+              EmployeeData checkedEmployee = CacheManager.Instance.EmployeeCache.Get(checkedId);
+              DepartmentData checkedDepartment = CacheManager.Instance.DepartmentCache.Get(checkedEmployee.DepartmentId);
+              if (checkedDepartment.BranchId == branchId)
               {
-                ar++;
+                employeeCount++;
               }
             }
-            return hlp * ar;
+            return spanPerEmployee * employeeCount;
           }
           if (key == DepartmentHeaderField) // the row of departments
           {
-            EmployeeData e = CacheManager.Instance.EmployeeCache.Get(employee);
-            int departmentId = e.DepartmentId;
-            int ar = 0;
+            EmployeeData employeeData = CacheManager.Instance.EmployeeCache.Get(employee);
+            int departmentId = employeeData.DepartmentId;
+            int employeeCount = 0;
             // A department header spans every checked employee in the same department. Each
             // employee adds the per-employee span.
-            foreach (int i in this.EmployeeTree.CheckedEmployees)
+            foreach (int checkedId in this.EmployeeTree.CheckedEmployees)
             {
-              EmployeeData ee = CacheManager.Instance.EmployeeCache.Get(i);
-              if (ee.DepartmentId == departmentId)
+              EmployeeData checkedEmployee = CacheManager.Instance.EmployeeCache.Get(checkedId);
+              if (checkedEmployee.DepartmentId == departmentId)
               {
-                ar++;
+                employeeCount++;
               }
             }
-            return hlp * ar;
+            return spanPerEmployee * employeeCount;
           }
         }
         if (key == EmployeeHeaderField) // The head row of employees
         {
-          return hlp;
+          return spanPerEmployee;
         }
       }
       catch (Exception ex)
@@ -434,16 +434,16 @@ namespace Prime.Client.Forms.Reporting
         cellValuePresenterStyle.Setters.Add(new Setter(CellValuePresenter.ForegroundPrimaryStyleProperty, null));
         cellValuePresenterStyle.Setters.Add(new Setter(CellValuePresenter.ForegroundActiveStyleProperty, null));
         // this is a hack to make the foreground colors persist on instances where they would otherwise be lost
-        Trigger t = new Trigger();
-        t.Value = true;
-        t.Property = CellValuePresenter.IsRecordSelectedProperty;
-        t.Setters.Add(new Setter(CellValuePresenter.ForegroundStyleProperty, null));
-        cellValuePresenterStyle.Triggers.Add(t);
-        t = new Trigger();
-        t.Value = true;
-        t.Property = CellValuePresenter.IsMouseOverRecordProperty;
-        t.Setters.Add(new Setter(CellValuePresenter.ForegroundStyleProperty, null));
-        cellValuePresenterStyle.Triggers.Add(t);
+        Trigger trigger = new Trigger();
+        trigger.Value = true;
+        trigger.Property = CellValuePresenter.IsRecordSelectedProperty;
+        trigger.Setters.Add(new Setter(CellValuePresenter.ForegroundStyleProperty, null));
+        cellValuePresenterStyle.Triggers.Add(trigger);
+        trigger = new Trigger();
+        trigger.Value = true;
+        trigger.Property = CellValuePresenter.IsMouseOverRecordProperty;
+        trigger.Setters.Add(new Setter(CellValuePresenter.ForegroundStyleProperty, null));
+        cellValuePresenterStyle.Triggers.Add(trigger);
       }
       catch (Exception ex)
       {
@@ -483,30 +483,30 @@ namespace Prime.Client.Forms.Reporting
           if (MyController.CheckedColumns[MyController.ViewState].Count > 4)
           {
             int excelRowPosition = -1;
-            int c = 0;
+            int recordIndex = 0;
             // The padded titles go into the first record flagged as a title row. Its record index
             // becomes the row key in employeeColumns.
-            foreach (Record r in Grid.Records)
+            foreach (Record record in Grid.Records)
             {
-              if (((ExcelGridData)((DataRecord)r).DataItem).IsTitle)
+              if (((ExcelGridData)((DataRecord)record).DataItem).IsTitle)
               {
-                excelRowPosition = c;
+                excelRowPosition = recordIndex;
                 break;
               }
-              c++;
+              recordIndex++;
             }
             if (excelRowPosition != -1)
             {
               employeeColumns.Add(excelRowPosition, new Dictionary<string, string>());
             }
-            foreach (int ei in this.EmployeeTree.CheckedEmployees)
+            foreach (int employeeId in this.EmployeeTree.CheckedEmployees)
             {
               // When the employee name is longer than the summed titles, each title is padded with
               // one space on each side per step. Each step covers "jump" characters, and jump is
               // twice the number of columns that share the extra space. For example, a name 10
               // characters longer with 4 checked columns gives jump 6, so the loop runs twice and
               // adds two spaces per side.
-              int lengthDiff = MyController.GetEmployeeName(ei).Length - columnsTotalLength;
+              int lengthDiff = MyController.GetEmployeeName(employeeId).Length - columnsTotalLength;
               int jump = 2 * (MyController.CheckedColumns[MyController.ViewState].Count - 1);
               string spaces = string.Empty;
               while (lengthDiff > 0)
@@ -520,7 +520,7 @@ namespace Prime.Client.Forms.Reporting
                 {
                   if (s != BranchHeaderField && s != DepartmentHeaderField && s != EmployeeHeaderField)
                   {
-                    employeeColumns[excelRowPosition].Add(s + ei.ToString(), spaces + MyController.Columns[s].Title + spaces);
+                    employeeColumns[excelRowPosition].Add(s + employeeId.ToString(), spaces + MyController.Columns[s].Title + spaces);
                   }
                 }
               }
