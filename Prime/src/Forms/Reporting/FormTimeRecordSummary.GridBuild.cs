@@ -486,7 +486,7 @@ namespace Prime.Client.Forms.Reporting
                             if (fBranch.Visibility.Equals(Visibility.Visible))
                             {
                                 visibleBranchField = fBranch;
-                                branchWidth = (double)visibleBranchField.CalculateAutoSizeExtent(FieldAutoSizeOptions.DataCells, FieldAutoSizeScope.ViewableRecords) * CalcFact;
+                                branchWidth = visibleBranchField.CalculateAutoSizeExtent(FieldAutoSizeOptions.DataCells, FieldAutoSizeScope.ViewableRecords) * CalcFact;
                             }
                         }
                         if (fDepartment != null)
@@ -494,7 +494,7 @@ namespace Prime.Client.Forms.Reporting
                             if (fDepartment.Visibility.Equals(Visibility.Visible))
                             {
                                 visibleDepartmentField = fDepartment;
-                                departmentWidth = (double)visibleDepartmentField.CalculateAutoSizeExtent(FieldAutoSizeOptions.DataCells, FieldAutoSizeScope.ViewableRecords) * CalcFact;
+                                departmentWidth = visibleDepartmentField.CalculateAutoSizeExtent(FieldAutoSizeOptions.DataCells, FieldAutoSizeScope.ViewableRecords) * CalcFact;
                             }
                         }
                     }
@@ -502,7 +502,7 @@ namespace Prime.Client.Forms.Reporting
                     if (Fields.ContainsKey(EmployeeHeaderField + subId.ToString()))
                     {
                         employeeField = Fields[EmployeeHeaderField + subId.ToString()];
-                        employeeWidth = (double)employeeField.CalculateAutoSizeExtent(FieldAutoSizeOptions.DataCells, FieldAutoSizeScope.ViewableRecords) * CalcFact;
+                        employeeWidth = employeeField.CalculateAutoSizeExtent(FieldAutoSizeOptions.DataCells, FieldAutoSizeScope.ViewableRecords) * CalcFact;
                     }
 
                     double dataColumnsWidth = 0.00;
@@ -524,7 +524,7 @@ namespace Prime.Client.Forms.Reporting
                                 }
                                 else if (Fields.ContainsKey(s + subId.ToString()))
                                 {
-                                    widthList.Add(s, (double)(Fields[s + subId.ToString()]).CalculateAutoSizeExtent(FieldAutoSizeOptions.DataCells, FieldAutoSizeScope.ViewableRecords) * CalcFact);
+                                    widthList.Add(s, Fields[s + subId.ToString()].CalculateAutoSizeExtent(FieldAutoSizeOptions.DataCells, FieldAutoSizeScope.ViewableRecords) * CalcFact);
                                 }
                                 if (widthList.ContainsKey(s))
                                 {
@@ -565,7 +565,7 @@ namespace Prime.Client.Forms.Reporting
                             {
                                 branchWidth = 60;
                             }
-                            visibleBranchField.Width = new FieldLength((double)branchWidth);
+                            visibleBranchField.Width = new FieldLength(branchWidth);
                         }
                     }
                     if (visibleDepartmentField != null)
@@ -576,7 +576,7 @@ namespace Prime.Client.Forms.Reporting
                             {
                                 departmentWidth = 60;
                             }
-                            visibleDepartmentField.Width = new FieldLength((double)departmentWidth);
+                            visibleDepartmentField.Width = new FieldLength(departmentWidth);
                         }
                     }
                     if (employeeField != null)
@@ -587,7 +587,7 @@ namespace Prime.Client.Forms.Reporting
                             {
                                 employeeWidth = 60;
                             }
-                            employeeField.Width = new FieldLength((double)employeeWidth);
+                            employeeField.Width = new FieldLength(employeeWidth);
                         }
                     }
                     if (MyController.ViewState == "month")
