@@ -11,6 +11,7 @@ using Prime.Client.Caching;
 using Prime.Client.Controller;
 using Prime.Client.Entities;
 using Prime.ClientInterfaces;
+using Prime.Controller;
 using Prime.DataObjects;
 using Prime.Entities;
 using Button = System.Windows.Forms.Button;
@@ -34,16 +35,16 @@ namespace Prime.Client.Forms.Reporting
             MyController.DayController.InValidColors = new List<int>();
             if (!Controller.OptionActive("ShowTooHighMustIs"))
             {
-                MyController.DayController.InValidColors.Add(MyController.DayController.GetColorById(7).Type);
+                MyController.DayController.InValidColors.Add(MyController.DayController.GetColorById(DayController.ColorIdTooHighMustIs).Type);
             }
             if (!Controller.OptionActive("ShowTooLowMustIs"))
             {
-                MyController.DayController.InValidColors.Add(MyController.DayController.GetColorById(6).Type);
+                MyController.DayController.InValidColors.Add(MyController.DayController.GetColorById(DayController.ColorIdTooLowMustIs).Type);
             }
             if (!Controller.OptionActive("ShowLimits"))
             {
-                MyController.DayController.InValidColors.Add(MyController.DayController.GetColorById(12).Type);
-                MyController.DayController.InValidColors.Add(MyController.DayController.GetColorById(15).Type);
+                MyController.DayController.InValidColors.Add(MyController.DayController.GetColorById(DayController.ColorIdBeforeIgnoreLimit).Type);
+                MyController.DayController.InValidColors.Add(MyController.DayController.GetColorById(DayController.ColorIdArchived).Type);
             }
 
             var oldColumnPositions = GetColumnPositionsString();
