@@ -42,29 +42,29 @@ namespace Prime.Client.Forms.Reporting
         {
             try
             {
-                List<EmployeeDays> ret = new List<EmployeeDays>();
+                List<EmployeeDays> selection = new List<EmployeeDays>();
 
-                var sel = Grid.SelectedItemsWithCells;
+                var selectedCells = Grid.SelectedItemsWithCells;
 
-                Dictionary<int, List<DateTime>> employeeDic = new Dictionary<int, List<DateTime>>();
+                Dictionary<int, List<DateTime>> daysByEmployee = new Dictionary<int, List<DateTime>>();
 
-                foreach (KeyValuePair<Object, List<String>> kvp in sel)
+                foreach (KeyValuePair<Object, List<String>> kvp in selectedCells)
                 {
                     foreach (var cell in kvp.Value)
                     {
                         int day;
-                        EmployeeDays ed = new EmployeeDays();
+                        EmployeeDays employeeDays = new EmployeeDays();
                         // Strips ASCII letters from the cell key. If digits remain, for example
                         // "Day12" giving 12, they index PrimeDayDescription. A key with no digits
                         // falls back to the row's own Date and ActualEmployee.
                         if (Int32.TryParse(new Regex("([A-Z]|[a-z])").Replace(cell, string.Empty), out day))
                         {
-                            var pdesc = ((TimeRecordSummaryGridData)kvp.Key).PrimeDayDescription[day];
-                            ed = new EmployeeDays { Days = pdesc.Days, EmployeeId = pdesc.EmployeeId };
+                            var dayDescription = ((TimeRecordSummaryGridData)kvp.Key).PrimeDayDescription[day];
+                            employeeDays = new EmployeeDays { Days = dayDescription.Days, EmployeeId = dayDescription.EmployeeId };
                         }
                         else
                         {
-                            ed = new EmployeeDays
+                            employeeDays = new EmployeeDays
                             {
                                 Days = new List<DateTime>() { ((TimeRecordSummaryGridData)kvp.Key).Date },
                                 EmployeeId = ((TimeRecordSummaryGridData)kvp.Key).ActualEmployee
@@ -73,39 +73,39 @@ namespace Prime.Client.Forms.Reporting
 
                         // An employee id of 0 is dropped, so cells without an employee add nothing
                         // to the result.
-                        if (ed.EmployeeId != 0)
+                        if (employeeDays.EmployeeId != 0)
                         {
-                            if (!employeeDic.ContainsKey(ed.EmployeeId))
+                            if (!daysByEmployee.ContainsKey(employeeDays.EmployeeId))
                             {
-                                employeeDic.Add(ed.EmployeeId, new List<DateTime>());
+                                daysByEmployee.Add(employeeDays.EmployeeId, new List<DateTime>());
                             }
 
-                            foreach (var d in ed.Days)
+                            foreach (var date in employeeDays.Days)
                             {
                                 // Days repeated across several selected cells are added only once
                                 // per employee.
-                                if (!employeeDic[ed.EmployeeId].Contains(d))
+                                if (!daysByEmployee[employeeDays.EmployeeId].Contains(date))
                                 {
-                                    employeeDic[ed.EmployeeId].Add(d);
+                                    daysByEmployee[employeeDays.EmployeeId].Add(date);
                                 }
                             }
                         }
                     }
                 }
 
-                foreach (var kvp in employeeDic)
+                foreach (var kvp in daysByEmployee)
                 {
-                    EmployeeDays ed = new EmployeeDays();
-                    ed.EmployeeId = kvp.Key;
+                    EmployeeDays employeeDays = new EmployeeDays();
+                    employeeDays.EmployeeId = kvp.Key;
                     foreach (DateTime dateTime in kvp.Value)
                     {
-                        ed.Days.Add(dateTime);
+                        employeeDays.Days.Add(dateTime);
                     }
-                    ret.Add(ed);
+                    selection.Add(employeeDays);
                 }
 
 
-                return ret;
+                return selection;
             }
             catch (Exception err)
             {
@@ -274,7 +274,7 @@ namespace Prime.Client.Forms.Reporting
         /// <summary>
         /// Debounces refreshes. A pending update runs only on the second tick after it was
         /// requested, and never while a refresh is in progress. Each new UpdateGrid call clears
-        /// needsUpdate2 and so restarts the wait.
+        /// updateIsDue and so restarts the wait.
         /// </summary>
         void TimerTick(object sender, System.EventArgs e)
         {
@@ -282,17 +282,17 @@ namespace Prime.Client.Forms.Reporting
             {
                 if (needsUpdate && !isRefreshing)
                 {
-                    if (needsUpdate2)
+                    if (updateIsDue)
                     {
                         needsUpdate = false;
-                        needsUpdate2 = false;
+                        updateIsDue = false;
                         // Both flags are cleared before UpdateGrid2 runs, so a request raised
                         // during the rebuild schedules another pass.
-                        UpdateGrid2(makeR);
+                        UpdateGrid2(pendingMakeReady);
                     }
                     else
                     {
-                        needsUpdate2 = true;
+                        updateIsDue = true;
                     }
                 }
             }
@@ -322,16 +322,16 @@ namespace Prime.Client.Forms.Reporting
                         {
                             // Applies when the "to" editor changed or there is no sender. For
                             // example, a DateTo of 15 Mar 2021 gives a DateFrom of 1 Apr 2020.
-                            var x = DateEditor.DateTo.AddMonths(-11);
-                            DateEditor.DateFrom = new DateTime(x.Year, x.Month, 1);
+                            var newFrom = DateEditor.DateTo.AddMonths(-11);
+                            DateEditor.DateFrom = new DateTime(newFrom.Year, newFrom.Month, 1);
                         }
 
                         if (sender is DateEditor && ((DateEditor)sender).Name == "dateEditorFrom")
                         {
-                            var x = DateEditor.DateFrom.AddMonths(11);
+                            var newTo = DateEditor.DateFrom.AddMonths(11);
                             // Applies when the "from" editor changed. For example, a DateFrom of
                             // 10 Jan 2020 gives a DateTo of 1 Dec 2020.
-                            DateEditor.DateTo = new DateTime(x.Year, x.Month, 1);
+                            DateEditor.DateTo = new DateTime(newTo.Year, newTo.Month, 1);
                         }
                     }
                 }
@@ -340,9 +340,9 @@ namespace Prime.Client.Forms.Reporting
                 // exist after the rebuild.
                 Grid.ClearSelection();
 
-                makeR = makeReady;
+                pendingMakeReady = makeReady;
                 needsUpdate = true;
-                needsUpdate2 = false;
+                updateIsDue = false;
             }
             catch (Exception err)
             {

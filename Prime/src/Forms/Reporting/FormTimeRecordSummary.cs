@@ -43,9 +43,9 @@ namespace Prime.Client.Forms.Reporting
         private bool registered;
         private bool dataChanged;
         private bool needsUpdate;
-        private bool needsUpdate2;
+        private bool updateIsDue;
         private bool isRefreshing;
-        private bool makeR;
+        private bool pendingMakeReady;
         private bool lastWithFuture;
         private bool lastWithToday;
         private bool lastWithFutureMust;
@@ -338,8 +338,8 @@ namespace Prime.Client.Forms.Reporting
                 // Cleared only after the tab is set up, so changes raised during the restore are
                 // still treated as initialisation.
                 isInitializing = false;
-                needsUpdate2 = true;
-                makeR = true;
+                updateIsDue = true;
+                pendingMakeReady = true;
                 // Runs one tick at once so the grid fills without waiting the 500 ms interval.
                 TimerTick(null, new EventArgs());
                 base.OnBackgroundWorkerRunCompleted(sender, e);
