@@ -348,21 +348,21 @@ namespace Prime.Client.Forms.Reporting
                             formatTable[tableStartIndex]["spacer"].BorderStyleTop = ExcelLineStyleNone;
                             formatTable[tableStartIndex]["spacer"].BorderWeightTop = 0;
                             formatTable[tableStartIndex]["spacer"].BorderColorTop = ToArgb(MyController.TransparentBrush.Color);
-                            var cell = formatTable[tableStartIndex][lastExportColumn].Clone();
-                            cell.FreezeCol = false;
-                            cell.MergeCount = 0;
-                            cell.BorderWeightLeft = 2;
-                            cell.BorderStyleLeft = ExcelLineStyleContinuous;
-                            cell.BorderColorLeft = ToArgb((MyController.BorderBrush as System.Windows.Media.SolidColorBrush).Color);
-                            formatTable[tableStartIndex].Add("spacer2", cell);
-                            var cell2 = formatTable[tableStartIndex][lastDataColumn].Clone();
-                            cell2.FreezeCol = false;
-                            cell2.MergeCount = 0;
-                            cell2.BorderStyleRight = ExcelLineStyleContinuous;
-                            cell2.BorderWeightRight = 2;
-                            cell2.BorderColorRight = ToArgb((MyController.BorderBrush as System.Windows.Media.SolidColorBrush).Color);
-                            cell2.Format = isInt ? reportController.IntegerFormat : (rowValueString ?? string.Empty).Contains(":") ? "[h]:mm" : isDecimal || decimalCells.Contains(row.Value) ? reportController.DecimalFormat : isTime ? reportController.DateTimeFormat : reportController.TextFormat;
-                            formatTable[tableStartIndex].Add("spacer3", cell2);
+                            var spacer2Cell = formatTable[tableStartIndex][lastExportColumn].Clone();
+                            spacer2Cell.FreezeCol = false;
+                            spacer2Cell.MergeCount = 0;
+                            spacer2Cell.BorderWeightLeft = 2;
+                            spacer2Cell.BorderStyleLeft = ExcelLineStyleContinuous;
+                            spacer2Cell.BorderColorLeft = ToArgb((MyController.BorderBrush as System.Windows.Media.SolidColorBrush).Color);
+                            formatTable[tableStartIndex].Add("spacer2", spacer2Cell);
+                            var spacer3Cell = formatTable[tableStartIndex][lastDataColumn].Clone();
+                            spacer3Cell.FreezeCol = false;
+                            spacer3Cell.MergeCount = 0;
+                            spacer3Cell.BorderStyleRight = ExcelLineStyleContinuous;
+                            spacer3Cell.BorderWeightRight = 2;
+                            spacer3Cell.BorderColorRight = ToArgb((MyController.BorderBrush as System.Windows.Media.SolidColorBrush).Color);
+                            spacer3Cell.Format = isInt ? reportController.IntegerFormat : (rowValueString ?? string.Empty).Contains(":") ? "[h]:mm" : isDecimal || decimalCells.Contains(row.Value) ? reportController.DecimalFormat : isTime ? reportController.DateTimeFormat : reportController.TextFormat;
+                            formatTable[tableStartIndex].Add("spacer3", spacer3Cell);
                             dataTable[tableStartIndex].Add("spacer", string.Empty);
                             // Rows before the first title repeat the label from lastExportColumn.
                             // Other rows leave the label cell empty.
@@ -400,22 +400,22 @@ namespace Prime.Client.Forms.Reporting
                                 row["spacer"].BorderStyleRight = ExcelLineStyleNone;
                                 row["spacer"].BorderWeightRight = 0;
                                 row["spacer"].BorderColorRight = ToArgb(MyController.TransparentBrush.Color);
-                                var cell = tableRow < numberOfTitles ? formatTable[tableRow][lastExportColumn].Clone() : new ExcelCellDetails();
-                                cell.FreezeCol = false;
+                                var spacer2Cell = tableRow < numberOfTitles ? formatTable[tableRow][lastExportColumn].Clone() : new ExcelCellDetails();
+                                spacer2Cell.FreezeCol = false;
                                 if (tableRow == 2)
                                 {
-                                    cell.BorderStyleLeft = ExcelLineStyleContinuous;
-                                    cell.BorderWeightLeft = 2;
-                                    cell.BorderColorLeft = ToArgb((MyController.BorderBrush as System.Windows.Media.SolidColorBrush).Color);
+                                    spacer2Cell.BorderStyleLeft = ExcelLineStyleContinuous;
+                                    spacer2Cell.BorderWeightLeft = 2;
+                                    spacer2Cell.BorderColorLeft = ToArgb((MyController.BorderBrush as System.Windows.Media.SolidColorBrush).Color);
                                 }
                                 // The "Summary" caption in row 2 is merged across two cells and
                                 // gets a left border to frame the block.
-                                cell.MergeCount = tableRow == 2 ? 2 : 0;
-                                row.Add("spacer2", cell);
-                                var cell2 = tableRow < numberOfTitles ? formatTable[tableRow][lastDataColumn].Clone() : new ExcelCellDetails();
-                                cell2.FreezeCol = false;
-                                cell2.MergeCount = 0;
-                                row.Add("spacer3", cell2);
+                                spacer2Cell.MergeCount = tableRow == 2 ? 2 : 0;
+                                row.Add("spacer2", spacer2Cell);
+                                var spacer3Cell = tableRow < numberOfTitles ? formatTable[tableRow][lastDataColumn].Clone() : new ExcelCellDetails();
+                                spacer3Cell.FreezeCol = false;
+                                spacer3Cell.MergeCount = 0;
+                                row.Add("spacer3", spacer3Cell);
                             }
                             tableRow++;
                         }

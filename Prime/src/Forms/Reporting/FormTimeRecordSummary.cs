@@ -625,8 +625,8 @@ namespace Prime.Client.Forms.Reporting
                             return;
                         }
                     }
-                    var emp = (TimeRecordSummaryGridData)Grid.ActiveDataItem;
-                    if (emp != null)
+                    var activeRow = (TimeRecordSummaryGridData)Grid.ActiveDataItem;
+                    if (activeRow != null)
                     {
                         // Starting at MaxValue and MinValue, the span shrinks to the earliest and
                         // latest selected day. If no days are selected, from stays later than to.
@@ -639,15 +639,15 @@ namespace Prime.Client.Forms.Reporting
                             {
                                 employees.Add(day.EmployeeId);
                             }
-                            foreach (var d in day.Days)
+                            foreach (var date in day.Days)
                             {
-                                if (d < from)
+                                if (date < from)
                                 {
-                                    from = d;
+                                    from = date;
                                 }
-                                if (d > to)
+                                if (date > to)
                                 {
-                                    to = d;
+                                    to = date;
                                 }
                             }
                         }
