@@ -539,7 +539,7 @@ namespace Prime.Client.Forms.Reporting
       try
       {
         // The packed value has red in the low byte, then green, then blue, and alpha is dropped.
-        return (int)(wpfColor.R | (wpfColor.G << 8) | (wpfColor.B << 16));
+        return wpfColor.R | (wpfColor.G << 8) | (wpfColor.B << 16);
       }
       catch (Exception ex)
       {

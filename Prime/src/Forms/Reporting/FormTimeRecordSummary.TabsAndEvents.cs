@@ -59,7 +59,7 @@ namespace Prime.Client.Forms.Reporting
 
                 // ViewState has to be set first. Every dictionary lookup below, and the controller
                 // itself, reads the active view from it.
-                MyController.ViewState = (string) ultraTabControlBookingReport.SelectedTab.Key;
+                MyController.ViewState = ultraTabControlBookingReport.SelectedTab.Key;
 
                 // Each per-view dictionary gets an empty default here. The indexers used later
                 // (isInitialized, lastDates and the rest) would otherwise throw
