@@ -128,7 +128,7 @@ namespace Prime.Client
                 // This runs on every change, even an unchanged pane. The active-tab text uses
                 // ActiveBrush only while the navigation view is current, otherwise it reuses the
                 // not-active brush, so the list view shows no highlighted tab text.
-                MainDockManager.Resources[DockManagerBrushKeys.TabbedListActiveTextFillKey] = CurrentView == "Navi" ? (object)ActiveBrush : MainDockManager.Resources[DockManagerBrushKeys.TabbedListNotActiveTextFillKey];
+                MainDockManager.Resources[DockManagerBrushKeys.TabbedListActiveTextFillKey] = CurrentView == "Navi" ? ActiveBrush : MainDockManager.Resources[DockManagerBrushKeys.TabbedListNotActiveTextFillKey];
             }
             catch (Exception ex)
             {

@@ -188,7 +188,7 @@ namespace Prime.Client {
                         break;
                     case "ExportTravelCostSpecific":
                     case "ExportTravelCost":
-                        ShowWindow(new TravelCostManualExportWindow(responseData, (string)menuItem.Header), menuItem.ImageSrc);
+                        ShowWindow(new TravelCostManualExportWindow(responseData, menuItem.Header), menuItem.ImageSrc);
                         break;
                     case "EditProjectRefEmployeeSpecific":
                     case "EditProjectRefEmployees":
