@@ -58,10 +58,10 @@ namespace Prime.Client {
                 // otherwise from the current tree node.
                 var selectedKey = (CurrentView == "List" && MenuManager.CurrentListItem != null) ? MenuManager.CurrentListItem.Key : GetCurrentNode();
                 if (MenuManager.CurrentItem != null) {
-                    var cn = MenuManager.CurrentItem.ReferenceData;
+                    var referenceData = MenuManager.CurrentItem.ReferenceData;
                     // A BranchFolder is described as the "orga" root instead of as its own object;
                     // without a reference item, actualStructureItem stays an empty description.
-                    if (cn != null) { actualStructureItem = new PrimeStructureDescription(cn is BranchFolder ? "orga" : (object)cn, Caching.CacheManager.Instance); }
+                    if (referenceData != null) { actualStructureItem = new PrimeStructureDescription(referenceData is BranchFolder ? "orga" : (object)referenceData, Caching.CacheManager.Instance); }
                 }
                 // Only "...Specific" and "Export..." commands pass the selected item on to
                 // reports; the general variants get an empty description, so the same report opens

@@ -442,16 +442,17 @@ namespace Prime.Client
                     MenuManager.AddContextMenu("Main");
                     // The first pass only counts the groups of the Start ribbon tab, so the last
                     // index is known before the context menu is built.
-                    int k = 0;
+                    int groupIndex = 0;
                     foreach (MenuItem menuItem in mainMenuRaw.Children)
                     {
-                        k++;
+                        groupIndex++;
                     }
-                    int max = k - 1;
-                    k = 0;
+                    int lastGroupIndex = groupIndex - 1;
+                    groupIndex = 0;
                     // Copy the children of every Start-tab group into the "Main" context menu,
-                    // with a separator between groups but none after the last. With 6 groups, max
-                    // is 5, so separators EditSeperator0 to EditSeperator4 are added, five in all.
+                    // with a separator between groups but none after the last. With 6 groups,
+                    // lastGroupIndex is 5, so separators EditSeperator0 to EditSeperator4 are added,
+                    // five in all.
                     foreach (MenuItem menuItem in mainMenuRaw.Children)
                     {
                         foreach (MenuItem childMenuItem in menuItem.Children)
@@ -459,11 +460,11 @@ namespace Prime.Client
                             MenuManager.AddContextChild("Main", childMenuItem);
                         }
 
-                        // Separator names include k, so each one stays distinct within the context
-                        // menu.
-                        if (k != max)                            
-                            MenuManager.AddContextChild("Main", MenuManager.AddSeperator("EditSeperator" + k));
-                        k++;
+                        // Separator names include groupIndex, so each one stays distinct within the
+                        // context menu.
+                        if (groupIndex != lastGroupIndex)                            
+                            MenuManager.AddContextChild("Main", MenuManager.AddSeperator("EditSeperator" + groupIndex));
+                        groupIndex++;
                     }
 
                     #endregion
@@ -555,18 +556,18 @@ namespace Prime.Client
                     // after Init has returned. Users without any editing right get only the report
                     // selection form.
                     Dispatcher.BeginInvoke(new Action(Hide));
-                    var mgr = new FormReportSelection();
-                    mgr.ShowInTaskbar = true;
+                    var reportSelection = new FormReportSelection();
+                    reportSelection.ShowInTaskbar = true;
                     // The form starts fully transparent but is still shown in the taskbar.
-                    mgr.Opacity = 0;
+                    reportSelection.Opacity = 0;
                     // Closing the report selection form ends the whole application, because the
                     // main window stays hidden in this branch.
-                    mgr.FormClosed += (sender, args) =>
+                    reportSelection.FormClosed += (sender, args) =>
                     {
                         Globals.ShutDown();
                         return;
                     };
-                    mgr.Show();
+                    reportSelection.Show();
                 }
             }
             catch (Exception ex)
