@@ -46,21 +46,21 @@ namespace Prime.Client.Forms.Project
 
 					case "ButtonToolRessourceReport":
 
-						ProjectData pd = CacheManager.Instance.ProjectCache.Get(tree.SelectedTask.ProjectId);
-						CustomerData cd = CacheManager.Instance.CustomerCache.Get(pd.CustomerId);
-						String TimeGroup = ((cd.Id == 1) ? "I" : ((cd.CustomerIsProduct) ? "P" : "K"));
+						ProjectData project = CacheManager.Instance.ProjectCache.Get(tree.SelectedTask.ProjectId);
+						CustomerData customer = CacheManager.Instance.CustomerCache.Get(project.CustomerId);
+						String TimeGroup = ((customer.Id == 1) ? "I" : ((customer.CustomerIsProduct) ? "P" : "K"));
 
 						var listEmployeeIDs = new List<int>();
-						foreach (ProjectTaskEmployeeAssigment ea in tree.SelectedTask.Assignments.EmployeeAssignments)
+						foreach (ProjectTaskEmployeeAssigment assignment in tree.SelectedTask.Assignments.EmployeeAssignments)
 						{
-							if (!listEmployeeIDs.Contains(ea.EmployeeId))
-								listEmployeeIDs.Add(ea.EmployeeId);
+							if (!listEmployeeIDs.Contains(assignment.EmployeeId))
+								listEmployeeIDs.Add(assignment.EmployeeId);
 						}
 
-						PrimeStructureDescription psd = new PrimeStructureDescription(tree.SelectedTask.InternalData, CacheManager.Instance);
-						psd.ApplySelectionType();
+						PrimeStructureDescription structureDescription = new PrimeStructureDescription(tree.SelectedTask.InternalData, CacheManager.Instance);
+						structureDescription.ApplySelectionType();
 
-						App.MyMainWindow.ShowFormExcelRessourceReport(psd, tree.SelectedTask.StartDate ?? System.DateTime.Now,
+						App.MyMainWindow.ShowFormExcelRessourceReport(structureDescription, tree.SelectedTask.StartDate ?? System.DateTime.Now,
 							tree.SelectedTask.FinishDate, Prime.Common.RessourceReportCallSource.ProjectTasks, "");
 				
 
@@ -504,13 +504,13 @@ namespace Prime.Client.Forms.Project
 				// Lets the wait cursor and status text paint before the blocking save call.
 				Application.DoEvents();
 
-				var cod = projectTaskManager.Save();
+				var saveResult = projectTaskManager.Save();
 
-			    var codReturn = cod.Item1;
+			    var saveResultCode = saveResult.Item1;
 
 			    // A result of 1 means the server refused the save because the project is not open
 			    // for editing. Descriptions and time accounting are not saved in that case.
-			    if (codReturn == 1)
+			    if (saveResultCode == 1)
 			    {
 				    MessageBox.Show (this, "Die Änderungen konnten nicht gespeichert werden, da das Projekt nicht\r\n" +
 					    " für die Bearbeitung geöffnet wurde.\r\n" +
@@ -522,16 +522,16 @@ namespace Prime.Client.Forms.Project
 			    }
 
 				// Descriptions go to the server one call per task after the task save succeeds.
-				var taskDesc = projectTaskManager.GetChangedTaskDescriptions();
+				var changedDescriptions = projectTaskManager.GetChangedTaskDescriptions();
 
-				for (var i = 0; i < taskDesc.Count; i++)
+				for (var i = 0; i < changedDescriptions.Count; i++)
 				{
-					toolStripLabel.Text = $"Beschreibungen werden gespeichert {i + 1} von {taskDesc.Count}";
+					toolStripLabel.Text = $"Beschreibungen werden gespeichert {i + 1} von {changedDescriptions.Count}";
 					WebServiceCache.ProjectTaskService.UpdateProjectTaskDescriptions(
-						taskDesc[i].TaskGuid, taskDesc[i].InternalData);
+						changedDescriptions[i].TaskGuid, changedDescriptions[i].InternalData);
 					// Each description is accepted right after its own call, so if a later call
 					// throws, only the remaining descriptions stay marked as changed.
-					taskDesc[i].AcceptChanges();
+					changedDescriptions[i].AcceptChanges();
 				}
 
 				// Save time accounting if required
@@ -684,19 +684,19 @@ namespace Prime.Client.Forms.Project
 			{
 				case ProjectTaskSection.Gantt:
 					var visibleColumns = 0;
-					foreach (var c in tree.TreeControl.Override.ColumnSet.Columns)
+					foreach (var column in tree.TreeControl.Override.ColumnSet.Columns)
 					{
-						if (c.Visible)
+						if (column.Visible)
 						{
-							foreach (var ce in ((UIElement) c.Control.UIElement).ChildElements[0].ChildElements)
+							foreach (var element in ((UIElement) column.Control.UIElement).ChildElements[0].ChildElements)
 							{
-								if (ce is UltraTreeNodeColumnHeaderUIElement &&
-								    ((UltraTreeNodeColumnHeaderUIElement) ce).Column.Key == c.Key)
+								if (element is UltraTreeNodeColumnHeaderUIElement &&
+								    ((UltraTreeNodeColumnHeaderUIElement) element).Column.Key == column.Key)
 								{
 									// Uses the painted header width of each visible column; the
 									// first matching header element ends the search for that
 									// column.
-									visibleColumns += ce.Rect.Size.Width;
+									visibleColumns += element.Rect.Size.Width;
 									break;
 								}
 							}
@@ -705,9 +705,9 @@ namespace Prime.Client.Forms.Project
 
 					var scrollBarVisible = false;
 					// ReSharper disable once LoopCanBeConvertedToQuery
-					foreach (var ce in tree.TreeControl.UIElement.ChildElements)
+					foreach (var element in tree.TreeControl.UIElement.ChildElements)
 						// ReSharper disable once UseMethodIsInstanceOfType
-						if (ce is VerticalScrollbarUIElement)
+						if (element is VerticalScrollbarUIElement)
 						{
 							scrollBarVisible = true;
 							break;
@@ -717,10 +717,10 @@ namespace Prime.Client.Forms.Project
 					// border.
 					var scrollbarBorder = scrollBarVisible ? 21 : 5;
 
-					var pos = visibleColumns + scrollbarBorder;
+					var columnsWidth = visibleColumns + scrollbarBorder;
 					// Keeps at least 200 pixels of the form width for the Gantt side. For example,
 					// 900 pixels of columns on a 1000-pixel form gives 800.
-					splitterPos = pos + 200 > Width ? Width - 200 : pos;
+					splitterPos = columnsWidth + 200 > Width ? Width - 200 : columnsWidth;
 					break;
 
 				case ProjectTaskSection.General:
