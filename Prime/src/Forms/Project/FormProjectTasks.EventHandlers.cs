@@ -150,20 +150,20 @@ namespace Prime.Client.Forms.Project
 				// initial mode for project tasks
 				if (Enum.IsDefined(typeof(ProjectTaskSection), UserSettings.Default.ProjectTaskViewState))
 				{
-					var sel = Enum.Parse(typeof(ProjectTaskSection), UserSettings.Default.ProjectTaskViewState);
+					var savedSection = Enum.Parse(typeof(ProjectTaskSection), UserSettings.Default.ProjectTaskViewState);
 
 					// Enum.Parse never returns null, so this check always passes once IsDefined
 					// succeeded.
-					if (sel != null)
+					if (savedSection != null)
 					{
 						// A saved Budget view falls back to Properties when budget tasks are
 						// turned off, because the Budget section cannot be used then.
-						if (((ProjectTaskSection)sel) == ProjectTaskSection.Payments && !CacheManager.Instance.PrimeSettings.BudgetTasks)
+						if (((ProjectTaskSection)savedSection) == ProjectTaskSection.Payments && !CacheManager.Instance.PrimeSettings.BudgetTasks)
 						{
-							sel = ProjectTaskSection.General;
+							savedSection = ProjectTaskSection.General;
 						}
 
-						this.viewControl.Selection = ((ProjectTaskSection)sel);
+						this.viewControl.Selection = ((ProjectTaskSection)savedSection);
 					}
 				}
 
