@@ -911,7 +911,7 @@ namespace Prime.Client.Forms.Project
             this.MinimizeBox = false;
             this.Name = "FormProjectTasks";
             this.Text = "Vorgänge";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormProjectTasks2_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormProjectTasks_FormClosing);
             this.splitContainer.Panel1.ResumeLayout(false);
             this.splitContainer.Panel2.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.splitContainer)).EndInit();

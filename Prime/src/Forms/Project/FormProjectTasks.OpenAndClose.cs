@@ -132,7 +132,7 @@ namespace Prime.Client.Forms.Project
             }
         }
 
-        void FormProjectTasks2Activated(object sender, System.EventArgs e)
+        void FormProjectTasksActivated(object sender, System.EventArgs e)
         {
             try
             {
@@ -174,7 +174,7 @@ namespace Prime.Client.Forms.Project
 
 
 
-        void FormProjectTasks2_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
+        void FormProjectTasks_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
             // Closing is refused while the background load is still running, so settings are never
             // saved from a form that is only half loaded. Close only succeeds once isWorking has

@@ -449,7 +449,7 @@ namespace Prime.Client.Forms.Project
 		private void RegisterEvents()
 		{
 			splitContainer.SplitterMoved += SplitContainerSplitterMoved;
-			Activated += FormProjectTasks2Activated;
+			Activated += FormProjectTasksActivated;
 			
 			tree.TaskExpansionChanged += OnTreeExpansionChanged;
 
