@@ -25,19 +25,19 @@ namespace Prime.Client.Forms.Project
         /// expanded children. If an exception occurs, it is handled and the count reached so far is
         /// returned.
         /// </summary>
-        public int GetVisibleNodes(UltraTreeNode task)
+        public int GetVisibleNodes(UltraTreeNode node)
         {
             var count = 0;
             try
             {
-                for (var i = 0; i < task.Nodes.Count; i++)
+                for (var i = 0; i < node.Nodes.Count; i++)
                 {
-                    if (task.Nodes[i].Visible)
+                    if (node.Nodes[i].Visible)
                     {
                         count++;
-                        if (task.Nodes[i].HasNodes && task.Nodes[i].Expanded)
+                        if (node.Nodes[i].HasNodes && node.Nodes[i].Expanded)
                         {
-                            count += GetVisibleNodes(task.Nodes[i]);
+                            count += GetVisibleNodes(node.Nodes[i]);
                         }
                     }
                 }

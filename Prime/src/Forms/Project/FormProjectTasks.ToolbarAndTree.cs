@@ -378,11 +378,11 @@ namespace Prime.Client.Forms.Project
 
 			// Counts the root node plus every node expanded beneath it, which is the full
 			// scrollable row count of the tree.
-			var visNodes = GetVisibleNodes(tree.GetNodeByprojectTaskGuid(projectTaskManager.RootTask.Guid)) + 1;
+			var visibleNodes = GetVisibleNodes(tree.GetNodeByprojectTaskGuid(projectTaskManager.RootTask.Guid)) + 1;
 
 			// Treats the tree as 20-pixel rows after 80 pixels of header and border. For example,
 			// 51 visible nodes in a 480-pixel tree fit (480 - 80) / 20 = 20 rows, so bottom is 31.
-			var bottom = (visNodes - ((tree.Height - 80)/20));
+			var bottom = (visibleNodes - ((tree.Height - 80)/20));
 
 			// A tree taller than its content gives a negative value; zero keeps the clamp below
 			// from pushing the scroll position negative.
