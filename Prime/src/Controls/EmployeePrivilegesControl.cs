@@ -83,12 +83,12 @@ namespace Prime.Client.Controls
             // same control would add the state nodes a second time.
             ultraTreeAccountingStates.InitializeTree(true);
             //add items to AccountStates tree
-            foreach (KeyValuePair<int, string> bt in PrimeEnums.IntValues[StaticTypes.AccountingState])
+            foreach (KeyValuePair<int, string> accountingState in PrimeEnums.IntValues[StaticTypes.AccountingState])
             {
                 // Node keys are "AccountingState" plus the integer state key, e.g.
                 // "AccountingState2"; ApplyPrivileges builds the same key to check and hide nodes,
                 // so both places must keep this format.
-                ultraTreeAccountingStates.Nodes.Add(ultraTreeAccountingStates.GetNewNode("AccountingState" + bt.Key.ToString(), bt.Value, null, 0));
+                ultraTreeAccountingStates.Nodes.Add(ultraTreeAccountingStates.GetNewNode("AccountingState" + accountingState.Key.ToString(), accountingState.Value, null, 0));
             }
 
             // Global closed days are always hidden here, even though ApplyPrivileges still loads
@@ -167,21 +167,21 @@ namespace Prime.Client.Controls
             // AccountingState4.
             if (!String.IsNullOrEmpty(employee.AccountStates))
             {
-                foreach (string i in employee.AccountStates.Split(new char[] { ';' }))
+                foreach (string stateKey in employee.AccountStates.Split(new char[] { ';' }))
                 {
-                    ultraTreeAccountingStates.SetCheckState("AccountingState" + i, System.Windows.Forms.CheckState.Checked, false);
+                    ultraTreeAccountingStates.SetCheckState("AccountingState" + stateKey, System.Windows.Forms.CheckState.Checked, false);
                 }
             }
 
             // show only visible accountingStates
-            foreach (KeyValuePair<int, string> bt in PrimeEnums.IntValues[StaticTypes.AccountingState])
+            foreach (KeyValuePair<int, string> accountingState in PrimeEnums.IntValues[StaticTypes.AccountingState])
             {
                 // A state node is visible only when its key followed by ";" appears in
                 // GlobalVisibleAccountingStates, e.g. key 3 matches "1;3;5;" but not "1;35;" is
                 // checked as "3;" so a bare "3" without the trailing separator would not match.
                 // GetNodeByKey relies on Initialize having added a node for every state key,
                 // otherwise this line dereferences null.
-                ultraTreeAccountingStates.GetNodeByKey("AccountingState" + bt.Key.ToString()).Visible = (CacheManager.Instance.PrimeSettings.GlobalVisibleAccountingStates.IndexOf(bt.Key.ToString() + ";") != -1);
+                ultraTreeAccountingStates.GetNodeByKey("AccountingState" + accountingState.Key.ToString()).Visible = (CacheManager.Instance.PrimeSettings.GlobalVisibleAccountingStates.IndexOf(accountingState.Key.ToString() + ";") != -1);
             }
 
             checkBoxCanModifySharePoint.Checked = employee.CanModifySharePoint;
@@ -283,52 +283,52 @@ namespace Prime.Client.Controls
             employeeAssignmentStateControlRessourceOverviewReportVisibleEmployees.SelectedEmployees = new List<int>();
 
             // Collecting influenced employees
-            foreach (EmployeePrivilegeAssignmentData epad in controller.EmployeePrivilegeAssignments)
+            foreach (EmployeePrivilegeAssignmentData privilegeAssignment in controller.EmployeePrivilegeAssignments)
             {
                 // SelectedEmployees contains the ids of the target employees to which privileges given to the employees are valid
-                if (epad.EmployeeReport)
+                if (privilegeAssignment.EmployeeReport)
                 {
-                    employeeAssignmentStateControlEmployeeReportVisibleEmployees.SelectedEmployees.Add(epad.DestinationEmployeeId);
+                    employeeAssignmentStateControlEmployeeReportVisibleEmployees.SelectedEmployees.Add(privilegeAssignment.DestinationEmployeeId);
                 }
 
-                if (epad.PlanReport)
+                if (privilegeAssignment.PlanReport)
                 {
-                    employeeAssignmentStateControlPlanReport.SelectedEmployees.Add(epad.DestinationEmployeeId);
+                    employeeAssignmentStateControlPlanReport.SelectedEmployees.Add(privilegeAssignment.DestinationEmployeeId);
                 }
 
-                if (epad.Assignments)
+                if (privilegeAssignment.Assignments)
                 {
-                    employeeAssignmentStateControlAssignmentsVisibleEmployees.SelectedEmployees.Add(epad.DestinationEmployeeId);
+                    employeeAssignmentStateControlAssignmentsVisibleEmployees.SelectedEmployees.Add(privilegeAssignment.DestinationEmployeeId);
                 }
 
-                if (epad.BookingOverView)
+                if (privilegeAssignment.BookingOverView)
                 {
-                    employeeAssignmentStateControlBookingOverView.SelectedEmployees.Add(epad.DestinationEmployeeId);
+                    employeeAssignmentStateControlBookingOverView.SelectedEmployees.Add(privilegeAssignment.DestinationEmployeeId);
                 }
 
-                if (epad.BookingReport)
+                if (privilegeAssignment.BookingReport)
                 {
-                    employeeAssignmentStateControlBookingReport.SelectedEmployees.Add(epad.DestinationEmployeeId);
+                    employeeAssignmentStateControlBookingReport.SelectedEmployees.Add(privilegeAssignment.DestinationEmployeeId);
                 }
 
-                if (epad.Accounting)
+                if (privilegeAssignment.Accounting)
                 {
-                    employeeAssignmentStateControlAccounting.SelectedEmployees.Add(epad.DestinationEmployeeId);
+                    employeeAssignmentStateControlAccounting.SelectedEmployees.Add(privilegeAssignment.DestinationEmployeeId);
                 }
 
-                if (epad.OrganisationReport)
+                if (privilegeAssignment.OrganisationReport)
                 {
-                    employeeAssignmentStateControlOrganisationReportVisibleEmployees.SelectedEmployees.Add(epad.DestinationEmployeeId);
+                    employeeAssignmentStateControlOrganisationReportVisibleEmployees.SelectedEmployees.Add(privilegeAssignment.DestinationEmployeeId);
                 }
 
-                if (epad.AbsenceReport)
+                if (privilegeAssignment.AbsenceReport)
                 {
-                    employeeAssignmentStateControlAbsenceReportVisibleEmployees.SelectedEmployees.Add(epad.DestinationEmployeeId);
+                    employeeAssignmentStateControlAbsenceReportVisibleEmployees.SelectedEmployees.Add(privilegeAssignment.DestinationEmployeeId);
                 }
 
-                if (epad.RessourceReport)
+                if (privilegeAssignment.RessourceReport)
                 {
-                    employeeAssignmentStateControlRessourceOverviewReportVisibleEmployees.SelectedEmployees.Add(epad.DestinationEmployeeId);
+                    employeeAssignmentStateControlRessourceOverviewReportVisibleEmployees.SelectedEmployees.Add(privilegeAssignment.DestinationEmployeeId);
                 }
             }
 
