@@ -202,7 +202,7 @@ namespace Prime.Client.Forms.Reporting
                                         }
                                     }
                                 }
-                                var show = CellValuePresenter.FromCell(summaryRow.Cells[field]);
+                                var cellPresenter = CellValuePresenter.FromCell(summaryRow.Cells[field]);
                                 var resultValue = summaryRow.Cells[field].Value == null ? string.Empty : summaryRow.Cells[field].Value.ToString();
                                 // firstRow counts the header rows added above plus every grid
                                 // record, including filtered ones, so replacerDictionary is keyed
@@ -222,11 +222,11 @@ namespace Prime.Client.Forms.Reporting
                                 // Values are typed in the order int, decimal, dd.MM.yyyy date,
                                 // then text. An empty string or a cell whose presenter is hidden
                                 // or missing becomes null.
-                                rowDataExport.Add(column.Value.Name, show != null && show.Visibility == Visibility.Visible ? isInt ? (object)temporaryInteger : !isDecimal ? !isTime ? string.IsNullOrEmpty(resultValue) ? null : (object)resultValue : temporaryTime : temporaryDecimal : null);
+                                rowDataExport.Add(column.Value.Name, cellPresenter != null && cellPresenter.Visibility == Visibility.Visible ? isInt ? (object)temporaryInteger : !isDecimal ? !isTime ? string.IsNullOrEmpty(resultValue) ? null : (object)resultValue : temporaryTime : temporaryDecimal : null);
                                 var fieldXFormat = new ExcelCellDetails();
-                                if (show != null)
+                                if (cellPresenter != null)
                                 {
-                                fieldXFormat.ForeColor = ToArgb(((SolidColorBrush)show.Foreground).Color);
+                                fieldXFormat.ForeColor = ToArgb(((SolidColorBrush)cellPresenter.Foreground).Color);
                                 // Black text and white background are mapped to -1, which leaves
                                 // those cells at the workbook's default colours instead of
                                 // hard-coding them.
@@ -234,35 +234,35 @@ namespace Prime.Client.Forms.Reporting
                                 {
                                     fieldXFormat.ForeColor = -1;
                                 }
-                                if (show.Background as System.Windows.Media.SolidColorBrush != null)
+                                if (cellPresenter.Background as System.Windows.Media.SolidColorBrush != null)
                                 {
-                                    fieldXFormat.BackColor = ToArgb((show.Background as System.Windows.Media.SolidColorBrush).Color);
+                                    fieldXFormat.BackColor = ToArgb((cellPresenter.Background as System.Windows.Media.SolidColorBrush).Color);
                                 }
                                 if (fieldXFormat.BackColor == white)
                                 {
                                     fieldXFormat.BackColor = -1;
                                 }
-                                fieldXFormat.BorderColorLeft = ToArgb((show.BorderBrush as System.Windows.Media.SolidColorBrush).Color);
-                                fieldXFormat.BorderColorRight = ToArgb((show.BorderBrush as System.Windows.Media.SolidColorBrush).Color);
-                                fieldXFormat.BorderColorTop = ToArgb((show.BorderBrush as System.Windows.Media.SolidColorBrush).Color);
-                                fieldXFormat.BorderColorBottom = ToArgb((show.BorderBrush as System.Windows.Media.SolidColorBrush).Color);
-                                fieldXFormat.BorderStyleBottom = show.BorderThickness.Bottom <= 0 ? ExcelLineStyleNone : ExcelLineStyleContinuous;
-                                fieldXFormat.BorderStyleTop = show.BorderThickness.Top <= 0 ? ExcelLineStyleNone : ExcelLineStyleContinuous;
-                                fieldXFormat.BorderStyleRight = show.BorderThickness.Right <= 0 ? ExcelLineStyleNone : ExcelLineStyleContinuous;
-                                fieldXFormat.BorderStyleLeft = show.BorderThickness.Left <= 0 ? ExcelLineStyleNone : ExcelLineStyleContinuous;
+                                fieldXFormat.BorderColorLeft = ToArgb((cellPresenter.BorderBrush as System.Windows.Media.SolidColorBrush).Color);
+                                fieldXFormat.BorderColorRight = ToArgb((cellPresenter.BorderBrush as System.Windows.Media.SolidColorBrush).Color);
+                                fieldXFormat.BorderColorTop = ToArgb((cellPresenter.BorderBrush as System.Windows.Media.SolidColorBrush).Color);
+                                fieldXFormat.BorderColorBottom = ToArgb((cellPresenter.BorderBrush as System.Windows.Media.SolidColorBrush).Color);
+                                fieldXFormat.BorderStyleBottom = cellPresenter.BorderThickness.Bottom <= 0 ? ExcelLineStyleNone : ExcelLineStyleContinuous;
+                                fieldXFormat.BorderStyleTop = cellPresenter.BorderThickness.Top <= 0 ? ExcelLineStyleNone : ExcelLineStyleContinuous;
+                                fieldXFormat.BorderStyleRight = cellPresenter.BorderThickness.Right <= 0 ? ExcelLineStyleNone : ExcelLineStyleContinuous;
+                                fieldXFormat.BorderStyleLeft = cellPresenter.BorderThickness.Left <= 0 ? ExcelLineStyleNone : ExcelLineStyleContinuous;
                                 // Border thickness in device units maps to an Excel weight: 0 or
                                 // less gives 0, up to 0.5 gives 1, up to 1.5 gives 2, up to 2.5
                                 // gives medium, and anything thicker gives 4. For example, a 1.0
                                 // border exports as weight 2.
-                                fieldXFormat.BorderWeightBottom = show.BorderThickness.Bottom <= 0 ? 0 : show.BorderThickness.Bottom <= 0.5 ? 1 : show.BorderThickness.Bottom <= 1.5 ? 2 : show.BorderThickness.Bottom <= 2.5 ? ExcelBorderWeightMedium : 4;
-                                fieldXFormat.BorderWeightTop = show.BorderThickness.Top <= 0 ? 0 : show.BorderThickness.Top <= 0.5 ? 1 : show.BorderThickness.Top <= 1.5 ? 2 : show.BorderThickness.Top <= 2.5 ? ExcelBorderWeightMedium : 4;
-                                fieldXFormat.BorderWeightRight = show.BorderThickness.Right <= 0 ? 0 : show.BorderThickness.Right <= 0.5 ? 1 : show.BorderThickness.Right <= 1.5 ? 2 : show.BorderThickness.Right <= 2.5 ? ExcelBorderWeightMedium : 4;
-                                fieldXFormat.BorderWeightLeft = show.BorderThickness.Left <= 0 ? 0 : show.BorderThickness.Left <= 0.5 ? 1 : show.BorderThickness.Left <= 1.5 ? 2 : show.BorderThickness.Left <= 2.5 ? ExcelBorderWeightMedium : 4;
-                                fieldXFormat.FreezeCol = show.Field.IsFixed;
+                                fieldXFormat.BorderWeightBottom = cellPresenter.BorderThickness.Bottom <= 0 ? 0 : cellPresenter.BorderThickness.Bottom <= 0.5 ? 1 : cellPresenter.BorderThickness.Bottom <= 1.5 ? 2 : cellPresenter.BorderThickness.Bottom <= 2.5 ? ExcelBorderWeightMedium : 4;
+                                fieldXFormat.BorderWeightTop = cellPresenter.BorderThickness.Top <= 0 ? 0 : cellPresenter.BorderThickness.Top <= 0.5 ? 1 : cellPresenter.BorderThickness.Top <= 1.5 ? 2 : cellPresenter.BorderThickness.Top <= 2.5 ? ExcelBorderWeightMedium : 4;
+                                fieldXFormat.BorderWeightRight = cellPresenter.BorderThickness.Right <= 0 ? 0 : cellPresenter.BorderThickness.Right <= 0.5 ? 1 : cellPresenter.BorderThickness.Right <= 1.5 ? 2 : cellPresenter.BorderThickness.Right <= 2.5 ? ExcelBorderWeightMedium : 4;
+                                fieldXFormat.BorderWeightLeft = cellPresenter.BorderThickness.Left <= 0 ? 0 : cellPresenter.BorderThickness.Left <= 0.5 ? 1 : cellPresenter.BorderThickness.Left <= 1.5 ? 2 : cellPresenter.BorderThickness.Left <= 2.5 ? ExcelBorderWeightMedium : 4;
+                                fieldXFormat.FreezeCol = cellPresenter.Field.IsFixed;
                                 fieldXFormat.FreezeRow = summaryRow.IsFixed;
                                 fieldXFormat.MergeCount = isMergedField ? summaryRow.Cells[field].Field.ColumnSpan : 0;
-                                fieldXFormat.RightAlign = show.HorizontalContentAlignment == HorizontalAlignment.Right;
-                                fieldXFormat.CenterAlign = show.HorizontalContentAlignment == HorizontalAlignment.Center;
+                                fieldXFormat.RightAlign = cellPresenter.HorizontalContentAlignment == HorizontalAlignment.Right;
+                                fieldXFormat.CenterAlign = cellPresenter.HorizontalContentAlignment == HorizontalAlignment.Center;
                                 }
                                 // Digits are stripped before the lookup so numbered columns match
                                 // their base name, for example "overtime12" matches "overtime".
@@ -277,7 +277,7 @@ namespace Prime.Client.Forms.Reporting
                                 {
                                     fieldXFormat.Format = string.Empty;
                                 }
-                                fieldXFormat.Bold = show != null && show.FontWeight != FontWeights.Normal;
+                                fieldXFormat.Bold = cellPresenter != null && cellPresenter.FontWeight != FontWeights.Normal;
                                 rowFormatExport.Add(column.Value.Name, fieldXFormat);
                             }
                             dataTable.Add(rowDataExport);

@@ -48,10 +48,10 @@ namespace Prime.Client.Forms.Reporting
 
                 // Columns, views and pivot settings come from the server's stored default for this
                 // report key, so changing the default there changes every new Standard layout.
-                ReportTemplate teplate = MyController.ApplyDefaultColumnsForReport("ExcelTimeRecordSummaryYearReportTemplateDefault", CacheManager.Instance.UserInfo.Id, WebService.WebServiceCache.TemplateService);
-                template.TemplateItem.Columns = teplate.Columns;
-                template.TemplateItem.ColumnViews = teplate.ColumnViews;
-                template.TemplateItem.PivotTableSettings = teplate.PivotTableSettings;
+                ReportTemplate reportTemplate = MyController.ApplyDefaultColumnsForReport("ExcelTimeRecordSummaryYearReportTemplateDefault", CacheManager.Instance.UserInfo.Id, WebService.WebServiceCache.TemplateService);
+                template.TemplateItem.Columns = reportTemplate.Columns;
+                template.TemplateItem.ColumnViews = reportTemplate.ColumnViews;
+                template.TemplateItem.PivotTableSettings = reportTemplate.PivotTableSettings;
             }
             catch (Exception ex)
             {
@@ -130,10 +130,10 @@ namespace Prime.Client.Forms.Reporting
                 template.TemplateItem = new ExcelTimeRecordSummaryEmployeeReportTemplateData();
 
                 // The key string must match the name stored on the server, or no default is found.
-                ReportTemplate teplate = MyController.ApplyDefaultColumnsForReport("ExcelTimeRecordSummaryEmployeeReportTemplateDefault", CacheManager.Instance.UserInfo.Id, WebService.WebServiceCache.TemplateService);
-                template.TemplateItem.Columns = teplate.Columns;
-                template.TemplateItem.ColumnViews = teplate.ColumnViews;
-                template.TemplateItem.PivotTableSettings = teplate.PivotTableSettings;
+                ReportTemplate reportTemplate = MyController.ApplyDefaultColumnsForReport("ExcelTimeRecordSummaryEmployeeReportTemplateDefault", CacheManager.Instance.UserInfo.Id, WebService.WebServiceCache.TemplateService);
+                template.TemplateItem.Columns = reportTemplate.Columns;
+                template.TemplateItem.ColumnViews = reportTemplate.ColumnViews;
+                template.TemplateItem.PivotTableSettings = reportTemplate.PivotTableSettings;
             }
             catch (Exception ex)
             {
