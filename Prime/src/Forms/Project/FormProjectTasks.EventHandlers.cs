@@ -420,7 +420,7 @@ namespace Prime.Client.Forms.Project
 			{
 				// A temporary "Standard" template is built from the current tree columns with a
 				// new Id, so printing uses the columns as they are shown now.
-				var newtemplate = new Template<ProjectTaskColumnTemplateListData>()
+				var newTemplate = new Template<ProjectTaskColumnTemplateListData>()
 				{
 					Id = Guid.NewGuid(),
 					Name = "Standard",
@@ -428,7 +428,7 @@ namespace Prime.Client.Forms.Project
 					TemplateItem = this.ultraTreeColumnChooser1.CreateTemplateFromTree()
 				};
 
-				this.ganttControl.CurrentTemplate = newtemplate;
+				this.ganttControl.CurrentTemplate = newTemplate;
 			}
 			catch (Exception ex)
 			{
