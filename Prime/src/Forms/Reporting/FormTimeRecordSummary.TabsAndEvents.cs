@@ -165,7 +165,7 @@ namespace Prime.Client.Forms.Reporting
                     Columns.ShowCheckBox = true;
                     Columns.UsePosition = true;
                     Columns.HideExtension = true;
-                    Columns.InitializeTree(((BaseColumnTemplateController)MyController).Columns, new List<string>(), false, true, true, false, true, false);
+                    Columns.InitializeTree(MyController.Columns, new List<string>(), false, true, true, false, true, false);
                     Columns.AllowDragDrop = true;
                     Columns.RemoveAfterDrag = false;
                     Columns.PreventRemove = true;
@@ -174,7 +174,7 @@ namespace Prime.Client.Forms.Reporting
                     Summaries.ShowCheckBox = true;
                     Summaries.UsePosition = true;
                     Summaries.HideExtension = true;
-                    Summaries.InitializeTree(((BaseColumnTemplateController)MyController).Columns, new List<string>(), false, true, true, false, false, false);
+                    Summaries.InitializeTree(MyController.Columns, new List<string>(), false, true, true, false, false, false);
                     Summaries.AllowDragDrop = true;
                     Summaries.RemoveAfterDrag = false;
                     Summaries.PreventRemove = true;
@@ -184,7 +184,7 @@ namespace Prime.Client.Forms.Reporting
                     // The Options tree starts with the employee name group and the time group
                     // pre-checked. The three mandatory groups are given one default option each,
                     // so for example TimeGroup falls back to TimeDecimal.
-                    Options.InitializeTree(((BaseColumnTemplateController)MyController).Columns, new List<string> { "EmployeeNameGroup", "TimeGroup" }, true, true, true, false, true, false);
+                    Options.InitializeTree(MyController.Columns, new List<string> { "EmployeeNameGroup", "TimeGroup" }, true, true, true, false, true, false);
                     Options.MandatoryOptions = new List<string> { "EmployeeNameGroup", "TimeGroup", "HoursDaysGroup" };
                     Options.MandatoryOptionsDefaults = new List<string> { "EmployeeUserName", "TimeDecimal", "ShowHours"};
                     Options.SimpleOptionParents = new List<string> { "ShowTemp", "WithFuture", "WithToday" };
@@ -316,7 +316,7 @@ namespace Prime.Client.Forms.Reporting
                     // 1000 years. With WithToday active it is today. Otherwise the month view
                     // stops at yesterday, and the other views stop at the first day of the
                     // previous month.
-                    DateEditor.MaxDate =  ((BaseColumnTemplateController)Controller).OptionActive("WithFuture") ? DateTime.MaxValue.AddYears(-1000) : ((BaseColumnTemplateController)Controller).OptionActive("WithToday") ? DateTime.Now.Date : MyController.ViewState == "month" ? DateTime.Now.Date.AddDays(-1) : new DateTime(DateTime.Now.AddMonths(-1).Year, DateTime.Now.AddMonths(-1).Month, 1);
+                    DateEditor.MaxDate =  Controller.OptionActive("WithFuture") ? DateTime.MaxValue.AddYears(-1000) : Controller.OptionActive("WithToday") ? DateTime.Now.Date : MyController.ViewState == "month" ? DateTime.Now.Date.AddDays(-1) : new DateTime(DateTime.Now.AddMonths(-1).Year, DateTime.Now.AddMonths(-1).Month, 1);
                     DateEditor.DateTime = initialDate == default(DateTime) ? DateTime.Now.Day > 5 ? DateTime.Now.Date : DateTime.Now.Date.AddDays(-5) : initialDate;
                     
                     Explorer.Groups["options"].Visible = MyController.DayController.LoggedInEmployee.CanAlterBookingOverView;
@@ -338,7 +338,7 @@ namespace Prime.Client.Forms.Reporting
 
                 // The last three flags all follow the ShowInActive option, so inactive entries are
                 // shown or hidden together.
-                EmployeeTree.SetVisibility(false, false, true, true, true, ((BaseColumnTemplateController)MyController).OptionActive("ShowInActive"), ((BaseColumnTemplateController)MyController).OptionActive("ShowInActive"), ((BaseColumnTemplateController)MyController).OptionActive("ShowInActive"));
+                EmployeeTree.SetVisibility(false, false, true, true, true, MyController.OptionActive("ShowInActive"), MyController.OptionActive("ShowInActive"), MyController.OptionActive("ShowInActive"));
 
                 if (controlChanged)
                 {

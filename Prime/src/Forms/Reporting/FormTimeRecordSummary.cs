@@ -570,7 +570,7 @@ namespace Prime.Client.Forms.Reporting
             // Throws KeyNotFoundException for a key the controller's Columns does not contain, as
             // do the three checks below. A node counts as a column or a summary by the prefix of
             // its tree name.
-            return ((BaseColumnTemplateController)Controller).Columns[key].TreeName.StartsWith("Columns");
+            return Controller.Columns[key].TreeName.StartsWith("Columns");
         }
 
         /// <summary>
@@ -580,7 +580,7 @@ namespace Prime.Client.Forms.Reporting
         /// <returns></returns>
         private bool CanBeDroppedSummaries(string key)
         {
-            return ((BaseColumnTemplateController)Controller).Columns[key].TreeName.StartsWith("Summaries");
+            return Controller.Columns[key].TreeName.StartsWith("Summaries");
         }
 
         /// <summary>
@@ -590,7 +590,7 @@ namespace Prime.Client.Forms.Reporting
         /// <returns>True, if it belongs to Columns, else false.</returns>
         private bool DragCheckColumns(string key)
         {
-            return ((BaseColumnTemplateController)Controller).Columns[key].TreeName.StartsWith("Columns");
+            return Controller.Columns[key].TreeName.StartsWith("Columns");
         }
 
         /// <summary>
@@ -600,7 +600,7 @@ namespace Prime.Client.Forms.Reporting
         /// <returns>True, if it belongs to Summaries, else false.</returns>
         private bool DragCheckSummaries(string key)
         {
-            return ((BaseColumnTemplateController)Controller).Columns[key].TreeName.StartsWith("Summaries");
+            return Controller.Columns[key].TreeName.StartsWith("Summaries");
         }
 
         private void TimeRecordGridMouseDoubleClick(
