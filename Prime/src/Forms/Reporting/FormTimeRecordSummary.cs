@@ -212,7 +212,7 @@ namespace Prime.Client.Forms.Reporting
             try
             {
                 InitializeComponent();
-                this.buttonExcelExport.Image = (Image)ResourceHelper.GetImage("ExcelExport16");
+                this.buttonExcelExport.Image = ResourceHelper.GetImage("ExcelExport16");
                 this.primeStructure = structure;
                 this.initialDate = date;
                 this.loadingPicture = new PictureBox();
