@@ -58,8 +58,8 @@ namespace Prime.Client.Caching.BaseCaches
 		/// </summary>
 		public void DeleteByMitarbeiterId(Int32 key)
 		{
-			var dictionary1 = this.GetDictionary1(key);
-			foreach (var item in dictionary1.Values)
+			var dictionary = this.GetDictionary1(key);
+			foreach (var item in dictionary.Values)
 			{
 				this.Remove(item);
 			}
@@ -72,8 +72,8 @@ namespace Prime.Client.Caching.BaseCaches
 
 		public void DeleteByKundeId(Int32 key)
 		{
-			var dictionary2 = this.GetDictionary2(key);
-			foreach (var item in dictionary2.Values)
+			var dictionary = this.GetDictionary2(key);
+			foreach (var item in dictionary.Values)
 			{
 				this.Remove(item);
 			}
@@ -86,8 +86,8 @@ namespace Prime.Client.Caching.BaseCaches
 		/// </summary>
 		public void ClearByKundeId(Int32 key)
 		{
-			var dictionary2 = this.GetDictionary2(key);
-			foreach (var item in dictionary2.Values)
+			var dictionary = this.GetDictionary2(key);
+			foreach (var item in dictionary.Values)
 			{
 				item.KundeId = null;
 			}
@@ -100,8 +100,8 @@ namespace Prime.Client.Caching.BaseCaches
 
 		public void DeleteByProjektId(Int32 key)
 		{
-			var dictionary3 = this.GetDictionary3(key);
-			foreach (var item in dictionary3.Values)
+			var dictionary = this.GetDictionary3(key);
+			foreach (var item in dictionary.Values)
 			{
 				this.Remove(item);
 			}
@@ -109,8 +109,8 @@ namespace Prime.Client.Caching.BaseCaches
 
 		public void ClearByProjektId(Int32 key)
 		{
-			var dictionary3 = this.GetDictionary3(key);
-			foreach (var item in dictionary3.Values)
+			var dictionary = this.GetDictionary3(key);
+			foreach (var item in dictionary.Values)
 			{
 				item.ProjektId = null;
 			}
@@ -123,8 +123,8 @@ namespace Prime.Client.Caching.BaseCaches
 
 		public void DeleteByVorgangId(Int32 key)
 		{
-			var dictionary4 = this.GetDictionary4(key);
-			foreach (var item in dictionary4.Values)
+			var dictionary = this.GetDictionary4(key);
+			foreach (var item in dictionary.Values)
 			{
 				this.Remove(item);
 			}
@@ -132,8 +132,8 @@ namespace Prime.Client.Caching.BaseCaches
 
 		public void ClearByVorgangId(Int32 key)
 		{
-			var dictionary4 = this.GetDictionary4(key);
-			foreach (var item in dictionary4.Values)
+			var dictionary = this.GetDictionary4(key);
+			foreach (var item in dictionary.Values)
 			{
 				item.VorgangId = null;
 			}
@@ -146,8 +146,8 @@ namespace Prime.Client.Caching.BaseCaches
 
 		public void DeleteByTarifId(Int32 key)
 		{
-			var dictionary5 = this.GetDictionary5(key);
-			foreach (var item in dictionary5.Values)
+			var dictionary = this.GetDictionary5(key);
+			foreach (var item in dictionary.Values)
 			{
 				this.Remove(item);
 			}
@@ -155,8 +155,8 @@ namespace Prime.Client.Caching.BaseCaches
 
 		public void ClearByTarifId(Int32 key)
 		{
-			var dictionary5 = this.GetDictionary5(key);
-			foreach (var item in dictionary5.Values)
+			var dictionary = this.GetDictionary5(key);
+			foreach (var item in dictionary.Values)
 			{
 				item.TarifId = null;
 			}
@@ -172,8 +172,8 @@ namespace Prime.Client.Caching.BaseCaches
 		/// </summary>
 		public void DeleteByActivityTypeGuid(Guid key)
 		{
-			var dictionary6 = this.GetDictionary6(key);
-			foreach (var item in dictionary6.Values)
+			var dictionary = this.GetDictionary6(key);
+			foreach (var item in dictionary.Values)
 			{
 				this.Remove(item);
 			}
@@ -181,8 +181,8 @@ namespace Prime.Client.Caching.BaseCaches
 
 		public void ClearByActivityTypeGuid(Guid key)
 		{
-			var dictionary6 = this.GetDictionary6(key);
-			foreach (var item in dictionary6.Values)
+			var dictionary = this.GetDictionary6(key);
+			foreach (var item in dictionary.Values)
 			{
 				item.ActivityTypeGuid = null;
 			}
@@ -195,8 +195,8 @@ namespace Prime.Client.Caching.BaseCaches
 
 		public void DeleteByAbteilungId(Int32 key)
 		{
-			var dictionary7 = this.GetDictionary7(key);
-			foreach (var item in dictionary7.Values)
+			var dictionary = this.GetDictionary7(key);
+			foreach (var item in dictionary.Values)
 			{
 				this.Remove(item);
 			}
@@ -209,8 +209,8 @@ namespace Prime.Client.Caching.BaseCaches
 
 		public void DeleteByFilialeId(Int32 key)
 		{
-			var dictionary8 = this.GetDictionary8(key);
-			foreach (var item in dictionary8.Values)
+			var dictionary = this.GetDictionary8(key);
+			foreach (var item in dictionary.Values)
 			{
 				this.Remove(item);
 			}

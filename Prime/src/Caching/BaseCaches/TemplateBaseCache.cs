@@ -42,8 +42,8 @@ namespace Prime.Client.Caching.BaseCaches
 		/// </summary>
 		public void DeleteByUserId(int key)
 		{
-			var dictionary1 = this.GetDictionary1(key);
-			foreach (var item in dictionary1.Values)
+			var dictionary = this.GetDictionary1(key);
+			foreach (var item in dictionary.Values)
 			{
 				this.Remove(item);
 			}
@@ -55,8 +55,8 @@ namespace Prime.Client.Caching.BaseCaches
 		/// </summary>
 		public void ClearByUserId(int key)
 		{
-			var dictionary1 = this.GetDictionary1(key);
-			foreach (var item in dictionary1.Values)
+			var dictionary = this.GetDictionary1(key);
+			foreach (var item in dictionary.Values)
 			{
 				item.UserId = null;
 			}

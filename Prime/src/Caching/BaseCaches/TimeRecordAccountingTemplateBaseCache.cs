@@ -43,8 +43,8 @@ namespace Prime.Client.Caching.BaseCaches
 		/// </summary>
 		public void DeleteByTemplateGuid(Guid key)
 		{
-			var dictionary1 = this.GetDictionary1(key);
-			foreach (var item in dictionary1.Values)
+			var dictionary = this.GetDictionary1(key);
+			foreach (var item in dictionary.Values)
 			{
 				this.Remove(item);
 			}

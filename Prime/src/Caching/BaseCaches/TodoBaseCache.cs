@@ -54,8 +54,8 @@ namespace Prime.Client.Caching.BaseCaches
 		/// </summary>
 		public void DeleteByCustomerId(Int32 key)
 		{
-			var dictionary1 = this.GetDictionary1(key);
-			foreach (var item in dictionary1.Values)
+			var dictionary = this.GetDictionary1(key);
+			foreach (var item in dictionary.Values)
 			{
 				this.Remove(item);
 			}
@@ -68,8 +68,8 @@ namespace Prime.Client.Caching.BaseCaches
 
 		public void DeleteByProjectTaskGuid(Guid key)
 		{
-			var dictionary2 = this.GetDictionary2(key);
-			foreach (var item in dictionary2.Values)
+			var dictionary = this.GetDictionary2(key);
+			foreach (var item in dictionary.Values)
 			{
 				this.Remove(item);
 			}
@@ -81,8 +81,8 @@ namespace Prime.Client.Caching.BaseCaches
 		/// </summary>
 		public void ClearByProjectTaskGuid(Guid key)
 		{
-			var dictionary2 = this.GetDictionary2(key);
-			foreach (var item in dictionary2.Values)
+			var dictionary = this.GetDictionary2(key);
+			foreach (var item in dictionary.Values)
 			{
 				item.ProjectTaskGuid = null;
 			}
@@ -95,8 +95,8 @@ namespace Prime.Client.Caching.BaseCaches
 
 		public void DeleteByAssignedEmployee(Int32 key)
 		{
-			var dictionary3 = this.GetDictionary3(key);
-			foreach (var item in dictionary3.Values)
+			var dictionary = this.GetDictionary3(key);
+			foreach (var item in dictionary.Values)
 			{
 				this.Remove(item);
 			}
@@ -107,8 +107,8 @@ namespace Prime.Client.Caching.BaseCaches
 		/// </summary>
 		public void ClearByAssignedEmployee(Int32 key)
 		{
-			var dictionary3 = this.GetDictionary3(key);
-			foreach (var item in dictionary3.Values)
+			var dictionary = this.GetDictionary3(key);
+			foreach (var item in dictionary.Values)
 			{
 				item.AssignedEmployee = null;
 			}
@@ -121,8 +121,8 @@ namespace Prime.Client.Caching.BaseCaches
 
 		public void DeleteByProjectId(Int32 key)
 		{
-			var dictionary4 = this.GetDictionary4(key);
-			foreach (var item in dictionary4.Values)
+			var dictionary = this.GetDictionary4(key);
+			foreach (var item in dictionary.Values)
 			{
 				this.Remove(item);
 			}
@@ -130,8 +130,8 @@ namespace Prime.Client.Caching.BaseCaches
 
 		public void ClearByProjectId(Int32 key)
 		{
-			var dictionary4 = this.GetDictionary4(key);
-			foreach (var item in dictionary4.Values)
+			var dictionary = this.GetDictionary4(key);
+			foreach (var item in dictionary.Values)
 			{
 				item.ProjectId = null;
 			}
@@ -144,8 +144,8 @@ namespace Prime.Client.Caching.BaseCaches
 
 		public void DeleteByAssignedById(Int32 key)
 		{
-			var dictionary5 = this.GetDictionary5(key);
-			foreach (var item in dictionary5.Values)
+			var dictionary = this.GetDictionary5(key);
+			foreach (var item in dictionary.Values)
 			{
 				this.Remove(item);
 			}
@@ -153,8 +153,8 @@ namespace Prime.Client.Caching.BaseCaches
 
 		public void ClearByAssignedById(Int32 key)
 		{
-			var dictionary5 = this.GetDictionary5(key);
-			foreach (var item in dictionary5.Values)
+			var dictionary = this.GetDictionary5(key);
+			foreach (var item in dictionary.Values)
 			{
 				item.AssignedById = null;
 			}
@@ -170,8 +170,8 @@ namespace Prime.Client.Caching.BaseCaches
 		/// </summary>
 		public void DeleteByCreatedById(Int32 key)
 		{
-			var dictionary6 = this.GetDictionary6(key);
-			foreach (var item in dictionary6.Values)
+			var dictionary = this.GetDictionary6(key);
+			foreach (var item in dictionary.Values)
 			{
 				this.Remove(item);
 			}
