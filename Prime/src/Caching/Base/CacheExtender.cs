@@ -20,10 +20,10 @@ namespace Prime.Client.Caching.Base
 		where TKey : IEquatable<TKey>
 		where T : class, IEquatable<T>, IUpdatable<T>, IBinarySerializable, IChangeable, new()
 	{
-		private Dictionary<TKey1, Dictionary<TKey, T>> dictionary1 = new Dictionary<TKey1, Dictionary<TKey, T>>();
-		private Dictionary<TKey1, ObservableCollection<TreeViewItemBase>> bindableTreeList1 =
+		private Dictionary<TKey1, Dictionary<TKey, T>> partialDictionary = new Dictionary<TKey1, Dictionary<TKey, T>>();
+		private Dictionary<TKey1, ObservableCollection<TreeViewItemBase>> partialTreeLists =
 			new Dictionary<TKey1, ObservableCollection<TreeViewItemBase>>();
-		private List<TKey1> loaded1 = new List<TKey1>();
+		private List<TKey1> loadedPartialKeys = new List<TKey1>();
 
 		private bool isActive;
 
@@ -57,30 +57,30 @@ namespace Prime.Client.Caching.Base
 					// The flag is set before the rebuild so that nested Adding calls during the
 					// rebuild index items instead of being skipped.
 					isActive = true;
-					loaded1 = new List<TKey1>();
-					lock (dictionary1)
+					loadedPartialKeys = new List<TKey1>();
+					lock (partialDictionary)
 					{
 						var oldClones = cache.GetClones;
 						// Clones are switched off during the rebuild so the partial index holds
 						// the same instances as the master dictionary, then restored.
 						cache.GetClones = false;
-						dictionary1 = new Dictionary<TKey1, Dictionary<TKey, T>>();
-						if (cache.BuildBindableTreeList) { bindableTreeList1 = new Dictionary<TKey1, ObservableCollection<TreeViewItemBase>>(); }
+						partialDictionary = new Dictionary<TKey1, Dictionary<TKey, T>>();
+						if (cache.BuildBindableTreeList) { partialTreeLists = new Dictionary<TKey1, ObservableCollection<TreeViewItemBase>>(); }
 						foreach (var k in cache.Dictionary)
 						{
 							var key = getKey(k.Value);
-							if (!dictionary1.ContainsKey(key))
+							if (!partialDictionary.ContainsKey(key))
 							{
-								dictionary1.Add(key, new Dictionary<TKey, T>());
+								partialDictionary.Add(key, new Dictionary<TKey, T>());
 							}
 							// Add throws on a duplicate full key; the master dictionary keys are
 							// unique, so each item appears once per partial key.
-							dictionary1[key].Add(k.Key, k.Value);
+							partialDictionary[key].Add(k.Key, k.Value);
 							if (cache.BuildBindableTreeList)
 							{
-								if (!bindableTreeList1.ContainsKey(key))
+								if (!partialTreeLists.ContainsKey(key))
 								{
-									bindableTreeList1.Add(key, new ObservableCollection<TreeViewItemBase>());
+									partialTreeLists.Add(key, new ObservableCollection<TreeViewItemBase>());
 								}
 								// A tree node is created here if ApplyChanges has not made one
 								// yet, so the partial tree and the master tree share one node per
@@ -89,7 +89,7 @@ namespace Prime.Client.Caching.Base
 								{
 									cache.DictionaryTree.Add(k.Key, TreeViewItemBase.GetNodeByData((IPrimeData)k.Value));
 								}
-								bindableTreeList1[key].Add(cache.DictionaryTree[k.Key]);
+								partialTreeLists[key].Add(cache.DictionaryTree[k.Key]);
 							}
 						}
 						cache.GetClones = oldClones;
@@ -112,9 +112,9 @@ namespace Prime.Client.Caching.Base
 					// fully on its next Refresh.
 					cache.IsLoaded = false;
 					isActive = false;
-					loaded1.Clear();
-					dictionary1.Clear();
-					if (cache.BuildBindableTreeList) { bindableTreeList1.Clear(); }
+					loadedPartialKeys.Clear();
+					partialDictionary.Clear();
+					if (cache.BuildBindableTreeList) { partialTreeLists.Clear(); }
 				}
 			}
 			catch (Exception Ex)
@@ -131,25 +131,25 @@ namespace Prime.Client.Caching.Base
 				if (isActive)
 				{
 					var key = cache.GetKey(item);
-					var key1 = getKey(item);
-					if (dictionary1.ContainsKey(key1))
+					var partialKey = getKey(item);
+					if (partialDictionary.ContainsKey(partialKey))
 					{
 						// An emptied partial bucket is removed so ContainsKey stays false and
 						// Refresh passes an empty existing list for it.
-						if (dictionary1[key1].Remove(key))
+						if (partialDictionary[partialKey].Remove(key))
 						{
-							if (dictionary1[key1].Count == 0)
+							if (partialDictionary[partialKey].Count == 0)
 							{
-								dictionary1.Remove(key1);
+								partialDictionary.Remove(partialKey);
 							}
 						}
 						if (cache.BuildBindableTreeList)
 						{
 							if (cache.DictionaryTree.ContainsKey(key))
 							{
-								if (bindableTreeList1.ContainsKey(key1))
+								if (partialTreeLists.ContainsKey(partialKey))
 								{
-									bindableTreeList1[key1].Remove(cache.DictionaryTree[key]);
+									partialTreeLists[partialKey].Remove(cache.DictionaryTree[key]);
 								}
 							}
 						}
@@ -193,28 +193,28 @@ namespace Prime.Client.Caching.Base
 				if (isActive)
 				{
 					var key = cache.GetKey(item);
-					var key1 = getKey(item);
+					var partialKey = getKey(item);
 					// The bucket and its tree list are created together so the indexer below never
 					// misses when BuildBindableTreeList is set.
-					if (!dictionary1.ContainsKey(key1))
+					if (!partialDictionary.ContainsKey(partialKey))
 					{
-						dictionary1.Add(key1, new Dictionary<TKey, T>());
+						partialDictionary.Add(partialKey, new Dictionary<TKey, T>());
 						if (cache.BuildBindableTreeList)
 						{
-							if (!bindableTreeList1.ContainsKey(key1))
+							if (!partialTreeLists.ContainsKey(partialKey))
 							{
-								bindableTreeList1.Add(key1, new ObservableCollection<TreeViewItemBase>());
+								partialTreeLists.Add(partialKey, new ObservableCollection<TreeViewItemBase>());
 							}
 						}
 					}
-					if (!dictionary1[key1].ContainsKey(key))
+					if (!partialDictionary[partialKey].ContainsKey(key))
 					{
-						dictionary1[key1].Add(key, item);
+						partialDictionary[partialKey].Add(key, item);
 						if (cache.BuildBindableTreeList)
 						{
 							// This expects DictionaryTree to hold the node already; ApplyChanges
 							// adds it before calling Adding.
-							bindableTreeList1[key1].Add(cache.DictionaryTree[key]);
+							partialTreeLists[partialKey].Add(cache.DictionaryTree[key]);
 						}
 					}
 				}
@@ -236,18 +236,18 @@ namespace Prime.Client.Caching.Base
 				// Refresh runs before the read so a partial level that was never loaded is fetched
 				// first.
 				Refresh(key);
-				lock (dictionary1)
+				lock (partialDictionary)
 				{
-					if (dictionary1.ContainsKey(key))
+					if (partialDictionary.ContainsKey(key))
 					{
 						if (cache.GetClones)
 						{
-							foreach (var v in dictionary1[key].Values)
+							foreach (var v in partialDictionary[key].Values)
 							{
 								retVal.Add((T)((ICloneable)v).Clone());
 							}
 						}
-						else { retVal.AddRange(dictionary1[key].Values); }
+						else { retVal.AddRange(partialDictionary[key].Values); }
 					}
 				}
 			}
@@ -267,19 +267,19 @@ namespace Prime.Client.Caching.Base
 				if (cache.BuildBindableTreeList)
 				{
 					Activate();
-					lock (bindableTreeList1)
+					lock (partialTreeLists)
 					{
 						// A missing partial key gets an empty bucket and list so the caller can
 						// bind now and later adds show up in the same collection.
-						if (!dictionary1.ContainsKey(key))
+						if (!partialDictionary.ContainsKey(key))
 						{
-							dictionary1.Add(key, new Dictionary<TKey, T>());
-							if (cache.BuildBindableTreeList && !bindableTreeList1.ContainsKey(key))
+							partialDictionary.Add(key, new Dictionary<TKey, T>());
+							if (cache.BuildBindableTreeList && !partialTreeLists.ContainsKey(key))
 							{
-								bindableTreeList1.Add(key, new ObservableCollection<TreeViewItemBase>());
+								partialTreeLists.Add(key, new ObservableCollection<TreeViewItemBase>());
 							}
 						}
-						return bindableTreeList1[key];
+						return partialTreeLists[key];
 					}
 				}
 			}
@@ -297,11 +297,11 @@ namespace Prime.Client.Caching.Base
 			try
 			{
 				Activate();
-				lock (dictionary1)
+				lock (partialDictionary)
 				{
-					if (dictionary1.ContainsKey(key))
+					if (partialDictionary.ContainsKey(key))
 					{
-						return dictionary1[key];
+						return partialDictionary[key];
 					}
 				}
 			}
@@ -328,7 +328,7 @@ namespace Prime.Client.Caching.Base
 				{
 					// A partial load is skipped once the master cache is fully loaded, and each
 					// partial key is loaded only once unless forced.
-					if (forceReload || (!cache.IsLoaded && !loaded1.Contains(key)))
+					if (forceReload || (!cache.IsLoaded && !loadedPartialKeys.Contains(key)))
 					{
 						var oldClones = cache.GetClones;
 						cache.GetClones = false;
@@ -339,10 +339,10 @@ namespace Prime.Client.Caching.Base
 							// delete true any item the load no longer returns is removed from the
 							// master cache.
 							cache.Update(loadData(key),
-								dictionary1.ContainsKey(key)
-									? new List<TKey>(dictionary1[key].Keys)
+								partialDictionary.ContainsKey(key)
+									? new List<TKey>(partialDictionary[key].Keys)
 									: new List<TKey>(), true);
-							loaded1.Add(key);
+							loadedPartialKeys.Add(key);
 							// IsLoaded is restored because a partial load must not mark the whole
 							// cache as loaded.
 							cache.IsLoaded = oldvalue;
