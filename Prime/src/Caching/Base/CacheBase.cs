@@ -793,11 +793,11 @@ namespace Prime.Client.Caching.Base
 						T value = null;
 						// Matching is by key with nested loops, so the cost grows with data count
 						// times existing count.
-						foreach (var t1 in existing)
+						foreach (var existingItem in existing)
 						{
-							if (GetKey(t1).Equals(key))
+							if (GetKey(existingItem).Equals(key))
 							{
-								value = t1;
+								value = existingItem;
 								break;
 							}
 						}
@@ -814,9 +814,9 @@ namespace Prime.Client.Caching.Base
 					{
 						var found = false;
 						var key = GetKey(t);
-						foreach (var t1 in data)
+						foreach (var dataItem in data)
 						{
-							if (GetKey(t1).Equals(key))
+							if (GetKey(dataItem).Equals(key))
 							{
 								found = true;
 								break;
@@ -858,9 +858,9 @@ namespace Prime.Client.Caching.Base
 					{
 						var found = false;
 						var key = GetKey(t);
-						foreach (var t1 in result.NotDeleted)
+						foreach (var notDeletedItem in result.NotDeleted)
 						{
-							if (GetKey(t1).Equals(key))
+							if (GetKey(notDeletedItem).Equals(key))
 							{
 								found = true;
 								break;
