@@ -406,12 +406,12 @@ namespace Prime.Client.Controller
 
                 if (mapping.DoSync & doSync)
                 {
-                    object result1 = GetValue(mapping.Key, empl1, true);
-                    object result2 = GetValue(mapping.Key, empl2, true);
+                    object oldValue = GetValue(mapping.Key, empl1, true);
+                    object newValue = GetValue(mapping.Key, empl2, true);
 
-                    if ((result1 == null ? string.Empty : result1.ToString()) != (result2 == null ? string.Empty : result2.ToString()))
+                    if ((oldValue == null ? string.Empty : oldValue.ToString()) != (newValue == null ? string.Empty : newValue.ToString()))
                     {
-                        ApplyValue(mapping.Key, empl1, result2 == null ? string.Empty : result2.ToString());
+                        ApplyValue(mapping.Key, empl1, newValue == null ? string.Empty : newValue.ToString());
                     }
                 }
             }
@@ -444,12 +444,12 @@ namespace Prime.Client.Controller
 
                 if (mapping.DoSync & doSync)
                 {
-                    object result1 = GetValue(mapping.Key, empl1, false);
-                    object result2 = GetValue(mapping.Key, empl2, false);
+                    object oldValue = GetValue(mapping.Key, empl1, false);
+                    object newValue = GetValue(mapping.Key, empl2, false);
 
-                    if ((result1 == null ? string.Empty : result1.ToString()) != (result2 == null ? string.Empty : result2.ToString()))
+                    if ((oldValue == null ? string.Empty : oldValue.ToString()) != (newValue == null ? string.Empty : newValue.ToString()))
                     {
-                        resultstring.Append(TitleMappings[mapping.Key] + ": '" + (result1 == null ? string.Empty : result1.ToString()) + "' ändern zu '" + (result2 == null ? string.Empty : result2.ToString()) + "'" + Environment.NewLine);
+                        resultstring.Append(TitleMappings[mapping.Key] + ": '" + (oldValue == null ? string.Empty : oldValue.ToString()) + "' ändern zu '" + (newValue == null ? string.Empty : newValue.ToString()) + "'" + Environment.NewLine);
                     }
                 }
             }
