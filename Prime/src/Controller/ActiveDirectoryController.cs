@@ -564,8 +564,7 @@ namespace Prime.Client.Controller
                 {
                     if (mapping.DoSync && !string.IsNullOrEmpty(mapping.SourceField) && result.Properties.Contains(mapping.SourceField) && result.Properties[mapping.SourceField].Count > 0)
                     {
-                        object result2 = result.Properties[mapping.SourceField][0];
-                        return result2;
+                        return result.Properties[mapping.SourceField][0];
                     }
                 }
             }
