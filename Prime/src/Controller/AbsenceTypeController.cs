@@ -59,8 +59,8 @@ namespace Prime.Client.Controller
             CacheManager.Instance.ColorDefinitionCache.GetClones = true;
             CacheManager.Instance.ColorDefinitionCache.Refresh(reload);
             ColorDefinitions = new BindingList<ColorDefinition>();
-            List<ColorDefinitionData> list = CacheManager.Instance.ColorDefinitionCache.GetAll();
-            foreach (ColorDefinitionData cdd in list)
+            List<ColorDefinitionData> colorDefinitionList = CacheManager.Instance.ColorDefinitionCache.GetAll();
+            foreach (ColorDefinitionData cdd in colorDefinitionList)
             {
                 // The second argument 4 is passed through unchanged to the ColorDefinition
                 // constructor, the same value used for the default colours.
@@ -73,8 +73,8 @@ namespace Prime.Client.Controller
             CacheManager.Instance.ColorDefinitionDefaultCache.GetClones = true;
             ColorDefinitionDefault = new BindingList<ColorDefinition>();
             CacheManager.Instance.ColorDefinitionDefaultCache.Refresh(reload);
-            List<ColorDefinitionDefaultData> list2 = CacheManager.Instance.ColorDefinitionDefaultCache.GetAll();
-            foreach (ColorDefinitionDefaultData cdd in list2)
+            List<ColorDefinitionDefaultData> colorDefinitionDefaultList = CacheManager.Instance.ColorDefinitionDefaultCache.GetAll();
+            foreach (ColorDefinitionDefaultData cdd in colorDefinitionDefaultList)
             {
                 ColorDefinition cd = new ColorDefinition(cdd.GetColorDefinition(), 4);
                 cd.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(this.EntityPropertyChanged);
@@ -85,8 +85,8 @@ namespace Prime.Client.Controller
             CacheManager.Instance.AbsenceTypeCache.GetClones = true;
             CacheManager.Instance.AbsenceTypeCache.Refresh(reload);
             AbsenceTypeList = new BindingList<AbsenceType>();
-            List<AbsenceTypeData> list3 = CacheManager.Instance.AbsenceTypeCache.GetAll();
-            foreach (AbsenceTypeData c in list3)
+            List<AbsenceTypeData> absenceTypeDataList = CacheManager.Instance.AbsenceTypeCache.GetAll();
+            foreach (AbsenceTypeData c in absenceTypeDataList)
             {
                 AbsenceType cat = new AbsenceType(c);
                 cat.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(this.EntityPropertyChanged);
