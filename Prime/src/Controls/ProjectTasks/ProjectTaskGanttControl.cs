@@ -454,7 +454,7 @@ namespace Prime.Client.Controls.ProjectTasks
         public void PrintGantt()
         {
             var pdc = new PrintDocument();
-            Boolean id = false;
+            Boolean defaultPrinterFound = false;
             if (PrinterSettings.InstalledPrinters.Count == 0)
             {
                 MessageBox.Show(this, "Kein Drucker installiert!", "Fehler", MessageBoxButtons.OK);
@@ -464,23 +464,23 @@ namespace Prime.Client.Controls.ProjectTasks
             {
                 if (pdc.PrinterSettings.PrinterName == spname)
                 {
-                    id = true;
+                    defaultPrinterFound = true;
                     break;
                 }
             }
 
-            var id2 = new PrintDocument();
-            id2.DefaultPageSettings.Landscape = true;
-            if (!id)
+            var printDocument = new PrintDocument();
+            printDocument.DefaultPageSettings.Landscape = true;
+            if (!defaultPrinterFound)
             {
-                id2.PrinterSettings.PrinterName = PrinterSettings.InstalledPrinters[0];
+                printDocument.PrinterSettings.PrinterName = PrinterSettings.InstalledPrinters[0];
             }
 
 
-            id2.PrintPage += PrintPage;
-            id2.BeginPrint += BeginPrint;
-            id2.EndPrint += EndPrint;
-            previewForm = new FormProjectTasksGanttPrintPreview(projectString, id2, IsCurrentProjectInView);
+            printDocument.PrintPage += PrintPage;
+            printDocument.BeginPrint += BeginPrint;
+            printDocument.EndPrint += EndPrint;
+            previewForm = new FormProjectTasksGanttPrintPreview(projectString, printDocument, IsCurrentProjectInView);
 
             previewForm.Text = projectString;
             previewForm.Icon =
