@@ -183,9 +183,9 @@ namespace Prime.Client.Controls.TreeViews
                     if (item != null && item.Item1 != null)
                     {
                         item.Item1.EnsureChildsLoaded(true);
-                        var item2 = GetChild("_" + keyExtension, item.Item1.Children, item.Item1, true);
-                        if (item2 != null)
-                            return item2;
+                        var child = GetChild("_" + keyExtension, item.Item1.Children, item.Item1, true);
+                        if (child != null)
+                            return child;
                     }
 
                     // This falls back to the branch only when the department exists in the cache.
@@ -211,9 +211,9 @@ namespace Prime.Client.Controls.TreeViews
                     item.Item1.EnsureChildsLoaded(true);
                     // The employee list is a fixed child of a department and is matched by the
                     // literal key "EmployeeList" instead of an id suffix.
-                    var item2 = GetChild("EmployeeList", item.Item1.Children, item.Item1, false);
-                    if (item2 != null)
-                        return item2;
+                    var child = GetChild("EmployeeList", item.Item1.Children, item.Item1, false);
+                    if (child != null)
+                        return child;
                 }
 
                 if (getParent)
@@ -242,9 +242,9 @@ namespace Prime.Client.Controls.TreeViews
                     if (item != null && item.Item1 != null)
                     {
                         item.Item1.EnsureChildsLoaded(true);
-                        var item2 = GetChild("_" + keyExtension, item.Item1.Children, item.Item1, true);
-                        if (item2 != null)
-                            return item2;
+                        var child = GetChild("_" + keyExtension, item.Item1.Children, item.Item1, true);
+                        if (child != null)
+                            return child;
                     }
 
                     if (getParent)
@@ -266,9 +266,9 @@ namespace Prime.Client.Controls.TreeViews
                 if (item != null && item.Item1 != null)
                 {
                     item.Item1.EnsureChildsLoaded(true);
-                    var item2 = GetChild("EmployeeActivityTypeAssignmentList", item.Item1.Children, item.Item1, false);
-                    if (item2 != null)
-                        return item2;
+                    var child = GetChild("EmployeeActivityTypeAssignmentList", item.Item1.Children, item.Item1, false);
+                    if (child != null)
+                        return child;
                 }
 
                 if (getParent)
@@ -319,9 +319,9 @@ namespace Prime.Client.Controls.TreeViews
                 if (item != null && item.Item1 != null)
                 {
                     item.Item1.EnsureChildsLoaded(true);
-                    var item2 = GetChild("EmployeeCalender", item.Item1.Children, item.Item1, false);
-                    if (item2 != null)
-                        return item2;
+                    var child = GetChild("EmployeeCalender", item.Item1.Children, item.Item1, false);
+                    if (child != null)
+                        return child;
                 }
 
                 if (getParent)
@@ -373,9 +373,9 @@ namespace Prime.Client.Controls.TreeViews
                     parent.Item1.EnsureChildsLoaded(true);
                     // The assignment list child is matched by the command text itself, e.g.
                     // "EmployeeAssignment".
-                    var item2 = GetChild(baseCommand, parent.Item1.Children, parent.Item1, false);
-                    if (item2 != null)
-                        return item2;
+                    var child = GetChild(baseCommand, parent.Item1.Children, parent.Item1, false);
+                    if (child != null)
+                        return child;
                 }
 
                 if (getParent)
