@@ -676,45 +676,45 @@ namespace Prime.Client.Controls.Date
         /// </summary>
         public Tuple<string, string> DateDescription()
         {
-            string s1 = string.Empty;
-            // No caption is set for FromTo, so s1 stays empty.
+            string caption = string.Empty;
+            // No caption is set for FromTo, so caption stays empty.
             switch (DateState)
             {
                 case DatePartEnum.Day:
-                    s1 = "Zeitraum:";
+                    caption = "Zeitraum:";
                     break;
 
                 case DatePartEnum.Month:
-                    s1 = "Monat:";
+                    caption = "Monat:";
                     break;
 
                 case DatePartEnum.Quarter:
-                    s1 = "Quartal:";
+                    caption = "Quartal:";
                     break;
 
                 case DatePartEnum.Week:
-                    s1 = "Woche:";
+                    caption = "Woche:";
                     break;
 
                 case DatePartEnum.Year:
-                    s1 = "Jahr:";
+                    caption = "Jahr:";
                     break;
             }
 
-            string s2 = string.Empty;
+            string rangeText = string.Empty;
             switch (DateState)
             {
                 case DatePartEnum.Day:
-                    s2 = this.DateFrom.ToShortDateString() + " - " + this.DateToWithMax.ToShortDateString();
+                    rangeText = this.DateFrom.ToShortDateString() + " - " + this.DateToWithMax.ToShortDateString();
                     break;
 
                 case DatePartEnum.Month:
                     // E.g. Jan to Mar 2024 reads "01 2024 - 03 2024"; the second part is left out
                     // when both dates fall in the same month.
-                    s2 = this.DateFrom.Month.ToString().PadLeft(2, '0') + " " + this.DateFrom.Year.ToString();
+                    rangeText = this.DateFrom.Month.ToString().PadLeft(2, '0') + " " + this.DateFrom.Year.ToString();
                     if (this.DateFrom.Month != this.DateToWithMax.Month || this.DateFrom.Year != this.DateToWithMax.Year)
                     {
-                        s2 += " - " + this.DateToWithMax.Month.ToString().PadLeft(2, '0') + " " + this.DateToWithMax.Year.ToString();
+                        rangeText += " - " + this.DateToWithMax.Month.ToString().PadLeft(2, '0') + " " + this.DateToWithMax.Year.ToString();
                     }
                     break;
 
@@ -724,11 +724,11 @@ namespace Prime.Client.Controls.Date
                     int fromQuarteryear = QuarterDay.GetQuarterYear(this.DateFrom);
                     int toQuarteryear = QuarterDay.GetQuarterYear(this.DateToWithMax);
 
-                    s2 = fromQuarter.ToString() + " " + fromQuarteryear.ToString();
+                    rangeText = fromQuarter.ToString() + " " + fromQuarteryear.ToString();
 
                     if (fromQuarter != toQuarter || fromQuarteryear != toQuarteryear)
                     {
-                        s2 += " - " + toQuarter.ToString() + " " + toQuarteryear.ToString();
+                        rangeText += " - " + toQuarter.ToString() + " " + toQuarteryear.ToString();
                     }
                     break;
 
@@ -739,19 +739,19 @@ namespace Prime.Client.Controls.Date
                     int fromWeekyear = new WeekDay(this.DateFrom).GetWeekYear(this.DateFrom);
                     int toWeekyear = new WeekDay(this.DateToWithMax).GetWeekYear(this.DateToWithMax);
 
-                    s2 = fromWeek.ToString().PadLeft(2, '0') + " " + fromWeekyear.ToString();
+                    rangeText = fromWeek.ToString().PadLeft(2, '0') + " " + fromWeekyear.ToString();
 
                     if (fromWeek != toWeek || fromWeekyear != toWeekyear)
                     {
-                        s2 += " - " + toWeek.ToString().PadLeft(2, '0') + " " + toWeekyear.ToString();
+                        rangeText += " - " + toWeek.ToString().PadLeft(2, '0') + " " + toWeekyear.ToString();
                     }
                     break;
 
                 case DatePartEnum.Year:
-                    s2 = this.DateFrom.Year.ToString();
+                    rangeText = this.DateFrom.Year.ToString();
                     if (this.DateFrom.Year != this.DateToWithMax.Year)
                     {
-                        s2 += " - " + this.DateToWithMax.Year.ToString();
+                        rangeText += " - " + this.DateToWithMax.Year.ToString();
                     }
                     break;
             }
@@ -760,18 +760,18 @@ namespace Prime.Client.Controls.Date
             // 31.03.2024)" in de-DE.
             if (_dateState != DatePartEnum.Day)
             {
-                s2 += (" (" + this.DateFrom.ToShortDateString()) + " - " + this.DateToWithMax.ToShortDateString() + ")";
+                rangeText += (" (" + this.DateFrom.ToShortDateString()) + " - " + this.DateToWithMax.ToShortDateString() + ")";
             }
 
             // Must follow the append above, because FromTo also receives the date suffix, which is
             // replaced here.
             if (_dateState == DatePartEnum.Deactivate)
             {
-                s2 = "(Alle)";
+                rangeText = "(Alle)";
             }
 
 
-            return new Tuple<string, string>(s1, s2);
+            return new Tuple<string, string>(caption, rangeText);
         }
 
         /// <summary>
