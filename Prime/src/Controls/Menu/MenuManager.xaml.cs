@@ -63,22 +63,22 @@ namespace Prime.Client.Controls.Menu
 
                     UpdateMenu();
 
-                    foreach (var item3 in MenuItems)
+                    foreach (var menuEntry in MenuItems)
                     {
-                        if (item3.Value.MyGroup != null)
+                        if (menuEntry.Value.MyGroup != null)
                         {
-                            item3.Value.MyGroup.ItemsSource = GenerateContextMenuChildren(item3.Value.Children, false);
-                            item3.Value.UpdateChilds();
+                            menuEntry.Value.MyGroup.ItemsSource = GenerateContextMenuChildren(menuEntry.Value.Children, false);
+                            menuEntry.Value.UpdateChilds();
                         }
-                        else if (item3.Value.MyTab != null)
+                        else if (menuEntry.Value.MyTab != null)
                         {
-                            item3.Value.UpdateChildsChilds();
+                            menuEntry.Value.UpdateChildsChilds();
                         }
                     }
 
-                    foreach (var item2 in ContextMenus)
+                    foreach (var contextMenuEntry in ContextMenus)
                     {
-                        item2.Value.ItemsSource = GenerateContextMenuChildren(ContextMenuItems[item2.Key], true);
+                        contextMenuEntry.Value.ItemsSource = GenerateContextMenuChildren(ContextMenuItems[contextMenuEntry.Key], true);
                     }
 
                     // Rebuilding the application menu items changes which content is visible; this
