@@ -29,39 +29,39 @@ namespace Prime.Client.Controls.Menu
         /// Only Key, ReferenceData, the selection type and the commands are set here. ListKey and
         /// DisplayType stay null and HasChildren stays false.
         /// </summary>
-        public MenuDependencyItem(CacheInterfaces.IPrimeData item2)
+        public MenuDependencyItem(CacheInterfaces.IPrimeData data)
         {
-            Key = item2.Key;
-            ReferenceData = item2;
-            PrimeSelectionType = item2.SelectionType;
-            MyCommands = item2.GetCommands();
+            Key = data.Key;
+            ReferenceData = data;
+            PrimeSelectionType = data.SelectionType;
+            MyCommands = data.GetCommands();
         }
 
-        public MenuDependencyItem(TreeViews.Base.TreeViewItemBase item2)
+        public MenuDependencyItem(TreeViews.Base.TreeViewItemBase node)
         {
-            Key = item2.Key;
+            Key = node.Key;
             // ListKey is a type or list name followed by DisplayType. It uses the wrapped item's
             // type for clone nodes, otherwise the node's ListKey, otherwise the node's own type.
             // Example: ListKey "Orders" with DisplayType "Grid" gives "OrdersGrid".
-            ListKey = ((item2 is TreeViews.Nodes.CloneNode) ? ((TreeViews.Nodes.CloneNode)item2).CloneNodeItem.GetType().ToString() : (!string.IsNullOrEmpty(item2.ListKey)) ? item2.ListKey : item2.GetType().ToString()) + item2.DisplayType;
-            DisplayType = item2.DisplayType;
+            ListKey = ((node is TreeViews.Nodes.CloneNode) ? ((TreeViews.Nodes.CloneNode)node).CloneNodeItem.GetType().ToString() : (!string.IsNullOrEmpty(node.ListKey)) ? node.ListKey : node.GetType().ToString()) + node.DisplayType;
+            DisplayType = node.DisplayType;
             // Folders are replaced by their base data, so consumers see the underlying object
             // rather than the folder.
-            ReferenceData = (item2.ReferenceData is TreeViews.Base.PrimeFolder) ? ((TreeViews.Base.PrimeFolder)item2.ReferenceData).GetBaseData() : item2.ReferenceData;
-            PrimeSelectionType = item2.GetPrimeSelectionType();
-            MyCommands = item2.GetMyCommands();
-            HasChildren = item2.HasChildren;
+            ReferenceData = (node.ReferenceData is TreeViews.Base.PrimeFolder) ? ((TreeViews.Base.PrimeFolder)node.ReferenceData).GetBaseData() : node.ReferenceData;
+            PrimeSelectionType = node.GetPrimeSelectionType();
+            MyCommands = node.GetMyCommands();
+            HasChildren = node.HasChildren;
         }
 
-        public MenuDependencyItem(MenuDependencyItem item2)
+        public MenuDependencyItem(MenuDependencyItem source)
         {
-            Key = item2.Key;
-            ListKey = item2.ListKey;
-            DisplayType = item2.DisplayType;
-            ReferenceData = item2.ReferenceData;
-            PrimeSelectionType = item2.PrimeSelectionType;
-            MyCommands = item2.MyCommands;
-            HasChildren = item2.HasChildren;
+            Key = source.Key;
+            ListKey = source.ListKey;
+            DisplayType = source.DisplayType;
+            ReferenceData = source.ReferenceData;
+            PrimeSelectionType = source.PrimeSelectionType;
+            MyCommands = source.MyCommands;
+            HasChildren = source.HasChildren;
         }
 
         /// <summary>
