@@ -439,7 +439,7 @@ namespace Prime.Client.Controls.EntityRepresentations
         /// A position change re-filters payments (which clears the payment selection) and then
         /// updates the payment menu, whose New entry depends on the position selection.
         /// </summary>
-        private void BudgetPositionGridSelectionChanged(object item1, object item2)
+        private void BudgetPositionGridSelectionChanged(object oldItem, object newItem)
         {
             try
             {
@@ -479,7 +479,7 @@ namespace Prime.Client.Controls.EntityRepresentations
             }
         }
 
-        private void BudgetPaymentGridSelectionChanged(object item1, object item2)
+        private void BudgetPaymentGridSelectionChanged(object oldItem, object newItem)
         {
             try
             {

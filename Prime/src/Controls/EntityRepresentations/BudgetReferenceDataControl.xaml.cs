@@ -84,7 +84,7 @@ namespace Prime.Client.Controls.EntityRepresentations
         /// for both. The same rule holds in the three handlers below, each against its own used-id
         /// set.
         /// </summary>
-        private void CostTypeGridSelectedItemChanged(object item1, object item2)
+        private void CostTypeGridSelectedItemChanged(object oldItem, object newItem)
         {
             try
             {
@@ -112,7 +112,7 @@ namespace Prime.Client.Controls.EntityRepresentations
             }
         }
 
-        private void CostCentreGridSelectedItemChanged(object item1, object item2)
+        private void CostCentreGridSelectedItemChanged(object oldItem, object newItem)
         {
             try
             {
@@ -135,7 +135,7 @@ namespace Prime.Client.Controls.EntityRepresentations
             }
         }
 
-        private void CostAccountGridSelectedItemChanged(object item1, object item2)
+        private void CostAccountGridSelectedItemChanged(object oldItem, object newItem)
         {
             try
             {
@@ -158,7 +158,7 @@ namespace Prime.Client.Controls.EntityRepresentations
             }
         }
 
-        private void CostUnitGridSelectedItemChanged(object item1, object item2)
+        private void CostUnitGridSelectedItemChanged(object oldItem, object newItem)
         {
             try
             {

@@ -27,7 +27,7 @@ namespace Prime.Client.Controls.Grids
     /// </summary>
     public partial class GridControlBase : UserControl, INotifyPropertyChanged
     {
-        public delegate void GridItemSelectedDelegate(object item1, object item2);
+        public delegate void GridItemSelectedDelegate(object oldItem, object newItem);
 
         /// <summary>Summary kinds of AddSum/AddAverage.</summary>
         public enum SummaryKind { Sum, Average }

@@ -492,16 +492,16 @@ namespace Prime.Client.Controls.MainForm.Base
 
         }
 
-        private void ItemSelected(object item1, object item2)
+        private void ItemSelected(object oldItem, object newItem)
         {
             try
             {
-                if (isInUse && ItemHandler != null && item2 != null)
+                if (isInUse && ItemHandler != null && newItem != null)
                 {
                     var wasSelected = CurrentMenuItem;
                     // The previous item is kept so the handler receives both the old and the new
                     // selection.
-                    CurrentMenuItem = GetCurrenItem(item2);
+                    CurrentMenuItem = GetCurrenItem(newItem);
                     ItemHandler.ItemSelected("List", wasSelected, CurrentMenuItem);
                 }
             }
@@ -511,10 +511,10 @@ namespace Prime.Client.Controls.MainForm.Base
             }
         }
 
-        protected virtual MenuDependencyItem GetCurrenItem(object item2)
+        protected virtual MenuDependencyItem GetCurrenItem(object item)
         {
             // The selected grid row must implement IPrimeData, or this cast throws.
-            return new MenuDependencyItem((IPrimeData)item2);
+            return new MenuDependencyItem((IPrimeData)item);
         }
 
 

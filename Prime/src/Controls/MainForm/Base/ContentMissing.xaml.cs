@@ -135,7 +135,7 @@ namespace Prime.Client.Controls.MainForm.Base
             }
         }
 
-        private void NodeTreeSelectedNodeChanged(TreeViewItemBase item1, TreeViewItemBase item2)
+        private void NodeTreeSelectedNodeChanged(TreeViewItemBase oldNode, TreeViewItemBase newNode)
         {
             try
             {
@@ -143,7 +143,7 @@ namespace Prime.Client.Controls.MainForm.Base
                 {
                     // Tree items are assumed to be CloneNode; another node type makes the cast
                     // throw, and the error is handled below.
-                    this.ItemHandler.ItemSelected("List", item1 != null ? ((CloneNode)item1).CloneNodeItem.GetMenuDependencyItem() : null, item2 != null ? ((CloneNode)item2).CloneNodeItem.GetMenuDependencyItem() : null);
+                    this.ItemHandler.ItemSelected("List", oldNode != null ? ((CloneNode)oldNode).CloneNodeItem.GetMenuDependencyItem() : null, newNode != null ? ((CloneNode)newNode).CloneNodeItem.GetMenuDependencyItem() : null);
                 }
             }
             catch (Exception ex)

@@ -184,13 +184,13 @@ namespace Prime.Client.Controls.MainForm.Base
         }
 
 
-        private void SelectedNodeChanged(TreeViewItemBase item1, TreeViewItemBase item2)
+        private void SelectedNodeChanged(TreeViewItemBase oldNode, TreeViewItemBase newNode)
         {
             // Changes where either node is null are ignored. The fourth argument is true only when
             // the two nodes differ.
-            if (item1 != null && item2 != null)
+            if (oldNode != null && newNode != null)
             {
-                App.MyMainWindow.UpdateViewAsync("Navi", item2.GetMenuDependencyItem(), true, !(item1 == item2), false, false, false, "NavigationBar SelectedNodeChanged");
+                App.MyMainWindow.UpdateViewAsync("Navi", newNode.GetMenuDependencyItem(), true, !(oldNode == newNode), false, false, false, "NavigationBar SelectedNodeChanged");
             }
         }
 

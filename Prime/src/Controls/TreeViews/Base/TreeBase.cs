@@ -33,7 +33,7 @@ namespace Prime.Client.Controls.TreeViews.Base
         /// <summary>Nodes show their text only, without the icon of their data (set before Init).</summary>
         public bool HideIcons { get; set; }
 
-        public delegate void TreeViewItemSelectedDelegate(TreeViewItemBase item1, TreeViewItemBase item2);
+        public delegate void TreeViewItemSelectedDelegate(TreeViewItemBase oldNode, TreeViewItemBase newNode);
         public event TreeViewItemSelectedDelegate SelectedNodeChanged;
 
         public ObservableCollection<TreeViewItemBase> GetChildrenData()
@@ -569,12 +569,12 @@ namespace Prime.Client.Controls.TreeViews.Base
             catch (Exception ex) { Globals.HandleException(ex); }
         }
 
-        void ItemSelected(object item1, object item2)
+        void ItemSelected(object oldItem, object newItem)
         {
             try
             {
                 TreeViewItemBase oldNode = SelectedNode;
-                SelectedNode = (TreeViewItemBase)item2;
+                SelectedNode = (TreeViewItemBase)newItem;
 
                 if (SelectedNodeChanged != null)
                     SelectedNodeChanged(oldNode, SelectedNode);

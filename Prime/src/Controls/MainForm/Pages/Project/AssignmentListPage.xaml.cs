@@ -88,11 +88,11 @@ namespace Prime.Client.Controls.MainForm.Pages.Project
             MyGrid.PickerName = DisplayType + "AssignmentList";
         }
 
-        protected override MenuDependencyItem GetCurrenItem(object item2)
+        protected override MenuDependencyItem GetCurrenItem(object item)
         {
             return new MenuDependencyItem(CurrentParent)
             {
-                Key = ((IPrimeData)item2).Key,
+                Key = ((IPrimeData)item).Key,
             };
         }
 
@@ -162,9 +162,9 @@ namespace Prime.Client.Controls.MainForm.Pages.Project
         /// different type. For example, Employee to Project gives true, and Project to Employee
         /// gives false.
         /// </summary>
-        protected override bool DoUpdateTemplate(MenuDependencyItem item2)
+        protected override bool DoUpdateTemplate(MenuDependencyItem item)
         {
-            return GetAssignmentType(item2) != AssignmentType && (AssignmentType == AssignmentTypes.Department || AssignmentType == AssignmentTypes.Employee);
+            return GetAssignmentType(item) != AssignmentType && (AssignmentType == AssignmentTypes.Department || AssignmentType == AssignmentTypes.Employee);
         }
 
 
