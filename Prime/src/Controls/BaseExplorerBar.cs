@@ -299,8 +299,8 @@ namespace Prime.Client.Controls
         /// Sets the state of the check.
         /// </summary>
         /// <param name="key">The key.</param>
-        /// <param name="p1">The p1.</param>
-        public void SetCheckState(string key, CheckState p1)
+        /// <param name="checkState">The check state.</param>
+        public void SetCheckState(string key, CheckState checkState)
         {
             try
             {
@@ -317,9 +317,9 @@ namespace Prime.Client.Controls
 							{
 								// Writing the checkbox and firing its click runs only on an actual
 								// change, so setting the current value again raises nothing.
-								if (check.CheckState != p1)
+								if (check.CheckState != checkState)
 								{
-									check.CheckState = p1;
+									check.CheckState = checkState;
 									check.FireClickEvent();
 								}
 							}
@@ -334,10 +334,10 @@ namespace Prime.Client.Controls
 								if (!CheckedStates.ContainsKey(key))
 								{
 									// This seed from the expanded state is overwritten straight
-									// away by the next line, so the value stored is always p1.
+									// away by the next line, so the value stored is always checkState.
 									CheckedStates[key] = Groups[key].Expanded ? CheckState.Checked : CheckState.Unchecked;
 								}
-								CheckedStates[key] = p1;
+								CheckedStates[key] = checkState;
 							}
 							// Groups not in CheckBoxGroups follow their checkbox: unchecked hides
 							// the indicator and collapses the group, and checked shows it again.
@@ -349,7 +349,7 @@ namespace Prime.Client.Controls
 								Groups[key].Settings.ShowExpansionIndicator =
 									(HiddenExpander.Contains(key) || UnCollapsable.Contains(key))
 										? DefaultableBoolean.False
-										: (p1 == CheckState.Unchecked)
+										: (checkState == CheckState.Unchecked)
 												? DefaultableBoolean.False
 												: DefaultableBoolean.True;
 								// HiddenExpander wins over UnCollapsable here: the group opens
@@ -357,13 +357,13 @@ namespace Prime.Client.Controls
 								// Indeterminate.
 								if (HiddenExpander.Contains(key))
 								{
-									Groups[key].Expanded = p1 == CheckState.Checked;
+									Groups[key].Expanded = checkState == CheckState.Checked;
 								}
 								else if (UnCollapsable.Contains(key))
 								{
 									Groups[key].Expanded = true;
 								}
-								else if (p1 == CheckState.Unchecked)
+								else if (checkState == CheckState.Unchecked)
 								{
 									Groups[key].Expanded = false;
 								}
