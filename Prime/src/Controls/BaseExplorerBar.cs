@@ -637,22 +637,22 @@ namespace Prime.Client.Controls
                 // of what is left; the current group gets the rest and may still be capped by its
                 // own content.
                 int possibleHeight = newHeight;
-                int num = l.Count;
+                int groupsLeft = l.Count;
                 foreach (var k in l)
                 {
-                    int num2 = l.Count;
+                    int positionFromEnd = l.Count;
                     int heights = 0;
                     foreach (var key in l)
                     {
-                        // num2 counts down from the list size, so num2 <= num only lets in the
-                        // last num entries, meaning this group and those after it; groups already
-                        // sized are skipped. For example, with 315 left and 3 open groups, each
-                        // other group is estimated at 105.
-                        if (key != k && num2 <= num)
+                        // positionFromEnd counts down from the list size, so positionFromEnd <= groupsLeft
+                        // only lets in the last groupsLeft entries, meaning this group and those after it;
+                        // groups already sized are skipped. For example, with 315 left and 3 open groups,
+                        // each other group is estimated at 105.
+                        if (key != k && positionFromEnd <= groupsLeft)
                         {
-                            heights += Getheight(key, groupToResize, possibleHeight / num);
+                            heights += Getheight(key, groupToResize, possibleHeight / groupsLeft);
                         }
-                        num2--;
+                        positionFromEnd--;
                     }
                     int height = Getheight(k, groupToResize, possibleHeight - heights);
                     // Negative results are clamped to 0, since the space left can drop below zero
@@ -661,7 +661,7 @@ namespace Prime.Client.Controls
                     // Only the height actually given is deducted, so space a small group does not
                     // use goes to the groups that follow.
                     possibleHeight -= groupToResize.ExplorerBar.Groups[k].Settings.ContainerHeight;
-                    num--;
+                    groupsLeft--;
                 }
 
                 foreach (var group in l)
