@@ -141,17 +141,17 @@ namespace Prime.Client.Resources.ResourceHelper
                 if (it.Contains("png") || it.Contains("ico"))
                 {
                     var nEx = it.Split('/');
-                    var str = nEx[nEx.Length - 1].Split('.')[0];
-                    if (!ImageResources.ContainsKey(str))
+                    var imageName = nEx[nEx.Length - 1].Split('.')[0];
+                    if (!ImageResources.ContainsKey(imageName))
                     {
-                        ImageResources.Add(str, new BitmapImage(uri));
-                        if (missing.Contains(str))
+                        ImageResources.Add(imageName, new BitmapImage(uri));
+                        if (missing.Contains(imageName))
                         {
-                            missing.Remove(str);
+                            missing.Remove(imageName);
                         }
                         // Queues the other size under a "16"/"32" swap. A name with neither marker
                         // maps to itself, which is already loaded, so nothing is queued.
-                        var pair = str.Contains("16") ? str.Replace("16", "32") : str.Replace("32", "16");
+                        var pair = imageName.Contains("16") ? imageName.Replace("16", "32") : imageName.Replace("32", "16");
                         if ((!missing.Contains(pair)) && (!ImageResources.ContainsKey(pair)))
                         {
                             missing.Add(pair);
@@ -161,10 +161,10 @@ namespace Prime.Client.Resources.ResourceHelper
                 if (it.Contains("xaml"))
                 {
                     var nEx = it.Split('/');
-                    var str = nEx[nEx.Length - 1].Split('.')[0];
-                    if (!ImageResources.ContainsKey(str))
+                    var imageName = nEx[nEx.Length - 1].Split('.')[0];
+                    if (!ImageResources.ContainsKey(imageName))
                     {
-                        var toSize16 = str.Contains("16");
+                        var toSize16 = imageName.Contains("16");
                         Viewbox viewBox = null;
                         if (isFile)
                         {
@@ -180,12 +180,12 @@ namespace Prime.Client.Resources.ResourceHelper
                             var resInfo = Application.GetResourceStream(uri);
                             viewBox = (Viewbox)XamlReader.Load(resInfo.Stream);
                         }
-                        ImageResources.Add(str, CaptureScreen((viewBox.Child) as Canvas, 96, 96, toSize16 ? 16 : 32));
-                        if (missing.Contains(str))
+                        ImageResources.Add(imageName, CaptureScreen((viewBox.Child) as Canvas, 96, 96, toSize16 ? 16 : 32));
+                        if (missing.Contains(imageName))
                         {
-                            missing.Remove(str);
+                            missing.Remove(imageName);
                         }
-                        var pair = toSize16 ? str.Replace("16", "32") : str.Replace("32", "16");
+                        var pair = toSize16 ? imageName.Replace("16", "32") : imageName.Replace("32", "16");
                         if ((!missing.Contains(pair)) && (!ImageResources.ContainsKey(pair)))
                         {
                             missing.Add(pair);
