@@ -777,40 +777,40 @@ namespace Prime.Client.Controls.ResourceScheduling
         {
             try
             {
-                string str;
+                string caption;
                 if (this.AppliedOptions.Mode == ResourceMode.Project)
                 {
-                    str = "Ressourcenplanung für ";
+                    caption = "Ressourcenplanung für ";
                 }
                 else
                 {
-                    str = "Ressourcenplanung: ";
+                    caption = "Ressourcenplanung: ";
                     if (this.employeeSelectionUserControl.employeeTree.EmployeeViewMode == (Common.EmployeeViewMode.Standard))
                     {
-                        str += "Organisationsansicht - ";
+                        caption += "Organisationsansicht - ";
                     }
                     if (this.employeeSelectionUserControl.employeeTree.EmployeeViewMode == (Common.EmployeeViewMode.CompanyDivisions))
                     {
-                        str += "Unternehmensansicht - ";
+                        caption += "Unternehmensansicht - ";
                     }
                 }
 
                 if (this.projectSelectionUserControl.SelectedProjectsDescription == null || projectSelectionUserControl.SelectedProjectsDescription.Count == 0)
                 {
-                    str += "Kein Projekt gewählt";
+                    caption += "Kein Projekt gewählt";
                 }
                 else if (projectSelectionUserControl.SelectedProjectsDescription.Count == 1)
                 {
-                    str += this.projectSelectionUserControl.SelectedProjectsDescription[0].Customer.Name + "\\" + this.projectSelectionUserControl.SelectedProjectsDescription[0].Project.Name;
+                    caption += this.projectSelectionUserControl.SelectedProjectsDescription[0].Customer.Name + "\\" + this.projectSelectionUserControl.SelectedProjectsDescription[0].Project.Name;
                 }
                 else
                 {
-                    str += "Mehrere Projekte gewählt";
+                    caption += "Mehrere Projekte gewählt";
                 }
 
                 UpdateHasToApply();
                 this.UpdateGroupSizes();
-                return str;
+                return caption;
             }
             catch (Exception exception1)
             {
