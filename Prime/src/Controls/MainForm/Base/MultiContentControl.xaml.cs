@@ -500,9 +500,9 @@ namespace Prime.Client.Controls.MainForm.Base
             }
         }
 
-        private void SetStatus(string obj)
+        private void SetStatus(string status)
         {
-            App.MyMainWindow.SetStatus(obj);
+            App.MyMainWindow.SetStatus(status);
         }
 
         /// <summary>
