@@ -76,11 +76,11 @@ namespace Prime.Client.Controller
                 stringReader.Dispose();
                 ReportTemplate template = (ReportTemplate)obj;
 
-                ExcelOrganisationReportTemplateData template2 = new ExcelOrganisationReportTemplateData();
-                template2.Columns = template.Columns;
-                template2.ColumnViews = template.ColumnViews;
-                template2.PivotTableSettings = template.PivotTableSettings;
-                templateController.Template = template2;
+                ExcelOrganisationReportTemplateData templateData = new ExcelOrganisationReportTemplateData();
+                templateData.Columns = template.Columns;
+                templateData.ColumnViews = template.ColumnViews;
+                templateData.PivotTableSettings = template.PivotTableSettings;
+                templateController.Template = templateData;
 
                 // Column titles for TitleMappings and the mapping check below come from this
                 // column set, so it has to be built before the mapping loop runs.
