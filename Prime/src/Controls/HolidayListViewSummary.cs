@@ -142,13 +142,13 @@ namespace Prime.Client.Controls
         /// <param name="description">
         /// The description of the item.
         /// </param>
-        /// <param name="item1">
+        /// <param name="target">
         /// The value of the item.
         /// </param>
-        /// <param name="item2">
+        /// <param name="actual">
         /// The second value of the item.
         /// </param>
-        /// <param name="item3">
+        /// <param name="note">
         /// The third value of the item.
         /// </param>
         /// <param name="year">
@@ -157,14 +157,14 @@ namespace Prime.Client.Controls
         /// <param name="backColor">
         /// The background color of the item.
         /// </param>
-        private void AddItem(string description, string item1, string item2, string item3, string year, Color backColor)
+        private void AddItem(string description, string target, string actual, string note, string year, Color backColor)
         {
-            // The order must match the sub-item columns Soll, Ist, Notiz, so item3 lands in Notiz.
+            // The order must match the sub-item columns Soll, Ist, Notiz, so note lands in Notiz.
             UltraListViewSubItem[] subItemList = new UltraListViewSubItem[]
         {
-          new UltraListViewSubItem(item1, null),
-          new UltraListViewSubItem(item2, null),
-          new UltraListViewSubItem(item3, null)
+          new UltraListViewSubItem(target, null),
+          new UltraListViewSubItem(actual, null),
+          new UltraListViewSubItem(note, null)
         };
             UltraListViewItem newItem = new UltraListViewItem(description, subItemList, null);
             this.ultraListViewHolidaySummary.Items.Add(newItem);
