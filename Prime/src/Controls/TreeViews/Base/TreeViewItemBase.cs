@@ -616,7 +616,7 @@ namespace Prime.Client.Controls.TreeViews.Base
         /// visible under the parent's ItemActive and must be accepted by the parent folder. If an
         /// exception is handled here, Accepted keeps its default of true, so the item stays shown.
         /// </summary>
-        private void FilterMethod(object data2, FilterEventArgs filterEventArgs)
+        private void FilterMethod(object sender, FilterEventArgs filterEventArgs)
         {
             try
             {
