@@ -151,33 +151,33 @@ namespace Prime.Client.Controls.PanelManager
                 textFormatFlags |= TextFormatFlags.Right | TextFormatFlags.RightToLeft;
             }
 
-            var size = headerImage != null ? headerImage.Size : Size.Empty;
+            var imageSize = headerImage != null ? headerImage.Size : Size.Empty;
             // The 18 px leave a 9 px inset on each side, and the header starts at x = 9.
-            var size2 = new Size(Width - 18, 0);
+            var headerSize = new Size(Width - 18, 0);
             // Text is measured in the width left after the image, so long captions wrap instead of
             // running past the frame.
-            var size3 = TextRenderer.MeasureText(e.Graphics, Text, headerFont, new Size(size2.Width - size.Width, Height), textFormatFlags);
+            var textSize = TextRenderer.MeasureText(e.Graphics, Text, headerFont, new Size(headerSize.Width - imageSize.Width, Height), textFormatFlags);
             // The header height is the taller of image and text, and both are centred in it.
             // Example: a 16 px image and 13 px text give height 16, with the image at y = 0 and
             // the text at y = 1.
-            size2.Height = Math.Max(size.Height, size3.Height);
+            headerSize.Height = Math.Max(imageSize.Height, textSize.Height);
 
             // With no image this rectangle is empty at x = 9, so the text starts at the inset.
-            var rectangle = new Rectangle(9, (size2.Height - size.Height) / 2, size.Width, size.Height);
+            var imageRect = new Rectangle(9, (headerSize.Height - imageSize.Height) / 2, imageSize.Width, imageSize.Height);
 
             if (headerImage != null)
             {
-                DrawHeaderImage(e.Graphics, rectangle);
+                DrawHeaderImage(e.Graphics, imageRect);
             }
 
-            var rectangle2 = new Rectangle(rectangle.Right, (size2.Height - size3.Height) / 2, size3.Width, size3.Height);
+            var textRect = new Rectangle(imageRect.Right, (headerSize.Height - textSize.Height) / 2, textSize.Width, textSize.Height);
 
-            DrawHeaderText(e.Graphics, rectangle2, textFormatFlags);
+            DrawHeaderText(e.Graphics, textRect, textFormatFlags);
 
-            var headerRect = new Rectangle(rectangle.Left, 0, rectangle2.Width + rectangle.Width, size2.Height);
+            var headerRect = new Rectangle(imageRect.Left, 0, textRect.Width + imageRect.Width, headerSize.Height);
             // The frame starts at half the header height, so its top edge runs through the middle
             // of the header. With a 16 px header the border top is y = 8.
-            var borderRect = new Rectangle(0, size2.Height / 2, Width, Height - size2.Height / 2);
+            var borderRect = new Rectangle(0, headerSize.Height / 2, Width, Height - headerSize.Height / 2);
 
             DrawBorder(e.Graphics, borderRect, headerRect);
         }
@@ -185,12 +185,13 @@ namespace Prime.Client.Controls.PanelManager
         private void DrawBorder(Graphics g, Rectangle borderRect, Rectangle headerRect)
         {
             GroupBoxBorderStyle groupBoxBorderStyle;
-            // The frame is split into three pieces around the header gap. rect is the strip left
-            // of the header, rect2 the strip right of it, and rect3 everything below the header's
-            // bottom edge. Drawing only these pieces leaves the area behind the header unpainted.
-            Rectangle rect = new Rectangle(borderRect.Left, borderRect.Top, headerRect.Left - borderRect.Left, headerRect.Bottom - borderRect.Top);
-            Rectangle rect2 = new Rectangle(headerRect.Right, borderRect.Top, borderRect.Right - headerRect.Right, rect.Height);
-            Rectangle rect3 = new Rectangle(borderRect.Left, rect.Bottom, borderRect.Width, borderRect.Bottom - rect.Bottom);
+            // The frame is split into three pieces around the header gap. leftRect is the strip
+            // left of the header, rightRect the strip right of it, and lowerRect everything below the
+            // header's bottom edge. Drawing only these pieces leaves the area behind the header
+            // unpainted.
+            Rectangle leftRect = new Rectangle(borderRect.Left, borderRect.Top, headerRect.Left - borderRect.Left, headerRect.Bottom - borderRect.Top);
+            Rectangle rightRect = new Rectangle(headerRect.Right, borderRect.Top, borderRect.Right - headerRect.Right, leftRect.Height);
+            Rectangle lowerRect = new Rectangle(borderRect.Left, leftRect.Bottom, borderRect.Width, borderRect.Bottom - leftRect.Bottom);
 
             // Default needs the visual style renderer, which can only be built while visual styles
             // are active. Without them it falls back to the etched rectangle. None matches no case
@@ -205,16 +206,16 @@ namespace Prime.Client.Controls.PanelManager
                 case GroupBoxBorderStyle.Default:
                     // Each call paints the whole themed frame but clips it to one piece. The theme
                     // border therefore shows everywhere except behind the header.
-                    Renderer.DrawBackground(g, borderRect, rect);
-                    Renderer.DrawBackground(g, borderRect, rect2);
-                    Renderer.DrawBackground(g, borderRect, rect3);
+                    Renderer.DrawBackground(g, borderRect, leftRect);
+                    Renderer.DrawBackground(g, borderRect, rightRect);
+                    Renderer.DrawBackground(g, borderRect, lowerRect);
                     break;
 
                 case GroupBoxBorderStyle.HeaderSolid:
                     {
                         var pen = new Pen(borderColor);
-                        g.DrawLine(pen, rect.Left, rect.Top, rect.Right, rect.Top);
-                        g.DrawLine(pen, rect2.Left, rect2.Top, rect2.Right, rect2.Top);
+                        g.DrawLine(pen, leftRect.Left, leftRect.Top, leftRect.Right, leftRect.Top);
+                        g.DrawLine(pen, rightRect.Left, rightRect.Top, rightRect.Right, rightRect.Top);
 
                         pen.Dispose();
                     }
@@ -222,14 +223,14 @@ namespace Prime.Client.Controls.PanelManager
                     break;
 
                 case GroupBoxBorderStyle.Header3D:
-                    ControlPaint.DrawBorder3D(g, rect, Border3DStyle.Etched, Border3DSide.Top);
-                    ControlPaint.DrawBorder3D(g, rect2, Border3DStyle.Etched, Border3DSide.Top);
+                    ControlPaint.DrawBorder3D(g, leftRect, Border3DStyle.Etched, Border3DSide.Top);
+                    ControlPaint.DrawBorder3D(g, rightRect, Border3DStyle.Etched, Border3DSide.Top);
                     break;
 
                 case GroupBoxBorderStyle.Rectangular3D:
-                    ControlPaint.DrawBorder3D(g, rect, Border3DStyle.Etched, Border3DSide.Left | Border3DSide.Top);
-                    ControlPaint.DrawBorder3D(g, rect2, Border3DStyle.Etched, Border3DSide.Top | Border3DSide.Right);
-                    ControlPaint.DrawBorder3D(g, rect3, Border3DStyle.Etched, Border3DSide.Left | Border3DSide.Right | Border3DSide.Bottom);
+                    ControlPaint.DrawBorder3D(g, leftRect, Border3DStyle.Etched, Border3DSide.Left | Border3DSide.Top);
+                    ControlPaint.DrawBorder3D(g, rightRect, Border3DStyle.Etched, Border3DSide.Top | Border3DSide.Right);
+                    ControlPaint.DrawBorder3D(g, lowerRect, Border3DStyle.Etched, Border3DSide.Left | Border3DSide.Right | Border3DSide.Bottom);
                     break;
             }
         }
