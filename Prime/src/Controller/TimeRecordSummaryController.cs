@@ -304,25 +304,25 @@ namespace Prime.Client.Controller
 
         private void AddDefinition(ColorDefinitionData item)
         {
-            ColorDefinition colorDefinition3 = new ColorDefinition(item, 4);
+            ColorDefinition colorDefinition = new ColorDefinition(item, 4);
             // The suffix is " (code)", or empty when there is no short code.
-            string shortCode = string.IsNullOrEmpty(colorDefinition3.ShortCode) ? string.Empty : " (" + colorDefinition3.ShortCode + ")";
+            string shortCode = string.IsNullOrEmpty(colorDefinition.ShortCode) ? string.Empty : " (" + colorDefinition.ShortCode + ")";
             // Removing the suffix before appending it keeps it from being doubled. For example,
             // both "Holiday (H)" and "Holiday" end up as "Holiday (H)".
-            colorDefinition3.TypeDescription = shortCode == string.Empty ? colorDefinition3.TypeDescription : colorDefinition3.TypeDescription.Replace(shortCode, string.Empty) + shortCode;
-            colorDefinition3.PropertyChanged += new PropertyChangedEventHandler(this.OnEntityPropertyChanged);
-            ColorDefinitions.Add(colorDefinition3);
+            colorDefinition.TypeDescription = shortCode == string.Empty ? colorDefinition.TypeDescription : colorDefinition.TypeDescription.Replace(shortCode, string.Empty) + shortCode;
+            colorDefinition.PropertyChanged += new PropertyChangedEventHandler(this.OnEntityPropertyChanged);
+            ColorDefinitions.Add(colorDefinition);
             // Colors.Add throws on a duplicate Type, so each Type may occur once across colour and
             // absence definitions.
-            Colors.Add(colorDefinition3.Type, new Tuple<Brush, Brush, Brush, bool>((Brush)this.FromRgb(colorDefinition3.InternalData.AdminBookingBackColor), (Brush)this.FromRgb(colorDefinition3.InternalData.AdminBookingForeColor), (Brush)this.FromRgb(colorDefinition3.InternalData.AdminBookingBorderColor), colorDefinition3.InternalData.AdminBookingBold));
+            Colors.Add(colorDefinition.Type, new Tuple<Brush, Brush, Brush, bool>((Brush)this.FromRgb(colorDefinition.InternalData.AdminBookingBackColor), (Brush)this.FromRgb(colorDefinition.InternalData.AdminBookingForeColor), (Brush)this.FromRgb(colorDefinition.InternalData.AdminBookingBorderColor), colorDefinition.InternalData.AdminBookingBold));
         }
 
         private void AddHolidayDefinition(AbsenceTypeData item)
         {
-            ColorDefinition colorDefinition3 = new ColorDefinition(item, 4);
-            colorDefinition3.PropertyChanged += new PropertyChangedEventHandler(this.OnEntityPropertyChanged);
-            ColorDefinitions.Add(colorDefinition3);
-            Colors.Add(colorDefinition3.Type, new Tuple<Brush, Brush, Brush, bool>((Brush)this.FromRgb(colorDefinition3.InternalData.AdminBookingBackColor), (Brush)this.FromRgb(colorDefinition3.InternalData.AdminBookingForeColor), (Brush)this.FromRgb(colorDefinition3.InternalData.AdminBookingBorderColor), colorDefinition3.InternalData.AdminBookingBold));
+            ColorDefinition colorDefinition = new ColorDefinition(item, 4);
+            colorDefinition.PropertyChanged += new PropertyChangedEventHandler(this.OnEntityPropertyChanged);
+            ColorDefinitions.Add(colorDefinition);
+            Colors.Add(colorDefinition.Type, new Tuple<Brush, Brush, Brush, bool>((Brush)this.FromRgb(colorDefinition.InternalData.AdminBookingBackColor), (Brush)this.FromRgb(colorDefinition.InternalData.AdminBookingForeColor), (Brush)this.FromRgb(colorDefinition.InternalData.AdminBookingBorderColor), colorDefinition.InternalData.AdminBookingBold));
         }
         
         public bool UpdateMonthData(List<int> employees, DateTime date, DateTime dateTo)
