@@ -515,20 +515,20 @@ namespace Prime.Client.Caching.Resources
             }
         }
 
-        private void ExecuteTask(ResourceDataAction task2)
+        private void ExecuteTask(ResourceDataAction task)
         {
             if (Logger.IsTraceEnabled) {
-                Logger.Trace("Excecuting task: {0}", task2);
+                Logger.Trace("Excecuting task: {0}", task);
            }
 
             Stopwatch sw = Stopwatch.StartNew();
-            int employeeId = task2.EmployeeId;
-            int projectId = task2.ProjectId;
-            DateTime minDate = task2.MinDate;
-            DateTime maxDate = task2.MaxDate;
+            int employeeId = task.EmployeeId;
+            int projectId = task.ProjectId;
+            DateTime minDate = task.MinDate;
+            DateTime maxDate = task.MaxDate;
 
 
-            switch (task2.DataType) {
+            switch (task.DataType) {
                 case ResourceDataType.EmployeeData:
                     this.LoadEmployeeData(employeeId);
                     break;
@@ -576,7 +576,7 @@ namespace Prime.Client.Caching.Resources
 
             sw.Stop();
             if (Logger.IsTraceEnabled) {
-                Logger.Trace("ExcecuteTask: time={1:N4}", task2.DataType, sw.Elapsed.TotalMilliseconds);
+                Logger.Trace("ExcecuteTask: time={1:N4}", task.DataType, sw.Elapsed.TotalMilliseconds);
             }
         }
 
