@@ -2506,8 +2506,8 @@ namespace Prime.Client.Controls
 							// When no batch is running, this opens one. The sibling changes are
 							// then collected in MassCheckedNodes and reported once through
 							// AfterMassCheckChange instead of CheckChanged.
-							bool reset2 = IsChecking;
-							if (!reset2)
+							bool wasChecking = IsChecking;
+							if (!wasChecking)
 							{
 								IsChecking = true;
 								MassCheckedNodes = new List<string>();
@@ -2543,7 +2543,7 @@ namespace Prime.Client.Controls
 								}
 								SetCheckState(MandatoryOptionsDefaults[MandatoryOptions.IndexOf(parent.Key)], CheckState.Checked, false);
 							}
-							if (!reset2)
+							if (!wasChecking)
 							{
 								if (!MassCheckedNodes.Contains(node.Key))
 								{
