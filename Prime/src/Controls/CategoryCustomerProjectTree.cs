@@ -1290,14 +1290,14 @@ namespace Prime.Client.Controls
                             }
                         }
 
-                        bool found2 = ((textBoxSearch.Text == string.Empty || visibleProject.Name.ToLower().Contains(textBoxSearch.Text.ToLower()))) || found;
-                        keepIt &= found2;
+                        bool passesSearch = ((textBoxSearch.Text == string.Empty || visibleProject.Name.ToLower().Contains(textBoxSearch.Text.ToLower()))) || found;
+                        keepIt &= passesSearch;
 
                         // A project dropped by the search records itself and every ancestor in
                         // removedBySearch, so GetCheckedNodes can still read their checks in
                         // multi-select mode. An ancestor is recorded even if other projects keep
                         // it visible.
-                        if (!found2)
+                        if (!passesSearch)
                         {
                             UltraTreeNode workerNode = node;
                             while (workerNode != null)
