@@ -269,8 +269,7 @@ namespace Prime.Client.Caching.Base
 		{
 			try
 			{
-				var retVal = Update(new List<T> { item });
-				return retVal;
+				return Update(new List<T> { item });
 			}
 			catch (Exception Ex)
 			{ Globals.HandleException(Ex); }
