@@ -183,8 +183,7 @@ namespace Prime.Client.Caching.BaseCaches {
         protected override System.Collections.Generic.List<ZeitEintragArchivData> Load1(System.Int32 key) {
             // The returned list is handed to the base class unchanged to fill the group for this
             // employee.
-            var retVal = WebServiceCache.ZeitEintragArchivService.GetByMitarbeiterId(key);
-            return retVal;
+            return WebServiceCache.ZeitEintragArchivService.GetByMitarbeiterId(key);
         }
 
         /// <summary>
@@ -206,8 +205,7 @@ namespace Prime.Client.Caching.BaseCaches {
         /// <param name="key"> Schlüssel nach dem gefiltert wird </param>
         /// <returns> Items zu dem Schlüssel  </returns>
         protected override System.Collections.Generic.List<ZeitEintragArchivData> Load2(System.Int32 key) {
-            var retVal = WebServiceCache.ZeitEintragArchivService.GetByFilialeId(key);
-            return retVal;
+            return WebServiceCache.ZeitEintragArchivService.GetByFilialeId(key);
         }
 
         /// <summary>
@@ -227,8 +225,7 @@ namespace Prime.Client.Caching.BaseCaches {
         /// <param name="key"> Schlüssel nach dem gefiltert wird </param>
         /// <returns> Items zu dem Schlüssel  </returns>
         protected override System.Collections.Generic.List<ZeitEintragArchivData> Load3(System.Int32 key) {
-            var retVal = WebServiceCache.ZeitEintragArchivService.GetByAbteilungId(key);
-            return retVal;
+            return WebServiceCache.ZeitEintragArchivService.GetByAbteilungId(key);
         }
 
         /// <summary>
@@ -248,8 +245,7 @@ namespace Prime.Client.Caching.BaseCaches {
         /// <param name="key"> Schlüssel nach dem gefiltert wird </param>
         /// <returns> Items zu dem Schlüssel  </returns>
         protected override System.Collections.Generic.List<ZeitEintragArchivData> Load4(System.Int32 key) {
-            var retVal = WebServiceCache.ZeitEintragArchivService.GetByKundeId(key);
-            return retVal;
+            return WebServiceCache.ZeitEintragArchivService.GetByKundeId(key);
         }
 
         /// <summary>
@@ -269,8 +265,7 @@ namespace Prime.Client.Caching.BaseCaches {
         /// <param name="key"> Schlüssel nach dem gefiltert wird </param>
         /// <returns> Items zu dem Schlüssel  </returns>
         protected override System.Collections.Generic.List<ZeitEintragArchivData> Load5(System.Int32 key) {
-            var retVal = WebServiceCache.ZeitEintragArchivService.GetByProjektId(key);
-            return retVal;
+            return WebServiceCache.ZeitEintragArchivService.GetByProjektId(key);
         }
 
         /// <summary>
@@ -290,8 +285,7 @@ namespace Prime.Client.Caching.BaseCaches {
         /// <param name="key"> Schlüssel nach dem gefiltert wird </param>
         /// <returns> Items zu dem Schlüssel  </returns>
         protected override System.Collections.Generic.List<ZeitEintragArchivData> Load6(System.Int32 key) {
-            var retVal = WebServiceCache.ZeitEintragArchivService.GetByVorgangId(key);
-            return retVal;
+            return WebServiceCache.ZeitEintragArchivService.GetByVorgangId(key);
         }
 
         /// <summary>
@@ -311,8 +305,7 @@ namespace Prime.Client.Caching.BaseCaches {
         /// <param name="key"> Schlüssel nach dem gefiltert wird </param>
         /// <returns> Items zu dem Schlüssel  </returns>
         protected override System.Collections.Generic.List<ZeitEintragArchivData> Load7(System.Int32 key) {
-            var retVal = WebServiceCache.ZeitEintragArchivService.GetByTarifId(key);
-            return retVal;
+            return WebServiceCache.ZeitEintragArchivService.GetByTarifId(key);
         }
 
         /// <summary>
@@ -348,8 +341,7 @@ namespace Prime.Client.Caching.BaseCaches {
         /// <param name="key"> Schlüssel nach dem gefiltert wird </param>
         /// <returns> Items zu dem Schlüssel  </returns>
         protected override System.Collections.Generic.List<ZeitEintragArchivData> Load8(System.Int32 key) {
-            var retVal = WebServiceCache.ZeitEintragArchivService.GetByPlaceId(key);
-            return retVal;
+            return WebServiceCache.ZeitEintragArchivService.GetByPlaceId(key);
         }
 
         /// <summary>
@@ -381,8 +373,7 @@ namespace Prime.Client.Caching.BaseCaches {
         /// <param name="key"> Schlüssel nach dem gefiltert wird </param>
         /// <returns> Items zu dem Schlüssel  </returns>
         protected override System.Collections.Generic.List<ZeitEintragArchivData> Load9(System.Int32 key) {
-            var retVal = WebServiceCache.ZeitEintragArchivService.GetByDeviceId(key);
-            return retVal;
+            return WebServiceCache.ZeitEintragArchivService.GetByDeviceId(key);
         }
 
         /// <summary>
@@ -414,8 +405,7 @@ namespace Prime.Client.Caching.BaseCaches {
         /// <param name="key"> Schlüssel nach dem gefiltert wird </param>
         /// <returns> Items zu dem Schlüssel  </returns>
         protected override System.Collections.Generic.List<ZeitEintragArchivData> Load10(System.Guid key) {
-            var retVal = WebServiceCache.ZeitEintragArchivService.GetByActivityTypeGuid(key);
-            return retVal;
+            return WebServiceCache.ZeitEintragArchivService.GetByActivityTypeGuid(key);
         }
 
         /// <summary>
@@ -451,8 +441,7 @@ namespace Prime.Client.Caching.BaseCaches {
         protected override System.Collections.Generic.List<ZeitEintragArchivData> LoadAll() {
             // Loads the complete archive from the service to initialise the cache. The cost
             // depends on the archive size, because every entry is fetched.
-            var retVal = WebServiceCache.ZeitEintragArchivService.GetAll();
-            return retVal;
+            return WebServiceCache.ZeitEintragArchivService.GetAll();
         }
 
         /// <summary>

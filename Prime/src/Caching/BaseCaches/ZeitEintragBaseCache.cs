@@ -171,8 +171,7 @@ namespace Prime.Client.Caching.BaseCaches {
         /// <param name="key"> Schlüssel nach dem gefiltert wird </param>
         /// <returns> Items zu dem Schlüssel  </returns>
         protected override System.Collections.Generic.List<ZeitEintragData> Load1(int key) {
-            var retVal = WebServiceCache.ZeitEintragService.GetByMitarbeiterId(key);
-            return retVal;
+            return WebServiceCache.ZeitEintragService.GetByMitarbeiterId(key);
         }
 
         /// <summary>
@@ -194,8 +193,7 @@ namespace Prime.Client.Caching.BaseCaches {
         /// <param name="key"> Schlüssel nach dem gefiltert wird </param>
         /// <returns> Items zu dem Schlüssel  </returns>
         protected override System.Collections.Generic.List<ZeitEintragData> Load2(int key) {
-            var retVal = WebServiceCache.ZeitEintragService.GetByMAbteilungId(key);
-            return retVal;
+            return WebServiceCache.ZeitEintragService.GetByMAbteilungId(key);
         }
 
         /// <summary>
@@ -217,8 +215,7 @@ namespace Prime.Client.Caching.BaseCaches {
         /// <param name="key"> Schlüssel nach dem gefiltert wird </param>
         /// <returns> Items zu dem Schlüssel  </returns>
         protected override System.Collections.Generic.List<ZeitEintragData> Load3(int key) {
-            var retVal = WebServiceCache.ZeitEintragService.GetByMFilialeId(key);
-            return retVal;
+            return WebServiceCache.ZeitEintragService.GetByMFilialeId(key);
         }
 
         /// <summary>
@@ -239,8 +236,7 @@ namespace Prime.Client.Caching.BaseCaches {
         /// <param name="key"> Schlüssel nach dem gefiltert wird </param>
         /// <returns> Items zu dem Schlüssel  </returns>
         protected override System.Collections.Generic.List<ZeitEintragData> Load4(int key) {
-            var retVal = WebServiceCache.ZeitEintragService.GetByFilialeId(key);
-            return retVal;
+            return WebServiceCache.ZeitEintragService.GetByFilialeId(key);
         }
 
         /// <summary>
@@ -261,8 +257,7 @@ namespace Prime.Client.Caching.BaseCaches {
         /// <param name="key"> Schlüssel nach dem gefiltert wird </param>
         /// <returns> Items zu dem Schlüssel  </returns>
         protected override System.Collections.Generic.List<ZeitEintragData> Load5(int key) {
-            var retVal = WebServiceCache.ZeitEintragService.GetByAbteilungId(key);
-            return retVal;
+            return WebServiceCache.ZeitEintragService.GetByAbteilungId(key);
         }
 
         /// <summary>
@@ -282,8 +277,7 @@ namespace Prime.Client.Caching.BaseCaches {
         /// <param name="key"> Schlüssel nach dem gefiltert wird </param>
         /// <returns> Items zu dem Schlüssel  </returns>
         protected override System.Collections.Generic.List<ZeitEintragData> Load6(int key) {
-            var retVal = WebServiceCache.ZeitEintragService.GetByKundeId(key);
-            return retVal;
+            return WebServiceCache.ZeitEintragService.GetByKundeId(key);
         }
 
         /// <summary>
@@ -303,8 +297,7 @@ namespace Prime.Client.Caching.BaseCaches {
         /// <param name="key"> Schlüssel nach dem gefiltert wird </param>
         /// <returns> Items zu dem Schlüssel  </returns>
         protected override System.Collections.Generic.List<ZeitEintragData> Load7(int key) {
-            var retVal = WebServiceCache.ZeitEintragService.GetByProjektId(key);
-            return retVal;
+            return WebServiceCache.ZeitEintragService.GetByProjektId(key);
         }
 
         /// <summary>
@@ -324,8 +317,7 @@ namespace Prime.Client.Caching.BaseCaches {
         /// <param name="key"> Schlüssel nach dem gefiltert wird </param>
         /// <returns> Items zu dem Schlüssel  </returns>
         protected override System.Collections.Generic.List<ZeitEintragData> Load8(int key) {
-            var retVal = WebServiceCache.ZeitEintragService.GetByVorgangId(key);
-            return retVal;
+            return WebServiceCache.ZeitEintragService.GetByVorgangId(key);
         }
 
         /// <summary>
@@ -345,8 +337,7 @@ namespace Prime.Client.Caching.BaseCaches {
         /// <param name="key"> Schlüssel nach dem gefiltert wird </param>
         /// <returns> Items zu dem Schlüssel  </returns>
         protected override System.Collections.Generic.List<ZeitEintragData> Load9(int key) {
-            var retVal = WebServiceCache.ZeitEintragService.GetByTarifId(key);
-            return retVal;
+            return WebServiceCache.ZeitEintragService.GetByTarifId(key);
         }
 
         /// <summary>
@@ -379,8 +370,7 @@ namespace Prime.Client.Caching.BaseCaches {
         /// <param name="key"> Schlüssel nach dem gefiltert wird </param>
         /// <returns> Items zu dem Schlüssel  </returns>
         protected override System.Collections.Generic.List<ZeitEintragData> Load10(int key) {
-            var retVal = WebServiceCache.ZeitEintragService.GetByPlaceId(key);
-            return retVal;
+            return WebServiceCache.ZeitEintragService.GetByPlaceId(key);
         }
 
         /// <summary>
@@ -413,8 +403,7 @@ namespace Prime.Client.Caching.BaseCaches {
         /// <param name="key"> Schlüssel nach dem gefiltert wird </param>
         /// <returns> Items zu dem Schlüssel  </returns>
         protected override System.Collections.Generic.List<ZeitEintragData> Load11(int key) {
-            var retVal = WebServiceCache.ZeitEintragService.GetByDeviceId(key);
-            return retVal;
+            return WebServiceCache.ZeitEintragService.GetByDeviceId(key);
         }
 
         /// <summary>
@@ -447,8 +436,7 @@ namespace Prime.Client.Caching.BaseCaches {
         /// <param name="key"> Schlüssel nach dem gefiltert wird </param>
         /// <returns> Items zu dem Schlüssel  </returns>
         protected override System.Collections.Generic.List<ZeitEintragData> Load12(System.Guid key) {
-            var retVal = WebServiceCache.ZeitEintragService.GetByActivityTypeGuid(key);
-            return retVal;
+            return WebServiceCache.ZeitEintragService.GetByActivityTypeGuid(key);
         }
 
         /// <summary>

@@ -69,8 +69,7 @@ namespace Prime.Client.Caching.BaseCaches {
         protected override System.Collections.Generic.List<ZuordnungenData> Load1(Int32 key) {
             // Fills the group for one creator. It must filter on the same field that GetKey1
             // reads.
-            var retVal = WebServiceCache.ZuordnungenService.GetByCreatedBy(key);
-            return retVal;
+            return WebServiceCache.ZuordnungenService.GetByCreatedBy(key);
         }
 
         /// <summary>
