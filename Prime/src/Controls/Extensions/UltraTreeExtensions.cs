@@ -420,8 +420,7 @@ namespace Prime.Client.Controls.Extensions
                 return null;
             }
             uiElement.VerifyChildElements(); // Attention uiElement.ChildElements can be null if this isn't called
-            var element = uiElement.GetDescendant(typeof(ScrollBarUIElement), orientation) as ScrollBarUIElement;
-            return element;
+            return uiElement.GetDescendant(typeof(ScrollBarUIElement), orientation) as ScrollBarUIElement;
         }
     }
 
