@@ -74,8 +74,7 @@ namespace Prime.Client.Controls
             {
                 if (this.ultraTree.SelectedNodes.Count > 0 && this.ultraTree.SelectedNodes[0].Key.StartsWith("C"))
                 {
-                    var customer = (CustomerData)this.ultraTree.SelectedNodes[0].Tag;
-                    return customer;
+                    return (CustomerData)this.ultraTree.SelectedNodes[0].Tag;
                 }
                 return null;
             }
@@ -100,8 +99,7 @@ namespace Prime.Client.Controls
             {
                 if (this.ultraTree.SelectedNodes.Count > 0 && this.ultraTree.SelectedNodes[0].Key.StartsWith("P"))
                 {
-                    var project = (ProjectData)this.ultraTree.SelectedNodes[0].Tag;
-                    return project;
+                    return (ProjectData)this.ultraTree.SelectedNodes[0].Tag;
                 }
                 return null;
             }
