@@ -45,34 +45,29 @@ namespace Prime.Client.Controls.TreeViews.Base
 
                 if (item is CustomerData || item is ProjectData || item is DepartmentData || item is EmployeeData)
                 {
-                    TreeViewItemBase treeViewItemBase = new TreeViewItemBase(item, true, false);
-                    return treeViewItemBase;
+                    return new TreeViewItemBase(item, true, false);
                 }
 
                 if (item is BranchData)
                 {
-                    TreeViewItemBase treeViewItemBase = new TreeViewItemBase(item, true) { ListKey = "Department" };
-                    return treeViewItemBase;
+                    return new TreeViewItemBase(item, true) { ListKey = "Department" };
                 }
 
                 if (item is CategoryData)
                 {
                     if ((item as CategoryData).IsInternal)
                     {
-                        TreeViewItemBase treeViewItemBase = new TreeViewItemBase(new ProjectFolder(item), true) { ListKey = "Project" };
-                        return treeViewItemBase;
+                        return new TreeViewItemBase(new ProjectFolder(item), true) { ListKey = "Project" };
                     }
                     else
                     {
-                        TreeViewItemBase treeViewItemBase = new TreeViewItemBase(new CustomerFolder(item), true) { ListKey = "Customer" };
-                        return treeViewItemBase;
+                        return new TreeViewItemBase(new CustomerFolder(item), true) { ListKey = "Customer" };
                     }
                 }
 
                 if (item is PriceListData)
                 {
-                    TreeViewItemBase treeViewItemBase = new TreeViewItemBase(new PriceListNode(item), false) { ListKey = "PriceList" };
-                    return treeViewItemBase;
+                    return new TreeViewItemBase(new PriceListNode(item), false) { ListKey = "PriceList" };
                 }
             }
             catch (Exception ex)
