@@ -28,8 +28,7 @@ namespace Prime.Client.Controls.TreeViews.Nodes.OrganizationTree
         /// </summary>
         public override Dictionary<string, string> GetCommands()
         {
-            var result = new Dictionary<string, string>();
-            return result;
+            return new Dictionary<string, string>();
         }
     }
 }

@@ -22,8 +22,7 @@ namespace Prime.Client.Controls.TreeViews.Nodes.ProjectTree
         public override Dictionary<string, string> GetCommands()
         {
             // The only command offered maps "Edit" to "EditBudget".
-            var result = new Dictionary<string, string> { { "Edit", "EditBudget" } };
-            return result;
+            return new Dictionary<string, string> { { "Edit", "EditBudget" } };
         }
     }
 }
