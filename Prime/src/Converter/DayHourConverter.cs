@@ -36,8 +36,7 @@ namespace Prime.Client.Converter
         {
             try
             {
-                var i = -1;
-                return i;
+                return -1;
             }
             catch (Exception ex)
             {
@@ -50,8 +49,7 @@ namespace Prime.Client.Converter
         {
             try
             {
-                var i = -1;
-                return i;
+                return -1;
             }
             catch (Exception ex)
             {
