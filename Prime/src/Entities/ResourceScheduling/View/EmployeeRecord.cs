@@ -216,8 +216,7 @@ namespace Prime.Client.Entities.ResourceScheduling.View
 
         protected override ResourceFieldBase CreateField(int index)
         {
-            var field = new EmployeeField(this, index);
-            return field;
+            return new EmployeeField(this, index);
         }
 
         protected override void InitializeChilds()

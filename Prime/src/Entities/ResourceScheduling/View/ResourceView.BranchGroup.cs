@@ -55,8 +55,7 @@ namespace Prime.Client.Entities.ResourceScheduling.View
 
         protected override ResourceFieldBase CreateField(int index)
         {
-            var result = new BranchField(this, index);
-            return result;
+            return new BranchField(this, index);
         }
 
         public override ResourceType ResourceType

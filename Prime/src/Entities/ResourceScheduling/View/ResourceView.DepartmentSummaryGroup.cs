@@ -57,8 +57,7 @@ namespace Prime.Client.Entities.ResourceScheduling.View
 
         protected override ResourceFieldBase CreateField(int index)
         {
-            var result = new DepartmentField(this, index);
-            return result;
+            return new DepartmentField(this, index);
         }
     }
 }

@@ -46,8 +46,7 @@ namespace Prime.Client.Entities.ResourceScheduling.View
 
         protected override ResourceFieldBase CreateField(int index)
         {
-            var result = new CompanyDevivsionField(this, index);
-            return result;
+            return new CompanyDevivsionField(this, index);
         }
     }
 }
