@@ -220,8 +220,7 @@ namespace Prime.Client.Resources.ResourceHelper
         public static System.Drawing.Icon GetIcon(System.Drawing.Bitmap bitmap)
         {
             var iconHandle = bitmap.GetHicon();
-            var icon = System.Drawing.Icon.FromHandle(iconHandle);
-            return icon;
+            return System.Drawing.Icon.FromHandle(iconHandle);
         }
 
         /// <summary>
@@ -436,8 +435,7 @@ namespace Prime.Client.Resources.ResourceHelper
             {
                 // Scales each axis separately to a dest × dest square; a 32 × 32 source with dest
                 // 16 is scaled by 0.5.
-                var trans = new TransformedBitmap(first, new ScaleTransform(dest / (double)first.PixelWidth, dest / (double)first.PixelHeight));
-                return trans;
+                return new TransformedBitmap(first, new ScaleTransform(dest / (double)first.PixelWidth, dest / (double)first.PixelHeight));
             }
             catch (Exception e)
             {
