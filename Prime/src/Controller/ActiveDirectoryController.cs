@@ -221,7 +221,7 @@ namespace Prime.Client.Controller
         /// </summary>
         public bool ApplyValue(string key, EmployeeData employee, string value)
         {
-            bool b;
+            bool employeeIsActive;
             switch (key)
             {
                 case "ActiveDirectoryId":
@@ -245,7 +245,7 @@ namespace Prime.Client.Controller
                 case "EmployeeIsActive":
                     // Taking ToLower of a null value would throw here, because no null check comes
                     // before it.
-                    b = value == "1" || value.ToLower() == "true";
+                    employeeIsActive = value == "1" || value.ToLower() == "true";
                     break;
                 case "EmployeePositionToken":
                     employee.StellenKuerzel = value;
