@@ -154,7 +154,7 @@ namespace Prime.Client.Controls.ProjectTasks
                 switch (ultraCheckEditorAutoCalc.CheckState)
                 {
                     case CheckState.Unchecked:
-                        if (projectTask.AutoCalc != 0)
+                        if (projectTask.AutoCalc != (short)DefaultableBooleans.False)
                         {
                             projectTask.AutoCalc = (short)DefaultableBooleans.False;
                         }
