@@ -80,7 +80,7 @@ namespace Prime.Client.EntityProxies
 
         public bool AutoCalc
         {
-            get { return this.data.AutoCalc != 0; }
+            get { return this.data.AutoCalc != (short)DefaultableBooleans.False; }
         }
 
         public decimal BookedH
