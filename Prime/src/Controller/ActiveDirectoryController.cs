@@ -281,10 +281,10 @@ namespace Prime.Client.Controller
                     employee.FreeField5 = value;
                     break;
                 case "EmployeeTimeRecordsStart":
-                    DateTime temp;
-                    if (!string.IsNullOrEmpty(value) && DateTime.TryParse(value, out temp))
+                    DateTime timeRecordsStart;
+                    if (!string.IsNullOrEmpty(value) && DateTime.TryParse(value, out timeRecordsStart))
                     {
-                        employee.TimeRecordsStart = temp;
+                        employee.TimeRecordsStart = timeRecordsStart;
                     }
                     else
                     {
@@ -292,10 +292,10 @@ namespace Prime.Client.Controller
                     }
                     break;
                 case "EmployeeVacationStart":
-                    DateTime temp2;
-                    if (!string.IsNullOrEmpty(value) && DateTime.TryParse(value, out temp2))
+                    DateTime vacationStart;
+                    if (!string.IsNullOrEmpty(value) && DateTime.TryParse(value, out vacationStart))
                     {
-                        employee.VacationStart = temp2;
+                        employee.VacationStart = vacationStart;
                     }
                     else
                     {
@@ -303,17 +303,17 @@ namespace Prime.Client.Controller
                     }
                     break;
                 case "EmployeeDepartmentId":
-                    int temp3;
-                    if (!string.IsNullOrEmpty(value) && int.TryParse(value, out temp3))
+                    int departmentId;
+                    if (!string.IsNullOrEmpty(value) && int.TryParse(value, out departmentId))
                     {
-                        employee.DepartmentId = temp3;
+                        employee.DepartmentId = departmentId;
                     }
                     break;
                 case "EmployeeResponsibleEmployeeForAbsence":
-                    int temp4;
-                    if (!string.IsNullOrEmpty(value) && int.TryParse(value, out temp4))
+                    int chefId;
+                    if (!string.IsNullOrEmpty(value) && int.TryParse(value, out chefId))
                     {
-                        employee.ChefId = temp4;
+                        employee.ChefId = chefId;
                     }
                     else
                     {
@@ -321,10 +321,10 @@ namespace Prime.Client.Controller
                     }
                     break;
                 case "EmployeeResponsibleEmployeeForAbsenceDeputy":
-                    int temp5;
-                    if (!string.IsNullOrEmpty(value) && int.TryParse(value, out temp5))
+                    int deputyId;
+                    if (!string.IsNullOrEmpty(value) && int.TryParse(value, out deputyId))
                     {
-                        employee.StellvertreterId = temp5;
+                        employee.StellvertreterId = deputyId;
                     }
                     else
                     {
@@ -332,10 +332,10 @@ namespace Prime.Client.Controller
                     }
                     break;
                 case "EmployeeFinishResponsible1":
-                    int temp16;
-                    if (!string.IsNullOrEmpty(value) && int.TryParse(value, out temp16))
+                    int finishResponsible1Id;
+                    if (!string.IsNullOrEmpty(value) && int.TryParse(value, out finishResponsible1Id))
                     {
-                        employee.FinishResponsible1Id = temp16;
+                        employee.FinishResponsible1Id = finishResponsible1Id;
                     }
                     else
                     {
@@ -343,10 +343,10 @@ namespace Prime.Client.Controller
                     }
                     break;
                 case "EmployeeFinishResponsible2":
-                    int temp6;
-                    if (!string.IsNullOrEmpty(value) && int.TryParse(value, out temp6))
+                    int finishResponsible2Id;
+                    if (!string.IsNullOrEmpty(value) && int.TryParse(value, out finishResponsible2Id))
                     {
-                        employee.FinishResponsible2Id = temp6;
+                        employee.FinishResponsible2Id = finishResponsible2Id;
                     }
                     else
                     {
