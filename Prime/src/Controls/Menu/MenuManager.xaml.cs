@@ -475,8 +475,8 @@ namespace Prime.Client.Controls.Menu
                         {
                             foreach (var item in ribbonApplicationMenu.Items)
                             {
-                                var nextTab2 = item as ApplicationMenu2010Item;
-                                if (nextTab2 != null && nextTab2.Name == currentKey &&
+                                var tabItem = item as ApplicationMenu2010Item;
+                                if (tabItem != null && tabItem.Name == currentKey &&
                                     ribbonApplicationMenu.SelectedTabItem.GetHashCode() != item.GetHashCode())
                                 {
                                     GlobalsBase.Debug("ApplicationMenu Content reverted " + currentKey);
