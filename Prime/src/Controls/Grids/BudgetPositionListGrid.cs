@@ -96,8 +96,8 @@ namespace Prime.Client.Controls.Grids
             field = AddNumeric("Expense", "Ausgabe", typeof(decimal?), 2, 5, true, " €", true, null, null);
             AddSum(field);
             AddField("ProjectTaskName", "Vorgang", typeof(string));
-            Field field2 = AddDate("CreateDate", "Datum", typeof(DateTime));
-            field2.Converter = new FullDateTimeValueConverter();
+            Field dateField = AddDate("CreateDate", "Datum", typeof(DateTime));
+            dateField.Converter = new FullDateTimeValueConverter();
             // ProjectId and OrderNumber stay bound for sorting and filtering but are never shown.
             AddHidden("ProjectId", "PositionProjectId", typeof(int));
             AddHidden("OrderNumber", "OrderNumber", typeof(int?));
