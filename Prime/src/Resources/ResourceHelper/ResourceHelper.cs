@@ -389,22 +389,22 @@ namespace Prime.Client.Resources.ResourceHelper
                     {
                         key2 = imageAlias2;
                     }
-                    var image2 = GetImageResource(key1 + size);
-                    var image = GetImageResource(key2 + size);
+                    var key1Image = GetImageResource(key1 + size);
+                    var key2Image = GetImageResource(key2 + size);
 
-                    if (image2 == null)
+                    if (key1Image == null)
                     {
                         throw new Exception("Did not find Image with Key: " + key1);
                     }
 
-                    if (image == null)
+                    if (key2Image == null)
                     {
                         throw new Exception("Did not find Image with Key: " + key2);
                     }
 
                     // Without invert, key2's icon is the base and key1's icon the overlay; invert
                     // swaps the two roles.
-                    ImageResources.Add(key, AddIconOverlay(invert ? image : image2, invert ? image2 : image, style, int.Parse(size)));
+                    ImageResources.Add(key, AddIconOverlay(invert ? key2Image : key1Image, invert ? key1Image : key2Image, style, int.Parse(size)));
                     // An overlay is a DrawingImage and has to be rendered to pixels before it can
                     // become a Bitmap.
                     Images.Add(key, ConvertToBitmap(ImageResources[key]));
