@@ -204,10 +204,10 @@ namespace Prime.Client.Controls.Menu
             get
             {
                 // The letter after the first underscore is the key tip, so "Sa_ve" gives "v".
-                int temp = itemHeader.IndexOf('_');
-                if (temp != -1)
+                int underscoreIndex = itemHeader.IndexOf('_');
+                if (underscoreIndex != -1)
                 {
-                    return itemHeader.Substring(temp + 1, 1);
+                    return itemHeader.Substring(underscoreIndex + 1, 1);
                 }
 
                 return string.Empty;
