@@ -44,30 +44,30 @@ namespace Prime.Client.Controls.ListBox
         /// </summary>
         public void AddItem(T item)
         {
-            var tmp = new ListItem(item.ToString(), item);
+            var listItem = new ListItem(item.ToString(), item);
 
-            AddItem(tmp);
+            AddItem(listItem);
         }
 
         public void AddItem(T item, string text)
         {
-            var tmp = new ListItem(item.ToString(), item, text);
+            var listItem = new ListItem(item.ToString(), item, text);
 
-            AddItem(tmp);
+            AddItem(listItem);
         }
 
         public void AddItem(string key, T item)
         {
-            var tmp = new ListItem(key, item);
+            var listItem = new ListItem(key, item);
 
-            AddItem(tmp);
+            AddItem(listItem);
         }
 
         public void AddItem(string key, T item, string text)
         {
-            var tmp = new ListItem(key, item, text);
+            var listItem = new ListItem(key, item, text);
 
-            AddItem(tmp);
+            AddItem(listItem);
         }
 
         /// <summary>
