@@ -734,7 +734,7 @@ namespace Prime.Client.Controls.Menu
     {
         readonly MenuManager menuManager;
         readonly ObservableCollection<MenuItem> tools;
-        readonly ReadOnlyObservableCollection<MenuItem> tools2;
+        readonly ReadOnlyObservableCollection<MenuItem> readOnlyTools;
         readonly ToolBar toolBar;
 
         public Toolbar(MenuManager menuManager, string name)
@@ -746,7 +746,7 @@ namespace Prime.Client.Controls.Menu
             Name = name;
 
             tools = new ObservableCollection<MenuItem>();
-            tools2 = new ReadOnlyObservableCollection<MenuItem>(tools);
+            readOnlyTools = new ReadOnlyObservableCollection<MenuItem>(tools);
 
             toolBar = new ToolBar { IsTabStop = false, ItemsSource = tools, ItemTemplateSelector = new TemplateSelector() };
 
@@ -781,7 +781,7 @@ namespace Prime.Client.Controls.Menu
             return null;
         }
 
-        public ReadOnlyObservableCollection<MenuItem> Tools => tools2;
+        public ReadOnlyObservableCollection<MenuItem> Tools => readOnlyTools;
 
         public void AddItem(MenuItem item)
         {
