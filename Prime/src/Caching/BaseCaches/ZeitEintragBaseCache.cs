@@ -481,9 +481,7 @@ namespace Prime.Client.Caching.BaseCaches {
         /// <returns> Alle ZeitEintragData </returns>
         protected override System.Collections.Generic.List<ZeitEintragData> LoadAll() {
             // Fetches all current entries from the service to initialise the cache.
-            var retVal = WebServiceCache.ZeitEintragService.GetAll();
-
-            return retVal;
+            return WebServiceCache.ZeitEintragService.GetAll();
         }
 
 		/// <summary>

@@ -57,9 +57,7 @@ namespace Prime.Client.Caching.BaseCaches {
         /// <returns> Alle ZeitEintragProtokollData </returns>
         protected override System.Collections.Generic.List<ZeitEintragProtokollData> LoadAll() {
             // Fetches the whole change log from the service to initialise the cache.
-            var retVal = WebServiceCache.ZeitEintragProtokollService.GetAll();
-
-            return retVal;
+            return WebServiceCache.ZeitEintragProtokollService.GetAll();
         }
 
 		/// <summary>

@@ -104,9 +104,7 @@ namespace Prime.Client.Caching.BaseCaches {
         /// <returns> Alle ZuordnungenData </returns>
         protected override System.Collections.Generic.List<ZuordnungenData> LoadAll() {
             // Fetches all assignments from the service to initialise the cache.
-            var retVal = WebServiceCache.ZuordnungenService.GetAll();
-
-            return retVal;
+            return WebServiceCache.ZuordnungenService.GetAll();
         }
 
 		/// <summary>
