@@ -81,9 +81,7 @@ namespace Prime.Client.Controls
 
                 // The result is null when the active row is not bound to a
                 // ProjectAssignmentProperties.
-                var dataElement = employeeAssignmentGrid.Grid.ActiveRow.ListObject as ProjectAssignmentProperties;
-
-                return dataElement;
+                return employeeAssignmentGrid.Grid.ActiveRow.ListObject as ProjectAssignmentProperties;
             }
         }
 
