@@ -381,9 +381,7 @@ namespace Prime.Client.Controls.EntityRepresentations
 
           // The second constructor argument is true only for titled non-header rows that have
           // children.
-          TreeViewItemBase Node = new TreeViewItemBase(new ChangeDescriptionNode() { Text = title, MyChangeData = source }, (!isFirst && withTitle && hasChildren), false, false) { CanHideExpander = true, CanBeVisible = true };
-
-          return Node;
+          return new TreeViewItemBase(new ChangeDescriptionNode() { Text = title, MyChangeData = source }, (!isFirst && withTitle && hasChildren), false, false) { CanHideExpander = true, CanBeVisible = true };
         }
         else
         {
@@ -421,17 +419,13 @@ namespace Prime.Client.Controls.EntityRepresentations
 
           if (hasChildren)
           {
-            TreeViewItemBase Node = new TreeViewItemBase(new ChangeDescriptionNode() { Text = title, MyChangeData = source }, true, true, false) { CanHideExpander = true, CanBeVisible = true };
-
-            return Node;
+            return new TreeViewItemBase(new ChangeDescriptionNode() { Text = title, MyChangeData = source }, true, true, false) { CanHideExpander = true, CanBeVisible = true };
           }
           else
           {
             // A group without children is created with CanBeVisible false, unlike the group with
             // children above.
-            TreeViewItemBase Node = new TreeViewItemBase(new ChangeDescriptionNode() { Text = title, MyChangeData = source }, hasChildren, hasChildren, false) { CanHideExpander = true, CanBeVisible = false };
-
-            return Node;
+            return new TreeViewItemBase(new ChangeDescriptionNode() { Text = title, MyChangeData = source }, hasChildren, hasChildren, false) { CanHideExpander = true, CanBeVisible = false };
           }
         }
       }
