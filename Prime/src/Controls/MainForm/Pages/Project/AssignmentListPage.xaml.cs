@@ -276,9 +276,7 @@ namespace Prime.Client.Controls.MainForm.Pages.Project
             id.CustomerId = project.CustomerId;
 
             // Project lists show employee icons; every other display type shows project icons.
-            var entity = new BindableProjectRefEmployeeData(assignment, id) { Image = DisplayType == "Project" ? "Employee16" : "Project16" };
-            
-            return entity;
+            return new BindableProjectRefEmployeeData(assignment, id) { Image = DisplayType == "Project" ? "Employee16" : "Project16" };
         }
 
         /// <summary>
