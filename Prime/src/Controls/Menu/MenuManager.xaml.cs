@@ -724,9 +724,7 @@ namespace Prime.Client.Controls.Menu
         public MenuItem AddSeperator(string name)
         {
             // Separators are created disabled, so RaiseMenuClick never runs them.
-            var item = AddMenuItem(name, string.Empty, null, true, false, true);
-
-            return item;
+            return AddMenuItem(name, string.Empty, null, true, false, true);
         }
     }
 
