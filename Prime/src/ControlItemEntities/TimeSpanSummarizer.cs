@@ -47,10 +47,8 @@ namespace Prime.Client.ControlItemEntities
     {
       // Hours are the total hours truncated, not the Hours component, so 26:05 shows rather than
       // 02:05; seconds are dropped.
-      string displayString = ((int)totals.TotalHours).ToString(CultureInfo.InvariantCulture).PadLeft(2, '0') + ":" +
+      return ((int)totals.TotalHours).ToString(CultureInfo.InvariantCulture).PadLeft(2, '0') + ":" +
         totals.Minutes.ToString().PadLeft(2, '0');
-
-      return displayString;
     }
   }
 }
