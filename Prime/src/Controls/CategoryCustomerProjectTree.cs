@@ -882,15 +882,15 @@ namespace Prime.Client.Controls
                 // bookings (key ProjectDirect+id) and index 1 for tasks (ProjectTasks+id).
                 // GetCheckedNodes reads them by index, and their null tag keeps them out of the id
                 // lists.
-                UltraTreeNode subNode = ultraTreeCategoryCustomerProjectTree.GetNewNode("ProjectDirect" + project.Id, "<Direktbuchungen>", null, level + 1);
-                subNode.Cells["tooltip"].Value = "Buchungen Direkt auf " + subNode.Cells["tempData"].Value + ":\n" + project.GetToolTip(hoursPerDay, stateDictionary);
-                subNode.Cells["image"].Column.Visible = false;
-                node.Nodes.Add(subNode);
+                UltraTreeNode directNode = ultraTreeCategoryCustomerProjectTree.GetNewNode("ProjectDirect" + project.Id, "<Direktbuchungen>", null, level + 1);
+                directNode.Cells["tooltip"].Value = "Buchungen Direkt auf " + directNode.Cells["tempData"].Value + ":\n" + project.GetToolTip(hoursPerDay, stateDictionary);
+                directNode.Cells["image"].Column.Visible = false;
+                node.Nodes.Add(directNode);
 
-                UltraTreeNode subNode2 = ultraTreeCategoryCustomerProjectTree.GetNewNode("ProjectTasks" + project.Id, "<Vorgänge>", null, level + 1);
-                subNode2.Cells["tooltip"].Value = "Buchungen auf Vorgänge von " + subNode.Cells["tempData"].Value + ":\n" + project.GetToolTip(hoursPerDay, stateDictionary);
-                subNode2.Cells["image"].Column.Visible = false;
-                node.Nodes.Add(subNode2);
+                UltraTreeNode tasksNode = ultraTreeCategoryCustomerProjectTree.GetNewNode("ProjectTasks" + project.Id, "<Vorgänge>", null, level + 1);
+                tasksNode.Cells["tooltip"].Value = "Buchungen auf Vorgänge von " + directNode.Cells["tempData"].Value + ":\n" + project.GetToolTip(hoursPerDay, stateDictionary);
+                tasksNode.Cells["image"].Column.Visible = false;
+                node.Nodes.Add(tasksNode);
                 if (parent != null)
                 {
                     parent.Nodes.Add(node);
