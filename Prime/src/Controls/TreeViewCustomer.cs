@@ -268,9 +268,9 @@ namespace Prime.Client.Controls
 
             foreach (var customerKeyValue in customerByCategory)
             {
-                foreach (var customerKeyValue2 in customerKeyValue.Value)
+                foreach (var customerId in customerKeyValue.Value)
                 {
-                    var customer = CacheManager.Instance.CustomerCache.Get(customerKeyValue2);
+                    var customer = CacheManager.Instance.CustomerCache.Get(customerId);
 
                     if (!customer.IsHidden)
                     {
