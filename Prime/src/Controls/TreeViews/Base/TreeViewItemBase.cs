@@ -500,9 +500,9 @@ namespace Prime.Client.Controls.TreeViews.Base
         {
             try
             {
-                var x = Key;
+                var threadName = Key;
                 Tuple<bool, bool> tmp = new Tuple<bool, bool>(false, true);
-                MyBackGroundWorker<Tuple<bool, bool>> bg = new MyBackGroundWorker<Tuple<bool, bool>>(tmp, x);
+                MyBackGroundWorker<Tuple<bool, bool>> bg = new MyBackGroundWorker<Tuple<bool, bool>>(tmp, threadName);
                 bg.Execute += EnsureChildsLoadedStart;
                 bg.Finish += EnsureChildsLoadedFinished;
                 bg.RunWorkerAsync();
