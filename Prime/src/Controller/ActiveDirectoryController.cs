@@ -36,7 +36,7 @@ namespace Prime.Client.Controller
         public Dictionary<string, string> TitleMappings { get; set; }
 
         public BindingList<Prime.Entities.ActiveDirectoryEmployeeMappingData> EmployeeFields { get; set; }
-        public BindingList<bs> PreviewData { get; set; }
+        public BindingList<ActiveDirectoryPreviewItem> PreviewData { get; set; }
 
         public Dictionary<string, Tuple<string, bool>> ActiveDirectoryMappings { get; set; }
         public ActiveDirectorySettingsData Settings { get; set; }
@@ -51,7 +51,7 @@ namespace Prime.Client.Controller
             try
             {
                 IsIinitialized = false;
-                PreviewData = new BindingList<bs>();
+                PreviewData = new BindingList<ActiveDirectoryPreviewItem>();
                 PreviewData.AllowEdit = true;
                 EmployeeFields = new BindingList<Prime.Entities.ActiveDirectoryEmployeeMappingData>();
                 EmployeeFields.AllowEdit = true;
@@ -189,7 +189,7 @@ namespace Prime.Client.Controller
                 var userEmployee = GetEmployeeFromProperties(result.GetDirectoryEntry().Properties, text);
                 if (userEmployee.Item1)
                 {
-                    var item = new bs();                    
+                    var item = new ActiveDirectoryPreviewItem();                    
                     item.Data = new Dictionary<string, string>();
                     foreach (Prime.Entities.ActiveDirectoryEmployeeMappingData mapping in EmployeeFields)
                     {
@@ -595,7 +595,7 @@ namespace Prime.Client.Controller
         }
     }
 
-    public class bs
+    public class ActiveDirectoryPreviewItem
     {
         public Dictionary<string, string> Data { get; set; }
 

@@ -186,8 +186,8 @@ namespace Prime.Client.Forms
 				{
 					// The label shows the user name with a CN= prefix; the id stored is the
 					// separate ActiveDirectoryId column.
-					label1.Text = "CN=" + ( (bs)gridSynPreview.ActiveDataItem ).Data["EmployeeUserNameData"];
-					SelectedId = ( (bs)gridSynPreview.ActiveDataItem ).Data["ActiveDirectoryId"];
+					label1.Text = "CN=" + ( (ActiveDirectoryPreviewItem)gridSynPreview.ActiveDataItem ).Data["EmployeeUserNameData"];
+					SelectedId = ( (ActiveDirectoryPreviewItem)gridSynPreview.ActiveDataItem ).Data["ActiveDirectoryId"];
 				}
 				UpdateDialogButtons();
 			}
@@ -266,7 +266,7 @@ namespace Prime.Client.Forms
 					{
 						foreach( Record record in gridSynPreview.Records )
 						{
-							bs dataItem = (bs)( (DataRecord)record ).DataItem;
+							ActiveDirectoryPreviewItem dataItem = (ActiveDirectoryPreviewItem)( (DataRecord)record ).DataItem;
 							if( dataItem != null && dataItem.Data["ActiveDirectoryId"] == SelectedId )
 							{
 								record.IsSelected = true;

@@ -120,7 +120,7 @@ namespace Prime.Client.Windows
             {
                 // The data source is built from fixed constructor values rather than from the view
                 // settings passed to the window.
-                var testData = new C(121, 189, 1, 1, 47, 1);
+                var testData = new ResourceValidationData(121, 189, 1, 1, 47, 1);
 
                 this.resourceValidationUserControl.SetDataSource(testData);
                 base.BackgroundWorkerFinished();

@@ -17,9 +17,9 @@ namespace Prime.Client.Controls.ResourceScheduling
             InitializeComponent();
         }
 
-        public void SetDataSource(C c)
+        public void SetDataSource(ResourceValidationData validationData)
         {
-            this.DataContext = c;
+            this.DataContext = validationData;
         }
     }
 
@@ -27,9 +27,9 @@ namespace Prime.Client.Controls.ResourceScheduling
     /// Data context for ResourceValidationUserControl; the display strings are looked up in the
     /// caches on each read from the stored ids.
     /// </summary>
-    public class C  
+    public class ResourceValidationData  
     {
-        public C(decimal plannedTime, decimal furtherPlannedTime, int reservatorId, int reservationEmployeeId, int reservationProjectId, int reservationEditorId)
+        public ResourceValidationData(decimal plannedTime, decimal furtherPlannedTime, int reservatorId, int reservationEmployeeId, int reservationProjectId, int reservationEditorId)
         {
             this.PlannedTime = plannedTime;
             this.FurtherPlanningTime = furtherPlannedTime;
