@@ -123,9 +123,8 @@ namespace Prime.Client.Controls.ResourceScheduling
                     e.Handled = true;
                 }
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                Exception exception = exception1;
                 Globals.HandleException(exception, "", false);
             }
         }
@@ -136,9 +135,8 @@ namespace Prime.Client.Controls.ResourceScheduling
             {
                 UpdateGroupSizes();
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                Exception exception = exception1;
                 Globals.HandleException(exception, "", false);
             }
         }
@@ -149,9 +147,8 @@ namespace Prime.Client.Controls.ResourceScheduling
             {
                 UpdateGroupSizes();
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                Exception exception = exception1;
                 Globals.HandleException(exception, "", false);
             }
         }
@@ -166,9 +163,8 @@ namespace Prime.Client.Controls.ResourceScheduling
             {
                 e.Handled = true;
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                Exception exception = exception1;
                 Globals.HandleException(exception, "", false);
             }
         }
@@ -179,9 +175,8 @@ namespace Prime.Client.Controls.ResourceScheduling
             {
                 UpdateHasToApply();
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                Exception exception = exception1;
                 Globals.HandleException(exception, "", false);
             }
         }
@@ -199,9 +194,8 @@ namespace Prime.Client.Controls.ResourceScheduling
                 this.SetEmployeeSelection(false);
                 this.UpdateHasToApply();
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                Exception exception = exception1;
                 Globals.HandleException(exception, "", false);
             }
         }
@@ -212,9 +206,8 @@ namespace Prime.Client.Controls.ResourceScheduling
             {
                 UpdateHasToApply();
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                Exception exception = exception1;
                 Globals.HandleException(exception, "", false);
             }
         }
@@ -233,9 +226,8 @@ namespace Prime.Client.Controls.ResourceScheduling
                 ((ProjectSelectionUserControl)this.projectPopup.Child).ProjectFilter.Focus();
                 ((ProjectSelectionUserControl)this.projectPopup.Child).ProjectFilter.SelectAll();
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                Exception exception = exception1;
                 Globals.HandleException(exception, "", false);
             }
         }
@@ -256,9 +248,8 @@ namespace Prime.Client.Controls.ResourceScheduling
                 }
                 this.projectPopup.IsOpen = false;
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                Exception exception = exception1;
                 Globals.HandleException(exception, "", false);
             }
         }
@@ -272,9 +263,8 @@ namespace Prime.Client.Controls.ResourceScheduling
                 ((EmployeeSelectionUserControl)this.employeePopup.Child).EmployeeFilter.Focus();
                 ((EmployeeSelectionUserControl)this.employeePopup.Child).EmployeeFilter.SelectAll();
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                Exception exception = exception1;
                 Globals.HandleException(exception, "", false);
             }
         }
@@ -289,9 +279,8 @@ namespace Prime.Client.Controls.ResourceScheduling
                 }
                 this.employeePopup.IsOpen = false;
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                Exception exception = exception1;
                 Globals.HandleException(exception, "", false);
             }
         }
@@ -305,9 +294,8 @@ namespace Prime.Client.Controls.ResourceScheduling
                     Doload();
                 }
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                Exception exception = exception1;
                 Globals.HandleException(exception, "", false);
             }
         }
@@ -321,9 +309,8 @@ namespace Prime.Client.Controls.ResourceScheduling
                     Revert();
                 }
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                Exception exception = exception1;
                 Globals.HandleException(exception, "", false);
             }
         }
@@ -394,9 +381,8 @@ namespace Prime.Client.Controls.ResourceScheduling
                 this.LabelEmployeeDescription.Height = employeeHeight < availableHeight / 2 ? employeeHeight : availableHeight / 2;
                 this.LabelProjectDescription.Height = projectHeight < availableHeight - this.LabelEmployeeDescription.Height ? projectHeight : availableHeight - this.LabelEmployeeDescription.Height; ;
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                Exception exception = exception1;
                 Globals.HandleException(exception, "", false);
             }
         }
@@ -427,9 +413,8 @@ namespace Prime.Client.Controls.ResourceScheduling
                     return;
                 }
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                Exception exception = exception1;
                 Globals.HandleException(exception, "", false);
             }
         }
@@ -504,9 +489,8 @@ namespace Prime.Client.Controls.ResourceScheduling
                 this.buttonRevert.Click += ButtonRevertClick;
                 this.PreviewKeyDown += ResourceOptionsUserControlPreviewKeyDown;
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                Exception exception = exception1;
                 Globals.HandleException(exception, "", false);
             }
         }
@@ -536,9 +520,8 @@ namespace Prime.Client.Controls.ResourceScheduling
 
                 UpdateGroupSizes();
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                Exception exception = exception1;
                 Globals.HandleException(exception, "", false);
             }
         }
@@ -571,9 +554,8 @@ namespace Prime.Client.Controls.ResourceScheduling
                 }
                 UpdateGroupSizes();
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                Exception exception = exception1;
                 Globals.HandleException(exception, "", false);
             }
         }
@@ -607,9 +589,8 @@ namespace Prime.Client.Controls.ResourceScheduling
                     UpdateCaption();
                 }
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                Exception exception = exception1;
                 Globals.HandleException(exception, "", false);
             }
         }
@@ -640,9 +621,8 @@ namespace Prime.Client.Controls.ResourceScheduling
                     this.UpdateHasToApply();
                 }
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                Exception exception = exception1;
                 Globals.HandleException(exception, "", false);
             }
         }
@@ -723,9 +703,8 @@ namespace Prime.Client.Controls.ResourceScheduling
                 }
                 return false;
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                Exception exception = exception1;
                 Globals.HandleException(exception, "", false);
             }
             // When an exception has been handled, the method reports no changes.
@@ -746,9 +725,8 @@ namespace Prime.Client.Controls.ResourceScheduling
                 HasChanges = hasChanges;
                 SetEnabledState(HasChanges, IsValid);
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                Exception exception = exception1;
                 Globals.HandleException(exception, "", false);
             }
         }
@@ -760,9 +738,8 @@ namespace Prime.Client.Controls.ResourceScheduling
                 this.buttonApply.IsEnabled = state && isValid;
                 this.buttonRevert.IsEnabled = state;
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                Exception exception = exception1;
                 Globals.HandleException(exception, "", false);
             }
         }
@@ -812,9 +789,8 @@ namespace Prime.Client.Controls.ResourceScheduling
                 this.UpdateGroupSizes();
                 return caption;
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                Exception exception = exception1;
                 Globals.HandleException(exception, "", false);
             }
             return string.Empty;
