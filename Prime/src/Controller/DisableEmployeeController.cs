@@ -1,5 +1,6 @@
 using Prime.Client.Caching;
 using Prime.Client.Caching.BaseCaches;
+using Prime.Common;
 using Prime.DataObjects;
 using Prime.Entities;
 using System.Collections.Generic;
@@ -63,7 +64,7 @@ namespace Prime.Client.Controller
                 foreach (TaskRefEmployeeData taskAssignment in TaskRefEmployeeBaseCache.Instance.GetDictionary2(id).Values)
                 {
                     ProjectTaskData task = CacheManager.Instance.ProjectTaskCache.Get(taskAssignment.TaskGuid);
-                    if (task != null && task.AutoCalc == 1)
+                    if (task != null && task.AutoCalc == (short)DefaultableBooleans.True)
                         autoCalcProjectIds.Add(task.ProjectId);
                 }
             }

@@ -1391,7 +1391,7 @@ namespace Prime.Entities.ProjectControlling
         public void CalcCosts(bool updateParent)
         {
             decimal value = data.Costs;
-            if (AutoCalc == 1 && Controller.Project.AutoCalcCostType != 0)
+            if (AutoCalc == (short)DefaultableBooleans.True && Controller.Project.AutoCalcCostType != 0)
             {
                 value = 0;
                 if (HasChilds)
@@ -1495,7 +1495,7 @@ namespace Prime.Entities.ProjectControlling
         public void CalcPrice(bool updateParent)
         {
             decimal value = data.Price;
-            if (AutoCalc == 1 && Controller.Project.AutoCalcPriceType != 0)
+            if (AutoCalc == (short)DefaultableBooleans.True && Controller.Project.AutoCalcPriceType != 0)
             {
                 value = 0;
                 if (HasChilds)
