@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using Prime.Controller;
 using Prime.DataObjects;
 
 namespace Prime.Entities
@@ -51,7 +52,7 @@ namespace Prime.Entities
 
             data = new ColorDefinitionData();
             // Offsets absence types by 20 in Type, so absence Id 3 becomes Type 23.
-            data.Type = dataObject.Id + 20;
+            data.Type = dataObject.Id + DayController.AbsenceColorTypeOffset;
 
             data.AdminSetBold = dataObject.AdminSetBold;
             data.AdminBackColor = dataObject.BackColor;

@@ -7,6 +7,7 @@ using Prime.ServiceContracts;
 using Prime.Common;
 using Prime.CacheInterfaces;
 using Prime.ListObjects;
+using Prime.GenericReporting.SpreadsheetGenerator;
 
 namespace Prime.GenericReporting.Controller
 {    
@@ -66,7 +67,7 @@ namespace Prime.GenericReporting.Controller
 
             Sheets = new Dictionary<string, BaseReportSheet>();
             // The pivot table and its chart both depend on the "ShowPivot" option.
-            Sheets.Add("Bookings", new BaseReportSheet { Name = "Bookings", Title = "SAP für NWG Mitarbeiter", Description = "SAP für NWG Mitarbeiter", FirstActiveSheet = true, IsVisible = true, CreatePivot = OptionActive("ShowPivot"), AddChart = OptionActive("ShowPivot"), ChartType = 4, ChartFontSize = 8 });
+            Sheets.Add("Bookings", new BaseReportSheet { Name = "Bookings", Title = "SAP für NWG Mitarbeiter", Description = "SAP für NWG Mitarbeiter", FirstActiveSheet = true, IsVisible = true, CreatePivot = OptionActive("ShowPivot"), AddChart = OptionActive("ShowPivot"), ChartType = ExcelChartType.Column3DStacked, ChartFontSize = 8 });
             Sheets["Bookings"].Entities = data;
             CreateReport(true);
             FinalizeAndShow();

@@ -7,6 +7,7 @@ using Prime.Common;
 using Prime.Controller;
 using Prime.DataObjects;
 using Prime.Entities;
+using Prime.GenericReporting.SpreadsheetGenerator;
 using Prime.ListObjects;
 using Prime.ServiceContracts;
 
@@ -184,7 +185,7 @@ namespace Prime.GenericReporting.Controller
                 IsVisible = true,
                 CreatePivot = OptionActive("ShowPivot"),
                 AddChart = OptionActive("ShowPivot"),
-                ChartType = 2,
+                ChartType = ExcelChartType.BarStacked,
                 PivotDiagramTitle = "Ressourcenbericht " + startDate.ToShortDateString() + " - " + endDate.ToShortDateString(),
                 ChartFontSize = 10,
                 RemovePivotSubTotals = true
