@@ -427,7 +427,7 @@ namespace Prime.Client
                     branch.IsAktiv = !branch.IsAktiv;
                     var check = WebServiceCache.BranchService.CanUpdate(branch, true);
 
-                    // Only Valid leads to an update, RestrictionError offers to unlock projects,
+                    // Only Success leads to an update, DeletableReferences offers to unlock projects,
                     // and any other result ends with a generic error message.
                     if (check.CanBeUpdated.Equals(InsertResultType.Success))
                     {
