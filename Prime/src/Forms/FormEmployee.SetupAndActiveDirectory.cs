@@ -204,7 +204,7 @@ namespace Prime.Client.Forms
 				Field field = employeeHolidaySettingsGrid.AddEditField("Year", "Gültig ab", typeof(int), GetIntEditStyle(), 85, null, typeof(XamNumericEditor));
 				field.Width = new FieldLength(1.0, FieldLengthUnitType.Star);
 
-				employeeHolidaySettingsGrid.AddEditField("Holidays", "Urlaub", typeof(decimal), GetIntEditStyle2(), 50, null, typeof(XamNumericEditor));
+				employeeHolidaySettingsGrid.AddEditField("Holidays", "Urlaub", typeof(decimal), GetDecimalUpTo365EditStyle(), 50, null, typeof(XamNumericEditor));
 
 				// Rows flagged IsCurrent are shown in green. A cell gets the info background when
 				// its matching NotValid flag is true.
@@ -327,7 +327,7 @@ namespace Prime.Client.Forms
 		{
 		try
 			{
-				Field field = employeeWorkTimeSettingsGrid.AddEditField(name, label, typeof(decimal?), size == 40 ? GetIntEditStyle3() : GetIntEditStyle2(), size, size, typeof(XamNumericEditor));
+				Field field = employeeWorkTimeSettingsGrid.AddEditField(name, label, typeof(decimal?), size == 40 ? GetNullableDecimalUpTo24EditStyle() : GetDecimalUpTo365EditStyle(), size, size, typeof(XamNumericEditor));
 				field.Settings.LabelTextAlignment = TextAlignment.Center;
 				return field;
 			}
@@ -368,7 +368,7 @@ namespace Prime.Client.Forms
 		/// Style for up to three whole digits and two decimals, with values from 0 to 365 and no
 		/// null allowed. For example, 12.5 is accepted and 400 is rejected by the constraint.
 		/// </summary>
-		private Style GetIntEditStyle2()
+		private Style GetDecimalUpTo365EditStyle()
 		{
 			try
 			{
@@ -393,7 +393,7 @@ namespace Prime.Client.Forms
 		/// <summary>
 		/// Style for two digits and two decimals, from 0 to 24, and this one allows null.
 		/// </summary>
-		private Style GetIntEditStyle3()
+		private Style GetNullableDecimalUpTo24EditStyle()
 		{
 			try
 			{
