@@ -849,12 +849,12 @@ namespace Prime.Client.Forms
             this.checkBoxWebStartTimerForNewBooking.Name = "checkBoxWebStartTimerForNewBooking";
             this.checkBoxWebStartTimerForNewBooking.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.checkBoxWebStartTimerForNewBooking.Size = new System.Drawing.Size(238, 18);
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
-            this.InitializeComponentPart5();
-            this.InitializeComponentPart6();
-            this.InitializeComponentPart7();
+            this.InitializeWebSystemPages();
+            this.InitializeLoginBookingMailPages();
+            this.InitializeMailNotificationAssignmentPages();
+            this.InitializeProjectNumberingPages();
+            this.InitializeFieldsAccountingSharePointPages();
+            this.InitializeTabs();
         }
     }
 }

@@ -18,7 +18,7 @@ namespace Prime.Client.Forms
         /// Lays out several settings pages; the project start index accepts 1 to 9999999999,
         /// matching its ten-digit input mask.
         /// </summary>
-        private void InitializeComponentPart6()
+        private void InitializeFieldsAccountingSharePointPages()
         {
             Infragistics.Win.UltraWinTabControl.UltraTab ultraTabSharedControlsPage2 = new Infragistics.Win.UltraWinTabControl.UltraTab();
             Infragistics.Win.UltraWinTabControl.UltraTab ultraTabSharedControlsPage3 = new Infragistics.Win.UltraWinTabControl.UltraTab();

@@ -10,7 +10,7 @@ namespace Prime.Client.Forms
         /// <summary>
         /// Lays out the login, booking-rule and e-mail pages, each parked off-screen at -10000.
         /// </summary>
-        private void InitializeComponentPart3()
+        private void InitializeLoginBookingMailPages()
         {
             // 
             // labelWorkingTime

@@ -23,7 +23,7 @@ namespace Prime.Client.Forms
         /// Lays out the mail, reminder, web-rights and assignment pages; the port mask limits
         /// entries to 0–9999.
         /// </summary>
-        private void InitializeComponentPart4()
+        private void InitializeMailNotificationAssignmentPages()
         {
             Infragistics.Win.UltraWinTabControl.UltraTab ultraTabRights = new Infragistics.Win.UltraWinTabControl.UltraTab();
             Infragistics.Win.UltraWinTabControl.UltraTab ultraTabFunctions = new Infragistics.Win.UltraWinTabControl.UltraTab();

@@ -13,7 +13,7 @@ namespace Prime.Client.Forms {
 		/// Required method for Designer support - do not modify 
 		/// the contents of this method with the code editor.
 		/// </summary>
-		private void InitializeComponentPart5() {
+		private void InitializeProjectNumberingPages() {
 
 			this.ultraTabPageControlProject.Controls.Add(this.labelProjectWarThreshHold1);
 			this.ultraTabPageControlProject.Controls.Add(this.checkBoxWarnTaskOverBookedDefault);

@@ -8,7 +8,7 @@ namespace Prime.Client.Forms
 
 	public partial class FormSettings
 	{
-		private void InitializeComponentPart7()
+		private void InitializeTabs()
 		{
 			this.ultraTabControlSettngs.Controls.Add(this.ultraTabSharedControlResources);
 			this.ultraTabControlSettngs.Controls.Add(this.ultraTabPageControlDefaults);

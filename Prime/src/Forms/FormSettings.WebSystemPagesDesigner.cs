@@ -1,6 +1,6 @@
 namespace Prime.Client.Forms {
     public partial class FormSettings : BaseDialog {
-        private void InitializeComponentPart2() {
+        private void InitializeWebSystemPages() {
             this.checkBoxWebStartTimerForNewBooking.TabIndex = 7;
             this.checkBoxWebStartTimerForNewBooking.Text = "Leerbuchungen mit aktivem Timer anlegen";
             this.checkBoxWebStartTimerForNewBooking.UseCompatibleTextRendering = true;
