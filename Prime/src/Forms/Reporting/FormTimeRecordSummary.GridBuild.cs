@@ -25,7 +25,7 @@ namespace Prime.Client.Forms.Reporting
         ITemplateEditorControl<ExcelTimeRecordSummaryYearReportTemplateData>,
         ITemplateEditorControl<ExcelTimeRecordSummaryEmployeeReportTemplateData>
     {
-        private void UpdateGrid2(bool makeReady)
+        private void RebuildGrid(bool makeReady)
         {
             isRefreshing = true;
             StartWaiting(string.Empty);

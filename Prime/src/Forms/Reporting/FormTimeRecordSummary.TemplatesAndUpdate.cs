@@ -286,9 +286,9 @@ namespace Prime.Client.Forms.Reporting
                     {
                         needsUpdate = false;
                         updateIsDue = false;
-                        // Both flags are cleared before UpdateGrid2 runs, so a request raised
+                        // Both flags are cleared before RebuildGrid runs, so a request raised
                         // during the rebuild schedules another pass.
-                        UpdateGrid2(pendingMakeReady);
+                        RebuildGrid(pendingMakeReady);
                     }
                     else
                     {
