@@ -182,13 +182,13 @@ namespace Prime.Client.MainSettings {
         /// lists rather than being dropped.
         /// </summary>
         private void AddLists(string cmd) {
-            var parsedInts = GetIntList2(cmd);
+            var parsedInts = ParseIntList(cmd);
             if (!this.intList.ContainsKey(cmd)) {
                 this.intList.Add(cmd, new List<int>());
             }
             this.intList[cmd] = parsedInts;
 
-            List<Guid> parsedGuids = GetGuidList2(cmd);
+            List<Guid> parsedGuids = ParseGuidList(cmd);
             if (!this.guidList.ContainsKey(cmd)) {
                 this.guidList.Add(cmd, new List<Guid>());
             }
@@ -299,7 +299,7 @@ namespace Prime.Client.MainSettings {
         /// Holt die Liste mit vermerkten Integers für einem bestimmen Strukturtyp (Projects, Teams, Employees, Categories, Customers, Products)
         /// </summary>
         /// <param name="key">Strukturtyp</param>
-        private List<int> GetIntList2(string key) {
+        private List<int> ParseIntList(string key) {
             // Entries that do not parse are skipped, e.g. ["42", "abc"] gives [42]. A GUID string
             // never lands here.
             List<int> result = new List<int>();
@@ -318,7 +318,7 @@ namespace Prime.Client.MainSettings {
         /// Holt die Liste mit vermerkten GUIDs für einem bestimmen Strukturtyp (Projects, Teams, Employees, Categories, Customers, Products)
         /// </summary>
         /// <param name="key">Strukturtyp</param>
-        public List<Guid> GetGuidList2(string key) {
+        public List<Guid> ParseGuidList(string key) {
             // Entries that are not GUIDs, such as integer ids, are skipped.
             List<Guid> result = new List<Guid>();
             if (this.ShowDeactivatedItemsDictionary.ContainsKey(key)) {
