@@ -327,7 +327,7 @@ namespace Prime.Client
                 lastSelection = item.Key;
                 var worker = new MyBackGroundWorker<Tuple<string, MenuDependencyItem, bool, bool, bool, bool, Tuple<bool, string>>>(
                     new Tuple<string, MenuDependencyItem, bool, bool, bool, bool, Tuple<bool, string>>(newView, item, updateMenu, updateContent, forceMenu, forceContent, new Tuple<bool, string>(forceSetContent, from)), item.Key);
-                worker.Execute += UpdateViewLocked2;
+                worker.Execute += UpdateViewLockedFromWorker;
                 worker.RunWorkerAsync();
             }
             catch (Exception err)
@@ -339,7 +339,7 @@ namespace Prime.Client
         /// <summary>
         /// sperren
         /// </summary>
-        public void UpdateViewLocked2(MyBackGroundWorker<Tuple<string, MenuDependencyItem, bool, bool, bool, bool, Tuple<bool, string>>> myBackGroundWorker)
+        public void UpdateViewLockedFromWorker(MyBackGroundWorker<Tuple<string, MenuDependencyItem, bool, bool, bool, bool, Tuple<bool, string>>> myBackGroundWorker)
         {
             // Unpacks the worker argument; the seventh tuple element holds forceSetContent and
             // from because a Tuple holds at most seven items directly.
