@@ -71,7 +71,7 @@ namespace Prime.Client.Caching
 		/// Forgets both structures after a change of the project structure settings; with
 		/// rebuildNow they are built again at once instead of on their next use.
 		/// </summary>
-		public void UpdateAdminStructureDescriptions2(bool rebuildNow)
+		public void UpdateStructureDescriptions(bool rebuildNow)
 		{
 			ResetStructures();
 			if (rebuildNow)

@@ -236,7 +236,7 @@ namespace Prime.Client.Forms
                 if (Oldsettings.WithCategories != CacheManager.Instance.PrimeSettings.WithCategories || Oldsettings.WithProducts != CacheManager.Instance.PrimeSettings.WithProducts || Oldsettings.WithIntern != CacheManager.Instance.PrimeSettings.WithIntern || Oldsettings.BudgetProject != CacheManager.Instance.PrimeSettings.BudgetProject)
                 {
                     // Tree ProjektStruktur neu laden bzw benTips aktualisieren
-                    CacheManager.Instance.UpdateAdminStructureDescriptions2(true);
+                    CacheManager.Instance.UpdateStructureDescriptions(true);
                     MainSettings.UserInterfaceSettings.Instance.RaiseProjectStructureChanged();
                 }
             }
