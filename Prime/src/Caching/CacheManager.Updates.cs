@@ -67,14 +67,14 @@ namespace Prime.Client.Caching
 		/// A price list with its items and their activity type assignments, for reading; null for
 		/// an unknown Guid.
 		/// </summary>
-		public PriceList GetPriceListFromCache(Guid value) => GetPriceListFromCache2(value, false, false);
+		public PriceList GetPriceListFromCache(Guid value) => GetPriceListFromCache(value, false, false);
 
 		/// <summary>
 		/// A price list with its items and assignments. With reload they are loaded from the server
 		/// again; with getClones the price list works on copies, so editing it does not change the
 		/// cache before it is saved.
 		/// </summary>
-		public PriceList GetPriceListFromCache2(Guid priceListGuid, bool reload, bool getClones)
+		public PriceList GetPriceListFromCache(Guid priceListGuid, bool reload, bool getClones)
 		{
 			var data = PriceListCache.TryGetByKey(priceListGuid, true, reload);
 			if (data == null) return null;

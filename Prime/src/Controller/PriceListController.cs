@@ -292,7 +292,7 @@ namespace Prime.Client.Controller
 
 		private void InitPriceList(Guid priceListGuid)
 		{
-			this.PriceList = Caching.CacheManager.Instance.GetPriceListFromCache2(priceListGuid, true, true);
+			this.PriceList = Caching.CacheManager.Instance.GetPriceListFromCache(priceListGuid, true, true);
 
 			// Clones keep the baseline unaffected by edits made to the cached entities.
 			for (int i = 0; i < this.PriceList.PriceListItems.Count; i ++) 
