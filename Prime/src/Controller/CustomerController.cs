@@ -139,7 +139,7 @@ namespace Prime.Client.Controller
         /// False when the generated number (the counter before it moved on, CurrentIndex - 1) has
         /// more digits than customer numbers may have.
         /// </summary>
-        public bool CanSave2()
+        public bool GeneratedNumberFits()
         {
             if (HasChanges && UsesGeneratedNumber)
                 return (CustomerNumberDetailsData.CurrentIndex - 1).ToString().Length <= CustomerNumberDetailsData.PadCharIndex;

@@ -129,7 +129,7 @@ namespace Prime.Client.Forms
 				bool saved = true;
 				// The message shows CurrentIndex - 1 as the index that would be assigned, e.g.
 				// CurrentIndex 1000 reports index 999.
-				if (!customerController.CanSave2())
+				if (!customerController.GeneratedNumberFits())
 				{
 					MessageBox.Show(this, "Die Änderungen können nicht gespeichert werden da der zu vergebende Index (" +
 										  (customerController.CustomerNumberDetailsData.CurrentIndex - 1) + ") die maximal mögliche Anzahl von Zeichen für Kundennummern überschreiten würde!", 
