@@ -1832,7 +1832,7 @@ namespace Prime.Client.Controls
 						CheckDrag(bla, ultraTree, destinationNode, 1);
 						// The moved nodes are selected again in the destination after the move.
 						ultraTree.SelectedNodes.Clear();
-						CheckDrag2(GetSelectedNodesFromDragEventArgs(e), ultraTree);
+						SelectDroppedNodes(GetSelectedNodesFromDragEventArgs(e), ultraTree);
 
 						if (!((BaseCheckboxTree)ultraTree.Parent).IsPivot) 
 							CheckAutoCheck(bla);
@@ -1869,7 +1869,7 @@ namespace Prime.Client.Controls
 			}
 		}
 
-		private void CheckDrag2(Tuple<Control, List<UltraTreeNode>> nodes, UltraTree destinationTree)
+		private void SelectDroppedNodes(Tuple<Control, List<UltraTreeNode>> nodes, UltraTree destinationTree)
 		{
 			foreach (UltraTreeNode node in nodes.Item2)
 			{
@@ -1886,7 +1886,7 @@ namespace Prime.Client.Controls
 				{
 					childColl.Add(childNode);
 				}
-				CheckDrag2(new Tuple<Control, List<UltraTreeNode>>(nodes.Item1, childColl), destinationTree);
+				SelectDroppedNodes(new Tuple<Control, List<UltraTreeNode>>(nodes.Item1, childColl), destinationTree);
 			}
 		}
 
