@@ -85,7 +85,7 @@ namespace Prime.Client.Controls.ComboBox
 
         /// <summary>
         /// Appends a sentinel with Id -1, but only if HasAll is already set. Call it before
-        /// Initialize2 to put it first, because Initialize2 appends after existing entries.
+        /// Initialize to put it first, because Initialize appends after existing entries.
         /// </summary>
         public void AddAll()
         {
@@ -155,7 +155,7 @@ namespace Prime.Client.Controls.ComboBox
         /// Appends rather than replaces, so a second call duplicates entries. The column names ID
         /// and CustomerID must match the bound properties.
         /// </summary>
-        public void Initialize2(ProjectData[] tmpList)
+        public void Initialize(ProjectData[] tmpList)
         {
             for (int i = 0; i < tmpList.Length; i++)
             {
