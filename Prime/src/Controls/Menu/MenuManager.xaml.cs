@@ -121,7 +121,7 @@ namespace Prime.Client.Controls.Menu
 
         }
 
-        public void UpdateLastInput2(object sender, ContextMenuEventArgs e)
+        public void ClearDontCloseContext(object sender, ContextMenuEventArgs e)
         {
             try
             {
