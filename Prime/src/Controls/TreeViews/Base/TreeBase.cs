@@ -532,7 +532,7 @@ namespace Prime.Client.Controls.TreeViews.Base
                 {
                     isFullyInitialized = true;
                     foreach (TreeViewItemBase child in childs)
-                        child.EnsureChildsLoaded2();
+                        child.EnsureSubtreeLoaded();
                 }
             }
             catch (Exception ex) { Globals.HandleException(ex); }

@@ -398,7 +398,7 @@ namespace Prime.Client.Controls.TreeViews.Base
         /// Loads the whole subtree depth-first with the same refresh flag. It descends only into
         /// nodes with HasChildren, and every level calls GetChilds and refreshes the cache.
         /// </summary>
-        public void EnsureChildsLoaded2(bool refresh = true)
+        public void EnsureSubtreeLoaded(bool refresh = true)
         {
             try
             {
@@ -407,7 +407,7 @@ namespace Prime.Client.Controls.TreeViews.Base
                     EnsureChildsLoaded(refresh);
                     foreach (var childNode in  childs)
                     {
-                        childNode.EnsureChildsLoaded2(refresh);
+                        childNode.EnsureSubtreeLoaded(refresh);
                     }
                 }
             }
