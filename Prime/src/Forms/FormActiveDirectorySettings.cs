@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Collections.Generic;
+using System.DirectoryServices;
 using System.Windows.Forms;
 using Prime.Entities;
 using Prime.Messaging.Binary;
@@ -141,16 +142,16 @@ namespace Prime.Client.Forms
                 // UpdateAvailableFields casts the selected Id straight to that enum, so an Id must
                 // keep its value. Id 0 ("None") is treated as a connection without credentials.
                 List<PrimeComboBoxItem> items = new List<PrimeComboBoxItem>();
-                items.Add(new PrimeComboBoxItem((int)System.DirectoryServices.AuthenticationTypes.Anonymous,"Anonymous"));
-                items.Add(new PrimeComboBoxItem((int)System.DirectoryServices.AuthenticationTypes.Delegation, "Delegation"));
-                items.Add(new PrimeComboBoxItem((int)System.DirectoryServices.AuthenticationTypes.FastBind, "FastBind"));
-                items.Add(new PrimeComboBoxItem((int)System.DirectoryServices.AuthenticationTypes.None, "None"));
-                items.Add(new PrimeComboBoxItem((int)System.DirectoryServices.AuthenticationTypes.ReadonlyServer, "ReadonlyServer"));
-                items.Add(new PrimeComboBoxItem((int)System.DirectoryServices.AuthenticationTypes.Sealing, "Sealing"));
-                items.Add(new PrimeComboBoxItem((int)System.DirectoryServices.AuthenticationTypes.Secure, "Secure"));
-                items.Add(new PrimeComboBoxItem((int)System.DirectoryServices.AuthenticationTypes.SecureSocketsLayer, "SecureSocketsLayer"));
-                items.Add(new PrimeComboBoxItem((int)System.DirectoryServices.AuthenticationTypes.ServerBind, "ServerBind"));
-                items.Add(new PrimeComboBoxItem((int)System.DirectoryServices.AuthenticationTypes.Signing, "Signing"));
+                items.Add(new PrimeComboBoxItem((int)AuthenticationTypes.Anonymous,"Anonymous"));
+                items.Add(new PrimeComboBoxItem((int)AuthenticationTypes.Delegation, "Delegation"));
+                items.Add(new PrimeComboBoxItem((int)AuthenticationTypes.FastBind, "FastBind"));
+                items.Add(new PrimeComboBoxItem((int)AuthenticationTypes.None, "None"));
+                items.Add(new PrimeComboBoxItem((int)AuthenticationTypes.ReadonlyServer, "ReadonlyServer"));
+                items.Add(new PrimeComboBoxItem((int)AuthenticationTypes.Sealing, "Sealing"));
+                items.Add(new PrimeComboBoxItem((int)AuthenticationTypes.Secure, "Secure"));
+                items.Add(new PrimeComboBoxItem((int)AuthenticationTypes.SecureSocketsLayer, "SecureSocketsLayer"));
+                items.Add(new PrimeComboBoxItem((int)AuthenticationTypes.ServerBind, "ServerBind"));
+                items.Add(new PrimeComboBoxItem((int)AuthenticationTypes.Signing, "Signing"));
                 comboBoxAuthenticationType.DataSource = items;
 
                 // If the stored AuthenticationType matches no Id, the selection is left unchanged.
@@ -407,8 +408,8 @@ namespace Prime.Client.Forms
             try{
                 // A connection of type "None" (Id 0) binds without credentials, so the user and
                 // password boxes are disabled.
-                textBoxUserName.Enabled = ((int)comboBoxAuthenticationType.SelectedValue != (int)System.DirectoryServices.AuthenticationTypes.None);
-                textBoxPassword.Enabled = ((int)comboBoxAuthenticationType.SelectedValue != (int)System.DirectoryServices.AuthenticationTypes.None);
+                textBoxUserName.Enabled = ((int)comboBoxAuthenticationType.SelectedValue != (int)AuthenticationTypes.None);
+                textBoxPassword.Enabled = ((int)comboBoxAuthenticationType.SelectedValue != (int)AuthenticationTypes.None);
 
                 buttonSaveSettings.Enabled = SettingsHaveChanges;
                 // Mappings can only be saved or refreshed after a successful search, and only when
@@ -436,7 +437,7 @@ namespace Prime.Client.Forms
 
                     // Id 0 uses the path alone. Any other Id passes the credentials together with
                     // the selected Id, cast to AuthenticationTypes.
-                    System.DirectoryServices.DirectoryEntry entry = (int)comboBoxAuthenticationType.SelectedValue == (int)System.DirectoryServices.AuthenticationTypes.None ?
+                    System.DirectoryServices.DirectoryEntry entry = (int)comboBoxAuthenticationType.SelectedValue == (int)AuthenticationTypes.None ?
                         new System.DirectoryServices.DirectoryEntry((textBoxServer.Text)) :
                         new System.DirectoryServices.DirectoryEntry((textBoxServer.Text), textBoxUserName.Text, textBoxPassword.Text,
                         (System.DirectoryServices.AuthenticationTypes)comboBoxAuthenticationType.SelectedValue);
