@@ -1,12 +1,8 @@
 using Prime.ErrorHandler;
 using System;
-using System.ComponentModel;
-using System.Diagnostics;
 using System.IO;
 using System.Reflection;
-using System.Threading;
 using System.Windows;
-using System.Windows.Controls;
 
 namespace Prime.Installer
 {
