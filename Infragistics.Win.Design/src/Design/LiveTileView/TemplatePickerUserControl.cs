@@ -1339,9 +1339,9 @@ namespace Infragistics.Win.Design.LiveTileView
 
                 TileTemplateInfoEventArgs args = new TileTemplateInfoEventArgs(typeEntry);
                 // DoDragDrop blocks until the drop completes or is cancelled, so
-                // TileTemplateDragStarted is raised only after the drag has ended.
-                ultraListView.DoDragDrop(args, DragDropEffects.Copy);
+                // TileTemplateDragStarted is raised before it, so subscribers see the drag start.
                 this.OnTileTemplateDragStarted(args);
+                ultraListView.DoDragDrop(args, DragDropEffects.Copy);
             }
         }
 
