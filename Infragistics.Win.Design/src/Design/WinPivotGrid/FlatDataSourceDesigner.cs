@@ -585,7 +585,7 @@ namespace Infragistics.Win.Design.WinPivotGrid
             }
             else if (sender == this.cboConnection)
             {
-                ConnectionStringMRUItem mruItem = this.cboConnection.Items[this.cboConnection.SelectedIndex] as ConnectionStringMRUItem;
+                ConnectionStringMRUItem mruItem = this.cboConnection.SelectedItem as ConnectionStringMRUItem;
                 if (mruItem != null)
                 {
                     EventHandler handler = this.OnSelectedIndexChanged;
