@@ -259,8 +259,8 @@ namespace Prime.Client.Forms.Project
                 foreach (var subData in data.SubData.OrderBy(d => d.Title))
                 {
                     // All "< nicht zugewiesen >" subcategories are merged into the first one
-                    // found. Later ones only append their projects to it, and nothing more is
-                    // added to the list for them.
+                    // found. Later ones only append their projects to it, and the first one is
+                    // listed once it has projects.
                     if (subData.Title == "< nicht zugewiesen >" && noneCategory == null)
                     {
                         subData.Title = "    " + subData.Title;
@@ -283,6 +283,10 @@ namespace Prime.Client.Forms.Project
                     else
                     {
                         noneCategory.SubData.AddRange(sharePointService.GetProjects(sharePointSettings, sharePointConfig.GetById(segmentListBoxSelectedItem.ID), null, subData.ID));
+                        if (noneCategory.SubData.Count > 0 && !this.listBox1.Items.Contains(noneCategory))
+                        {
+                            this.listBox1.Items.Add(noneCategory);
+                        }
                     }
                 }
                 // The category is added first so its subcategories follow it. It is removed again
