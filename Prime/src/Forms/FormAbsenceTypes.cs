@@ -236,7 +236,7 @@ namespace Prime.Client.Forms
 				{
 					AbsenceType absenceType = absenceGrid.Grid.ActiveItem as AbsenceType;
 
-					absenceGrid.Grid.AllowDelete = (absenceType.Editable ? Infragistics.Win.DefaultableBoolean.False : Infragistics.Win.DefaultableBoolean.True);
+					absenceGrid.Grid.AllowDelete = (absenceType.Editable ? Infragistics.Win.DefaultableBoolean.True : Infragistics.Win.DefaultableBoolean.False);
 					ultraToolbarsManager.Tools["ButtonToolDelete"].SharedProps.Enabled = (absenceGrid.Grid.AllowDelete == Infragistics.Win.DefaultableBoolean.True);
 				}
 			}
@@ -414,7 +414,7 @@ namespace Prime.Client.Forms
 				{
 					AbsenceType absenceType = absenceGrid.Grid.ActiveItem as AbsenceType;
 
-					absenceGrid.Grid.AllowDelete = (absenceType.Editable ? Infragistics.Win.DefaultableBoolean.False : Infragistics.Win.DefaultableBoolean.True);
+					absenceGrid.Grid.AllowDelete = (absenceType.Editable ? Infragistics.Win.DefaultableBoolean.True : Infragistics.Win.DefaultableBoolean.False);
 					ultraToolbarsManager.Tools["ButtonToolDelete"].SharedProps.Enabled = (absenceType.Editable);
 				}
 			}
