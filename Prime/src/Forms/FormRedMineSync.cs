@@ -150,7 +150,7 @@ namespace Prime.Client.Forms
                 c.SortIndicator = SortIndicator.None;
                 c.Header.VisiblePosition = 8;
 
-                c = this.grid.AddColumn("RedMineDescription", "Beschreibung", typeof(int), false);
+                c = this.grid.AddColumn("RedMineDescription", "Beschreibung", typeof(string), false);
                 c.CellActivation = Activation.NoEdit;
                 c.AllowRowFiltering = DefaultableBoolean.True;
                 c.AutoSizeMode = ColumnAutoSizeMode.AllRowsInBand;
