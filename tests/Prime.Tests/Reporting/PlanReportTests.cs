@@ -6,6 +6,7 @@ using Prime.DataContracts;
 using Prime.DataObjects;
 using Prime.Entities;
 using Prime.GenericReporting.Controller;
+using Prime.ListObjects;
 using Prime.Messaging.Binary;
 using Prime.ServiceContracts;
 using Prime.ServiceContracts.Base;
@@ -25,6 +26,7 @@ namespace Prime.Tests.Reporting
 		private readonly Guid root = Guid.NewGuid(), planning = Guid.NewGuid(), assembly = Guid.NewGuid();
 		private PlanReportController controller;
 		private bool cannotCreatePivot;
+		private readonly List<TimeEntryListExtendedData> timeRecords = new List<TimeEntryListExtendedData>();
 
 		public PlanReportTests()
 		{
@@ -63,7 +65,7 @@ namespace Prime.Tests.Reporting
 			controller = new PlanReportController(null, 7);
 			controller.CannotCreatePivot += () => cannotCreatePivot = true;
 			controller.LoadFormData(Settings(), new Employee(anna).Privileges, new Dictionary<int, EmployeeContractSettingsData>(), new Fake<IProjectService>().Object,
-				new Fake<ICustomerService>().Object, taskService.Object, new Fake<IPriceListService>().Object, new Fake<IListService>().Object, new Employee(anna),
+				new Fake<ICustomerService>().Object, taskService.Object, new Fake<IPriceListService>().Object, new Fake<IListService>().On("GetTimeEntryListExtendedByProjectId", timeRecords).Object, new Employee(anna),
 				new Fake<IEmployeeService>().Object, cache.Object, new Fake<IPriceListBaseService>().Object, new Fake<IPriceListItemBaseService>().Object, new Fake<IPriceListItemAssignmentBaseService>().Object);
 			controller.Template = template;
 			controller.CreateExcelProjectReportColumnsByTemplate(true);
@@ -123,6 +125,25 @@ namespace Prime.Tests.Reporting
 			var workbook = Workbook(controller);
 			Assert.Equal(new[] { new List<string> { "Datum" } }, Rows(workbook.Worksheet("Buchungsreport")));
 			Assert.False(workbook.Worksheets.Contains("Buchungsreport - Pivot"));
+		}
+
+		/// <summary>
+		/// The booking sheet's service column shows "Ja" for a booking marked as a service and
+		/// "Nein" for the others.
+		/// </summary>
+		[Fact]
+		public void ShowsWhetherEachBookingIsAService()
+		{
+			timeRecords.Add(new TimeEntryListExtendedData { Id = 1, TaskId = 71, EmployeeId = 1, Date = new DateTime(2024, 1, 29), IsService = true });
+			timeRecords.Add(new TimeEntryListExtendedData { Id = 2, TaskId = 72, EmployeeId = 1, Date = new DateTime(2024, 1, 30), IsService = false });
+			Open(new ReportColumn { Name = "PspCode", Visible = false }, new ReportColumn { Name = "TaskName", Title = "Vorgang" }, new ReportColumn { Name = "ShowTimeRecords", Option = true },
+				new ReportColumn { Sheet = "TimeRecords", Name = "TimeRecordDate", Title = "Datum" }, new ReportColumn { Sheet = "TimeRecords", Name = "TimeRecordIsService", Title = "Service" });
+			controller.EmployeeIds.Add(1);
+
+			controller.CreateReport(new List<Guid> { root, planning, assembly });
+
+			var rows = Rows(Workbook(controller).Worksheet("Buchungsreport"));
+			Assert.Equal(new[] { "Service", "Ja", "Nein" }, rows.Select(r => r.Last()));
 		}
 	}
 }
