@@ -93,7 +93,7 @@ namespace Prime.Client.Forms
                 this.grid.FullRowSelect = false;
 
                 UltraGridColumn c;
-                c = this.grid.AddColumn("Ignore", "Ignorieren", typeof(int), false);
+                c = this.grid.AddColumn("Ignore", "Ignorieren", typeof(bool), false);
                 c.CellActivation = Activation.AllowEdit;
                 c.AllowRowFiltering = DefaultableBoolean.True;
                 c.AutoSizeMode = ColumnAutoSizeMode.AllRowsInBand;
