@@ -297,8 +297,8 @@ namespace Prime.Client.Forms
                 ultraNumericEditorDayTimeWarning.Enabled = controller.PrimeSettings.ShowTimeWarning;
 
                 checkBoxIsAccountableDefaultCustomer.Enabled = controller.PrimeSettings.EntryService;
-                checkBoxIsAccountableDefaultIntern.Enabled = controller.PrimeSettings.EntryService  && controller.PrimeSettings.WithProducts;
-                checkBoxIsAccountableDefaultProduct.Enabled = controller.PrimeSettings.EntryService && controller.PrimeSettings.WithIntern;
+                checkBoxIsAccountableDefaultIntern.Enabled = controller.PrimeSettings.EntryService  && controller.PrimeSettings.WithIntern;
+                checkBoxIsAccountableDefaultProduct.Enabled = controller.PrimeSettings.EntryService && controller.PrimeSettings.WithProducts;
 
                 // The apply buttons are shown only when the current employee has
                 // CanSetGlobalIsAccountableDefault and EntryService is on.
@@ -307,8 +307,8 @@ namespace Prime.Client.Forms
                 buttonApplyIsAccountableDefaultProduct.Visible = currentEmployee.CanSetGlobalIsAccountableDefault && controller.PrimeSettings.EntryService;
 
                 buttonApplyIsAccountableDefaultCustomer.Enabled = controller.PrimeSettings.EntryService;
-                buttonApplyIsAccountableDefaultIntern.Enabled = controller.PrimeSettings.EntryService && controller.PrimeSettings.WithProducts;
-                buttonApplyIsAccountableDefaultProduct.Enabled = controller.PrimeSettings.EntryService && controller.PrimeSettings.WithIntern;
+                buttonApplyIsAccountableDefaultIntern.Enabled = controller.PrimeSettings.EntryService && controller.PrimeSettings.WithIntern;
+                buttonApplyIsAccountableDefaultProduct.Enabled = controller.PrimeSettings.EntryService && controller.PrimeSettings.WithProducts;
 
                 checkBoxUseImpersonation.Visible = true;
                 checkBoxUseAccounting.Visible = true;
