@@ -45,9 +45,9 @@ namespace Prime.Security
             if(Log.IsTraceEnabled) Log.Trace("{0} - {1}", role, Identity.Name);;
 
             var Employee = new Entities.Employee(UserInfo);
-            if (!Employee.Privileges.UseAdmin)
-                return false;
-            return true;
+            // Each role is named like its privilege flag; a role without a flag is granted to no one.
+            return System.Enum.TryParse(role, out Common.EmployeePrivilegeFlags flag)
+                && ((Common.EmployeePrivilegeFlags)Employee.Privileges.Value & flag) == flag;
         }
         #endregion
     }
