@@ -82,6 +82,8 @@ namespace Prime.Tests.Common
 		[InlineData("2024-03-04", 1, DurationUnit.Day, "2024-03-04")]
 		[InlineData("2024-03-06", -3, DurationUnit.Day, "2024-03-04")]
 		[InlineData("2024-03-04", 1, DurationUnit.Week, "2024-03-10")]
+		[InlineData("2024-03-10", -1, DurationUnit.Week, "2024-03-04")]
+		[InlineData("2024-03-04", 0, DurationUnit.Week, "2024-03-04")]
 		[InlineData("2024-01-31", 1, DurationUnit.Month, "2024-02-29")]
 		public void AddDuration_CountsTheStartAsTheFirstUnit(string start, int value, DurationUnit unit, string expected)
 		{

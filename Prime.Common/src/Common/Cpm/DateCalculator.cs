@@ -51,9 +51,9 @@ namespace Prime.Common.Cpm
                     return date.AddDays(value + 1);
 
                 case DurationUnit.Week:
-                    // Inclusive like days: 1 week from a Monday gives the Sunday. Zero weeks gives
-                    // the day before.
-                    return date.AddDays(value * 7 - 1);
+                    // Inclusive like days: 1 week from a Monday gives the Sunday, -1 week from a
+                    // Sunday gives the Monday. Zero weeks gives the date itself.
+                    return date.AddDays(value * 7 - Math.Sign(value));
 
                 case DurationUnit.Month:
                     // Months and years are not inclusive; no day is taken off.
