@@ -311,7 +311,7 @@ namespace Prime.Controller
 
             // A missing number is turned into an empty string, so that UpdateNumber can give it an
             // automatic number.
-            Employee employee = employeeData == null ? null : new Employee((EmployeeData)employeeData.Clone());
+            Employee employee = employeeData == null ? throw new Prime.Exceptions.EntityNotFoundException(string.Format("Employee with id {0} could not be found.", employeeId)) : new Employee((EmployeeData)employeeData.Clone());
             if (employee.Number == null)
                 employee.Number = string.Empty;
 
