@@ -94,13 +94,15 @@ namespace Prime.Entities
         }
 
         /// <summary>
-        /// Removes only from this list; assignments held by the removed item stay in the price
-        /// list's map.
+        /// Removes the item from this list and its activity types from the price list's map, so
+        /// they can be assigned to another item.
         /// </summary>
         public bool Remove(Guid priceListItemGuid)
         {
-            if (list.TryGetValue(priceListItemGuid, out _))
+            if (list.TryGetValue(priceListItemGuid, out var priceListItem))
             {
+                foreach (var activityTypeGuid in priceListItem.PriceListItemAssignments.ActivityTypeAssignments.Keys)
+                    priceList?.ActivityTypeAssignments.Remove(activityTypeGuid);
                 list.Remove(priceListItemGuid);
                 return true;
             }
