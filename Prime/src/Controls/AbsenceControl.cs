@@ -96,9 +96,7 @@ namespace Prime.Client.Controls
                 this.comboBoxAbsenceType.AbsenceId = this.Vacation1.Type;
                 this.textBoxNote.Text = this.Vacation1.Note;
             }
-            this.comboBoxAbsenceTypeSecond.AbsenceId = this.Vacation2 == null ? 0 : this.Vacation2.Type;
-
-            this.comboBoxAbsenceTypeSecond.AbsenceId = -1;
+            this.comboBoxAbsenceTypeSecond.AbsenceId = this.Vacation2 == null ? -1 : this.Vacation2.Type;
 
             // With no first reason, the first entry is chosen and written back to Vacation1.
             if (this.comboBoxAbsenceType.AbsenceId == -1)
