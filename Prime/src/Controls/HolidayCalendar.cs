@@ -224,10 +224,10 @@ namespace Prime.Client.Controls
                     return Prime.Common.Days.Friday;
 
                 case DayOfWeekEnum.Saturday:
-                    return Prime.Common.Days.Sunday;
+                    return Prime.Common.Days.Saturday;
 
                 case DayOfWeekEnum.Sunday:
-                    return Prime.Common.Days.Saturday;
+                    return Prime.Common.Days.Sunday;
 
                 default:
                     throw new Exception("Unknown error occured");
