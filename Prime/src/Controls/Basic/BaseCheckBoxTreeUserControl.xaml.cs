@@ -167,6 +167,10 @@ namespace Prime.Client.Controls.Basic {
                     // Each expanded branch adds 1 extra unit on top of its rows.
                     desiredSize += 1;
                 }
+                if (desiredSize >= max) {
+                    desiredSize = max;
+                    return;
+                }
             }
         }
 
