@@ -59,10 +59,10 @@ namespace Prime.Client.Controls.MainForm.Base
         /// </summary>
         public void Hide()
         {
-            this.nodeTree.ClearSelection();
+            // Clears isInUse before the selection is cleared and the tree deactivates, so the
+            // selection events that follow are not forwarded.
             this.isInUse = false;
-            // Clears isInUse before the tree deactivates, so any selection events that follow are
-            // not forwarded.
+            this.nodeTree.ClearSelection();
             this.nodeTree.IsActive = false;
         }
 
