@@ -154,6 +154,8 @@ namespace Prime.Client.Controls.Trees
 			TemplateItem employeeNode;
 
 			var branches = new SortedList<string, BranchData>();
+			foreach (var branch in CacheManager.Instance.BranchCache.GetAll())
+				branches.Add(branch.Name + branch.Id.ToString(), branch);
 			var initedOragnisationIds = new List<Guid>();
 			// Looked up by division id for every employee. Add throws if two divisions share an
 			// id.
@@ -191,6 +193,8 @@ namespace Prime.Client.Controls.Trees
 						branchNode = null;
 
 					var departments = new SortedList<string, DepartmentData>();
+					foreach (var department in CacheManager.Instance.DepartmentCache.Get1(itemBranch.Id))
+						departments.Add(department.Name + department.Id.ToString(), department);
 					int departmentCount = 0;
 					foreach (var itemDepartment in departments.Values)
 					{
@@ -216,6 +220,8 @@ namespace Prime.Client.Controls.Trees
 
 
 							SortedList<string, EmployeeData> employees = new SortedList<string, EmployeeData>();
+							foreach (var employeeData in CacheManager.Instance.EmployeeCache.Get1(itemDepartment.Id))
+								employees.Add(employeeData.ToString() + employeeData.Id.ToString(), employeeData);
 							int employeeCount = 0;
 
 							foreach (var employeeItem in employees.Values)
