@@ -225,7 +225,7 @@ namespace Prime.Entities
             {
                 return item.PriceListItemAssignments.Remove(activityTypeGuid);
             }
-            // No item of the list holds the type any more; only the list-wide entry is left.
+            // The item was removed from the list before; only the list-wide entry is left.
             activityTypeAssignments.Remove(activityTypeGuid);
             RaiseChangedEvent();
             return true;

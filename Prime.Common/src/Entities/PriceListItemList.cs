@@ -101,9 +101,9 @@ namespace Prime.Entities
         {
             if (list.TryGetValue(priceListItemGuid, out var priceListItem))
             {
-                foreach (var activityTypeGuid in priceListItem.PriceListItemAssignments.ActivityTypeAssignments.Keys)
-                    priceList?.ActivityTypeAssignments.Remove(activityTypeGuid);
                 list.Remove(priceListItemGuid);
+                foreach (var activityTypeGuid in priceListItem.PriceListItemAssignments.ActivityTypeAssignments.Keys)
+                    priceList?.RemoveActivityTypeAssignment(activityTypeGuid);
                 return true;
             }
             else
