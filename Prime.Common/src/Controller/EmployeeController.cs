@@ -309,9 +309,14 @@ namespace Prime.Controller
             
             EmployeeData employeeData =  initializedCacheManager.EmployeeCache.Get(employeeId);
 
+            if (employeeData == null)
+            {
+                throw new Prime.Exceptions.EntityNotFoundException(string.Format("Employee with id {0} could not be found.", employeeId));
+            }
+
             // A missing number is turned into an empty string, so that UpdateNumber can give it an
             // automatic number.
-            Employee employee = employeeData == null ? throw new Prime.Exceptions.EntityNotFoundException(string.Format("Employee with id {0} could not be found.", employeeId)) : new Employee((EmployeeData)employeeData.Clone());
+            Employee employee = new Employee((EmployeeData)employeeData.Clone());
             if (employee.Number == null)
                 employee.Number = string.Empty;
 
