@@ -452,12 +452,11 @@ namespace Prime.Client.Controls.Basic {
                 var val = tree.ActiveNode.IsChecked != null && !tree.ActiveNode.IsChecked.Value;
                 foreach (var node in tree.SelectionSettings.SelectedNodes) {
                     bool hasParent = false;
-                    // A selected node that is the parent of another selected node is skipped. Its
-                    // state is then set only through the child loop of other nodes, so it is not
-                    // toggled twice.
-                    if (node.HasChildren) {
+                    // A selected node whose parent is also selected is skipped. Its state is then
+                    // set through the parent's child loop, so it is not set twice.
+                    if (((TemplateItem)node.Data).Parent != null) {
                         foreach (var parentnode in tree.SelectionSettings.SelectedNodes) {
-                            if (((TemplateItem)parentnode.Data).Parent != null && ((TemplateItem)node.Data).Key == ((TemplateItem)parentnode.Data).Parent.Key) {
+                            if (((TemplateItem)parentnode.Data).Key == ((TemplateItem)node.Data).Parent.Key) {
                                 hasParent = true;
                                 break;
                             }
