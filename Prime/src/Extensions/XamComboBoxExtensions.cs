@@ -21,7 +21,6 @@ namespace Prime.Client.Extensions
             {
                 
                 Double width = 0;
-                Int32 index = 0;
                 foreach (object item in box.Items)
                 {
                     ComboBoxItem cbi = item as ComboBoxItem;
@@ -38,16 +37,10 @@ namespace Prime.Client.Extensions
                             cbi.Content = ((Template<GridTemplateData>)item).Name;
                         else
                         {
-                            // For other item types the box selects each item in turn to get its
-                            // content, so SelectedIndex is changed as a side effect and stays on
-                            // the last such item.
-                            box.SelectedIndex = index;
-                            cbi.Content = (box).SelectedItem;
-                            box.UpdateLayout();
+                            // For other item types the item itself is measured; the selection
+                            // is not changed.
+                            cbi.Content = item;
                         }
-                        // index only advances for items that are not ComboBoxItem, so it matches
-                        // the real item index only when no item in the list is a ComboBoxItem.
-                        index++;
                     }
                     
                     if (cbi.Content != null)
