@@ -314,6 +314,27 @@ namespace Prime.Client.Forms
                                                                                                      CheckState !=
                                                                                                    CheckState.Checked))
         {
+          // Reloading replaces controller.TimeEntries, so unsaved Ignore edits would be lost
+          // without this confirmation, as for the Ok checkbox.
+          if (HasChanges)
+          {
+            var result =
+              MessageBox.Show(this,
+                "Sie haben Änderungen an den Einträgen vorgenommen. Wenn Sie die Daten neu laden gehen alle Änderungen verloren !\r\nSind Sie sicher, dass Sie alle Änderungen verwerfen möchten ?",
+                "Änderungen verwerfen ?",
+                MessageBoxButtons.OKCancel,
+                MessageBoxIcon.Question,
+                MessageBoxDefaultButton.Button2);
+
+            if (result != DialogResult.OK)
+            {
+              // Reverts the checkbox to what IgnoreLoaded says was loaded and filters again for it.
+              checkBoxShowIgnored.CheckState = controller.IgnoreLoaded ? CheckState.Checked : CheckState.Unchecked;
+              UpdateFilter(null, null);
+              return;
+            }
+          }
+
           controller.IgnoreLoaded = checkBoxShowIgnored.CheckState == CheckState.Checked;
 
           DialogEnabled(false);
