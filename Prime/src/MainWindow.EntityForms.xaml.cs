@@ -416,14 +416,13 @@ namespace Prime.Client
         {
             try
             {
-                var branch = CacheManager.Instance.BranchCache.Get(branchId);
+                var branch = (BranchData)CacheManager.Instance.BranchCache.Get(branchId).Clone();
                 var stateString = branch.IsAktiv ? this.deactivateCommandName : this.activateCommandName;
                 stateString = stateString.Replace("_", string.Empty);
                 if (!askAgain || System.Windows.MessageBox.Show("Möchten Sie die Filiale '" + branch.Bezeichnung + "' wirklich " + stateString + "?", "Filiale " + stateString + "?", MessageBoxButton.YesNo, MessageBoxImage.Question, MessageBoxResult.No) == MessageBoxResult.Yes)
                 {
-                    // The flag is flipped on the cached object before CanUpdate, because the
-                    // server checks the new state. If the check or the update fails, the cached
-                    // object keeps the flipped value and no update from the server replaces it.
+                    // The flag is flipped on a clone before CanUpdate, because the server checks
+                    // the new state. The cached branch changes only through a successful update.
                     branch.IsAktiv = !branch.IsAktiv;
                     var check = WebServiceCache.BranchService.CanUpdate(branch, true);
 
@@ -481,9 +480,8 @@ namespace Prime.Client
                         {
                             WebServiceCache.ProjectService.UnlockAssignedBranch(branch.Id);
                             // After unlocking, the method calls itself again with askAgain false
-                            // to retry. The cached branch has already been flipped, so the retry
-                            // reads the flipped state and toggles it back. This happens before
-                            // CanUpdate is called again.
+                            // to retry. The cached branch was not flipped, so the retry requests
+                            // the same new state again.
                             this.SetBranchActivation(false, branchId, imageSrc);
                         }
                     }
