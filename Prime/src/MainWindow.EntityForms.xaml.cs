@@ -520,19 +520,19 @@ namespace Prime.Client
 
         /// <summary>
         /// This mirrors SetBranchActivation for departments, with the same confirm, check, unlock
-        /// and retry flow, and the same in-place flip of the cached object.
+        /// and retry flow, and the same flip of a clone of the cached object.
         /// </summary>
         private void SetDepartmentActivation(bool askAgain, int departmentId, string imageSrc)
         {
             try
             {
-                var department = CacheManager.Instance.DepartmentCache.Get(departmentId);
+                var department = (DepartmentData)CacheManager.Instance.DepartmentCache.Get(departmentId).Clone();
                 var stateString = department.IsAktiv ? this.deactivateCommandName : this.activateCommandName;
                 stateString = stateString.Replace("_", string.Empty);
                 if (!askAgain || System.Windows.MessageBox.Show("Möchten Sie die Abteilung '" + department.Bezeichnung + "' wirklich " + stateString + "?", "Abteilung " + stateString + "?", MessageBoxButton.YesNo, MessageBoxImage.Question, MessageBoxResult.No) == MessageBoxResult.Yes)
                 {
-                    // The cached department is flipped before the server check, and it stays
-                    // flipped if the update does not succeed.
+                    // A clone of the cached department is flipped before the server check; the
+                    // cached department changes only through a successful update.
                     department.IsAktiv = !department.IsAktiv;
                     var check = WebServiceCache.DepartmentService.CanUpdate(department, true);
 
@@ -578,8 +578,8 @@ namespace Prime.Client
                         if (fDeletionInformation.DialogResult.HasValue && fDeletionInformation.DialogResult.Value && changeInformation.CanBeChanged)
                         {
                             WebServiceCache.ProjectService.UnlockAssignedDepartment(department.Id);
-                            // The retry skips the confirmation. It reloads the same cached
-                            // department, which has already been flipped once.
+                            // The retry skips the confirmation. It reloads the cached department,
+                            // which was not flipped, and requests the same new state again.
                             this.SetDepartmentActivation(false, departmentId, imageSrc);
                         }
                     }
