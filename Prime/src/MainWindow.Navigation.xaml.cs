@@ -28,16 +28,16 @@ namespace Prime.Client
         {
             try
             {
-                var employee = CacheManager.Instance.EmployeeCache.Get(employeeId);
+                var employee = (EmployeeData)CacheManager.Instance.EmployeeCache.Get(employeeId).Clone();
                 var message = (employee.IsAktiv) ? deactivateCommandName : activateCommandName;
                 message = message.Replace("_", string.Empty);
                 if (!askAgain || (MessageBox.Show("Möchten Sie den Mitarbeiter '" + CacheManager.Instance.GetEmployeeDescription(employee.Id) + "' wirklich " + message + "?",
                                                 CacheManager.Instance.GetEmployeeDescription(employee.Id) + " " + message + "?",
                                                 MessageBoxButton.YesNo, MessageBoxImage.Question, MessageBoxResult.No) == MessageBoxResult.Yes))
                 {
-                    // The flag is flipped on the cached object before asking the server, so
-                    // CanUpdate judges the new state; on a failure or cancelled path the cached
-                    // object keeps the flipped value.
+                    // The flag is flipped on a clone of the cached object before asking the
+                    // server, so CanUpdate judges the new state; the cached object changes only
+                    // through a successful update.
                     employee.IsAktiv = !employee.IsAktiv;
 
                     var result = WebServiceCache.EmployeeService.CanUpdate(employee, null, true);
@@ -75,8 +75,8 @@ namespace Prime.Client
                                     WebServiceCache.ProjectService.UnlockAssigned(employee.Id);
 
                                     // Calls itself again without asking, after the unlock. The
-                                    // flag was already flipped above, so the recursive call reads
-                                    // the flipped state from the cache and flips it once more.
+                                    // cached flag was not flipped, so the recursive call requests
+                                    // the same new state again.
                                     SetEmployeeActivation(false, employeeId, imageSrc);
                                 }
                             }
