@@ -198,7 +198,7 @@ namespace Prime.Client
         {
             try
             {
-                var project = CacheManager.Instance.ProjectCache.Get(projectId);
+                var project = (ProjectData)CacheManager.Instance.ProjectCache.Get(projectId).Clone();
                 var message = (project.IsActive) ? deactivateCommandName : activateCommandName;
                 message = message.Replace("_", string.Empty);
 
