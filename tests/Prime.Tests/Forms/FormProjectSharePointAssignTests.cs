@@ -77,5 +77,54 @@ namespace Prime.Tests.Forms
 				cacheField.SetValue(null, cache);
 			}
 		}
+
+		[Fact]
+		public void AssigningTheTopicItselfReturnsTheTopicsUrl()
+		{
+			const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Instance;
+			var proxy = new Mock<IClientProxyBase>();
+			var service = proxy.As<ISharePointService>();
+			service.Setup(s => s.GetConfig(It.IsAny<SharePointSettingsData>())).Returns(new List<SharePointData>
+			{
+				new SharePointData { ID = 1, Title = "Themen", DataType = SharePointDataType.Topics },
+				new SharePointData { ID = 2, Title = "Themen", DataType = SharePointDataType.SubTopics }
+			});
+			service.Setup(s => s.GetTopics(It.IsAny<SharePointSettingsData>(), It.IsAny<SharePointData>(), It.IsAny<SharePointData>())).Returns(new List<SharePointData>
+			{
+				new SharePointData
+				{
+					ID = 20, Title = "Vertrieb", URL = "http://sharepoint/themen/vertrieb", DataType = SharePointDataType.Topics,
+					SubData = new List<SharePointData> { new SharePointData { Title = "Angebote", URL = "http://sharepoint/themen/vertrieb/angebote", DataType = SharePointDataType.SubTopics } }
+				}
+			});
+
+			FieldInfo settingsField = typeof(CacheManager).GetField("primeSettings", Hidden);
+			FieldInfo cacheField = typeof(WebServiceCache).GetField("wcfProxyCache", BindingFlags.NonPublic | BindingFlags.Static);
+			object loggedIn = settingsField.GetValue(CacheManager.Instance);
+			object cache = cacheField.GetValue(null);
+			var proxies = new WcfProxyCache(System.TimeSpan.FromSeconds(30), 1000, 2000, 3000, 32, 4000, 5000, 6000, 7000, "http://localhost:8731/prime", "anna", "hash");
+			((IDictionary<string, IClientProxyBase>)typeof(WcfProxyCache).GetField("services", Hidden).GetValue(proxies))["SharePointService"] = proxy.Object;
+			settingsField.SetValue(CacheManager.Instance, new PrimeSettings(new PrimeSettingsData()));
+			cacheField.SetValue(null, proxies);
+			try
+			{
+				using (var form = new FormProjectSharePointAssign(null, null, null))
+				{
+					form.Show();
+					var segments = (System.Windows.Forms.ListBox)form.Controls.Find("listBox1", true).Single();
+					segments.SelectedIndex = 0;
+					((System.Windows.Forms.Button)form.Controls.Find("buttonForwardOK", true).Single()).PerformClick();
+
+					var subTopics = (System.Windows.Forms.ListBox)form.Controls.Find("listBox2", true).Single();
+					subTopics.SelectedItem = subTopics.Items.Cast<SharePointData>().Single(d => d.Title == "< Topic >");
+					Assert.Equal("http://sharepoint/themen/vertrieb", form.SharePointConnectUrl);
+				}
+			}
+			finally
+			{
+				settingsField.SetValue(CacheManager.Instance, loggedIn);
+				cacheField.SetValue(null, cache);
+			}
+		}
 	}
 }

@@ -106,9 +106,9 @@ namespace Prime.Client.Forms.Project
                             subTopicsAndCategories.AddRange(itm.SubData);
                             break;
                         case SharePointDataType.Topics:
-                            // This synthetic entry carries the topic's own ID and GUID, so the
-                            // topic itself can be assigned, not only one of its sub-topics.
-                            subTopicsAndCategories.Add(new SharePointData { DataType = SharePointDataType.Topics, Title = "< Topic >", ID = itm.ID, GUID = itm.GUID });
+                            // This synthetic entry carries the topic's own ID, GUID and URL, so
+                            // the topic itself can be assigned, not only one of its sub-topics.
+                            subTopicsAndCategories.Add(new SharePointData { DataType = SharePointDataType.Topics, Title = "< Topic >", ID = itm.ID, GUID = itm.GUID, URL = itm.URL });
                             subTopicsAndCategories.AddRange(itm.SubData);
                             break;
                         case SharePointDataType.SubTopics:
