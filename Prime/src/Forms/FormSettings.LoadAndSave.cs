@@ -125,8 +125,8 @@ namespace Prime.Client.Forms
         protected override void OnBackgroundWorkerDoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
 
-            // Any failure while loading is passed to the global handler, so the form still reaches
-            // RunCompleted. The controller may then be null.
+            // Any failure while loading is passed on to RunCompleted as e.Error, where the base
+            // completion handler reports it and closes the form.
             try
             {
 
@@ -172,9 +172,11 @@ namespace Prime.Client.Forms
                 }
                 base.OnBackgroundWorkerDoWork(sender, e);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                Globals.HandleException(ex);
+                // Passed on as e.Error: the form can be closed only after the base completion
+                // handler has made it ready, and that handler reports the error and closes it.
+                throw;
             }
         }
 
@@ -186,6 +188,14 @@ namespace Prime.Client.Forms
         /// <param name="e"></param>
         protected override void OnBackgroundWorkerRunCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            // After a failed load nothing is filled; the base handler reports the error and closes
+            // the form. As an application menu page a successful load passes no e.
+            if (e != null && e.Error != null)
+            {
+                base.OnBackgroundWorkerRunCompleted(sender, e);
+                return;
+            }
+
             // The layout is suspended while the combo boxes and controls are filled, so the form
             // relayouts once at ResumeLayout instead of on every item.
             this.SuspendLayout();
