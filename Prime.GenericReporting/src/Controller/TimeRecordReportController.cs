@@ -1128,12 +1128,11 @@ namespace Prime.GenericReporting.Controller
                     break;
 
                 case "ActivityTypeCosts":
-                    // For current values this takes the activity type price, just as
-                    // ActivityTypePrice does; only historic values read the stored activity type
-                    // cost.
+                    // Current values take the activity type's cost from the cache, historic values
+                    // the activity type cost stored with the booking.
                     value = !isHistoric ? (timeRecord.TimeRecord.ActivityTypeGuid.HasValue &&
                                            (this.cacheManager.ActivityTypeCache.Get(
-                                               timeRecord.TimeRecord.ActivityTypeGuid.Value) != null) ? this.cacheManager.ActivityTypeCache.Get(timeRecord.TimeRecord.ActivityTypeGuid.Value).Price : decimal.Zero) :
+                                               timeRecord.TimeRecord.ActivityTypeGuid.Value) != null) ? this.cacheManager.ActivityTypeCache.Get(timeRecord.TimeRecord.ActivityTypeGuid.Value).Cost : decimal.Zero) :
                             ((timeRecord.TimeRecord != null && timeRecord.TimeRecord.ActivityTypeCost != null)
                                 ? timeRecord.TimeRecord.ActivityTypeCost.Value
                                 : decimal.Zero);

@@ -97,8 +97,26 @@ namespace Prime.Tests.Reporting
 		}
 
 		/// <summary>
+		/// The current activity type costs column prices Anna's 8 hours of "Montage" at the activity
+		/// type's cost (60 per hour), not at its price (100 per hour).
+		/// </summary>
+		[Fact]
+		public void ActivityTypeCostsColumnTakesTheActivityTypeCost()
+		{
+			var template = new ExcelTimeRecordReportTemplateData();
+			Column(template, "Bookings", "TimeRecordDescription", "Tätigkeit");
+			Column(template, "Bookings", "ActivityTypeCosts", "Kosten");
+			Column(template, "", "ShowRegular", option: true);
+			Column(template, "", "ShowUnFinishedDays", option: true);
+
+			var rows = Rows(Workbook(CreateReport(template)).Worksheet("Buchungen"));
+			Assert.Equal(new[] { "Montage", "480" }, rows[1]);
+		}
+
+		/// <summary>
 		/// Three bookings of Anna and Ben on one project, the template's columns, the checked
 		/// employees, projects and customers; the bookings with the ids in services are services.
+		/// Anna's "Montage" booking has the activity type "Montage" (price 100, cost 60 per hour).
 		/// </summary>
 		static TimeRecordReportController CreateReport(ExcelTimeRecordReportTemplateData template, params int[] services)
 		{
@@ -112,11 +130,13 @@ namespace Prime.Tests.Reporting
 			cache.On("get_PriceListItemCache", new Fake<ICacheBase1<Guid, Guid, PriceListItemData>>().Object);
 			cache.On("get_PriceListItemAssignmentCache", new Fake<ICacheBase2<string, Guid, Guid, PriceListItemAssignmentData>>().Object);
 			cache.On("GetPriceListFromCache", new PriceList());
+			var montage = new ActivityTypeData { Guid = Guid.NewGuid(), Name = "Montage", Price = 100, Cost = 60 };
+			cache.On("get_ActivityTypeCache", Cache<ICacheBase<Guid, ActivityTypeData>, Guid, ActivityTypeData>(a => a.Guid, montage));
 			var bookings = new TimeRecordReportMessageData();
 			bookings.Regular.data.AddRange(new[]
 			{
 				new ZeitEintragData { Id = 1, MitarbeiterId = 2, KundeId = 3, ProjektId = 7, Datum = new DateTime(2024, 1, 30), ZeitDauer = 90, Bezeichnung = "Wartung" },
-				new ZeitEintragData { Id = 2, MitarbeiterId = 1, KundeId = 3, ProjektId = 7, Datum = new DateTime(2024, 1, 29), ZeitDauer = 480, Bezeichnung = "Montage" },
+				new ZeitEintragData { Id = 2, MitarbeiterId = 1, KundeId = 3, ProjektId = 7, Datum = new DateTime(2024, 1, 29), ZeitDauer = 480, Bezeichnung = "Montage", ActivityTypeGuid = montage.Guid },
 				new ZeitEintragData { Id = 3, MitarbeiterId = 1, KundeId = 3, ProjektId = 7, Datum = new DateTime(2024, 1, 31), ZeitDauer = 45, Bezeichnung = "Abnahme" }
 			});
 			bookings.Regular.data.ForEach(b => b.IsService = services.Contains(b.Id));
