@@ -942,7 +942,7 @@ namespace Prime.GenericReporting.Controller
                 case "EmployeePriceIsHistoric":
                 case "EmployeeCostsIsHistoric":
                     // Sums the stored values of each booking. Employee rates are taken from the
-                    // contract valid on the booking date.
+                    // contract valid on the booking date and multiplied by the booked hours.
                     return GetHistoricValue(task, field);
                 case "Active":
                     return task.Active != DefaultableBooleans.True ? "Nein" : "Ja";
@@ -1012,16 +1012,16 @@ namespace Prime.GenericReporting.Controller
                                 retVal += item.CustomerPrice;
                                 break;
                             case "EmployeePriceIsHistoric":
-                                retVal += GetContractValue("Price1", item.EmployeeId, item.Date);
+                                retVal += GetContractValue("Price1", item.EmployeeId, item.Date) * (((decimal)item.Minutes) / 60);
                                 break;
                             case "EmployeePrice2IsHistoric":
-                                retVal += GetContractValue("Price2", item.EmployeeId, item.Date);
+                                retVal += GetContractValue("Price2", item.EmployeeId, item.Date) * (((decimal)item.Minutes) / 60);
                                 break;
                             case "EmployeeCostsIsHistoric":
-                                retVal += GetContractValue("Cost1", item.EmployeeId, item.Date);
+                                retVal += GetContractValue("Cost1", item.EmployeeId, item.Date) * (((decimal)item.Minutes) / 60);
                                 break;
                             case "EmployeeFullCostsIsHistoric":
-                                retVal += GetContractValue("Cost2", item.EmployeeId, item.Date);
+                                retVal += GetContractValue("Cost2", item.EmployeeId, item.Date) * (((decimal)item.Minutes) / 60);
                                 break;
                         }
                     }

@@ -27,6 +27,7 @@ namespace Prime.Tests.Reporting
 		private PlanReportController controller;
 		private bool cannotCreatePivot;
 		private readonly List<TimeEntryListExtendedData> timeRecords = new List<TimeEntryListExtendedData>();
+		private readonly BinarySerializableList<EmployeeContractSettingsData> contracts = new BinarySerializableList<EmployeeContractSettingsData>();
 
 		public PlanReportTests()
 		{
@@ -66,7 +67,7 @@ namespace Prime.Tests.Reporting
 			controller.CannotCreatePivot += () => cannotCreatePivot = true;
 			controller.LoadFormData(Settings(), new Employee(anna).Privileges, new Dictionary<int, EmployeeContractSettingsData>(), new Fake<IProjectService>().Object,
 				new Fake<ICustomerService>().Object, taskService.Object, new Fake<IPriceListService>().Object, new Fake<IListService>().On("GetTimeEntryListExtendedByProjectId", timeRecords).Object, new Employee(anna),
-				new Fake<IEmployeeService>().Object, cache.Object, new Fake<IPriceListBaseService>().Object, new Fake<IPriceListItemBaseService>().Object, new Fake<IPriceListItemAssignmentBaseService>().Object);
+				new Fake<IEmployeeService>().On("GetAllEmployeeContractSettingsByList", contracts).Object, cache.Object, new Fake<IPriceListBaseService>().Object, new Fake<IPriceListItemBaseService>().Object, new Fake<IPriceListItemAssignmentBaseService>().Object);
 			controller.Template = template;
 			controller.CreateExcelProjectReportColumnsByTemplate(true);
 		}
@@ -144,6 +145,26 @@ namespace Prime.Tests.Reporting
 
 			var rows = Rows(Workbook(controller).Worksheet("Buchungsreport"));
 			Assert.Equal(new[] { "Service", "Ja", "Nein" }, rows.Select(r => r.Last()));
+		}
+
+		/// <summary>
+		/// The historic employee price of "Planung" is Anna's contract rate (50 per hour) times her
+		/// booked hours there: 6 and 4 hours give 500.
+		/// </summary>
+		[Fact]
+		public void HistoricEmployeePriceIsTheContractRateTimesTheBookedHours()
+		{
+			timeRecords.Add(new TimeEntryListExtendedData { Id = 1, TaskId = 71, EmployeeId = 1, Date = new DateTime(2024, 1, 29), Minutes = 360 });
+			timeRecords.Add(new TimeEntryListExtendedData { Id = 2, TaskId = 71, EmployeeId = 1, Date = new DateTime(2024, 1, 30), Minutes = 240 });
+			contracts.Add(new EmployeeContractSettingsData { EmployeeId = 1, ValidFrom = new DateTime(2020, 1, 1), Price1 = 50 });
+			Open(new ReportColumn { Name = "PspCode", Visible = false }, new ReportColumn { Name = "TaskName", Title = "Vorgang" },
+				new ReportColumn { Name = "EmployeePriceIsHistoric", Title = "Preis Ist" });
+			controller.EmployeeIds.Add(1);
+
+			controller.CreateReport(new List<Guid> { root, planning, assembly });
+
+			var rows = Rows(Workbook(controller).Worksheet("Projektreport"));
+			Assert.Equal(new[] { "Planung", "500" }, rows[2].Skip(1).Select(v => v.Trim()));
 		}
 	}
 }
