@@ -351,8 +351,8 @@ namespace Prime.GenericReporting.Controller
                 EmployeeList = new Dictionary<int, EmployeeData>();
                 SortedEmployeeList = new SortedDictionary<string, int>();
                 // Every assignment of every entry in EmployeeAssignments is considered, not only
-                // the current project's. Both Add calls throw if the same employee id, or the same
-                // "Last, First" name, turns up twice.
+                // the current project's. The EmployeeList Add throws if the same employee id turns
+                // up twice.
                 foreach (var employee in ProjectTaskController.ProjectAssignmentsController.EmployeeAssignments)
                 {
                     foreach (var assignment in employee.Value)
@@ -362,8 +362,15 @@ namespace Prime.GenericReporting.Controller
                             var employeeData = cacheManager.EmployeeCache.Get(assignment.Value.EmployeeId);
                             EmployeeList.Add(assignment.Value.EmployeeId, employeeData);
                             // The key is "LastName, FirstName", so the reference sheet lists
-                            // employees alphabetically by last name.
-                            SortedEmployeeList.Add(employeeData.LastName + ", " + employeeData.FirstName, assignment.Value.EmployeeId);
+                            // employees alphabetically by last name. A name already present gets
+                            // a counter appended ("Alt, Anna1"); the key itself is not written.
+                            var employeeName = employeeData.LastName + ", " + employeeData.FirstName;
+                            int i = 0;
+                            while (SortedEmployeeList.ContainsKey(employeeName + (i == 0 ? "" : i.ToString())))
+                            {
+                                i++;
+                            }
+                            SortedEmployeeList.Add(employeeName + (i == 0 ? "" : i.ToString()), assignment.Value.EmployeeId);
                         }
                     }
                 }

@@ -28,6 +28,8 @@ namespace Prime.Tests.Reporting
 		private bool cannotCreatePivot;
 		private readonly List<TimeEntryListExtendedData> timeRecords = new List<TimeEntryListExtendedData>();
 		private readonly BinarySerializableList<EmployeeContractSettingsData> contracts = new BinarySerializableList<EmployeeContractSettingsData>();
+		private readonly List<EmployeeData> colleagues = new List<EmployeeData>();
+		private readonly ProjectAssignmentData projectAssignments = new ProjectAssignmentData();
 
 		public PlanReportTests()
 		{
@@ -41,7 +43,7 @@ namespace Prime.Tests.Reporting
 		private void Open(params ReportColumn[] columns)
 		{
 			var anna = Employee(1, "Anna", "Alt", 10);
-			var cache = CacheManager(Settings(), anna, new[] { anna }, new DepartmentData[0], new BranchData[0]);
+			var cache = CacheManager(Settings(), anna, new[] { anna }.Concat(colleagues).ToArray(), new DepartmentData[0], new BranchData[0]);
 			var project = new ProjectData { Id = 7, Number = "P-7", Name = "Pumpe", CustomerId = 3 };
 			cache.On("get_ProjectCache", Cache<ICacheBase9<int, int, int, int, int, int, Guid, int, int, int, ProjectData>, int, ProjectData>(p => p.Id, project));
 			cache.On("GetPriceListFromCache", new PriceList());
@@ -55,7 +57,7 @@ namespace Prime.Tests.Reporting
 			{
 				Project = project, Customer = new CustomerData { Id = 3, Bezeichnung = "Stadtwerke" }, ProjectTasks = tasks, ProjectTaskLinks = new List<ProjectTaskLinkData>(),
 				TaskEmployeeAssigments = new BinarySerializableList<TaskRefEmployeeData>(), TaskActivityTypeAssignments = new BinarySerializableList<TaskRefActivityTypeData>(),
-				EmployeeActivityTypeAssignments = new BinarySerializableList<TaskActivityTypeRefEmployeeData>(), ProjectAssigments = new ProjectAssignmentData()
+				EmployeeActivityTypeAssignments = new BinarySerializableList<TaskActivityTypeRefEmployeeData>(), ProjectAssigments = projectAssignments
 			});
 			var template = new ExcelPlanningReportTemplateData();
 			foreach (var column in columns)
@@ -165,6 +167,24 @@ namespace Prime.Tests.Reporting
 
 			var rows = Rows(Workbook(controller).Worksheet("Projektreport"));
 			Assert.Equal(new[] { "Planung", "500" }, rows[2].Skip(1).Select(v => v.Trim()));
+		}
+
+		/// <summary>
+		/// Two employees of the project are both called Anna Alt: the report still loads and keeps
+		/// both in name order for the reference sheet.
+		/// </summary>
+		[Fact]
+		public void KeepsTwoAssignedEmployeesOfTheSameName()
+		{
+			colleagues.Add(Employee(2, "Anna", "Alt", 10));
+			projectAssignments.EmployeeAssignments.Add(new ProjectRefEmployeeData { ProjektId = 7, MitarbeiterId = 1, Aktiv = true });
+			projectAssignments.EmployeeAssignments.Add(new ProjectRefEmployeeData { ProjektId = 7, MitarbeiterId = 2, Aktiv = true });
+			Open(new ReportColumn { Name = "PspCode", Visible = false }, new ReportColumn { Name = "TaskName", Title = "Vorgang" });
+			controller.EmployeeIds.AddRange(new[] { 1, 2 });
+
+			controller.CreateReport(new List<Guid> { root, planning, assembly });
+
+			Assert.Equal(new[] { 1, 2 }, controller.SortedEmployeeList.Values);
 		}
 	}
 }
