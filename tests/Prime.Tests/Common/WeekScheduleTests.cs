@@ -20,5 +20,13 @@ namespace Prime.Tests.Common
 			// Thursday to Tuesday over Easter: Good Friday and Easter Monday are holidays.
 			Assert.Equal(16, new HolidayCalendar(Bundesland.Bayern, 2025, 2025).GetWorktime(new DateTime(2025, 4, 17), new DateTime(2025, 4, 22), schedule));
 		}
+
+		[Fact]
+		public void RangeStartingAndEndingOnTheSameWeekdayCountsThatDay()
+		{
+			var schedule = new WeekSchedule(new EmployeeWorkTimesData { HoursMonday = 8, HoursTuesday = 8, HoursWednesday = 8, HoursThursday = 8, HoursFriday = 8 });
+
+			Assert.Equal(8, schedule.GetWorkTime(new DateTime(2025, 4, 14), new DateTime(2025, 4, 14)));
+		}
 	}
 }

@@ -82,9 +82,9 @@ namespace Prime.Common.Calendars
             int days = (int)endDate.Subtract(startDate).TotalDays + 1;
             int weeks = days / 7;
 
-            // full week
+            // full weeks plus the one day left over, which is both start and end day
             if (startDay == endDay)
-                return weeks * TotalTime;
+                return weeks * TotalTime + worktime[startDay];
 
             // rest first week from workTimeFromWeekStart without difference for start day minus total start day
             if (startDay < endDay)
