@@ -28,5 +28,13 @@ namespace Prime.Tests.Common
 
 			Assert.Equal(8, schedule.GetWorkTime(new DateTime(2025, 4, 14), new DateTime(2025, 4, 14)));
 		}
+
+		[Fact]
+		public void RangeOfWholeWeeksCountsEachWeekOnce()
+		{
+			var schedule = new WeekSchedule(new EmployeeWorkTimesData { HoursMonday = 8, HoursTuesday = 8, HoursWednesday = 8, HoursThursday = 8, HoursFriday = 8 });
+
+			Assert.Equal(40, schedule.GetWorkTime(new DateTime(2025, 4, 14), new DateTime(2025, 4, 20)));
+		}
 	}
 }

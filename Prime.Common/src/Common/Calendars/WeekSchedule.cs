@@ -78,9 +78,10 @@ namespace Prime.Common.Calendars
         {
             int startDay = (int)startDate.DayOfWeek;
             int endDay = (int)endDate.DayOfWeek;
-            // Both dates inclusive: Monday to the next Sunday gives days = 7, weeks = 1.
+            // Both dates inclusive: Monday to the next Sunday gives days = 7, weeks = 0, and the
+            // rest below counts the seven days from start day to end day.
             int days = (int)endDate.Subtract(startDate).TotalDays + 1;
-            int weeks = days / 7;
+            int weeks = (days - 1) / 7;
 
             // full weeks plus the one day left over, which is both start and end day
             if (startDay == endDay)
