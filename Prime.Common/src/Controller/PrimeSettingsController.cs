@@ -1433,7 +1433,7 @@ namespace Prime.Controller
             if (this.SettingsService.UpdatePrimeSettings(calledBy, primeData, accountingData, divisions, ProjectNumberDetailsData, CustomerNumberDetailsData, EmployeeNumberDetailsData, ProjectNumberDetailsData.StartIndex != OriginalProjectNumberDetailsData.StartIndex, CustomerNumberDetailsData.StartIndex != OriginalCustomerNumberDetailsData.StartIndex, EmployeeNumberDetailsData.StartIndex != OriginalEmployeeNumberDetailsData.StartIndex))
             {
                 this.originalPrimeSettings = new PrimeSettings(primeData);
-                this.originalAccountingSettings = new AccountingSettings(accountingData);
+                this.originalAccountingSettings = new AccountingSettings((AccountingSettingsData)accountingData.Clone());
                 this.OriginalCustomerNumberDetailsData = (CustomerNumberDetailsData)this.CustomerNumberDetailsData.Clone();
                 this.OriginalProjectNumberDetailsData = (ProjectNumberDetailsData)this.ProjectNumberDetailsData.Clone();
                 this.OriginalEmployeeNumberDetailsData = (EmployeeNumberDetailsData)this.EmployeeNumberDetailsData.Clone();

@@ -22,6 +22,8 @@ namespace Prime.Tests.Common
 			settings.SetReturnsDefault(new CustomerNumberDetailsData());
 			settings.SetReturnsDefault(new ProjectNumberDetailsData());
 			settings.SetReturnsDefault(new EmployeeNumberDetailsData());
+			// Saves succeed.
+			settings.SetReturnsDefault(true);
 			var divisions = new Mock<ICompanyDivisionService>();
 			divisions.SetReturnsDefault(new BinarySerializableList<CompanyDivisionData>());
 			var archiveService = Mock.Of<IArchiveSettingsService>(a => a.ArchiveSettingsGet() == archive);
@@ -35,6 +37,18 @@ namespace Prime.Tests.Common
 			Assert.Equal(new DateTime(2023, 12, 31), Create(new ArchiveSettingsData { Current = new DateTime(2023, 12, 31) }).ArchiveLimit);
 			// An archive run that is only scheduled has archived nothing yet.
 			Assert.Equal(DateTime.MinValue, Create(new ArchiveSettingsData { ScheduleDate = new DateTime(2024, 6, 1) }).ArchiveLimit);
+		}
+
+		[Fact]
+		public void SaveSettings_AccountingEditsAfterASaveAreStillChanges()
+		{
+			var controller = Create(new ArchiveSettingsData());
+			controller.AccountingSettings.UseTimeRoundig = true;
+			Assert.True(controller.SaveSettings(1));
+
+			controller.AccountingSettings.UseTimeRoundig = false;
+
+			Assert.True(controller.HasChanges);
 		}
 	}
 }
