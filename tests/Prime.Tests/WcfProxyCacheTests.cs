@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.ServiceModel;
+using System.ServiceModel.Channels;
 using System.Text.RegularExpressions;
 using Prime.Client.ServiceProxy.WCF;
 using Prime.ClientInterfaces;
@@ -73,6 +74,15 @@ namespace Prime.Tests
             Assert.Equal(3000, binding.MaxReceivedMessageSize);
             Assert.Equal(32, binding.ReaderQuotas.MaxDepth);
             Assert.Equal(TimeSpan.FromSeconds(30), binding.SendTimeout);
+        }
+
+        [Fact]
+        public void ConfiguredBindingWithoutMessageVersionKeepsSoap12()
+        {
+            var binding = new ClearUsernameBinding();
+            new ClearUsernameBindingElement().ApplyConfiguration(binding);
+
+            Assert.Equal(EnvelopeVersion.Soap12, binding.CreateBindingElements().Find<BinaryMessageEncodingBindingElement>().MessageVersion.Envelope);
         }
 
         [Fact]

@@ -38,7 +38,7 @@ namespace Prime.Security
                     properties.Add(new ConfigurationProperty
                     ("messageVersion",
                     typeof(MessageVersion),
-                    MessageVersion.Soap11, new MessageVersionConverter(),
+                    MessageVersion.Soap12, new MessageVersionConverter(),
                     null,
                     ConfigurationPropertyOptions.None));
 
