@@ -127,57 +127,48 @@ namespace Prime.Client.Forms
 
             // Any failure while loading is passed on to RunCompleted as e.Error, where the base
             // completion handler reports it and closes the form.
-            try
+
+            // get current employee (if available)
+            var employee = Caching.CacheManager.Instance.EmployeeCache.Get(Caching.CacheManager.Instance.UserInfo.Id);
+            // Falls back to a placeholder employee with Id 0 when the user is not in the
+            // cache, so later code never sees a null currentEmployee.
+            if (employee != null)
+                currentEmployee = employee;
+            else
+                currentEmployee = new EmployeeData { Id = 0 };
+
+            // load current settings from database
+            controller = PrimeSettingsController.CreateController(WebServiceCache.PrimeSettingsService, WebServiceCache.MailService, WebServiceCache.SharePointService, WebServiceCache.CompanyDivisionService, true, WebServiceCache.ArchiveSettingsService);
+
+            // The login test is only attempted when the SharePoint tab is visible. Otherwise
+            // sharePointIsConnected keeps its prior value.
+            if (ultraTabControlSettngs.Tabs["SharePoint"].Visible)
             {
-
-                // get current employee (if available)
-                var employee = Caching.CacheManager.Instance.EmployeeCache.Get(Caching.CacheManager.Instance.UserInfo.Id);
-                // Falls back to a placeholder employee with Id 0 when the user is not in the
-                // cache, so later code never sees a null currentEmployee.
-                if (employee != null)
-                    currentEmployee = employee;
-                else
-                    currentEmployee = new EmployeeData { Id = 0 };
-
-                // load current settings from database
-                controller = PrimeSettingsController.CreateController(WebServiceCache.PrimeSettingsService, WebServiceCache.MailService, WebServiceCache.SharePointService, WebServiceCache.CompanyDivisionService, true, WebServiceCache.ArchiveSettingsService);
-
-                // The login test is only attempted when the SharePoint tab is visible. Otherwise
-                // sharePointIsConnected keeps its prior value.
-                if (ultraTabControlSettngs.Tabs["SharePoint"].Visible)
+                // test sharepoint connection
+                SetStatusMessage(string.Format("Verbindungsversuch mit {0} läuft ...", controller.PrimeSettings.SharePointUrl));
+                Application.DoEvents();
+                try
                 {
-                    // test sharepoint connection
-                    SetStatusMessage(string.Format("Verbindungsversuch mit {0} läuft ...", controller.PrimeSettings.SharePointUrl));
-                    Application.DoEvents();
-                    try
+                    string resultlog = controller.TestSharePointLogin(controller.PrimeSettings.SharePointUrl, controller.PrimeSettings.SharePointConfig, controller.PrimeSettings.SharePointLogin, controller.PrimeSettings.SharePointPassword);
+                    // Only the exact result string "OK" counts as connected. Any other log
+                    // text, or an exception, leaves the flag false.
+                    if (resultlog == "OK")
                     {
-                        string resultlog = controller.TestSharePointLogin(controller.PrimeSettings.SharePointUrl, controller.PrimeSettings.SharePointConfig, controller.PrimeSettings.SharePointLogin, controller.PrimeSettings.SharePointPassword);
-                        // Only the exact result string "OK" counts as connected. Any other log
-                        // text, or an exception, leaves the flag false.
-                        if (resultlog == "OK")
-                        {
-                            sharePointIsConnected = true;
-                        }
-                        else
-                        {
-                            sharePointIsConnected = false;
-                        }
-                        SetStatusMessage(Prime.Client.Properties.Resources.StatusMessageReady);
+                        sharePointIsConnected = true;
                     }
-                    catch (Exception)
+                    else
                     {
-                        // nichts machen - sharePointIsConnected belibt false
                         sharePointIsConnected = false;
                     }
+                    SetStatusMessage(Prime.Client.Properties.Resources.StatusMessageReady);
                 }
-                base.OnBackgroundWorkerDoWork(sender, e);
+                catch (Exception)
+                {
+                    // nichts machen - sharePointIsConnected belibt false
+                    sharePointIsConnected = false;
+                }
             }
-            catch (Exception)
-            {
-                // Passed on as e.Error: the form can be closed only after the base completion
-                // handler has made it ready, and that handler reports the error and closes it.
-                throw;
-            }
+            base.OnBackgroundWorkerDoWork(sender, e);
         }
 
 
