@@ -2819,7 +2819,6 @@ namespace Prime.Client.Controls.ProjectTasks
                 default:
                     break;
             }
-            ganttChart.DateScaler.ZoomIntoResolution = NonLinearTime.TimeResolution.ByWeek;
 
             ganttChart.DateScaler.Refresh();
         }
