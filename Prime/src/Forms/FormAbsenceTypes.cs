@@ -143,8 +143,8 @@ namespace Prime.Client.Forms
 			try
 			{
 				// Handlers are detached for the save, so changes the controller makes while saving
-				// do not refresh rows or buttons. UpdateData attaches them again only after a
-				// successful save.
+				// do not refresh rows or buttons. UpdateData attaches them again after a successful
+				// save, and a failed save attaches them again once its message is shown.
 				DeregisterEvents();
 
 				Enabled = false;
@@ -199,6 +199,7 @@ namespace Prime.Client.Forms
 					}
 
 					MessageBox.Show(this, message.ToString(), "Fehler beim Speichern!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					RegisterEvents();
 
 					success = false;
 				}
