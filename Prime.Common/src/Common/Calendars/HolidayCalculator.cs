@@ -138,7 +138,7 @@ namespace Prime.Common.Calendars
 
         private static void AddGermanHolidays(ICollection<CalendarItem> holidays, Bundesland bundesland, int year)
         {
-            // Undefined yields no holidays at all, not even the nationwide ones.
+            // None yields no holidays at all, not even the nationwide ones.
             if (bundesland == Bundesland.None)
                 return;
 
